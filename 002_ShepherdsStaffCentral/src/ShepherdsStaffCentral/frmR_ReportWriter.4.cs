@@ -1,0 +1,17 @@
+using System.Windows.Forms;
+
+namespace ShepherdsStaffCentral
+{
+    public partial class frmR_ReportWriter : Form
+    {
+        /// <summary>
+        /// Identifies the three report-writer sections: content, layout, and chart view.
+        /// </summary>
+        private enum eTabs
+        {
+            Content,
+            Layout,
+            Graph
+        }
+    }
+}
