@@ -1,0 +1,25 @@
+#!/usr/bin/env bash
+# Starts one program: ./start.sh 001 (Church360Importer) or ./start.sh 002 (Shepherd's Staff Central).
+# Prepares, only when missing, the settings file and a database made from the schema, then runs the
+# program under Mono (under Xvfb when there is no display).
+set -euo pipefail
+here="$(cd "$(dirname "$0")" && pwd)"
+folder="/RENVATRA Shepherds Staff 8"
+ini="$folder/staff8.ini"
+mkdir -p "$folder"
+if [ ! -f "$ini" ]; then
+  printf 'DatabasePath=%s\r\nDatabaseName=Staff.mdb\r\n' "$folder" > "$ini"
+fi
+db="$(sed -n 's/^DatabasePath=//p' "$ini" | tr -d '\r')/$(sed -n 's/^DatabaseName=//p' "$ini" | tr -d '\r')"
+if [ ! -f "$db" ] && [ -x "$here/002_ShepherdsStaffCentral/Database/create-database.sh" ]; then
+  "$here/002_ShepherdsStaffCentral/Database/create-database.sh" "$db"
+fi
+case "${1:-}" in
+  001) exe="$here/001_Church360Importer/bin/Release/net48/Church360Importer.exe" ;;
+  002) exe="$here/002_ShepherdsStaffCentral/bin/Release/net48/ShepherdsStaffCentral.exe" ;;
+  *) echo "usage: $0 001|002" >&2; exit 2 ;;
+esac
+[ -f "$exe" ] || dotnet build "$here/ShepherdsStaff.sln" -c Release -nologo -v q
+export MONO_IOMAP=all
+if [ -z "${DISPLAY:-}" ]; then exec xvfb-run -a -s "-screen 0 1280x1024x24" mono "$exe"; fi
+exec mono "$exe"
