@@ -1,11 +1,11 @@
 using System.Data.OleDb;
 using System.Windows.Forms;
-using SS_Data;
-using SS_ErrorHandling;
-using SS_Project;
-using SS_Reporting;
-using SS_System;
-using SS_UI;
+using static ShepherdsStaffCentral.SS_Data;
+using static ShepherdsStaffCentral.SS_ErrorHandling;
+using static ShepherdsStaffCentral.SS_Project;
+using static ShepherdsStaffCentral.SS_Reporting;
+using static ShepherdsStaffCentral.SS_System;
+using static ShepherdsStaffCentral.SS_UI;
 
 namespace MivaVan
 {

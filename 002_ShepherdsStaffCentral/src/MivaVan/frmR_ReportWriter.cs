@@ -1,6 +1,6 @@
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Project;
 using System;
 using System.Collections.Generic;
 using System.Data.OleDb;

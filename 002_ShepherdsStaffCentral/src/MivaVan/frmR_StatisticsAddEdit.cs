@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Project;
 
 namespace MivaVan
 {

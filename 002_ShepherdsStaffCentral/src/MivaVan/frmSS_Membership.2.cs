@@ -4,13 +4,8 @@ using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
-using SS_BusinessLogic;
-using SS_ClassLibrary1;
-using SS_Database;
-using SS_GatewayLayer;
-using SS_ImportExport;
-using SS_Reporting;
-using SS_UserInfo;
+using static ShepherdsStaffCentral.SS_Reporting;
+using static ShepherdsStaffCentral.SS_UserInfo;
 
 namespace MivaVan
 {

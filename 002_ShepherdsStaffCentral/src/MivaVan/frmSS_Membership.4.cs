@@ -9,23 +9,14 @@ using System.Xml.Linq;
 using System.Xml.Serialization;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using SS_Calendar;
-using SS_Data;
-using SS_ErrorHandling;
-using SS_Favorites;
-using SS_History;
-using SS_MouseWait;
-using SS_Pledging;
-using SS_Project;
-using SS_Reporting;
-using SS_Security;
-using SS_SybaseDB;
-using SS_UI;
-using SS_Validation;
-using SS_UserInfo;
-using SS_OleDbConn;
-using SS_FetchData;
-using SS_RecordStatus;
+using static ShepherdsStaffCentral.SS_Data;
+using static ShepherdsStaffCentral.SS_ErrorHandling;
+using static ShepherdsStaffCentral.SS_Favorites;
+using static ShepherdsStaffCentral.SS_Project;
+using static ShepherdsStaffCentral.SS_Reporting;
+using static ShepherdsStaffCentral.SS_Security;
+using static ShepherdsStaffCentral.SS_UI;
+using static ShepherdsStaffCentral.SS_UserInfo;
 
 namespace MivaVan
 {

@@ -3,7 +3,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Text;
 using System.Data.OleDb;
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Project;
 using static SS_Data;
 using static SS_Global;
 using static SS_ErrorHandling;

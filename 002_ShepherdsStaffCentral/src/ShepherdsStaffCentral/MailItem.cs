@@ -1,6 +1,6 @@
 using System.Collections;
 using System.Windows.Forms;
-using SS_Vanco;
+using static ShepherdsStaffCentral.SS_Vanco;
 
 namespace ShepherdsStaffCentral
 {

@@ -1,5 +1,5 @@
 using Microsoft.VisualBasic;
-using SS_Vanco;
+using static ShepherdsStaffCentral.SS_Vanco;
 using System.Collections;
 using System.Data;
 using System.Data.Common;

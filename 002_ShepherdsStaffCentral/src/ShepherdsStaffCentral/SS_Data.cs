@@ -6,7 +6,7 @@ using System.Reflection;
 using System.Data;
 using System.Data.OleDb;
 
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Project;
 
 namespace ShepherdsStaffCentral
 {

@@ -1,8 +1,7 @@
 #region "Imports"
 using System;
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Project;
 using System.Data.OleDb;
-using SS_UserCrypto;
 using System.Reflection;
 
 namespace ShepherdsStaffCentral

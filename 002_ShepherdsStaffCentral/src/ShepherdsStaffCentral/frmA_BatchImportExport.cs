@@ -1,5 +1,3 @@
-using CTSLBAttendanceBatchNamespace;
-using CTSLBAttendanceBatchDetailNamespace;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

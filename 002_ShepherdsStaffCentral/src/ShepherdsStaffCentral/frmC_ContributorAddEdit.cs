@@ -10,7 +10,7 @@ using System.Windows.Forms;
 
 using Microsoft.Win32;
 
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Project;
 
 #endregion Namespaces end
 

@@ -16,27 +16,16 @@ using System.Windows.Forms;
 using System.Xml;
 
 using CtlSSDataGrid;
-using CtlSSProgressBar;
-using SS_Data;
+using static ShepherdsStaffCentral.SS_Data;
 
-using SS_DB;
-using SS_ErrorHandling;
-using SS_MappedAddress;
-using SS_Project;
-using SS_SharedResources;
-using SS_SharedResources_WinForms;
-using SS_System;
-using SS_TableDefinitions;
+using static ShepherdsStaffCentral.SS_DB;
+using static ShepherdsStaffCentral.SS_ErrorHandling;
+using static ShepherdsStaffCentral.SS_Project;
+using static ShepherdsStaffCentral.SS_System;
 
-using SS_UI_ComboBox;
-using SS_UI_DataGrid;
-using SS_UI_DateTimePicker;
-using SS_UI_Label;
-using SS_UI_Text;
+using static ShepherdsStaffCentral.SS_UI_DataGrid;
 
-using SS_UserInfo;
-using SS_WebSecurity;
-using SS_WinFormUtility;
+using static ShepherdsStaffCentral.SS_UserInfo;
 
 #endregion
 

@@ -1,8 +1,7 @@
 using System;
 using System.Windows.Forms;
-using BufferedTreeView;
 using System.Data.OleDb;
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Project;
 using System.Collections.Generic;
 using System.Text;
 using System.Reflection;

@@ -9,7 +9,7 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using ShepherdsStaffCentral.Properties;
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Project;
 
 #endregion
 

@@ -9,27 +9,10 @@ using CrystalDecisions.Shared;
 using Ionic.Zip;
 
 using SS_Globals;
-using SS_Project;
-using SS_ConfigXMLHandling;
-using SS_ErrorHandling;
-using SS_PrinterCharacteristics;
-using SS_ForeignFunctions;
-using SS_SecCategories;
-using SS_SecCategories.Central;
-using SS_SecTransTypes;
-using SS_SecFields_Staff;
-using SS_FamilyData;
-using SS_Population;
-using SS_Import;
-using SS_Locale;
-using SS_Messaging;
-using SS_Reporting;
-using SS_Exporting;
-using SS_MultiLingual;
-using SS_CtlLists;
-using SS_CtlBasicInterface;
-using SS_CtlReports;
-using SS_ConnectionAPI;
+using static ShepherdsStaffCentral.SS_Project;
+using static ShepherdsStaffCentral.SS_ErrorHandling;
+using static ShepherdsStaffCentral.SS_Messaging;
+using static ShepherdsStaffCentral.SS_Reporting;
 
 namespace ShepherdsStaffCentral
 {

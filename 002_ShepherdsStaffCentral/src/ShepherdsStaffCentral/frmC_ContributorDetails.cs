@@ -1,13 +1,5 @@
-using SS_AddressTab;
-using SS_Contacts;
-using SS_DataGridExport;
-using SS_Database;
-using SS_Dialogs;
-using SS_Project;
-using SS_ProjectStartup;
-using SS_References;
-using SS_Resources;
-using SS_UserInfo;
+using static ShepherdsStaffCentral.SS_Project;
+using static ShepherdsStaffCentral.SS_UserInfo;
 using System;
 using System.Collections.Generic;
 using System.Data.OleDb;

@@ -1,7 +1,4 @@
-using SS_DB_NS;
-using SS_ErrorHandling_NS;
-using SS_Forms;
-using SS_Messaging;
+using static ShepherdsStaffCentral.SS_Messaging;
 using System;
 using System.Data.OleDb;
 using System.Drawing;

@@ -1,5 +1,5 @@
-using SS_Project;
-using SS_UserInfo;
+using static ShepherdsStaffCentral.SS_Project;
+using static ShepherdsStaffCentral.SS_UserInfo;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

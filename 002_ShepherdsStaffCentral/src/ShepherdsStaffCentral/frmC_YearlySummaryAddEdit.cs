@@ -5,8 +5,8 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using SS_Project;
-using SS_UserInfo;
+using static ShepherdsStaffCentral.SS_Project;
+using static ShepherdsStaffCentral.SS_UserInfo;
 
 namespace ShepherdsStaffCentral
 {

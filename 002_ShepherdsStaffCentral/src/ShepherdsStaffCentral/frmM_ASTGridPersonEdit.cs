@@ -5,8 +5,8 @@ using System.Drawing;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using SS_Project;
-using SS_Reporting;
+using static ShepherdsStaffCentral.SS_Project;
+using static ShepherdsStaffCentral.SS_Reporting;
 
 namespace ShepherdsStaffCentral
 {

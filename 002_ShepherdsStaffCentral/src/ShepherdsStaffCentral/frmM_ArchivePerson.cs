@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Reflection;
 using System.Data.OleDb;
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Project;
 using ShepherdsStaffCentral.Properties;
 
 namespace ShepherdsStaffCentral

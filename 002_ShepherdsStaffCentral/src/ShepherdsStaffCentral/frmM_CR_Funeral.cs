@@ -5,7 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Reflection;
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Project;
 
 namespace ShepherdsStaffCentral
 {

@@ -1,7 +1,6 @@
-using SS_DB;
-using SS_UI;
-using SS_Project;
-using SS_Console;
+using static ShepherdsStaffCentral.SS_DB;
+using static ShepherdsStaffCentral.SS_UI;
+using static ShepherdsStaffCentral.SS_Project;
 using CtlSSTextBox;
 
 namespace ShepherdsStaffCentral {

@@ -8,10 +8,9 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
-using SS_DB;
-using SS_UI;
-using SS_Project;
-using SS_Console;
+using static ShepherdsStaffCentral.SS_DB;
+using static ShepherdsStaffCentral.SS_UI;
+using static ShepherdsStaffCentral.SS_Project;
 using CtlSSTextBox;
 
 namespace ShepherdsStaffCentral {

@@ -1,4 +1,4 @@
-using SS_UI;
+using static ShepherdsStaffCentral.SS_UI;
 
 namespace ShepherdsStaffCentral
 {

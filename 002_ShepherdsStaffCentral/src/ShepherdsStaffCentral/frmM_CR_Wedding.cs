@@ -4,12 +4,12 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
-using SS_DB;
-using SS_ErrorHandling;
-using SS_Help;
-using SS_Messaging;
-using SS_Project;
-using SS_UI;
+using static ShepherdsStaffCentral.SS_DB;
+using static ShepherdsStaffCentral.SS_ErrorHandling;
+using static ShepherdsStaffCentral.SS_Help;
+using static ShepherdsStaffCentral.SS_Messaging;
+using static ShepherdsStaffCentral.SS_Project;
+using static ShepherdsStaffCentral.SS_UI;
 
 namespace ShepherdsStaffCentral
 {

@@ -1,4 +1,3 @@
-using SS_Controls;
 
 namespace ShepherdsStaffCentral
 {

@@ -5,29 +5,14 @@ using System.Drawing;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using SS_Project;
-using SS_ErrorHandling;
+using static ShepherdsStaffCentral.SS_Project;
+using static ShepherdsStaffCentral.SS_ErrorHandling;
 using System.Management;
-using SS_FileHandling;
-using SS_UI_ColorScheme;
-using SS_Date;
-using SS_UI;
-using SS_Combo;
-using SS_Messaging;
-using SS_TableDefinitions;
-using SS_ReportUI;
-using SS_PDF;
-using SS_Permissions;
-using SS_Licensing;
-using SS_StateOfForm;
-using SS_MsgBox;
-using SS_AssemblyInfo2;
-using SS_GlobalVariables;
-using SS_Help;
-using SS_DropDown;
+using static ShepherdsStaffCentral.SS_UI;
+using static ShepherdsStaffCentral.SS_Combo;
+using static ShepherdsStaffCentral.SS_Messaging;
+using static ShepherdsStaffCentral.SS_Help;
 using static SS_Household.HOUSHOLD_DEMO_Codes;
-using SS_EventArguments;
-using SS_Controls;
 
 namespace ShepherdsStaffCentral
 {

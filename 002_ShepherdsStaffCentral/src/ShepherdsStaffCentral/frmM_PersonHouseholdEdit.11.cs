@@ -10,7 +10,7 @@ using System.Text;
 using ShepherdsStaffCentral.Properties;
 using ScrollToPanel = ShepherdsStaffCentral.SS_UI.ExtensionMethods;
 using InAndOutType = System.Int16;
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Project;
 
 namespace ShepherdsStaffCentral
 {

@@ -1,10 +1,7 @@
-using BrideVex.Common;
-using BrideVex.Shared;
-using CtlSSProgressBarWpf;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using SS_UI;
-using SS_UI_DataGrid;
+using static ShepherdsStaffCentral.SS_UI;
+using static ShepherdsStaffCentral.SS_UI_DataGrid;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

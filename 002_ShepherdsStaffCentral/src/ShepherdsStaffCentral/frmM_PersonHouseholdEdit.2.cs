@@ -14,7 +14,6 @@ using Microsoft.VisualBasic;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using Ionic.Zip;
-using Ionic.Zlib;
 
 namespace ShepherdsStaffCentral
 {

@@ -2,8 +2,7 @@ using System.Data.OleDb;
 using System.Reflection;
 using System.Windows.Forms;
 
-using SS_ErrorLogging;
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Project;
 using static ConfigurationSettings;
 using static SS_Field;
 using static SS_ShepherdsCarePeopleGroupParticipationType;

@@ -4,12 +4,10 @@ using System.Drawing.Text;
 using System.Management;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using CtlSSProgressBarWpf;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.ApplicationServices;
 using System.Xml.Serialization;
 using System.Linq.Expressions;
-using DataCenter;
 using CrystalDecisions.Shared;
 
 namespace ShepherdsStaffCentral

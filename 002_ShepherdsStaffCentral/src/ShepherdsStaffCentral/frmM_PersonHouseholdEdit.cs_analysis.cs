@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Project;
 using System.Data.OleDb;
 
 namespace ShepherdsStaffCentral

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Windows.Forms;
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Project;
 using static SS_Project.Cls_Project;
 using static SS_Project.Globals;
 #endregion

@@ -7,7 +7,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Project;
 
 #endregion
 

@@ -2,7 +2,7 @@
 
 using System.Data.OleDb;
 using System.Windows.Forms;
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Project;
 
 #endregion
 

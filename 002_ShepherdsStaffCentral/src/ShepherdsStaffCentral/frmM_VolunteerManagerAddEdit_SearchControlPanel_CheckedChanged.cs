@@ -2,7 +2,7 @@
 
 using System;
 using System.Windows.Forms;
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Project;
 
 #endregion
 

@@ -1,4 +1,3 @@
-using TalmeroUtilityFunctions;
 using System.Windows.Forms;
 using System;
 using System.Collections.Generic;

@@ -1,13 +1,5 @@
 using ShepherdsStaffCentral.Properties;
-using CtlSSProgressBarWpf;
 using DotNetZip = Ionic.Zip;
-using SS_AutoComplete;
-using SS_Control_AutoComplete;
-using SS_Control_GroupDropDown;
-using SS_MailChimp;
-using SS_MessageBoxStandard;
-using SS_Network;
-using SSCardGroup;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,17 +1,12 @@
 using System;
-using SS_Navigation;
 using System.Data;
 using System.Data.OleDb;
-using SS_Shared;
-using SS_UI;
-using SS_Project;
-using SS_Data;
+using static ShepherdsStaffCentral.SS_UI;
+using static ShepherdsStaffCentral.SS_Project;
+using static ShepherdsStaffCentral.SS_Data;
 using System.Reflection;
-using SS_Text;
-using SS_Report;
 using Microsoft.Win32;
 using System.Windows.Forms;
-using SS_Geographic;
 
 namespace ShepherdsStaffCentral
 {

@@ -1,8 +1,7 @@
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using Sparx2010;
-using SS_Email;
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Email;
+using static ShepherdsStaffCentral.SS_Project;
 using System;
 using System.Data.Common;
 using System.Data.OleDb;

@@ -3,14 +3,8 @@ using System.Collections.Generic;
 using System.Data.Odbc;
 using System.Drawing;
 using System.Windows.Forms;
-using SS_Viewers;
-using SS_Data;
-using SS_Utility;
-using SS_Devices;
+using static ShepherdsStaffCentral.SS_Data;
 using SS_Settings;
-using SS_Collection;
-using SS_PCA;
-using Utilities;
 
 
 namespace ShepherdsStaffCentral

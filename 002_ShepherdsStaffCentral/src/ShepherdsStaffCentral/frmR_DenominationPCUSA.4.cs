@@ -1,4 +1,3 @@
-using CtlSSProgressBarWpf;
 using System.Collections.Generic;
 using System.ComponentModel.Design;
 using System.Data.SqlClient;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Diagnostics.Eventing.Reader;
 using System.ServiceModel.Configuration;
-using ShepherdsStaffData;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 

@@ -1,5 +1,5 @@
-using SS_Data;
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Data;
+using static ShepherdsStaffCentral.SS_Project;
 using System;
 using System.Collections.Generic;
 using System.Data;

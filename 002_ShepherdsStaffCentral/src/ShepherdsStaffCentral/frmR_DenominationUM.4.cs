@@ -1,8 +1,8 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
-using SS_DB;
-using SS_Project;
+using static ShepherdsStaffCentral.SS_DB;
+using static ShepherdsStaffCentral.SS_Project;
 using static SS_Project.Cls_Project;
 
 namespace ShepherdsStaffCentral

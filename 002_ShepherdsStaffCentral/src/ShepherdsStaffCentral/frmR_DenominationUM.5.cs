@@ -7,7 +7,7 @@ using System.Text;
 using System.Windows;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Project;
 using Point = System.Drawing.Point;
 using Size = System.Drawing.Size;
 

@@ -10,12 +10,9 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using SS_ComDlgsAlias;
-using SS_Cx;
-using SS_Data;
-using SS_Project;
-using SS_Reporting;
-using SS_Sets;
+using static ShepherdsStaffCentral.SS_Data;
+using static ShepherdsStaffCentral.SS_Project;
+using static ShepherdsStaffCentral.SS_Reporting;
 
 namespace ShepherdsStaffCentral
 {

@@ -1,9 +1,9 @@
 using CrystalDecisions.CrystalReports.Engine;
-using SS_Project;
-using SS_Reporting;
-using SS_System;
-using SS_UI;
-using SS_UserInfo;
+using static ShepherdsStaffCentral.SS_Project;
+using static ShepherdsStaffCentral.SS_Reporting;
+using static ShepherdsStaffCentral.SS_System;
+using static ShepherdsStaffCentral.SS_UI;
+using static ShepherdsStaffCentral.SS_UserInfo;
 using System;
 using System.Data;
 using System.Data.OleDb;

@@ -9,12 +9,10 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using SS_Common;
-using SS_Data;
-using SS_Global;
-using SS_Project;
-using SS_Security;
-using SS_UI;
+using static ShepherdsStaffCentral.SS_Data;
+using static ShepherdsStaffCentral.SS_Project;
+using static ShepherdsStaffCentral.SS_Security;
+using static ShepherdsStaffCentral.SS_UI;
 
 namespace ShepherdsStaffCentral
 {

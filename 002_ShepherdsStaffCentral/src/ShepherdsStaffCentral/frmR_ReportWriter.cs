@@ -1,12 +1,10 @@
 using CrystalDecisions.CrystalReports.Engine;
 using Ionic.Zip;
-using ShepherdsStaff_Windows_UI;
 using ShepherdsStaffWPFControls;
-using SS_Publish;
-using SS_Project;
-using SS_ReportWriter;
-using SS_DB;
-using SS_Data;
+using static ShepherdsStaffCentral.SS_Project;
+using static ShepherdsStaffCentral.SS_ReportWriter;
+using static ShepherdsStaffCentral.SS_DB;
+using static ShepherdsStaffCentral.SS_Data;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

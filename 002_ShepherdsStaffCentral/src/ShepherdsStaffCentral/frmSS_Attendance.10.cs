@@ -1,15 +1,14 @@
-using SS_Reporting;
-using SS_UI;
-using SS_UI_DataGrid;
-using SS_UserInfo;
+using static ShepherdsStaffCentral.SS_Reporting;
+using static ShepherdsStaffCentral.SS_UI;
+using static ShepherdsStaffCentral.SS_UI_DataGrid;
+using static ShepherdsStaffCentral.SS_UserInfo;
 using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
-using SS_DB;
-using SS_ErrorHandling;
-using SS_Project;
-using SS_Control;
+using static ShepherdsStaffCentral.SS_DB;
+using static ShepherdsStaffCentral.SS_ErrorHandling;
+using static ShepherdsStaffCentral.SS_Project;
 
 namespace ShepherdsStaffCentral
 {

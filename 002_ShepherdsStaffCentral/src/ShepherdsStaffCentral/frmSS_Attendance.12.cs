@@ -4,8 +4,8 @@ using System.Data.OleDb;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Data;
-using SS_Project;
-using SS_UserInfo;
+using static ShepherdsStaffCentral.SS_Project;
+using static ShepherdsStaffCentral.SS_UserInfo;
 using System.Text;
 
 namespace ShepherdsStaffCentral

@@ -2,8 +2,8 @@ using System;
 using System.Data.OleDb;
 using System.Reflection;
 using ShepherdsStaffCentral.Properties;
-using SS_Favorites;
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Favorites;
+using static ShepherdsStaffCentral.SS_Project;
 using wtf = System.Windows.Forms;
 
 namespace ShepherdsStaffCentral

@@ -5,8 +5,7 @@ using System.Data.OleDb;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using SS_AttendanceTracking;
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Project;
 using static SS_WINForms_Extensions.TypeExtensions;
 
 namespace ShepherdsStaffCentral

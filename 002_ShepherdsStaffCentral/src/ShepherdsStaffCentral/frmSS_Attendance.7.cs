@@ -1,8 +1,8 @@
 namespace ShepherdsStaffCentral
 {
-    using SS_Data;
-    using SS_Project;
-    using SS_UserInfo;
+    using static ShepherdsStaffCentral.SS_Data;
+    using static ShepherdsStaffCentral.SS_Project;
+    using static ShepherdsStaffCentral.SS_UserInfo;
     using System;
     using System.Data;
     using System.Data.OleDb;

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 using CrystalDecisions.Shared;
 
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Project;
 
 namespace ShepherdsStaffCentral
 {

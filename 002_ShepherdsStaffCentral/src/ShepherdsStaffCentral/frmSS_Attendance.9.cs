@@ -5,10 +5,9 @@ using System.Data.OleDb;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using SollafenUtilities;
 using Microsoft.VisualBasic;
-using SS_Data;
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Data;
+using static ShepherdsStaffCentral.SS_Project;
 
 namespace ShepherdsStaffCentral
 {

@@ -2,8 +2,8 @@ using System;
 using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
-using SS_Data;
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Data;
+using static ShepherdsStaffCentral.SS_Project;
 
 namespace ShepherdsStaffCentral
 {

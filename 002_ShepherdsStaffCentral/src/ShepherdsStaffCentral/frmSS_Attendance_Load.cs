@@ -3,10 +3,9 @@ using System.Data.OleDb;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using SS_Data;
-using SS_Project;
-using SS_Extensions;
-using SS_Reporting;
+using static ShepherdsStaffCentral.SS_Data;
+using static ShepherdsStaffCentral.SS_Project;
+using static ShepherdsStaffCentral.SS_Reporting;
 
 
 

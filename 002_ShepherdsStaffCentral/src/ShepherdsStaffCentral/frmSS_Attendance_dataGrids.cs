@@ -1,10 +1,10 @@
 using ShepherdsStaffCentral.Properties;
-using SS_ErrorHandling;
-using SS_Project;
-using SS_Reporting;
-using SS_UI;
-using SS_UI_DataGrid;
-using SS_UserInfo;
+using static ShepherdsStaffCentral.SS_ErrorHandling;
+using static ShepherdsStaffCentral.SS_Project;
+using static ShepherdsStaffCentral.SS_Reporting;
+using static ShepherdsStaffCentral.SS_UI;
+using static ShepherdsStaffCentral.SS_UI_DataGrid;
+using static ShepherdsStaffCentral.SS_UserInfo;
 using System;
 using System.Collections.Generic;
 using System.Data.OleDb;

@@ -1,6 +1,5 @@
-using CtlSSProgressBarWpf;
 using ShepherdsStaffCentral.Properties;
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Project;
 using System;
 using System.Data;
 using System.Data.OleDb;

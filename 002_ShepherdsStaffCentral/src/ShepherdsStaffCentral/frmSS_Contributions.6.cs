@@ -7,18 +7,16 @@ using System.Data.OleDb;
 using System.Diagnostics;
 using System.Reflection;
 
-using SS_Data;
-using SS_DB;
-using SS_ErrorHandling;
-using SS_Filtering;
-using SS_Messaging;
-using SS_Project;
-using SS_Reporting;
-using SS_Sorting;
-using SS_System;
-using SS_UI;
-using SS_UI_DataGrid;
-using SS_UserInfo;
+using static ShepherdsStaffCentral.SS_Data;
+using static ShepherdsStaffCentral.SS_DB;
+using static ShepherdsStaffCentral.SS_ErrorHandling;
+using static ShepherdsStaffCentral.SS_Messaging;
+using static ShepherdsStaffCentral.SS_Project;
+using static ShepherdsStaffCentral.SS_Reporting;
+using static ShepherdsStaffCentral.SS_System;
+using static ShepherdsStaffCentral.SS_UI;
+using static ShepherdsStaffCentral.SS_UI_DataGrid;
+using static ShepherdsStaffCentral.SS_UserInfo;
 
 namespace ShepherdsStaffCentral
 {

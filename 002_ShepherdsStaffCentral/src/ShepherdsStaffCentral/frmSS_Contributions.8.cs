@@ -2,20 +2,8 @@ using System;
 using System.Windows;
 using System.Windows.Forms;
 using System.Windows.Interop;
-using ClassSSGeneral;
-using ClassSSPrinting;
-using ClassSSSQL;
-using ClassSSSystems;
-using CrystalReportExports;
-using CrystalReportsViewers;
-using CtlSSBeyondCompare;
-using CtlSSDynamicMenu;
-using CtlSSEditIndividual;
-using CtlSSEmailStatusTracker;
-using CtlSSViewSetting;
 using Ionic.Zip;
 using Microsoft.VisualBasic;
-using ShepherdsStaffCentral.DataSetCentralTableAdapters;
 
 namespace ShepherdsStaffCentral
 {

@@ -1,4 +1,3 @@
-using CtlSSProgressBarWpf;
 using ShepherdsStaffCentral.Properties;
 using System;
 using System.Drawing.Imaging;

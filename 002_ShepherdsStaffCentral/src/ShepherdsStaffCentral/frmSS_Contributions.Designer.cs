@@ -1,7 +1,5 @@
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using ShepherdsStaffCentral.My;
-using ShepherdsStaffCentral.My.Resources;
 using ShepherdsStaffWPFControls;
 using System;
 using System.ComponentModel;

@@ -10,7 +10,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Project;
 
 #endregion
 

@@ -9,7 +9,6 @@ using System.Text;
 using System.Web.Script.Serialization;
 using System.Windows;
 using System.Windows.Forms;
-using SS_DatabaseEngine;
 #endregion
 
 namespace ShepherdsStaffCentral {

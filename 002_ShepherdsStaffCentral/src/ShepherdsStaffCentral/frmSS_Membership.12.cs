@@ -5,15 +5,11 @@ using System.Diagnostics;
 using System.Reflection;
 using System.Xml;
 using System.Windows.Forms;
-using SS_Messaging;
-using SS_Project;
-using SS_Reporting;
-using SS_SQL;
-using SS_UI;
-using SS_UI_APIs;
-using SS_UI_DataGrid;
-using SS_UI_MVGrid;
-using SS_UI_UCRS_FileExchange;
+using static ShepherdsStaffCentral.SS_Messaging;
+using static ShepherdsStaffCentral.SS_Project;
+using static ShepherdsStaffCentral.SS_Reporting;
+using static ShepherdsStaffCentral.SS_UI;
+using static ShepherdsStaffCentral.SS_UI_DataGrid;
 
 #nullable enable
 

@@ -1,19 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using CtlSSProgressBarWpfNs;
-using SS_Data;
-using SS_UserInfo;
-using SS_Tooltip;
-using SS_UI_GroupBox;
-using SS_DataDictionaryGlobals;
-using SS_MathUtilsStatistics;
-using SS_UI_DataGrid;
-using SS_UI_FormNav;
-using SS_UI_CommonControls;
-using SS_SA_PeopleSearch;
+using static ShepherdsStaffCentral.SS_Data;
+using static ShepherdsStaffCentral.SS_UserInfo;
+using static ShepherdsStaffCentral.SS_UI_DataGrid;
 using System.Reflection;
-using SS_Reporting;
+using static ShepherdsStaffCentral.SS_Reporting;
 using ShepherdsStaffCentral.Properties;
 
 namespace ShepherdsStaffCentral

@@ -4,12 +4,11 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using SS_Addresses;
-using SS_ErrorHandling;
-using SS_Project;
-using SS_UI;
-using SS_UI_DataGrid;
-using SS_UserInfo;
+using static ShepherdsStaffCentral.SS_ErrorHandling;
+using static ShepherdsStaffCentral.SS_Project;
+using static ShepherdsStaffCentral.SS_UI;
+using static ShepherdsStaffCentral.SS_UI_DataGrid;
+using static ShepherdsStaffCentral.SS_UserInfo;
 
 namespace ShepherdsStaffCentral
 {

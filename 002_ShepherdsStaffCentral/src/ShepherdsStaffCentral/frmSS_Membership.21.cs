@@ -14,7 +14,6 @@ using static SS_Data.Cls_DataPublic;
 using static SS_ErrorHandling.Cls_ErrorHandling;
 using System.Data.OleDb;
 using System.Reflection;
-using ShepStaffDataAccess;
 
 namespace ShepherdsStaffCentral
 {

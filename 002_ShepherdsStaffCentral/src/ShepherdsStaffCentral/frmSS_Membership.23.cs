@@ -1,7 +1,7 @@
 #nullable disable
 using CrystalDecisions.Shared;
 using Microsoft.VisualBasic;
-using SS_Favorites;
+using static ShepherdsStaffCentral.SS_Favorites;
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -15,8 +15,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 using System.Windows.Forms.DataVisualization.Charting.ChartTypes;
 using System.Windows.Forms.VisualStyles;
 
-using SS_Interactivity;
-using SS_Security;
+using static ShepherdsStaffCentral.SS_Security;
 
 namespace ShepherdsStaffCentral
 {

@@ -6,8 +6,6 @@ using System;
 using System.ServiceModel;
 using ShepherdsStaffCentral.Properties;
 using System.Collections.Generic;
-using DataGridViewAutoFilter;
-using ShepherdsStaffCentralAPIConsumer;
 
 namespace ShepherdsStaffCentral
 {

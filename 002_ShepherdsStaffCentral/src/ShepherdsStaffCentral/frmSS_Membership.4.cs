@@ -1,4 +1,3 @@
-using CtlSSProgressBarWpf;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -6,9 +5,9 @@ using System.Data.OleDb;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using SS_Project;
-using SS_UserInfo;
-using SS_ErrorHandling;
+using static ShepherdsStaffCentral.SS_Project;
+using static ShepherdsStaffCentral.SS_UserInfo;
+using static ShepherdsStaffCentral.SS_ErrorHandling;
 using System.Text;
 
 namespace ShepherdsStaffCentral

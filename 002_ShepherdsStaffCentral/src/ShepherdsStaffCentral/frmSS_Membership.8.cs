@@ -5,9 +5,9 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using SS_Data;
-using SS_DB;
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Data;
+using static ShepherdsStaffCentral.SS_DB;
+using static ShepherdsStaffCentral.SS_Project;
 
 
 namespace ShepherdsStaffCentral

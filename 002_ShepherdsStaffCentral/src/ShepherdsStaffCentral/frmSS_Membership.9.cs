@@ -1,5 +1,3 @@
-using ShepherdsStaffCentral.Code.EmailFund;
-using ShepherdsStaffCentral.Code.Publishing;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,5 +1,4 @@
 using ShepherdsStaffControls;
-using ShepherdsStaffBL;
 using ShepherdsStaffWPFControls;
 using System;
 using System.ComponentModel;

@@ -10,8 +10,8 @@ using System.Text;
 using System.IO;
 using System.Diagnostics;
 using System.Reflection;
-using SS_Data;
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Data;
+using static ShepherdsStaffCentral.SS_Project;
 using System.Data.SqlTypes;
 
 namespace ShepherdsStaffCentral

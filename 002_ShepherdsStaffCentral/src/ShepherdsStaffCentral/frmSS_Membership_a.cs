@@ -7,18 +7,14 @@ namespace ShepherdsStaffCentral
     using System.Reflection;
     using System.Text;
     using System.Windows.Forms;
-    using SS_Backup;
-    using SS_BaptismEtc;
-    using SS_Data;
-    using SS_DB;
-    using SS_Email;
-    using SS_ErrorHandling;
-    using SS_Global;
-    using SS_People;
-    using SS_Project;
-    using SS_Reporting;
-    using SS_Security;
-    using SS_System;
+    using static ShepherdsStaffCentral.SS_Data;
+    using static ShepherdsStaffCentral.SS_DB;
+    using static ShepherdsStaffCentral.SS_Email;
+    using static ShepherdsStaffCentral.SS_ErrorHandling;
+    using static ShepherdsStaffCentral.SS_Project;
+    using static ShepherdsStaffCentral.SS_Reporting;
+    using static ShepherdsStaffCentral.SS_Security;
+    using static ShepherdsStaffCentral.SS_System;
     using static SS_Global.Cls_Global;
     using OleDb = System.Data.OleDb;
 

@@ -15,7 +15,7 @@ using SS_Class = SS_Classes.Cls_SS_Class;
 using MRU_Class = SS_Classes.Cls_MRU;
 using Helper_Class = SS_Classes.Cls_Helpers;
 
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Project;
 
 #endregion
 

@@ -9,17 +9,14 @@ using System.Linq;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 
-using SS_Data;
-using SS_DB;
-using SS_Reporting;
-using SS_ErrorHandling;
-using SS_Messaging;
-using SS_Project;
-using SS_System;
-using SS_Text;
-using SS_Sched;
-using SS_UI;
-using SS_Util;
+using static ShepherdsStaffCentral.SS_Data;
+using static ShepherdsStaffCentral.SS_DB;
+using static ShepherdsStaffCentral.SS_Reporting;
+using static ShepherdsStaffCentral.SS_ErrorHandling;
+using static ShepherdsStaffCentral.SS_Messaging;
+using static ShepherdsStaffCentral.SS_Project;
+using static ShepherdsStaffCentral.SS_System;
+using static ShepherdsStaffCentral.SS_UI;
 
 namespace ShepherdsStaffCentral
 {

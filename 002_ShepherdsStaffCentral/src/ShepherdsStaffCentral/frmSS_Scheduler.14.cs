@@ -1,7 +1,7 @@
 using System;
 
 using System.Windows.Forms;
-using SS_Data;
+using static ShepherdsStaffCentral.SS_Data;
 using CrystalDecisions.Windows.Forms;
 
 namespace ShepherdsStaffCentral

@@ -1,5 +1,4 @@
 using CrystalDecisions.Shared;
-using CtlSSProgressBarWpf;
 using Microsoft.VisualBasic;
 using System;
 using System.Collections.Generic;

@@ -8,11 +8,8 @@ namespace ShepherdsStaffCentral
     using System.Security.Principal;
     using System.Text;
     using System.Windows.Forms;
-    using SS_Data;
-    using SS_PayrollMonthly.Forms;
-    using SS_PayrollWeekly.Forms;
-    using SS_PayrollWeekly.Reports;
-    using SS_Project;
+    using static ShepherdsStaffCentral.SS_Data;
+    using static ShepherdsStaffCentral.SS_Project;
 
     public partial class frmSS_Scheduler : Form
     {

@@ -6,13 +6,11 @@ namespace ShepherdsStaffCentral
     using System.Reflection;
     using System.Windows;
     using System.Windows.Forms;
-    using SS_Reporting;
+    using static ShepherdsStaffCentral.SS_Reporting;
     using static SS_UI;
     using static SS_UI_DataGrid;
     using static SS_ErrorHandling;
-    using SS_SecurityFunctions;
-    using SS_UserInfo;
-    using SS_UI_UserMessage;
+    using static ShepherdsStaffCentral.SS_UserInfo;
 
     public partial class frmSS_Scheduler
     {

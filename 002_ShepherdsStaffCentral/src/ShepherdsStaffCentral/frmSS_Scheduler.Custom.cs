@@ -6,12 +6,12 @@ using System.Data.OleDb;
 using static SS_ErrorHandling.cErrorLogHelper;
 using CtlSSDataGrid;
 using static SS_Security.DataGridSecurity;
-using SS_UI_DataGrid;
+using static ShepherdsStaffCentral.SS_UI_DataGrid;
 using static SS_UI_DataGrid.cDataGrid;
 using static SS_Reporting.cDataFilter;
 using static SS_UI.cFormHelper;
-using SS_Reporting;
-using SS_UserInfo;
+using static ShepherdsStaffCentral.SS_Reporting;
+using static ShepherdsStaffCentral.SS_UserInfo;
 using static SS_UserInfo.Cls_UserDetail;
 
 namespace ShepherdsStaffCentral

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Project;
 using static SS_Data;
 using static SS_DB;
 using static SS_ErrorHandling;

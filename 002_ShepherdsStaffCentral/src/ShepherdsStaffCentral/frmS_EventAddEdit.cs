@@ -6,7 +6,7 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using System.Linq;
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Project;
 using static SS_DB;
 using static SS_ErrorHandling;
 using static SS_Messaging;

@@ -1,4 +1,3 @@
-using SS_Forms;
 using System.ComponentModel;
 using System.Windows.Forms;
 

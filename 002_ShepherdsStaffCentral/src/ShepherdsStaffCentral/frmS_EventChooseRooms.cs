@@ -1,5 +1,4 @@
-using SS_Forms;
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Project;
 using System;
 using System.Data.OleDb;
 using System.Drawing;

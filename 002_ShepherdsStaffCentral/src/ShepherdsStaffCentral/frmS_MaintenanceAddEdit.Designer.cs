@@ -1,4 +1,4 @@
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Project;
 
 namespace ShepherdsStaffCentral
 {

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Text;
 using CrystalDecisions.Windows.Forms;
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Project;
 using System.Linq;
 using System.Data.Common;
 

@@ -4,8 +4,8 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using SS_Project;
-using SS_UserInfo;
+using static ShepherdsStaffCentral.SS_Project;
+using static ShepherdsStaffCentral.SS_UserInfo;
 
 namespace ShepherdsStaffCentral
 {

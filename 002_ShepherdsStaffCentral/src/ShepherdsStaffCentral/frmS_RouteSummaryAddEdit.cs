@@ -4,11 +4,10 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Drawing;
-using SS_Data;
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Data;
+using static ShepherdsStaffCentral.SS_Project;
 using System.Reflection;
 using System.Text;
-using SS_ErrorHandlingLocal;
 
 namespace ShepherdsStaffCentral
 {

@@ -1,5 +1,4 @@
 using CrystalDecisions.Shared;
-using ShepherdsStaff_Central;
 using ShepherdsStaffCentral;
 using ShepherdsStaffWPFControls;
 using System;
@@ -9,7 +8,6 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using ZOHO_Authentication;
 using OleDb = System.Data.OleDb;
 
 namespace ShepherdsStaffCentral

@@ -6,13 +6,13 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 
-using SS_DB;
-using SS_Data;
-using SS_ErrorHandling;
-using SS_Messaging;
-using SS_Project;
-using SS_Reporting;
-using SS_Subgroups;
+using static ShepherdsStaffCentral.SS_DB;
+using static ShepherdsStaffCentral.SS_Data;
+using static ShepherdsStaffCentral.SS_ErrorHandling;
+using static ShepherdsStaffCentral.SS_Messaging;
+using static ShepherdsStaffCentral.SS_Project;
+using static ShepherdsStaffCentral.SS_Reporting;
+using static ShepherdsStaffCentral.SS_Subgroups;
 
 using ShepherdsStaffWPFControls;
 

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using Microsoft.VisualBasic;
 using CrystalDecisions.CrystalReports.Engine;
-using CtlSSProgressBarWpf;
 
 namespace ShepherdsStaffCentral
 {

@@ -1,7 +1,5 @@
-using SS_Database;
-using SS_Project;
-using SS_Security;
-using SS_Utility;
+using static ShepherdsStaffCentral.SS_Project;
+using static ShepherdsStaffCentral.SS_Security;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -1,4 +1,3 @@
-using CtlSSProgressBarWpf;
 using System;
 using System.Collections.Generic;
 using System.Data;

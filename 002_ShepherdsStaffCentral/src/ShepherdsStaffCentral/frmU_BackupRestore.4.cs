@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using System.Net.Mail;
 using Ionic;
 using Ionic.Zip;
-using Ionic.Zlib;
 using System.Reflection;
 
 namespace ShepherdsStaffCentral

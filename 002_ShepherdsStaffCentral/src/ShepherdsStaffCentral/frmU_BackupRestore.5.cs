@@ -1,5 +1,4 @@
 using Ionic.Zip;
-using Ionic.Zlib;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

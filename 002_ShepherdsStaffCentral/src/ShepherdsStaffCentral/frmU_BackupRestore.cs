@@ -16,7 +16,6 @@ using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using Ionic.Zip;
 using System.Security.AccessControl;
-using ShepherdsStaffCentral.Exceptions;
 using System.Xml.Serialization;
 using static ShepherdsStaffCentral.UserValidation;
 

@@ -1,10 +1,7 @@
 using CrystalDecisions.Shared;
 using Microsoft.VisualBasic;
-using SS_Census;
-using SS_Custom_Workers;
-using SS_Database;
-using SS_Project;
-using SS_Security;
+using static ShepherdsStaffCentral.SS_Project;
+using static ShepherdsStaffCentral.SS_Security;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.VisualBasic.CompilerServices;
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Project;
 
 namespace ShepherdsStaffCentral
 {

@@ -9,7 +9,7 @@ using System.IO;
 using System.Drawing;
 using System.Threading;
 using System.Security.Cryptography;
-using SS_Project;
+using static ShepherdsStaffCentral.SS_Project;
 using ShepherdsStaffCentral;
 
 namespace ShepherdsStaffCentral

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.ServiceModel;
 using System.CodeDom.Compiler;
-using ShepherdsStaffCentral.SSGeneral;
-using ShepherdsStaffCentral.SSReporting;
 
 namespace ShepherdsStaffCentral.SSWS
 {
