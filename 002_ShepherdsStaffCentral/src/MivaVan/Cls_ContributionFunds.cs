@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Data.OleDb;
 
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     /// <summary>
     /// Maps one row of the current fund layout in SS_DB.T_ContributionFunds. FundNumber is an int

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Data.OleDb;
 
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     /// <summary>
     /// Maps one yearly per-fund total row in SS_DB.T_ContributorSummary_OLD, keyed by SummaryID

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Data.OleDb;
 
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     /// <summary>
     /// Maps one row of the table named by SS_DB.T_ContribBatchHeader. Every call hands the whole

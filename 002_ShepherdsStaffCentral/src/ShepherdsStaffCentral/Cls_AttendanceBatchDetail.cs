@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
-using SS = ShepherdsStaffCentral.Global_Variables;
 
 namespace ShepherdsStaffCentral
 {

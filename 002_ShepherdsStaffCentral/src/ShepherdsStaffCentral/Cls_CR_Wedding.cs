@@ -1,6 +1,5 @@
 using System;
 using System.Data.OleDb;
-using static ShepherdsStaffCentral.SS_General;
 using static ShepherdsStaffCentral.SS_Data;
 using static ShepherdsStaffCentral.SS_DB;
 

@@ -135,7 +135,7 @@ namespace ShepherdsStaffCentral
             // transaction when the caller passes one.
             ContactID = SS_Data.DB_GetNextPrimaryKey(cnn, SS_DB.T_SchedulerContact, 
                 "ContactID", trx);
-            return SS_Data.DB_DoSQL_INSERT(cnn, this, SS_DB.T_SchedulerContact, arrExcludedFields: new[] { "", ""  },
+            return SS_Data.DB_DoSQL_INSERT(cnn, this, SS_DB.T_SchedulerContact, arrPrimaryKeyFieldNames: new[] { "", ""  },
                 trx, bReturnPrimaryKey);
         }
 

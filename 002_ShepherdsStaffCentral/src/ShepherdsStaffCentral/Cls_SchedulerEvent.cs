@@ -86,7 +86,7 @@ namespace ShepherdsStaffCentral
             // passed to both calls so they run in the same transaction when one is given.
             EventID = SS_Data.DB_GetNextPrimaryKey(cnn, SS_DB.T_SchedulerEvent, 
                 "EventID", trx);
-            return SS_Data.DB_DoSQL_INSERT(cnn, this, SS_DB.T_SchedulerEvent, arrExcludedFields: new[] { "", ""  },
+            return SS_Data.DB_DoSQL_INSERT(cnn, this, SS_DB.T_SchedulerEvent, arrPrimaryKeyFieldNames: new[] { "", ""  },
                 trx, bReturnPrimaryKey);
         }
 

@@ -69,7 +69,7 @@ namespace ShepherdsStaffCentral
             // calls so key and row share one transaction when given.
             XRefID = SS_Data.DB_GetNextPrimaryKey(cnn, SS_DB.T_SchedulerEventContactXRef, 
                 "XRefID", trx);
-            return SS_Data.DB_DoSQL_INSERT(cnn, this, SS_DB.T_SchedulerEventContactXRef, arrExcludedFields: new[] { "", ""  },
+            return SS_Data.DB_DoSQL_INSERT(cnn, this, SS_DB.T_SchedulerEventContactXRef, arrPrimaryKeyFieldNames: new[] { "", ""  },
                 trx, bReturnPrimaryKey);
         }
 

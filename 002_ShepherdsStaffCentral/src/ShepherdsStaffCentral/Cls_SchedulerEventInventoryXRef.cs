@@ -71,7 +71,7 @@ namespace ShepherdsStaffCentral
             // trx reaches both calls.
             XRefID = SS_Data.DB_GetNextPrimaryKey(cnn, SS_DB.T_SchedulerEventInventoryXRef, 
                 "XRefID", trx);
-            return SS_Data.DB_DoSQL_INSERT(cnn, this, SS_DB.T_SchedulerEventInventoryXRef, arrExcludedFields: new[] { "", ""  },
+            return SS_Data.DB_DoSQL_INSERT(cnn, this, SS_DB.T_SchedulerEventInventoryXRef, arrPrimaryKeyFieldNames: new[] { "", ""  },
                 trx, bReturnPrimaryKey);
         }
 

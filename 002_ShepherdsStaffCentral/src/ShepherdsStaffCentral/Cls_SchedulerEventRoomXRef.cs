@@ -70,7 +70,7 @@ namespace ShepherdsStaffCentral
             // object. The same trx is given to both calls.
             XRefID = SS_Data.DB_GetNextPrimaryKey(cnn, SS_DB.T_SchedulerEventRoomXRef, 
                 "XRefID", trx);
-            return SS_Data.DB_DoSQL_INSERT(cnn, this, SS_DB.T_SchedulerEventRoomXRef, arrExcludedFields: new[] { "", ""  },
+            return SS_Data.DB_DoSQL_INSERT(cnn, this, SS_DB.T_SchedulerEventRoomXRef, arrPrimaryKeyFieldNames: new[] { "", ""  },
                 trx, bReturnPrimaryKey);
         }
 

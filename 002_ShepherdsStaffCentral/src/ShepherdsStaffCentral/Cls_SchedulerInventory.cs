@@ -99,7 +99,7 @@ namespace ShepherdsStaffCentral
             // constant, so both calls target one table.
             InventoryID = SS_Data.DB_GetNextPrimaryKey(cnn, SS_DB.T_SchedulerInventory, 
                 "InventoryID", trx);
-            return SS_Data.DB_DoSQL_INSERT(cnn, this, mstrTableName, arrExcludedFields: new[] { "", ""  },
+            return SS_Data.DB_DoSQL_INSERT(cnn, this, mstrTableName, arrPrimaryKeyFieldNames: new[] { "", ""  },
                 trx, bReturnPrimaryKey);
         }
 

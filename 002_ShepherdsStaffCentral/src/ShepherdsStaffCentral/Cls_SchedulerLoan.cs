@@ -60,7 +60,7 @@ namespace ShepherdsStaffCentral
             // A new LoanID replaces any value already on the object before the insert. Both calls
             // share trx when one is given.
             LoanID = SS_Data.DB_GetNextPrimaryKey(cnn, mstrTableName, mstrPrimaryKeyField, trx);
-            return SS_Data.DB_DoSQL_INSERT(cnn, this, mstrTableName, arrExcludedFields: new[] { "", ""  },
+            return SS_Data.DB_DoSQL_INSERT(cnn, this, mstrTableName, arrPrimaryKeyFieldNames: new[] { "", ""  },
                 trx, bReturnPrimaryKey);
         }
 

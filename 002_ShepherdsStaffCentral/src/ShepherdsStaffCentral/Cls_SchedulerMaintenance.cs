@@ -61,7 +61,7 @@ namespace ShepherdsStaffCentral
             // The key is fetched before the insert and overwrites any MaintenanceID already set.
             // The same trx goes to both calls.
             MaintenanceID = SS_Data.DB_GetNextPrimaryKey(cnn, mstrTableName, mstrPrimaryKeyField, trx);
-            return SS_Data.DB_DoSQL_INSERT(cnn, this, mstrTableName, arrExcludedFields: new[] { "", ""  },
+            return SS_Data.DB_DoSQL_INSERT(cnn, this, mstrTableName, arrPrimaryKeyFieldNames: new[] { "", ""  },
                 trx, bReturnPrimaryKey);
         }
 

@@ -61,7 +61,7 @@ namespace ShepherdsStaffCentral
             // A new RoomID is taken before the insert and replaces any value already set. trx is
             // passed to both calls.
             RoomID = SS_Data.DB_GetNextPrimaryKey(cnn, mstrTableName, mstrPrimaryKeyField, trx);
-            return SS_Data.DB_DoSQL_INSERT(cnn, this, mstrTableName, arrExcludedFields: new[] { "", ""  },
+            return SS_Data.DB_DoSQL_INSERT(cnn, this, mstrTableName, arrPrimaryKeyFieldNames: new[] { "", ""  },
                 trx, bReturnPrimaryKey);
         }
 

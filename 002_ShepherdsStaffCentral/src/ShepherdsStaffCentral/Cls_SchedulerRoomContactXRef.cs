@@ -45,7 +45,7 @@ namespace ShepherdsStaffCentral
             // constant, so both target one table.
             XRefID = SS_Data.DB_GetNextPrimaryKey(cnn, SS_DB.T_SchedulerRoomContactXRef, 
                 "XRefID", trx);
-            return SS_Data.DB_DoSQL_INSERT(cnn, this, mstrTableName, arrExcludedFields: new[] { "", ""  },
+            return SS_Data.DB_DoSQL_INSERT(cnn, this, mstrTableName, arrPrimaryKeyFieldNames: new[] { "", ""  },
                 trx, bReturnPrimaryKey);
         }
 

@@ -1,4 +1,3 @@
-using System.Windows.Controls;
 using System;
 using System.Data.OleDb;
 using Microsoft.VisualBasic;

@@ -11,11 +11,8 @@ using System.Drawing.Text;
 
 namespace ShepherdsStaffCentral
 {
-    static public class SS_Reporting
+    static public partial class SS_Reporting
     {
-        static public string gstrSortPlaceholderField1 = "SortPlaceholder1";
-        static public string gstrSortPlaceholderField2 = "SortPlaceholder2";
-        static public string gstrSortPlaceholderField3 = "SortPlaceholder3";
         static public string gstrReportWorkDatabaseFilename = "tsswork.mdb";
         static public string gstrReportWorkDatabaseMasterFile = "tssworkblank.mdb";
         static public string gstrDefaultFontText = "(Default)";

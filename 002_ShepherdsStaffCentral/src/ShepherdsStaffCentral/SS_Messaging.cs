@@ -1,0 +1,96 @@
+using System.Windows.Forms;
+
+namespace ShepherdsStaffCentral
+{
+    /// <summary>
+    /// The program's message boxes and the texts and codes that go with them, in one place.
+    /// </summary>
+    public static class SS_Messaging
+    {
+        public const string Msg_CannotContinue = "Cannot continue...";
+        public const string Msg_Problem = "A problem occurred...";
+        public const string Msg_RequiredInfoMissing = "Required information is missing...";
+        public const string Msg_AreYouSure = "Are you sure...?";
+        public const string Msg_NoSelectionMade = "No selection made...";
+        public const string Msg_NoRowSelected = "No row selected...";
+        public const string Msg_Success = "Success!";
+        public const string Msg_InvalidEntry = "Invalid entry...";
+
+        public const string MsgText_SendEmail = "Send an e-mail to the selected person";
+        public const string MsgText_CopyAddrToClipboard = "Copy the selected person's address to the clipboard";
+        public const string MsgText_PersonValidation_Marriage = "A married person needs a spouse in the same household.";
+        public const string MsgText_PersonValidation_Marriage2 = "This person is marked as married but no spouse is in the household.  Save anyway?";
+
+        public const string Tooltip_CopyGraph = "Copy the graph to the clipboard";
+        public const string Tooltip_FloatWindow = "Float this window outside the main window";
+        public const string Tooltip_UnfloatWindow = "Put this window back inside the main window";
+
+        /// <summary>Anniversary kinds; the values are stored in the AnnivType column (3 is a wedding).</summary>
+        public enum geAnnivType : byte
+        {
+            BirthDate = 1, BaptismDate = 2, WeddingDate = 3, ReceivedDate = 4, DeathDate = 5,
+            WidowedDate = 6, WidowedWeddingDate = 7, SpecialDate1 = 8, SpecialDate2 = 9, SpecialDate3 = 10
+        }
+
+        public enum geReports : byte
+        {
+            BulletinList = 1, BulletinListCombined, Calendar, CalendarYears, ClipboardDob, ClipboardYears,
+            ContactList, ContactListByMinistryGroup, ContactListByPersonAssigned, MailingLabels,
+            QuickListNoContactInformation
+        }
+
+        public enum geDataGridIDs : byte
+        {
+            Activity_PersonIDVisibleSearchable = 120,
+            Anniversaries_PersonIDVisibleSearchable = 121
+        }
+
+        public static void DisplayMsg(string strMessage, string strCaption = Msg_Problem)
+        {
+            MessageBox.Show(strMessage, strCaption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+
+        public static void DisplayInfoMsg(string strMessage, string strCaption = "")
+        {
+            MessageBox.Show(strMessage, strCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>Asks before doing something that can't be undone; true when the user says yes.</summary>
+        public static bool DisplaySanityCheckMsg(string strMessage, string strCaption = Msg_AreYouSure,
+            MessageBoxDefaultButton defaultButton = MessageBoxDefaultButton.Button2)
+        {
+            return MessageBox.Show(strMessage, strCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, defaultButton) == DialogResult.Yes;
+        }
+
+        public static bool DisplayYesNoMessage(string strMessage, string strCaption = "",
+            MessageBoxDefaultButton defaultButton = MessageBoxDefaultButton.Button1)
+        {
+            return MessageBox.Show(strMessage, strCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question, defaultButton) == DialogResult.Yes;
+        }
+
+        public static bool DoYouWantToDiscardChanges()
+        {
+            return DisplaySanityCheckMsg("You have made changes.  Do you want to discard them?", "Discard changes?");
+        }
+
+        public static void DisplayNoDataFoundMsg()
+        {
+            DisplayInfoMsg("No data was found for your selection.", "No data found...");
+        }
+
+        public static void DisplayNoGridSelectionMsg()
+        {
+            DisplayInfoMsg("Please select a row in the grid.", Msg_NoRowSelected);
+        }
+
+        public static void DisplayToDoMsg(string strWhat)
+        {
+            DisplayInfoMsg("Not done yet: " + strWhat, "To do");
+        }
+
+        public static void DisplayUnderDevelopmentMsg()
+        {
+            DisplayInfoMsg("This feature is under development.", "Under development");
+        }
+    }
+}
