@@ -4,10 +4,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Text;
 
-using SS_DB = RenbeTiaData.SS_DB;
-using SS_Cnvt = RenbeTiaData.SS_Cnvt;
 
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
 	public static partial class SS_DbUpdate
     {
@@ -124,7 +122,7 @@ namespace MivaVan
 
                 return true;
             }
-            catch (System.Exception ex) { ErrorHandling.SS_ErrorHandling.ProcessError(ex, string.Empty, MethodInfo.GetCurrentMethod().DeclaringType.Name, MethodInfo.GetCurrentMethod().Name, 0, ""); return false; }
+            catch (System.Exception ex) { SS_ErrorHandling.ProcessError(ex, string.Empty, MethodInfo.GetCurrentMethod().DeclaringType.Name, MethodInfo.GetCurrentMethod().Name, 0, ""); return false; }
         }
 
         //=====================================================================================
@@ -194,7 +192,7 @@ namespace MivaVan
 
                 return true;
             }
-            catch (System.Exception ex) { ErrorHandling.SS_ErrorHandling.ProcessError(ex, string.Empty, MethodInfo.GetCurrentMethod().DeclaringType.Name, MethodInfo.GetCurrentMethod().Name, 0, ""); return false; }
+            catch (System.Exception ex) { SS_ErrorHandling.ProcessError(ex, string.Empty, MethodInfo.GetCurrentMethod().DeclaringType.Name, MethodInfo.GetCurrentMethod().Name, 0, ""); return false; }
         }
 
         //=====================================================================================
@@ -246,7 +244,7 @@ namespace MivaVan
                 // reports false even though the table was built.
                 return ConvertData_ContributionFunds(ref lblCounter, false);
             }
-            catch (System.Exception ex) { ErrorHandling.SS_ErrorHandling.ProcessError(ex, string.Empty, MethodInfo.GetCurrentMethod().DeclaringType.Name, MethodInfo.GetCurrentMethod().Name, 0, ""); return false; }
+            catch (System.Exception ex) { SS_ErrorHandling.ProcessError(ex, string.Empty, MethodInfo.GetCurrentMethod().DeclaringType.Name, MethodInfo.GetCurrentMethod().Name, 0, ""); return false; }
         }
 
         //=====================================================================================
@@ -329,7 +327,7 @@ namespace MivaVan
                 // whatever indexes it already had.
                 return ConvertData_Contributors(ref lblCounter, false);
             }
-            catch (System.Exception ex) { ErrorHandling.SS_ErrorHandling.ProcessError(ex, string.Empty, MethodInfo.GetCurrentMethod().DeclaringType.Name, MethodInfo.GetCurrentMethod().Name, 0, ""); return false; }
+            catch (System.Exception ex) { SS_ErrorHandling.ProcessError(ex, string.Empty, MethodInfo.GetCurrentMethod().DeclaringType.Name, MethodInfo.GetCurrentMethod().Name, 0, ""); return false; }
         }
 
         //=====================================================================================
@@ -381,7 +379,7 @@ namespace MivaVan
 
                 return ConvertData_ContribPledges(ref lblCounter, false);
             }
-            catch (System.Exception ex) { ErrorHandling.SS_ErrorHandling.ProcessError(ex, string.Empty, MethodInfo.GetCurrentMethod().DeclaringType.Name, MethodInfo.GetCurrentMethod().Name, 0, ""); return false; }
+            catch (System.Exception ex) { SS_ErrorHandling.ProcessError(ex, string.Empty, MethodInfo.GetCurrentMethod().DeclaringType.Name, MethodInfo.GetCurrentMethod().Name, 0, ""); return false; }
         }
 
         //=====================================================================================
@@ -467,7 +465,7 @@ namespace MivaVan
 
                 return ConvertData_Contributions(ref lblCounter, false);
             }
-            catch (System.Exception ex) { ErrorHandling.SS_ErrorHandling.ProcessError(ex, string.Empty, MethodInfo.GetCurrentMethod().DeclaringType.Name, MethodInfo.GetCurrentMethod().Name, 0, ""); return false; }
+            catch (System.Exception ex) { SS_ErrorHandling.ProcessError(ex, string.Empty, MethodInfo.GetCurrentMethod().DeclaringType.Name, MethodInfo.GetCurrentMethod().Name, 0, ""); return false; }
         }
 
         //=====================================================================================
@@ -527,7 +525,7 @@ namespace MivaVan
 
                 return ConvertData_ContribGiftInKind(ref lblCounter, false);
             }
-            catch (System.Exception ex) { ErrorHandling.SS_ErrorHandling.ProcessError(ex, string.Empty, MethodInfo.GetCurrentMethod().DeclaringType.Name, MethodInfo.GetCurrentMethod().Name, 0, ""); return false; }
+            catch (System.Exception ex) { SS_ErrorHandling.ProcessError(ex, string.Empty, MethodInfo.GetCurrentMethod().DeclaringType.Name, MethodInfo.GetCurrentMethod().Name, 0, ""); return false; }
         }
 
         //=====================================================================================
@@ -606,7 +604,7 @@ namespace MivaVan
 
                 return ConvertData_ContribRecurrentOfferings(ref lblCounter, false);
             }
-            catch (System.Exception ex) { ErrorHandling.SS_ErrorHandling.ProcessError(ex, string.Empty, MethodInfo.GetCurrentMethod().DeclaringType.Name, MethodInfo.GetCurrentMethod().Name, 0, ""); return false; }
+            catch (System.Exception ex) { SS_ErrorHandling.ProcessError(ex, string.Empty, MethodInfo.GetCurrentMethod().DeclaringType.Name, MethodInfo.GetCurrentMethod().Name, 0, ""); return false; }
         }
 
         //=====================================================================================
@@ -659,7 +657,7 @@ namespace MivaVan
                 ConvertData_ContributionFundSummary(ref lblCounter, false);
                 return true;
             }
-            catch (System.Exception ex) { ErrorHandling.SS_ErrorHandling.ProcessError(ex, string.Empty, MethodInfo.GetCurrentMethod().DeclaringType.Name, MethodInfo.GetCurrentMethod().Name, 0, ""); return false; }
+            catch (System.Exception ex) { SS_ErrorHandling.ProcessError(ex, string.Empty, MethodInfo.GetCurrentMethod().DeclaringType.Name, MethodInfo.GetCurrentMethod().Name, 0, ""); return false; }
         }
 
         //=====================================================================================
@@ -713,7 +711,7 @@ namespace MivaVan
                 ConvertData_ContributorYearlyFundSummary(ref lblCounter, false);
                 return true;
             }
-            catch (System.Exception ex) { ErrorHandling.SS_ErrorHandling.ProcessError(ex, string.Empty, MethodInfo.GetCurrentMethod().DeclaringType.Name, MethodInfo.GetCurrentMethod().Name, 0, ""); return false; }
+            catch (System.Exception ex) { SS_ErrorHandling.ProcessError(ex, string.Empty, MethodInfo.GetCurrentMethod().DeclaringType.Name, MethodInfo.GetCurrentMethod().Name, 0, ""); return false; }
         }
 
         //=====================================================================================
@@ -768,7 +766,7 @@ namespace MivaVan
 
                 return ConvertData_ContribBatchHeader(ref lblCounter, false);
             }
-            catch (System.Exception ex) { ErrorHandling.SS_ErrorHandling.ProcessError(ex, string.Empty, MethodInfo.GetCurrentMethod().DeclaringType.Name, MethodInfo.GetCurrentMethod().Name, 0, ""); return false; }
+            catch (System.Exception ex) { SS_ErrorHandling.ProcessError(ex, string.Empty, MethodInfo.GetCurrentMethod().DeclaringType.Name, MethodInfo.GetCurrentMethod().Name, 0, ""); return false; }
         }
 
         //=====================================================================================
@@ -824,7 +822,7 @@ namespace MivaVan
 
                 return ConvertData_ContribBatchDetail(ref lblCounter, false);
             }
-            catch (System.Exception ex) { ErrorHandling.SS_ErrorHandling.ProcessError(ex, string.Empty, MethodInfo.GetCurrentMethod().DeclaringType.Name, MethodInfo.GetCurrentMethod().Name, 0, ""); return false; }
+            catch (System.Exception ex) { SS_ErrorHandling.ProcessError(ex, string.Empty, MethodInfo.GetCurrentMethod().DeclaringType.Name, MethodInfo.GetCurrentMethod().Name, 0, ""); return false; }
         }
     }
 }
