@@ -10,6 +10,8 @@ mkdir -p "$folder"
 if [ ! -f "$ini" ]; then
   printf 'DatabasePath=%s\r\nDatabaseName=Staff.mdb\r\n' "$folder" > "$ini"
 fi
+# 001 reads Staff8.INI; Mono's MONO_IOMAP maps backslashes but not the case of names.
+[ -e "$folder/Staff8.INI" ] || ln -s staff8.ini "$folder/Staff8.INI"
 db="$(sed -n 's/^DatabasePath=//p' "$ini" | tr -d '\r')/$(sed -n 's/^DatabaseName=//p' "$ini" | tr -d '\r')"
 if [ ! -f "$db" ] && [ -x "$here/002_ShepherdsStaffCentral/Database/create-database.sh" ]; then
   "$here/002_ShepherdsStaffCentral/Database/create-database.sh" "$db"

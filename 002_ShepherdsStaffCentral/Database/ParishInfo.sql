@@ -1,0 +1,4 @@
+-- The parish's own settings, one row.
+CREATE TABLE [ParishInfo] (
+  [DatabaseWebToken] TEXT(50)
+);

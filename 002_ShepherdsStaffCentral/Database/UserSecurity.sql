@@ -1,0 +1,6 @@
+-- Users who may sign in; Password holds the encoded password.
+CREATE TABLE [UserSecurity] (
+  [UserID] TEXT(20) PRIMARY KEY,
+  [LastName] TEXT(50),
+  [Password] TEXT(20)
+);

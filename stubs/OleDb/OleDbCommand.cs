@@ -1,0 +1,100 @@
+// Stand-in for the Jet OLE DB provider's OleDbCommand: runs the code's Access SQL on SQLite after JetSql has
+// translated it, binding the parameters by position as Jet does.
+using System.ComponentModel;
+using System.Data.Common;
+using System.Globalization;
+using System.Text;
+using Mono.Data.Sqlite;
+
+namespace System.Data.OleDb
+{
+    public sealed class OleDbCommand : DbCommand
+    {
+        OleDbConnection connection;
+        OleDbTransaction transaction;
+        readonly OleDbParameterCollection parameters = new OleDbParameterCollection();
+
+        public OleDbCommand() { }
+        public OleDbCommand(string cmdText) { CommandText = cmdText; }
+        public OleDbCommand(string cmdText, OleDbConnection connection) { CommandText = cmdText; this.connection = connection; }
+        public OleDbCommand(string cmdText, OleDbConnection connection, OleDbTransaction transaction) : this(cmdText, connection) { this.transaction = transaction; }
+
+        public override string CommandText { get; set; } = "";
+        public override int CommandTimeout { get; set; } = 30;
+        public override CommandType CommandType { get; set; } = CommandType.Text;
+        public override bool DesignTimeVisible { get; set; }
+        public override UpdateRowSource UpdatedRowSource { get; set; }
+        public new OleDbConnection Connection { get { return connection; } set { connection = value; } }
+        public new OleDbTransaction Transaction { get { return transaction; } set { transaction = value; } }
+        public new OleDbParameterCollection Parameters { get { return parameters; } }
+        protected override DbConnection DbConnection { get { return connection; } set { connection = (OleDbConnection)value; } }
+        protected override DbTransaction DbTransaction { get { return transaction; } set { transaction = (OleDbTransaction)value; } }
+        protected override DbParameterCollection DbParameterCollection { get { return parameters; } }
+
+        public override void Cancel() { }
+        public override void Prepare() { }
+        protected override DbParameter CreateDbParameter() { return new OleDbParameter(); }
+
+        SqliteCommand Sqlite(string sql, int count)
+        {
+            if (connection == null || connection.State != ConnectionState.Open) throw new InvalidOperationException("ExecuteReader requires an open and available Connection.");
+            if (count > parameters.Count) throw new InvalidOperationException("No value given for one or more required parameters.");
+            SqliteCommand cmd = new SqliteCommand(sql, connection.Sqlite);
+            if (transaction != null) cmd.Transaction = transaction.Sqlite;
+            for (int i = 0; i < count; i++) cmd.Parameters.AddWithValue("@p" + i, Store(parameters[i].Value));
+            return cmd;
+        }
+
+        // Values as Jet stores them: True is -1, dates in the text form that JetSql and JetFunction use.
+        static object Store(object v)
+        {
+            if (v == null) return DBNull.Value;
+            if (v is bool) return (bool)v ? -1 : 0;
+            if (v is DateTime) return ((DateTime)v).ToString(JetSql.DateFormat, CultureInfo.InvariantCulture);
+            if (v is decimal) return (double)(decimal)v;
+            if (v is Enum) return Convert.ToInt32(v);
+            return v;
+        }
+
+        public new OleDbDataReader ExecuteReader() { return ExecuteReader(CommandBehavior.Default); }
+        public new OleDbDataReader ExecuteReader(CommandBehavior behavior) { return (OleDbDataReader)ExecuteDbDataReader(behavior); }
+
+        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
+        {
+            JetSql.Result r = JetSql.Translate(CommandText);
+            if (r.IntoTable != null) { MakeTable(r); return new OleDbDataReader(null, null); }
+            SqliteCommand cmd = Sqlite(r.Sql, r.ParamCount);
+            return new OleDbDataReader(cmd.ExecuteReader(), cmd);
+        }
+
+        public override int ExecuteNonQuery()
+        {
+            JetSql.Result r = JetSql.Translate(CommandText);
+            if (r.IntoTable != null) return MakeTable(r);
+            using (SqliteCommand cmd = Sqlite(r.Sql, r.ParamCount))
+                return cmd.ExecuteNonQuery();
+        }
+
+        public override object ExecuteScalar()
+        {
+            using (OleDbDataReader rdr = ExecuteReader())
+                return rdr.Read() ? rdr.GetValue(0) : null;
+        }
+
+        // SELECT ... INTO: a new table with the columns (and declared types) of the query, then its rows.
+        int MakeTable(JetSql.Result r)
+        {
+            StringBuilder create = new StringBuilder("CREATE TABLE " + r.IntoTable + " (");
+            using (SqliteCommand cmd = Sqlite(r.Sql, r.ParamCount))
+            using (SqliteDataReader rdr = cmd.ExecuteReader(CommandBehavior.SchemaOnly))
+                for (int i = 0; i < rdr.FieldCount; i++)
+                {
+                    string type = rdr.GetDataTypeName(i);
+                    if (type.ToUpperInvariant() == "COUNTER" || type.ToUpperInvariant() == "AUTOINCREMENT") type = "LONG";
+                    create.Append(i > 0 ? ", " : "").Append("[" + rdr.GetName(i) + "] " + type);
+                }
+            using (SqliteCommand cmd = Sqlite(create.Append(")").ToString(), 0)) cmd.ExecuteNonQuery();
+            using (SqliteCommand cmd = Sqlite("INSERT INTO " + r.IntoTable + " " + r.Sql, r.ParamCount)) return cmd.ExecuteNonQuery();
+        }
+    }
+}

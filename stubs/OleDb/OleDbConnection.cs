@@ -1,0 +1,120 @@
+// Stand-in for the Jet OLE DB provider's OleDbConnection (Mono has no working System.Data.OleDb and the
+// Access engine can't be had here): it opens the file named by "Data Source=" with SQLite (Mono.Data.Sqlite).
+using System.Data;
+using System.Data.Common;
+using System.IO;
+using Mono.Data.Sqlite;
+
+namespace System.Data.OleDb
+{
+    public sealed class OleDbConnection : DbConnection
+    {
+        string connectionString = "";
+        internal SqliteConnection Sqlite;
+
+        public OleDbConnection() { }
+        public OleDbConnection(string connectionString) { ConnectionString = connectionString; }
+
+        public override string ConnectionString { get { return connectionString; } set { connectionString = value ?? ""; } }
+        public override string Database { get { return ""; } }
+        public override string DataSource { get { return FilePath(); } }
+        public override string ServerVersion { get { return "04.00.0000"; } }
+        public override ConnectionState State { get { return Sqlite == null ? ConnectionState.Closed : Sqlite.State; } }
+        public string Provider { get { return Setting("Provider"); } }
+
+        string Setting(string key)
+        {
+            foreach (string part in connectionString.Split(';'))
+            {
+                int eq = part.IndexOf('=');
+                if (eq > 0 && string.Equals(part.Substring(0, eq).Trim(), key, StringComparison.OrdinalIgnoreCase))
+                    return part.Substring(eq + 1).Trim();
+            }
+            return "";
+        }
+
+        // The code builds Windows paths (backslashes); Jet finds file names whatever their case.
+        string FilePath()
+        {
+            string path = Setting("Data Source").Trim('"');
+            if (Path.DirectorySeparatorChar == '/') path = path.Replace('\\', '/');
+            string dir = Path.GetDirectoryName(path);
+            if (!File.Exists(path) && Directory.Exists(dir))
+                foreach (string f in Directory.GetFiles(dir))
+                    if (string.Equals(Path.GetFileName(f), Path.GetFileName(path), StringComparison.OrdinalIgnoreCase)) return f;
+            return path;
+        }
+
+        public override void Open()
+        {
+            if (State == ConnectionState.Open) throw new InvalidOperationException("The connection is already open.");
+            string path = FilePath();
+            if (!File.Exists(path)) throw new FileNotFoundException("Could not find file '" + path + "'.", path);
+            JetFunction.Register();
+            Sqlite = new SqliteConnection("Data Source=" + path);
+            Sqlite.Open();
+        }
+
+        public override void Close()
+        {
+            if (Sqlite != null) { Sqlite.Close(); Sqlite.Dispose(); Sqlite = null; }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) Close();
+            base.Dispose(disposing);
+        }
+
+        public override void ChangeDatabase(string databaseName) { throw new NotSupportedException(); }
+
+        public new OleDbTransaction BeginTransaction() { return (OleDbTransaction)BeginDbTransaction(IsolationLevel.ReadCommitted); }
+
+        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
+        {
+            return new OleDbTransaction(this, Sqlite.BeginTransaction());
+        }
+
+        public new OleDbCommand CreateCommand() { return new OleDbCommand("", this); }
+        protected override DbCommand CreateDbCommand() { return CreateCommand(); }
+
+        // Restrictions as Jet takes them: catalog, schema, table name, table type ("TABLE"/"VIEW").
+        public DataTable GetOleDbSchemaTable(Guid schema, object[] restrictions)
+        {
+            string[] r = new string[4];
+            for (int i = 0; restrictions != null && i < restrictions.Length && i < 4; i++) r[i] = restrictions[i] as string;
+            if (schema == OleDbSchemaGuid.Tables) return Tables(r[2], r[3]);
+            throw new NotSupportedException("Schema " + schema);
+        }
+
+        public override DataTable GetSchema(string collectionName, string[] restrictionValues)
+        {
+            string[] r = new string[4];
+            for (int i = 0; restrictionValues != null && i < restrictionValues.Length && i < 4; i++) r[i] = restrictionValues[i];
+            switch (collectionName.ToUpperInvariant())
+            {
+                case "TABLES": return Tables(r[2], r[3]);
+                case "VIEWS": return Tables(r[2], "VIEW");
+                default: throw new NotSupportedException("Schema collection " + collectionName);
+            }
+        }
+
+        DataTable Tables(string name, string type)
+        {
+            DataTable t = new DataTable("Tables");
+            foreach (string c in new[] { "TABLE_CATALOG", "TABLE_SCHEMA", "TABLE_NAME", "TABLE_TYPE" }) t.Columns.Add(c, typeof(string));
+            using (SqliteCommand cmd = new SqliteCommand("SELECT name, type FROM sqlite_master WHERE type IN ('table','view') AND name NOT LIKE 'sqlite_%' AND (@n IS NULL OR name = @n COLLATE NOCASE) ORDER BY name", Sqlite))
+            {
+                cmd.Parameters.AddWithValue("@n", (object)name ?? DBNull.Value);
+                using (SqliteDataReader rdr = cmd.ExecuteReader())
+                    while (rdr.Read())
+                    {
+                        string kind = rdr.GetString(1) == "view" ? "VIEW" : "TABLE";
+                        if (type == null || string.Equals(type, kind, StringComparison.OrdinalIgnoreCase))
+                            t.Rows.Add(null, null, rdr.GetString(0), kind);
+                    }
+            }
+            return t;
+        }
+    }
+}
