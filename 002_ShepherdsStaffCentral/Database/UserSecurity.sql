@@ -2,5 +2,9 @@
 CREATE TABLE [UserSecurity] (
   [UserID] TEXT(20) PRIMARY KEY,
   [LastName] TEXT(50),
-  [Password] TEXT(20)
+  [Password] TEXT(20),
+  [IsActive] YESNO,
+  [LastLoginDate] DATETIME,
+  [FirstName] TEXT(255),
+  [IsWebSyncRequired] YESNO
 );

@@ -1,0 +1,4 @@
+CREATE TABLE [ARAccount] (
+  [SS_ID] LONG,
+  [AccountType] TEXT(255)
+);

@@ -1,0 +1,7 @@
+CREATE TABLE [AccountBudget] (
+  [Month] DOUBLE,
+  [Year] LONG,
+  [AccountID] LONG,
+  [Budget] TEXT(255),
+  [Actual] TEXT(255)
+);

@@ -1,0 +1,5 @@
+CREATE TABLE [AccountSummary] (
+  [Year] LONG,
+  [AccountID] LONG,
+  [BeginningBalance] DOUBLE
+);

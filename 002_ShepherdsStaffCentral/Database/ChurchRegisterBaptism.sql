@@ -1,0 +1,20 @@
+CREATE TABLE [ChurchRegisterBaptism] (
+  [RegisterID] INTEGER PRIMARY KEY,
+  [PersonName] TEXT(255),
+  [PersonRegisterNumber] TEXT(255),
+  [PersonBirthDate] DATETIME,
+  [PersonBirthPlace] TEXT(255),
+  [EventDate] DATETIME,
+  [Officiant] TEXT(255),
+  [Location] TEXT(255),
+  [ParentResidence1] TEXT(255),
+  [ParentResidence2] TEXT(255),
+  [FatherName] TEXT(255),
+  [FatherIsMember] YESNO,
+  [MotherMaidenName] TEXT(255),
+  [MotherIsMember] YESNO,
+  [Sponsor1] TEXT(255),
+  [Sponsor2] TEXT(255),
+  [EventNotes] TEXT(255),
+  [PersonID] LONG
+);

@@ -1,0 +1,13 @@
+CREATE TABLE [ChurchRegisterFC] (
+  [RegisterID] INTEGER PRIMARY KEY,
+  [PersonName] TEXT(255),
+  [PersonRegisterNumber] TEXT(255),
+  [PersonBirthDate] DATETIME,
+  [PersonBaptismDate] DATETIME,
+  [PersonIsMember] YESNO,
+  [EventDate] DATETIME,
+  [Officiant] TEXT(255),
+  [Location] TEXT(255),
+  [EventNotes] TEXT(255),
+  [PersonID] LONG
+);

@@ -1,0 +1,4 @@
+CREATE TABLE [ContribROFrequency] (
+  [FrequencyID] LONG PRIMARY KEY,
+  [DisplayText] TEXT(255)
+);

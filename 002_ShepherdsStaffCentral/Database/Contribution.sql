@@ -1,0 +1,22 @@
+CREATE TABLE [Contribution] (
+  [ContributionID] INTEGER PRIMARY KEY,
+  [PledgeID] LONG,
+  [Date] DATETIME,
+  [FundID] LONG,
+  [Amount] CURRENCY,
+  [Person1ID] LONG,
+  [Person2ID] LONG,
+  [Description] TEXT(255),
+  [NoteID] LONG,
+  [CheckNumber] TEXT(255),
+  [BatchID] LONG,
+  [BatchEnteredBy] TEXT(255),
+  [BatchPostedBy] TEXT(255),
+  [is_eoi_offering] YESNO,
+  [RecurrentOfferingID] LONG,
+  [TransactionRef] LONG,
+  [TransactionFundFee] DOUBLE,
+  [TransactionType] SHORT,
+  [CreationDateTime] DATETIME,
+  [RevisionDateTime] DATETIME
+);

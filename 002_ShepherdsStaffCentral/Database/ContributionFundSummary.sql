@@ -1,0 +1,10 @@
+CREATE TABLE [ContributionFundSummary] (
+  [SummaryID] INTEGER PRIMARY KEY,
+  [FundID] LONG,
+  [SummaryDate] DATETIME,
+  [AmountGiven] CURRENCY,
+  [AmountPledged] CURRENCY,
+  [NoteID] LONG,
+  [CreationDateTime] DATETIME,
+  [RevisionDateTime] DATETIME
+);

@@ -1,0 +1,3 @@
+CREATE TABLE [ContributionTotal] (
+  [TotalID] INTEGER PRIMARY KEY
+);

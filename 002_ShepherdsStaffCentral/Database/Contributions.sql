@@ -1,0 +1,23 @@
+CREATE TABLE [Contributions] (
+  [ContributionID] INTEGER PRIMARY KEY,
+  [ContributionYear] LONG,
+  [ContributionAmount] DOUBLE,
+  [PledgeID] LONG,
+  [ContributorID] LONG,
+  [ContributionDate] DATETIME,
+  [FundID] LONG,
+  [NoteID] LONG,
+  [ContributionMonth] LONG,
+  [SpecialDescription] TEXT(255),
+  [DocumentNumber] TEXT(255),
+  [BatchID] LONG,
+  [SourceType] BYTE,
+  [SourceID] LONG,
+  [TransactionRef] LONG,
+  [TransactionFundFee] DOUBLE,
+  [TransactionType] SHORT,
+  [EnteredByUserID] TEXT(255),
+  [PostedByUserID] TEXT(255),
+  [CreationDateTime] DATETIME,
+  [RevisionDateTime] DATETIME
+);

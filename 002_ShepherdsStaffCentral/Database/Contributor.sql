@@ -1,0 +1,23 @@
+CREATE TABLE [Contributor] (
+  [ContributorID] INTEGER PRIMARY KEY,
+  [Envelope] LONG,
+  [NextYearEnvelope] LONG,
+  [Person1ID] LONG,
+  [Person2ID] LONG,
+  [IsShared] YESNO,
+  [NoteID] LONG,
+  [DoNotRenumber] YESNO,
+  [EnvelopeName] TEXT(255),
+  [P1FirstOrNickname] TEXT(255),
+  [P1LastName] TEXT(255),
+  [P1Suffix] TEXT(255),
+  [P2FirstOrNickname] TEXT(255),
+  [P2LastName] TEXT(255),
+  [P2Suffix] TEXT(255),
+  [StatementName] TEXT(255),
+  [eoi_id] TEXT(255),
+  [PreferredStatementMethod] SHORT,
+  [LastStatementEmailDate] DATETIME,
+  [CreationDateTime] DATETIME,
+  [RevisionDateTime] DATETIME
+);

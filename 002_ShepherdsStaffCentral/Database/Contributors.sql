@@ -1,0 +1,21 @@
+CREATE TABLE [Contributors] (
+  [ContributorID] INTEGER PRIMARY KEY,
+  [EnvelopeNumber] TEXT(255),
+  [EnvelopeName] TEXT(255),
+  [NextYearEnvNumber] TEXT(255),
+  [PriorYearEnvNumber] TEXT(255),
+  [Person1ID] LONG,
+  [Person2ID] LONG,
+  [DoNotRenumber] YESNO,
+  [StatementNameOverride] TEXT(255),
+  [GivingID1] TEXT(255),
+  [GivingID2] TEXT(255),
+  [GivingID3] TEXT(255),
+  [GivingID4] TEXT(255),
+  [GivingID5] TEXT(255),
+  [PreferredStatementMethod] SHORT,
+  [LastStatementEmailDate] DATETIME,
+  [NoteID] LONG,
+  [CreationDateTime] DATETIME,
+  [RevisionDateTime] DATETIME
+);

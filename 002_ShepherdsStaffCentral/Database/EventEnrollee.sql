@@ -1,0 +1,5 @@
+CREATE TABLE [EventEnrollee] (
+  [EnrolleeID] INTEGER PRIMARY KEY,
+  [EventID] LONG,
+  [PersonID] LONG
+);

@@ -1,0 +1,20 @@
+CREATE TABLE [LabelsIMBSettings] (
+  [RecordID] INTEGER PRIMARY KEY,
+  [RecordName] TEXT(255),
+  [RecordDescription] TEXT(255),
+  [BarcodeID] TEXT(255),
+  [ServiceTypeID] TEXT(255),
+  [IsUserDefinedServiceType] YESNO,
+  [MailerID] TEXT(255),
+  [AutoMaintainSerialNumbers] YESNO,
+  [IncrementSerialNumberBetweenRuns] YESNO,
+  [IncrementSerialNumberOnLabels] YESNO,
+  [LastSerialNumberPrinted] LONG,
+  [NextSerialNumberToPrint] LONG,
+  [LastPrintingDate] DATETIME,
+  [LastPrintingUserID] TEXT(255),
+  [CreationDateTime] DATETIME,
+  [CreatedByUserID] TEXT(255),
+  [RevisionDateTime] DATETIME,
+  [RevisedByUserID] TEXT(255)
+);

@@ -1,0 +1,5 @@
+CREATE TABLE [Ledger] (
+  [TransactionID] LONG,
+  [Amount] DOUBLE,
+  [AccountID] LONG
+);

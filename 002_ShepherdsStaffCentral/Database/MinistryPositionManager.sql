@@ -1,0 +1,17 @@
+CREATE TABLE [MinistryPositionManager] (
+  [MPID] INTEGER PRIMARY KEY,
+  [MPName] TEXT(255),
+  [MPType] TEXT(255),
+  [MPJobDesc] TEXT(255),
+  [MPTimeReq] TEXT(255),
+  [MPNotes] TEXT(255),
+  [MPCompensation] CURRENCY,
+  [MPPayPeriod] TEXT(255),
+  [MPLists] TEXT(255),
+  [IsMember] YESNO,
+  [IsNotRemoved] YESNO,
+  [FilterBySubgroup] YESNO,
+  [SubgroupID] LONG,
+  [IsFilled] YESNO,
+  [PersonID] LONG
+);

@@ -1,0 +1,5 @@
+CREATE TABLE [Offering] (
+  [ContributionID] INTEGER PRIMARY KEY,
+  [Envelope] LONG,
+  [BatchID] LONG
+);

@@ -1,0 +1,3 @@
+CREATE TABLE [OfferingBatch] (
+  [BatchID] INTEGER PRIMARY KEY
+);

@@ -1,0 +1,12 @@
+CREATE TABLE [SMTP_Settings] (
+  [SMTP_ID] INTEGER PRIMARY KEY,
+  [SS_UserID] LONG,
+  [DefaultSMTP] YESNO,
+  [EnableSSL] YESNO,
+  [SMTP_Port] LONG,
+  [Notes] MEMO,
+  [UserPW] TEXT(255),
+  [UserID] TEXT(255),
+  [SMTP_Name] TEXT(255),
+  [SMTP_Server] TEXT(255)
+);

@@ -1,0 +1,6 @@
+CREATE TABLE [SchedulerEventInventoryXRef] (
+  [XRefID] LONG PRIMARY KEY,
+  [EventID] LONG,
+  [InventoryID] LONG,
+  [QtyThisEvent] LONG
+);

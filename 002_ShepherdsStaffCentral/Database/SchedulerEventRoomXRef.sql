@@ -1,0 +1,7 @@
+CREATE TABLE [SchedulerEventRoomXRef] (
+  [XRefID] LONG PRIMARY KEY,
+  [EventID] LONG,
+  [RoomID] LONG,
+  [DisplayOrder] LONG,
+  [ContactID] LONG
+);

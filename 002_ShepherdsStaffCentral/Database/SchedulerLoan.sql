@@ -1,0 +1,11 @@
+CREATE TABLE [SchedulerLoan] (
+  [LoanID] LONG PRIMARY KEY,
+  [InventoryID] LONG,
+  [ContactID] LONG,
+  [DateLoanedOut] DATETIME,
+  [DateToBeReturned] DATETIME,
+  [DateReturned] DATETIME,
+  [LoanQuantity] LONG,
+  [LoanLocation] TEXT(255),
+  [LoanNotes] TEXT(255)
+);

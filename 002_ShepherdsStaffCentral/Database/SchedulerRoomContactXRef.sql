@@ -1,0 +1,5 @@
+CREATE TABLE [SchedulerRoomContactXRef] (
+  [XRefID] LONG PRIMARY KEY,
+  [RoomID] LONG,
+  [ContactID] LONG
+);

@@ -1,0 +1,6 @@
+CREATE TABLE [SchedulerRoomInventoryXRef] (
+  [XRefID] LONG PRIMARY KEY,
+  [RoomID] LONG,
+  [InventoryID] LONG,
+  [QtyThisRoom] LONG
+);

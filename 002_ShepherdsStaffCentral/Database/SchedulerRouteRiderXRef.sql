@@ -1,0 +1,10 @@
+CREATE TABLE [SchedulerRouteRiderXRef] (
+  [XRefID] LONG PRIMARY KEY,
+  [RouteID] LONG,
+  [ContactID] LONG,
+  [RouteOrder1] SHORT,
+  [RouteOrder2] SHORT,
+  [RouteTime1] TEXT(255),
+  [RouteTime2] TEXT(255),
+  [Comments] TEXT(255)
+);

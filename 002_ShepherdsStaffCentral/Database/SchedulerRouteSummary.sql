@@ -1,0 +1,20 @@
+CREATE TABLE [SchedulerRouteSummary] (
+  [SummaryID] LONG PRIMARY KEY,
+  [RouteID] LONG,
+  [SummaryDate] DATETIME,
+  [SummaryType] TEXT(255),
+  [RouteRiderTotal] SHORT,
+  [ActualRiderTotal] SHORT,
+  [VisitorTotal] SHORT,
+  [SummaryTotal] SHORT,
+  [UserTotal1] SHORT,
+  [UserTotal2] SHORT,
+  [UserTotal3] SHORT,
+  [UserCombo1] TEXT(255),
+  [UserCombo2] TEXT(255),
+  [UserText1] TEXT(255),
+  [UserText2] TEXT(255),
+  [UserCheckbox1] YESNO,
+  [UserCheckbox2] YESNO,
+  [SummaryNotes] TEXT(255)
+);

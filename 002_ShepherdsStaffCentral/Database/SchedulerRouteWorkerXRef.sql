@@ -1,0 +1,7 @@
+CREATE TABLE [SchedulerRouteWorkerXRef] (
+  [XRefID] LONG PRIMARY KEY,
+  [RouteID] LONG,
+  [ContactID] LONG,
+  [WorkerCategory] TEXT(255),
+  [Comments] TEXT(255)
+);

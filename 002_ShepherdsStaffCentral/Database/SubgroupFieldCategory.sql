@@ -1,0 +1,4 @@
+CREATE TABLE [SubgroupFieldCategory] (
+  [CategoryID] SHORT PRIMARY KEY,
+  [CategoryName] TEXT(255)
+);

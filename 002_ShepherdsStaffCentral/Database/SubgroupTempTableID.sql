@@ -1,0 +1,3 @@
+CREATE TABLE [SubgroupTempTableID] (
+  [TempTableID] INTEGER PRIMARY KEY
+);

@@ -1,0 +1,4 @@
+CREATE TABLE [TaskAction] (
+  [ActionID] LONG PRIMARY KEY,
+  [ActionName] TEXT(255)
+);

@@ -1,0 +1,10 @@
+CREATE TABLE [Training] (
+  [TrainingID] INTEGER PRIMARY KEY,
+  [PersonID] LONG,
+  [TrainingClass] TEXT(255),
+  [DateCompleted] DATETIME,
+  [NoteID] LONG,
+  [CreationDateTime] DATETIME,
+  [RevisionDateTime] DATETIME,
+  [Category] TEXT(255)
+);

@@ -1,0 +1,4 @@
+CREATE TABLE [Transaction] (
+  [TransactionID] INTEGER PRIMARY KEY,
+  [Date] DATETIME
+);

@@ -1,0 +1,3 @@
+CREATE TABLE [Vendor] (
+  [PersonID] LONG
+);

@@ -1,0 +1,5 @@
+CREATE TABLE [WebToolsDeletions] (
+  [IsWebSyncRequired] YESNO,
+  [RecordID] LONG,
+  [IDType] TEXT(255)
+);
