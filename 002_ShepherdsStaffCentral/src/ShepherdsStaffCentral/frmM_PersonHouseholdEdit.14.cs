@@ -9,7 +9,6 @@ using System.Drawing;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using System.Windows.Media.Animation;
 using TextBox = System.Windows.Forms.TextBox;
 
 namespace ShepherdsStaffCentral

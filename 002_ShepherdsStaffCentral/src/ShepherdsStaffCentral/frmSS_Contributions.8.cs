@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Forms;
-using System.Windows.Interop;
 using Ionic.Zip;
 using Microsoft.VisualBasic;
 

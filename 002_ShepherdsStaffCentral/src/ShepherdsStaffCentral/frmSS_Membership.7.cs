@@ -11,12 +11,10 @@ using System.Windows.Forms.DataVisualization.Charting;
 using System.Web.Script.Serialization;
 using System.Linq;
 using System.Collections.Generic;
-using System.Windows.Documents;
 using System.Windows;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using static ShepherdsStaffCentral.frmSS_Membership;
-using System.Windows.Documents.DocumentStructures;
 using System.Windows.Forms.DataVisualization.Charting.Utilities;
 using static SS_UI;
 using static SS_DB;
@@ -59,10 +57,8 @@ using static SS_BackgroundWprk_Services;
 using static SS_HealthCheck_Services;
 using static SS_ConnectionSettings_Services;
 using static SS_VolunteerManagement_Services;
-using System.Windows.Media.Media3D;
 using System.ComponentModel.DataAnnotations;
 using Point = System.Drawing.Point;
-using System.Reactive.Linq;
 
 namespace ShepherdsStaffCentral
 {

@@ -4,8 +4,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Windows.Interop;
-using System.Windows.Media;
 
 
 namespace ShepherdsStaffCentral

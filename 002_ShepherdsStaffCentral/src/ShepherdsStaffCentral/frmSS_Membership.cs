@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.OleDb;
 using System.IO;
 using System.Management;
-using System.Windows.Documents;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using ShepherdsStaffWPFControls;
