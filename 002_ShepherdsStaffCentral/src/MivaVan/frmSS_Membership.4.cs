@@ -8,7 +8,6 @@ using System.Xml;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 using static ShepherdsStaffCentral.SS_Data;
 using static ShepherdsStaffCentral.SS_ErrorHandling;
 using static ShepherdsStaffCentral.SS_Favorites;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Linq;
 using System.Management.Instrumentation;
-using CrystalDecisions.Shared;
 using System.CodeDom.Compiler;
 using System.Text.RegularExpressions;
 using System.Runtime.InteropServices.WindowsRuntime;

@@ -5,7 +5,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 using System.Data.OleDb;
 using Microsoft.VisualBasic.FileIO;
 using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 using Ionic.Zip;
 
 using SS_Globals;

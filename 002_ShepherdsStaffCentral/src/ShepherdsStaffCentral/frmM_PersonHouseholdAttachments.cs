@@ -1,4 +1,3 @@
-using CrystalDecisions.Shared;
 using Microsoft.VisualBasic;
 using System;
 using System.Collections.Generic;

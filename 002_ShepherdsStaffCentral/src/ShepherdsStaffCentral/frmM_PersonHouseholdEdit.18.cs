@@ -5,7 +5,6 @@ using System.Media;
 using System.Windows.Forms;
 using System.Xml.XPath;
 using System.Data.SqlClient;
-using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports;
 using CrystalDecisions.Windows.Forms;
 

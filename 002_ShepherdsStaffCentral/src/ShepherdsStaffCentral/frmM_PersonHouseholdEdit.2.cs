@@ -12,7 +12,6 @@ using System.Xml.Linq;
 using CrystalDecisions.Windows.Forms;
 using Microsoft.VisualBasic;
 using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 using Ionic.Zip;
 
 namespace ShepherdsStaffCentral

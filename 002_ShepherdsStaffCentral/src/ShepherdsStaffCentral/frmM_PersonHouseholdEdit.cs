@@ -8,7 +8,6 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.ApplicationServices;
 using System.Xml.Serialization;
 using System.Linq.Expressions;
-using CrystalDecisions.Shared;
 
 namespace ShepherdsStaffCentral
 {

@@ -1,5 +1,4 @@
 using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 using static ShepherdsStaffCentral.SS_Email;
 using static ShepherdsStaffCentral.SS_Project;
 using System;

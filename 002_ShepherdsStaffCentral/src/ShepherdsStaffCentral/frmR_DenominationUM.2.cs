@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Diagnostics.Eventing.Reader;
 using System.ServiceModel.Configuration;
 using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 
 namespace ShepherdsStaffCentral
 {

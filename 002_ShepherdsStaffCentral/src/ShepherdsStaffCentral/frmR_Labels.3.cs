@@ -9,7 +9,6 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 using static ShepherdsStaffCentral.SS_Data;
 using static ShepherdsStaffCentral.SS_Project;
 using static ShepherdsStaffCentral.SS_Reporting;

@@ -4,7 +4,6 @@ using System.Media;
 using System.Reflection;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 using CrystalDecisions.Windows.Forms;
 
 namespace ShepherdsStaffCentral

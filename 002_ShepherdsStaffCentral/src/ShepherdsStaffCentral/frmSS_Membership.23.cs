@@ -1,5 +1,4 @@
 #nullable disable
-using CrystalDecisions.Shared;
 using Microsoft.VisualBasic;
 using static ShepherdsStaffCentral.SS_Favorites;
 using System;

@@ -3,7 +3,6 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
-using CrystalDecisions.Shared;
 using static ShepherdsStaffCentral.SS_Data;
 using static ShepherdsStaffCentral.SS_Protocol;
 using static ShepherdsStaffCentral.SS_Tab_UI_Helpers;

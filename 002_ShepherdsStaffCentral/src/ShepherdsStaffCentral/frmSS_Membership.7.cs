@@ -13,7 +13,6 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Windows;
 using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 using static ShepherdsStaffCentral.frmSS_Membership;
 using System.Windows.Forms.DataVisualization.Charting.Utilities;
 using static SS_UI;

@@ -7,7 +7,6 @@ using System.Data.OleDb;
 using System.Data.Common;
 using System.Linq;
 using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 
 using static ShepherdsStaffCentral.SS_Data;
 using static ShepherdsStaffCentral.SS_DB;

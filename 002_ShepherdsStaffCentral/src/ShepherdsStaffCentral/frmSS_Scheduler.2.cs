@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using System.Data.OleDb;
 using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 using System.Web;
 using System.Net.Mail;
 

@@ -1,4 +1,3 @@
-using CrystalDecisions.Shared;
 using ShepherdsStaffCentral;
 using ShepherdsStaffWPFControls;
 using System;

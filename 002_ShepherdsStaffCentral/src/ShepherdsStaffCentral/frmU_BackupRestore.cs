@@ -9,7 +9,6 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Reflection;
 using CrystalDecisions.CrystalReports;
-using CrystalDecisions.Shared;
 using static ShepherdsStaffCentral.AwesomeTextBox;
 using System.Xml.XPath;
 using CrystalDecisions.Windows.Forms;

@@ -1,4 +1,3 @@
-using CrystalDecisions.Shared;
 using Microsoft.VisualBasic;
 using static ShepherdsStaffCentral.SS_Project;
 using static ShepherdsStaffCentral.SS_Security;
