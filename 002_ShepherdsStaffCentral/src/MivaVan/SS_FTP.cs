@@ -51,6 +51,7 @@ namespace MivaVan
         // the INTERNAL is for all the field locations, and the EXTERNAL is for deployed machines to use.
         private const string INTERNAL_SERVER_ACCOUNT_INFO = "ftp://172.31.1.11";
         private const string EXTERNAL_SERVER_ACCOUNT_INFO = "ftp://203.0.113.8";
+        private const string INI_KEY_FTP_SERVER = "FTPServer=";
         public bool mbolUserInternal = false;
         private const string ACCOUNT_INFO_FILE = "001Chk.yak";
         private FTPSubClass mclsFTP = null;
@@ -78,6 +79,11 @@ namespace MivaVan
                 strTmp = INTERNAL_SERVER_ACCOUNT_INFO;
             else
                 strTmp = EXTERNAL_SERVER_ACCOUNT_INFO;
+            // The INI can name another server (FTPServer=ftp://host:port) for both accounts.
+            string strINIError = string.Empty;
+            string strINIServer = ShepherdsStaffCentral.SS_System.ReadINIKeyAndValue(INI_KEY_FTP_SERVER, ref strINIError).Trim();
+            if (strINIServer.Length > 0)
+                strTmp = strINIServer;
 
             if (mclsFTP == null)
                 mclsFTP = new FTPSubClass(strTmp);

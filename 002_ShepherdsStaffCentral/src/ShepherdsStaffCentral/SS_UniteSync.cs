@@ -13,6 +13,9 @@ namespace ShepherdsStaffCentral
     /// </summary>
     public class SS_UniteSync
     {
+        /// <summary>INI key of the site that GetURL4UniteConnection is pointed at instead of the subdomain's.</summary>
+        private const string mucINIKey_UniteURL = "UniteURL=";
+
         /// <summary>
         /// Checks the stored token and subdomain before any request is made. It shows a message box
         /// for the first problem found and returns false, so callers should stop when it does.
@@ -278,9 +281,12 @@ namespace ShepherdsStaffCentral
 
         public string GetURL4UniteConnection( bool bolNeed2GetDataFromUniteURL = false )
         {
-            string strResult = @"https://";
+            // The INI can name the site instead (UniteURL=, ending in "/"); else the subdomain's.
+            string strINIError = string.Empty;
+            string strResult = SS_System.ReadINIKeyAndValue(mucINIKey_UniteURL, ref strINIError).Trim();
+            if (strResult.Length == 0) { strResult = @"https://" + SS_Project.Cls_Project.UniteSubdomain.Trim() + ".360members.com/"; }
 
-            strResult += SS_Project.Cls_Project.UniteSubdomain.Trim() + ".360members.com/ss-api/v1/db/" + SS_Project.Cls_Project.DatabaseGuid + "/people";
+            strResult += "ss-api/v1/db/" + SS_Project.Cls_Project.DatabaseGuid + "/people";
 
             if (bolNeed2GetDataFromUniteURL)
             {

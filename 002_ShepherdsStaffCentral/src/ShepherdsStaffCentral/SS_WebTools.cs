@@ -51,6 +51,9 @@ namespace ShepherdsStaffCentral
         /// </summary>
         public const string gucSSWebService = "https://portal.example/SSWebService.svc";
 
+        /// <summary>INI key of the WebTools site that the proxy is pointed at instead of the production one.</summary>
+        private const string mucINIKey_WebToolsURL = "WebToolsURL=";
+
         /// <summary>List of all tables processed during a full web sync</summary>
         public const string gucWebToolsSyncAllData = "|EVENT|CONTRIBUTOR|EVENTENROLLEE|USERSECURITY|PERSON|PARISHINFO|CONTRIBUTIONFUND|WEBTOOLSDELETIONS|";
 
@@ -751,13 +754,16 @@ namespace ShepherdsStaffCentral
             try
             {
                 // Go ahead and define the necessary objects
-                const string gucWebServiceURL = SS_WebTools.gucWebToolsURL_Production + "SSWebService.svc";
-                // The endpoint is built from gucWebToolsURL_Production. Editing mucWebService or
-                // gucSSWebService does not move the proxy.
+                // The endpoint is built from gucWebToolsURL_Production, or from the site that the
+                // INI names under WebToolsURL= (then over HTTP or HTTPS as that address says).
+                // Editing mucWebService or gucSSWebService does not move the proxy.
+                string strINIError = string.Empty;
+                string strSiteURL = SS_System.ReadINIKeyAndValue(mucINIKey_WebToolsURL, ref strINIError).Trim();
+                string gucWebServiceURL = (strSiteURL.Length > 0 ? strSiteURL : SS_WebTools.gucWebToolsURL_Production) + "SSWebService.svc";
                 EndpointAddress ssWSEndpointAddress = new EndpointAddress(gucWebServiceURL);
 
                 // Determine if the client is using HTTPS or HTTP
-                if (mbUseHTTPS)
+                if (strSiteURL.Length > 0 ? strSiteURL.StartsWith("https:", StringComparison.OrdinalIgnoreCase) : mbUseHTTPS)
                 {
                     // The limit is in bytes. Any response over 250000 bytes is rejected by the
                     // binding, and the proxy call throws. Large batch or people XML must fit under

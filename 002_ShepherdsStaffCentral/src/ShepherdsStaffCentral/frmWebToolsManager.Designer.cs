@@ -589,7 +589,7 @@ namespace ShepherdsStaffCentral
                 var blnWasSuccessful = false;
                 using var r = new SS_WebTools();
                 var strErr = "";
-                var intResult = r.ActivateDatabase(strCustomerWebToken, strDatabaseWebToken, ref strErr);
+                var intResult = r.DeactivateDatabase(strCustomerWebToken, strDatabaseWebToken, ref strErr);
                 lblDatabaseStatus.ForeColor = Color.Black;
                 if (intResult == r.W_Success)
                 {
