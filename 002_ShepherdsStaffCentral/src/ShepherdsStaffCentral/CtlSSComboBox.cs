@@ -76,7 +76,8 @@ namespace ShepherdsStaffCentral
                 // re-enabled after it closes.
                 DimTheControl(true);
 
-                using (var f = new frmU_ComboItemMaintenance(mintComboID, cboOptions.Items.Cast<KeyValuePair<int, string>>().ToList()))
+                using (var f = new frmU_ComboItemMaintenance(mintComboID, cboOptions.Items.Cast<object>().Select(x => x is KeyValuePair<string, int> kv ? new KeyValuePair<int, string>(kv.Value, kv.Key)
+                    : x is KeyValuePair<int, string> kvi ? kvi : new KeyValuePair<int, string>(0, x.ToString())).ToList()))
                 {
                     //Calculate the proper location for the frmU_ComboItemMaintenance window relevant to the position of the editButton.
                     //Without doing this, the window would pop up relative to the parent control offset, but TO THE LEFT of the parent control,
@@ -438,8 +439,8 @@ namespace ShepherdsStaffCentral
 
         private IContainer components;
 
-        private System.Windows.Forms.ComboBox cboOptions;
-        private CtlSSButton btnEditComboItems;
+        protected System.Windows.Forms.ComboBox cboOptions;
+        protected CtlSSButton btnEditComboItems;
 
 
         /// Required method for Designer support - do not modify 

@@ -2,7 +2,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
 using Microsoft.VisualBasic;
 using SS_ErrorHandling = ShepherdsStaffCentral.SS_ErrorHandling;
-using SS_Filter = ShepherdsStaffCentral.SS_Filter;
 using SS_System = ShepherdsStaffCentral.SS_System;
 using SS_UI_DataGrid = ShepherdsStaffCentral.SS_UI_DataGrid;
 using System;
