@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Reflection;
 using System.Collections.Generic;
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     /// <summary>
     /// Combo box whose list closes on Enter or Esc, and which on leaving snaps typed text to the

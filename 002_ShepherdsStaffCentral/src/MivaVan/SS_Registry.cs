@@ -1,4 +1,4 @@
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     using System;
     using Microsoft.Win32;

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     /// <summary>
     /// A list box whose items are replaced by the checked items of a selection dialog.

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     /// <summary>
     /// The buttons only raise events; the host decides what help or details to show.
@@ -79,7 +79,7 @@ namespace MivaVan
             this.btnHelp.FlatAppearance.BorderColor = System.Drawing.Color.White;
             this.btnHelp.FlatAppearance.MouseOverBackColor = System.Drawing.Color.WhiteSmoke;
             this.btnHelp.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnHelp.Image = global::MivaVan.Properties.Resources.Help_16x;
+            this.btnHelp.Image = global::ShepherdsStaffCentral.Properties.Resources.Help_16x;
             this.btnHelp.Location = new System.Drawing.Point(1, 2);
             this.btnHelp.Margin = new System.Windows.Forms.Padding(4);
             this.btnHelp.Name = "btnHelp";

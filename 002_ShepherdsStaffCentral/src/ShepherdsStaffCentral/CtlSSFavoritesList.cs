@@ -300,17 +300,17 @@ namespace ShepherdsStaffCentral
         {
             // The sort key is set before raising the event, so the host's handler sorts by the new
             // choice.
-            FavoriteSortBy = (byte)BLL_Common.Enum_FavoritesSortBy.Custom;
+            FavoriteSortBy = (byte)SS_Favorites.geFavoriteSortBy.Custom;
             SortItems();
         }
         private void mnuSortByAlpha_Click(object sender, EventArgs e)
         {
-            FavoriteSortBy = (byte)BLL_Common.Enum_FavoritesSortBy.Alphabetical;
+            FavoriteSortBy = (byte)SS_Favorites.geFavoriteSortBy.Alpha;
             SortItems();
         }
         private void mnuSortByDate_Click(object sender, EventArgs e)
         {
-            FavoriteSortBy = (byte)BLL_Common.Enum_FavoritesSortBy.DateAdded;
+            FavoriteSortBy = (byte)SS_Favorites.geFavoriteSortBy.Date;
             SortItems();
         }
         #endregion
@@ -370,21 +370,21 @@ namespace ShepherdsStaffCentral
                         // An item whose class does not match FavoriteType makes the cast throw,
                         // and the catch then clears the selection. If no ID matches, the current
                         // selection is left as it was.
-                        if (FavoriteType == BLL_Common.Enum_FavoritesType.Action.GetHashCode())
+                        if (FavoriteType == SS_Favorites.geFavoriteType.Actions.GetHashCode())
                         {
                             if (((SS_Favorites.Cls_UserAction)item).UserActionID != intFavoriteID)
                                 continue;
                             lboFavorites.SelectedItem = item;
                             break;
                         }
-                        else if (FavoriteType == BLL_Common.Enum_FavoritesType.View.GetHashCode())
+                        else if (FavoriteType == SS_Favorites.geFavoriteType.Views.GetHashCode())
                         {
                             if (((SS_Favorites.Cls_UserView)item).UserViewID != intFavoriteID)
                                 continue;
                             lboFavorites.SelectedItem = item;
                             break;
                         }
-                        else if (FavoriteType == BLL_Common.Enum_FavoritesType.Report.GetHashCode())
+                        else if (FavoriteType == SS_Favorites.geFavoriteType.Reports.GetHashCode())
                         {
                             if (((SS_Favorites.Cls_UserReport)item).UserReportID != intFavoriteID)
                                 continue;
