@@ -5,7 +5,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
-using static SS_Email;
+using static ShepherdsStaffCentral.SS_Email;
 using System.Reflection;
 
 namespace ShepherdsStaffCentral
