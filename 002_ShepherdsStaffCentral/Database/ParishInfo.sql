@@ -20,6 +20,7 @@ CREATE TABLE [ParishInfo] (
   [ChurchState] TEXT(255),
   [ChurchPostal] TEXT(255),
   [ChurchCounty] TEXT(255),
+  [ChurchCountry] TEXT(255),
   [ChurchPhone] TEXT(255),
   [ChurchDenomination] TEXT(255),
   [ChurchDenominationID] LONG,
@@ -27,6 +28,10 @@ CREATE TABLE [ParishInfo] (
   [ChurchWebsite] TEXT(255),
   [Finance] TEXT(255),
   [CustomerWebToken] TEXT(255),
+  [CallerAccountID] TEXT(255),
+  [AuditLimit] LONG,
+  [LastRebuild] DATETIME,
+  [LastBackup] DATETIME,
   [IsContribWebSyncRequired] YESNO
 );
 -- DB_Read reads this one row at start.

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
+using ShepherdsStaffCentral;
 
 
 namespace MivaVan
