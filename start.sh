@@ -26,6 +26,10 @@ if ! (exec 3<>/dev/tcp/127.0.0.1/8731) 2>/dev/null; then
   nohup /usr/bin/python3 "$here/stubs/Servers/standin.py" "$folder/standin" >"$folder/standin.log" 2>&1 &
   sleep 1
 fi
+# The blank master of the report work database (an empty SQLite file), under the program folder the code
+# names (Program Files, which Mono leaves empty, so the root under MONO_IOMAP).
+master="/Ixnenor Publishing House/Shepherds Staff 8/tssworkblank.mdb"
+[ -f "$master" ] || { mkdir -p "$(dirname "$master")"; : > "$master"; }
 case "${1:-}" in
   001) exe="$here/001_Church360Importer/bin/Release/net48/Church360Importer.exe" ;;
   002) exe="$here/002_ShepherdsStaffCentral/bin/Release/net48/ShepherdsStaffCentral.exe" ;;

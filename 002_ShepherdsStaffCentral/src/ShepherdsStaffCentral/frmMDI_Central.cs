@@ -81,6 +81,9 @@ namespace ShepherdsStaffCentral
                     return;
                 }
                 SS_Project.Cls_Project.DbConnString = strConnection;
+                // Reports read the per-user work database, a fresh copy of the blank master each start.
+                SS_Project.Cls_Project.ReportDbLocation = SS_Reporting.SetUpWorkDatabase(true);
+                SS_Project.Cls_Project.ReportDbConnString = SS_Data.BuildAccessMDBConnectionString(SS_Project.Cls_Project.ReportDbLocation);
 
                 using (OleDbConnection cnn = new OleDbConnection(strConnection))
                 {
