@@ -206,6 +206,10 @@ namespace ShepherdsStaffCentral
             var mnuFile = new ToolStripMenuItem("&File");
             mnuFile.DropDownItems.Add("E&xit", null, (s, e) => Close());
             menuMain.Items.Add(mnuFile);
+
+            var mnuUtilities = new ToolStripMenuItem("&Utilities");
+            AddScreen(mnuUtilities, "&WebTools", () => new frmWebToolsManager());
+            menuMain.Items.Add(mnuUtilities);
         }
 
         private void AddScreen(ToolStripMenuItem mnu, string strText, Func<Form> createForm)
