@@ -107,6 +107,9 @@ namespace ShepherdsStaffCentral
             }
         }
 
+        /// <summary>The operation EncryptDecryptText takes: 'D' decrypts, 'E' encrypts.</summary>
+        public enum eCodeSwitch : byte { DECRYPT = 68, ENCRYPT = 69 }
+
         // Functions accessible outside of this class
         public static string EncryptDecryptText(string strPara1, byte bytOperation, string strParam3, ref string strError)
         {

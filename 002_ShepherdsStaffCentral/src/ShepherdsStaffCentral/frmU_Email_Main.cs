@@ -170,13 +170,13 @@ namespace ShepherdsStaffCentral
                      if (smtpClass.sPW.Trim().Length > 0)
                      {
                         string strConvertFail = string.Empty;
-                        txtPW.Text = SS_Security.EncryptDecryptText(SS_Project.Cls_Project.DatabaseGuid, (int)ECollectionKind.FieldValues, smtpClass.sPW.Trim(), ref strConvertFail);
+                        txtPW.Text = SS_Security.EncryptDecryptText(SS_Project.Cls_Project.DatabaseGuid, (byte)SS_Security.eCodeSwitch.DECRYPT, smtpClass.sPW.Trim(), ref strConvertFail);
                      }
                      if (smtpClass.sUserID.Trim().Length > 0)
                      {
                         // Decrypt text.
                         string strConvertFail = string.Empty;
-                        txtEmailAddress.Text = SS_Security.EncryptDecryptText(SS_Project.Cls_Project.DatabaseGuid, (int)ECollectionKind.FieldValues, smtpClass.sUserID.Trim(), ref strConvertFail);
+                        txtEmailAddress.Text = SS_Security.EncryptDecryptText(SS_Project.Cls_Project.DatabaseGuid, (byte)SS_Security.eCodeSwitch.DECRYPT, smtpClass.sUserID.Trim(), ref strConvertFail);
                      }
                   }
                   else
@@ -540,7 +540,7 @@ namespace ShepherdsStaffCentral
                string strConvertFail = string.Empty;
                // The password sent is decrypted from the stored value in smtpClass, not taken from
                // txtPW. The user name comes from txtEmailAddress.
-               string pw = SS_Security.EncryptDecryptText(SS_Project.Cls_Project.DatabaseGuid, (int)ECollectionKind.FieldValues, smtpClass.sPW, ref strConvertFail);
+               string pw = SS_Security.EncryptDecryptText(SS_Project.Cls_Project.DatabaseGuid, (byte)SS_Security.eCodeSwitch.DECRYPT, smtpClass.sPW, ref strConvertFail);
 
                // Err handling and continue on.
                string strProcedureDesc = null;
@@ -1066,7 +1066,7 @@ namespace ShepherdsStaffCentral
                {
                   // Decrypt text.
                   string strConvertFail = string.Empty;
-                  txtEmailAddress.Text = SS_Security.EncryptDecryptText(SS_Project.Cls_Project.DatabaseGuid, (int)ECollectionKind.FieldValues, smtpClass.sUserID.Trim(), ref strConvertFail);
+                  txtEmailAddress.Text = SS_Security.EncryptDecryptText(SS_Project.Cls_Project.DatabaseGuid, (byte)SS_Security.eCodeSwitch.DECRYPT, smtpClass.sUserID.Trim(), ref strConvertFail);
                }
                else
                {
@@ -1076,7 +1076,7 @@ namespace ShepherdsStaffCentral
                {
                   // Decrypt text.
                   string strConvertFail = string.Empty;
-                  txtPW.Text = SS_Security.EncryptDecryptText(SS_Project.Cls_Project.DatabaseGuid, (int)ECollectionKind.FieldValues, smtpClass.sPW.Trim(), ref strConvertFail);
+                  txtPW.Text = SS_Security.EncryptDecryptText(SS_Project.Cls_Project.DatabaseGuid, (byte)SS_Security.eCodeSwitch.DECRYPT, smtpClass.sPW.Trim(), ref strConvertFail);
                }
                else
                {
