@@ -45,14 +45,14 @@ namespace ShepherdsStaffCentral
             Anniversaries_PersonIDVisibleSearchable = 121
         }
 
-        public static void DisplayMsg(string strMessage, string strCaption = Msg_Problem)
+        public static DialogResult DisplayMsg(string strMessage, string strCaption = Msg_Problem)
         {
-            MessageBox.Show(strMessage, strCaption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return MessageBox.Show(strMessage, strCaption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
-        public static void DisplayInfoMsg(string strMessage, string strCaption = "")
+        public static DialogResult DisplayInfoMsg(string strMessage, string strCaption = "")
         {
-            MessageBox.Show(strMessage, strCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            return MessageBox.Show(strMessage, strCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         /// <summary>Asks before doing something that can't be undone; true when the user says yes.</summary>
