@@ -203,6 +203,12 @@ namespace ShepherdsStaffCentral
             var mnuFile = new ToolStripMenuItem("&File");
             mnuFile.DropDownItems.Add("E&xit", null, (s, e) => Close());
             menuMain.Items.Add(mnuFile);
+
+            var mnuUtilities = new ToolStripMenuItem("&Utilities");
+            AddScreen(mnuUtilities, "Unite sync", () => new frmU_UniteSync());
+            AddScreen(mnuUtilities, "Upper case names and addresses", () => new frmU_UpperCase());
+            AddScreen(mnuUtilities, "WebTools manager", () => new frmWebToolsManager());
+            menuMain.Items.Add(mnuUtilities);
         }
 
         private void AddScreen(ToolStripMenuItem mnu, string strText, Func<Form> createForm)

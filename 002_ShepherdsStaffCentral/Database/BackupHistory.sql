@@ -1,0 +1,17 @@
+-- One row a backup (frmU_BackupRestore writes it, and makes the table when missing; frmU_UpperCase reads the newest).
+CREATE TABLE [BackupHistory] (
+  [BackupID] INTEGER PRIMARY KEY,
+  [BackupDTG] DATETIME,
+  [UserID] TEXT(20),
+  [BackupDestination] TEXT(255),
+  [BackupFileName] TEXT(70),
+  [BackupURI] TEXT(255),
+  [BackupType] TEXT(10),
+  [IsEncrypted] YESNO,
+  [IsVerified] YESNO,
+  [DatabaseHash] TEXT(32),
+  [ZipFileHash] TEXT(32),
+  [IsBackupSuccessful] YESNO,
+  [UploadedToWELVANIX] YESNO,
+  [MachineName] TEXT(50)
+);
