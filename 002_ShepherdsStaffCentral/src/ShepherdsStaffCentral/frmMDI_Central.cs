@@ -205,6 +205,7 @@ namespace ShepherdsStaffCentral
             menuMain.Items.Add(mnuFile);
 
             var mnuUtilities = new ToolStripMenuItem("&Utilities");
+            AddScreen(mnuUtilities, "Program settings", () => new frmU_ProgramSettings(0));
             AddScreen(mnuUtilities, "Unite sync", () => new frmU_UniteSync());
             AddScreen(mnuUtilities, "Upper case names and addresses", () => new frmU_UpperCase());
             AddScreen(mnuUtilities, "WebTools manager", () => new frmWebToolsManager());

@@ -9,14 +9,12 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Reflection;
 using CrystalDecisions.CrystalReports;
-using static ShepherdsStaffCentral.AwesomeTextBox;
 using System.Xml.XPath;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using Ionic.Zip;
 using System.Security.AccessControl;
 using System.Xml.Serialization;
-using static ShepherdsStaffCentral.UserValidation;
 
 namespace ShepherdsStaffCentral
 {

@@ -92,31 +92,31 @@ namespace ShepherdsStaffCentral
             // All radio buttons sit directly on the form, so checking one unchecks the rest.
             switch (Cls_Project.SoftwareEdition)
             {
-                case Constants.nasSoftwareEdition.Standard:
+                case (byte)geSoftwareEdition.Standard:
                     this.rdoEditionStandard.Checked = true;
                     break;
-                case Constants.nasSoftwareEdition.Lutheran:
+                case (byte)geSoftwareEdition.Lutheran:
                     this.rdoEditionLutheran.Checked = true;
                     break;
-                case Constants.nasSoftwareEdition.UnitedMethodist:
+                case (byte)geSoftwareEdition.UnitedMethodist:
                     this.rdoEditionUnitedMethodist.Checked = true;
                     break;
-                case Constants.nasSoftwareEdition.SouthernBaptist:
+                case (byte)geSoftwareEdition.SouthernBaptist:
                     this.rdoEditionSouthernBaptist.Checked = true;
                     break;
-                case Constants.nasSoftwareEdition.Presbyterian:
+                case (byte)geSoftwareEdition.Presbyterian:
                     this.rdoEditionPresbyterian.Checked = true;
                     break;
-                case Constants.nasSoftwareEdition.AssemblyOfGod:
+                case (byte)geSoftwareEdition.AssemblyOfGod:
                     this.rdoEditionAssemblyOfGod.Checked = true;
                     break;
-                case Constants.nasSoftwareEdition.Catholic:
+                case (byte)geSoftwareEdition.Catholic:
                     this.rdoEditionCatholic.Checked = true;
                     break;
                 // An edition value outside the known cases is reset to Standard on Cls_Project
                 // too, so the form and the project setting agree.
                 default:
-                    Cls_Project.SoftwareEdition = Constants.nasSoftwareEdition.Standard;
+                    Cls_Project.SoftwareEdition = (byte)geSoftwareEdition.Standard;
                     this.rdoEditionStandard.Checked = true;
                     break;
             }

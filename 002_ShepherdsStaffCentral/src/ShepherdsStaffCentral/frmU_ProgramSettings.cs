@@ -274,7 +274,7 @@ namespace ShepherdsStaffCentral
             txtChurchDenomination.Text = SS_Project.Cls_Project.ChurchDenomination;
             txtChurchDenominationID.Text = SS_Project.Cls_Project.ChurchIDInDenomination;
             txtChurchTaxID.Text = SS_Project.Cls_Project.ChurchFederalIDNumber;
-            txtSupportID.Text = SS_Project.Cls_Project.CTSSupportID;
+            txtSupportID.Text = SS_Project.Cls_Project.WELVANIXSupportID;
             // This can change SS_Project.Cls_Project.SoftwareEdition as a side effect when the
             // stored code is not recognized.
             LoadSoftwareEdition();
