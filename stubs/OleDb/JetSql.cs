@@ -120,27 +120,15 @@ namespace System.Data.OleDb
                     case "FALSE": t[i].Text = "0"; break;
                     case "DISTINCTROW": t[i].Text = "DISTINCT"; break;
                     case "CLUSTERED": if (create) t[i].Text = ""; break;
-                    case "COUNTER":
+                    case "COUNTER":         // SQLite numbers an INTEGER column that is the primary key, named here or in a constraint
                     case "AUTOINCREMENT":
-                        if (create) t[i].Text = ColumnHasKey(t, i) ? "INTEGER" : "INTEGER PRIMARY KEY";
+                        if (create) t[i].Text = t.Exists(x => x.Up == "PRIMARY") ? "INTEGER" : "INTEGER PRIMARY KEY";
                         break;
                     default:
                         if (next != null && next.Text == "(" && Functions.Contains(t[i].Up)) t[i].Text = "JET_" + t[i].Up;
                         break;
                 }
             }
-        }
-
-        // Does the column definition that starts with the type at i say PRIMARY KEY itself?
-        static bool ColumnHasKey(List<T> t, int i)
-        {
-            for (int depth = 0; i < t.Count; i++)
-            {
-                if (t[i].Text == "(") depth++;
-                else if (t[i].Text == ")" && --depth < 0 || t[i].Text == "," && depth == 0) return false;
-                else if (t[i].Up == "PRIMARY") return true;
-            }
-            return false;
         }
 
         static T First(List<T> t, int i)
