@@ -27,7 +27,9 @@ CREATE TABLE [ParishInfo] (
   [ChurchWebsite] TEXT(255),
   [Finance] TEXT(255),
   [CustomerWebToken] TEXT(255),
-  [IsContribWebSyncRequired] YESNO
+  [IsContribWebSyncRequired] YESNO,
+  [ChurchCountry] TEXT(255),
+  [CallerAccountID] TEXT(255)
 );
 -- DB_Read reads this one row at start.
 INSERT INTO [ParishInfo] ([ChurchName]) VALUES (NULL);

@@ -6,5 +6,10 @@ CREATE TABLE [UserSecurity] (
   [IsActive] YESNO,
   [LastLoginDate] DATETIME,
   [FirstName] TEXT(255),
-  [IsWebSyncRequired] YESNO
+  [IsWebSyncRequired] YESNO,
+  [AccessMembership] SHORT,
+  [AccessAttendance] SHORT,
+  [AccessContributions] SHORT,
+  [AccessFinance] SHORT,
+  [AccessScheduler] SHORT
 );

@@ -21,5 +21,6 @@ CREATE TABLE [UserViews] (
   [Setting6] TEXT(255),
   [Setting7] TEXT(255),
   [ReportSetting1] TEXT(255),
-  [ReportSetting2] TEXT(255)
+  [ReportSetting2] TEXT(255),
+  [CreationDateTime] DATETIME
 );

@@ -1,0 +1,4 @@
+CREATE TABLE [HouseholdPosition] (
+  [PositionNumber] BYTE,
+  [PositionName] TEXT(255)
+);

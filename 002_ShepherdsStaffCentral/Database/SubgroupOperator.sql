@@ -1,0 +1,4 @@
+CREATE TABLE [SubgroupOperator] (
+  [OperatorID] BYTE PRIMARY KEY,
+  [OperatorName] TEXT(255)
+);

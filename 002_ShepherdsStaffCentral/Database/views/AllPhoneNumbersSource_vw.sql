@@ -1,0 +1,2 @@
+CREATE VIEW [AllPhoneNumbersSource_vw] AS
+SELECT h.* FROM Households AS h;

@@ -1,0 +1,2 @@
+CREATE VIEW [AttEventsGrid_vw] AS
+SELECT e.* FROM Event AS e;

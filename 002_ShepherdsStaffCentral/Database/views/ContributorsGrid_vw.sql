@@ -1,0 +1,2 @@
+CREATE VIEW [ContributorsGrid_vw] AS
+SELECT c.* FROM Contributors AS c;

@@ -1,0 +1,2 @@
+CREATE VIEW [DeathsGridSource_vw] AS
+SELECT d.* FROM Death AS d;

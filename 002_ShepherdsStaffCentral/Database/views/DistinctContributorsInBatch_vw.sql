@@ -1,0 +1,2 @@
+CREATE VIEW [DistinctContributorsInBatch_vw] AS
+SELECT DISTINCT o.BatchID, o.ContributorID FROM Contributions AS o;

@@ -1,0 +1,2 @@
+CREATE VIEW [PersonRecordSource_vw] AS
+SELECT p.*, p.LastName || iif(p.NameSuffix IS NULL, '', ' ' || p.NameSuffix) || ', ' || p.FirstName || iif(p.PreferredName IS NULL, '', ' (' || p.PreferredName || ')') AS PersonName, CASE p.HouseholdPosition WHEN 1 THEN 'Head of Household' WHEN 2 THEN 'Spouse' WHEN 3 THEN 'Child' WHEN 4 THEN 'Other Person' WHEN 5 THEN 'Deceased' ELSE '(unknown)' END AS HouseholdPositionText, iif(p.PreferredName IS NULL, p.FirstName, p.PreferredName) AS FirstOrPreferredName FROM People AS p LEFT JOIN Households AS h ON p.HouseID = h.HouseID;

@@ -1,0 +1,2 @@
+CREATE VIEW [SchedulerEventsGrid_vw] AS
+SELECT e.* FROM SchedulerEvent AS e;

@@ -1,0 +1,2 @@
+CREATE VIEW [SchedulerMaintenanceGrid_vw] AS
+SELECT m.* FROM SchedulerMaintenance AS m;

@@ -1,0 +1,2 @@
+CREATE VIEW [SchedulerRouteGrid_vw] AS
+SELECT r.* FROM SchedulerRoute AS r;

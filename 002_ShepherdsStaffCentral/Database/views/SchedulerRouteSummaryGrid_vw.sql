@@ -1,0 +1,2 @@
+CREATE VIEW [SchedulerRouteSummaryGrid_vw] AS
+SELECT s.* FROM SchedulerRouteSummary AS s;

@@ -1,0 +1,2 @@
+CREATE VIEW [SchedulerRouteWorkersGrid_vw] AS
+SELECT x.*, NULL AS ContactName FROM SchedulerRouteWorkerXRef AS x;
