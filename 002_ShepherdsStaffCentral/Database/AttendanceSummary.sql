@@ -20,6 +20,5 @@ CREATE TABLE [AttendanceSummary] (
   [LastAttendedType5] DATETIME,
   [NoteID] LONG,
   [CreationDateTime] DATETIME,
-  [RevisionDateTime] DATETIME,
-  [Type0Detail] TEXT(255)
+  [RevisionDateTime] DATETIME
 );

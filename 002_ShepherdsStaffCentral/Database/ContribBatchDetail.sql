@@ -1,18 +1,19 @@
 CREATE TABLE [ContribBatchDetail] (
-  [GivingID] INTEGER PRIMARY KEY,
+  [DetailID] INTEGER PRIMARY KEY,
   [BatchID] LONG,
   [ContributorID] LONG,
   [FundID] LONG,
   [GivingAmount] DOUBLE,
-  [DocumentNumber] TEXT(255),
+  [DocumentNumber] TEXT(25),
   [TotalAmount] DOUBLE,
-  [SpecialDescription] TEXT(255),
+  [SpecialDescription] TEXT(100),
   [LastUpdateDateTime] DATETIME,
-  [PostedByUserID] TEXT(255),
+  [PostedByUserID] TEXT(8),
   [PostedDateTime] DATETIME,
   [SourceType] BYTE,
   [SourceID] LONG,
   [TransactionRef] LONG,
   [TransactionFundFee] DOUBLE,
-  [TransactionType] SHORT
+  [TransactionType] SHORT,
+  [GivingID] LONG
 );

@@ -1,16 +1,16 @@
 CREATE TABLE [ContribBatchHeader] (
   [BatchID] INTEGER PRIMARY KEY,
-  [BatchNumber] TEXT(255),
+  [BatchReference] TEXT(40),
   [BatchDate] DATETIME,
-  [EnteredByUserID] TEXT(255),
-  [LastUpdateByUserID] TEXT(255),
-  [PostedByUserID] TEXT(255),
+  [EnteredByUserID] TEXT(8),
+  [LastUpdateByUserID] TEXT(8),
+  [PostedByUserID] TEXT(8),
   [PostedDateTime] DATETIME,
-  [BeingEditedByUserID] TEXT(255),
+  [BeingEditedByUserID] TEXT(8),
   [SourceType] BYTE,
   [SourceID] LONG,
   [NoteID] LONG,
   [CreationDateTime] DATETIME,
   [RevisionDateTime] DATETIME,
-  [BatchReference] TEXT(255)
+  [BatchNumber] TEXT(255)
 );

@@ -1,11 +1,11 @@
 CREATE TABLE [ContribGiftInKind] (
   [GIK_ID] INTEGER PRIMARY KEY,
-  [NoteID] LONG,
   [ContributorID] LONG,
-  [PledgeValue] DOUBLE,
-  [PledgeID] LONG,
   [GIK_Date] DATETIME,
-  [GIK_Description] TEXT(255),
+  [GIK_Description] TEXT(100),
+  [PledgeID] LONG,
+  [PledgeValue] DOUBLE,
+  [NoteID] LONG,
   [CreationDateTime] DATETIME,
   [RevisionDateTime] DATETIME
 );

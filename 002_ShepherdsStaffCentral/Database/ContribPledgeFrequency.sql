@@ -1,6 +1,6 @@
 CREATE TABLE [ContribPledgeFrequency] (
   [FrequencyID] LONG PRIMARY KEY,
-  [DisplayText] TEXT(255),
-  [DateMask] DATETIME,
-  [Multiplier] TEXT(255)
+  [DisplayText] TEXT(40),
+  [DateMask] TEXT(50),
+  [Multiplier] DOUBLE
 );

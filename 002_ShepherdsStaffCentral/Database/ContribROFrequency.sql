@@ -1,4 +1,4 @@
 CREATE TABLE [ContribROFrequency] (
-  [FrequencyID] LONG PRIMARY KEY,
-  [DisplayText] TEXT(255)
+  [FrequencyID] LONG,
+  [DisplayText] TEXT(40)
 );

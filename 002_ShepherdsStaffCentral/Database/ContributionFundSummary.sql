@@ -2,8 +2,8 @@ CREATE TABLE [ContributionFundSummary] (
   [SummaryID] INTEGER PRIMARY KEY,
   [FundID] LONG,
   [SummaryDate] DATETIME,
-  [AmountGiven] CURRENCY,
-  [AmountPledged] CURRENCY,
+  [AmountGiven] DOUBLE,
+  [AmountPledged] DOUBLE,
   [NoteID] LONG,
   [CreationDateTime] DATETIME,
   [RevisionDateTime] DATETIME

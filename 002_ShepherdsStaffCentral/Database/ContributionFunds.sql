@@ -1,7 +1,7 @@
 CREATE TABLE [ContributionFunds] (
   [FundID] INTEGER PRIMARY KEY,
   [FundNumber] LONG,
-  [FundName] TEXT(255),
+  [FundName] TEXT(50),
   [IncomeAccountID] LONG,
   [BankAccountID] LONG,
   [AllowPledgeRenewal] YESNO,

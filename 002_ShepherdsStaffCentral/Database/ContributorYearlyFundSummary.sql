@@ -2,8 +2,8 @@ CREATE TABLE [ContributorYearlyFundSummary] (
   [SummaryID] INTEGER PRIMARY KEY,
   [ContributorID] LONG,
   [FundID] LONG,
-  [SummaryYear] TEXT(255),
-  [TotalAmountGiven] CURRENCY,
+  [SummaryYear] SHORT,
+  [TotalAmountGiven] DOUBLE,
   [NoteID] LONG,
   [CreationDateTime] DATETIME,
   [RevisionDateTime] DATETIME

@@ -29,7 +29,10 @@ CREATE TABLE [ParishInfo] (
   [CustomerWebToken] TEXT(255),
   [IsContribWebSyncRequired] YESNO,
   [ChurchCountry] TEXT(255),
-  [CallerAccountID] TEXT(255)
+  [CallerAccountID] TEXT(255),
+  [AuditLimit] LONG,
+  [LastRebuild] DATETIME,
+  [LastBackup] DATETIME
 );
 -- DB_Read reads this one row at start.
 INSERT INTO [ParishInfo] ([ChurchName]) VALUES (NULL);

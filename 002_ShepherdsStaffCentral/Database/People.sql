@@ -110,11 +110,5 @@ CREATE TABLE [People] (
   [CreationDateTime] DATETIME,
   [RevisionDateTime] DATETIME,
   [ArchivalDateTime] DATETIME,
-  [IDType] TEXT(255),
-  [Line1] TEXT(255),
-  [City] TEXT(255),
-  [State] TEXT(255),
-  [PrimaryAddressID] LONG,
-  [CodeText] TEXT(255),
-  [DisplayText] TEXT(255)
+  [IDType] TEXT(255)
 );

@@ -1,6 +1,6 @@
 CREATE TABLE [SMTP_Settings] (
   [SMTP_ID] INTEGER PRIMARY KEY,
-  [SS_UserID] LONG,
+  [SS_UserID] TEXT(255),
   [DefaultSMTP] YESNO,
   [EnableSSL] YESNO,
   [SMTP_Port] LONG,

@@ -1,8 +1,8 @@
 CREATE TABLE [Subgroup] (
   [SubgroupID] INTEGER PRIMARY KEY,
+  [SubgroupType] TEXT(255),
   [SubgroupName] TEXT(255),
   [SubgroupDescription] TEXT(255),
-  [SubgroupType] TEXT(255),
   [SubgroupCategory] TEXT(255),
   [IsMembership] YESNO,
   [IsAttendance] YESNO,

@@ -1,10 +1,4 @@
 CREATE TABLE [SubgroupCombinedDetail] (
-  [StartWithType] TEXT(255),
-  [Subgroup1Type] TEXT(255),
-  [Subgroup2Type] TEXT(255),
-  [Subgroup3Type] TEXT(255),
-  [Subgroup4Type] TEXT(255),
-  [SubgroupID] LONG,
   [StartWithSubgroupID] LONG,
   [Subgroup1ID] LONG,
   [Subgroup1Action] BYTE,
@@ -13,5 +7,6 @@ CREATE TABLE [SubgroupCombinedDetail] (
   [Subgroup3ID] LONG,
   [Subgroup3Action] BYTE,
   [Subgroup4ID] LONG,
-  [Subgroup4Action] BYTE
+  [Subgroup4Action] BYTE,
+  [SubgroupID] LONG
 );

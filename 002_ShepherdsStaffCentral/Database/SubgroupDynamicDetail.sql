@@ -1,16 +1,8 @@
 CREATE TABLE [SubgroupDynamicDetail] (
-  [FieldDisplayText] TEXT(255),
-  [FieldSQL] TEXT(255),
-  [OperatorName] TEXT(255),
+  [LineNumber] BYTE,
+  [OperatorID] BYTE,
   [SearchValue1] TEXT(255),
   [SearchValue2] TEXT(255),
-  [SubgroupID] LONG,
-  [LineNumber] BYTE,
   [FieldID] LONG,
-  [FieldDataTypeID] BYTE,
-  [FieldIsAggregate] YESNO,
-  [FieldCategory1ID] LONG,
-  [FieldIsMonthNumber] YESNO,
-  [OperatorID] BYTE,
-  [OperatorIsARange] YESNO
+  [SubgroupID] LONG
 );
