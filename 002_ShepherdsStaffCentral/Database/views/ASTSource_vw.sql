@@ -1,2 +1,3 @@
 CREATE VIEW [ASTSource_vw] AS
-SELECT p.* FROM People AS p LEFT JOIN Households AS h ON p.HouseID = h.HouseID;
+SELECT p.*
+FROM People AS p LEFT JOIN Households AS h ON p.HouseID = h.HouseID;

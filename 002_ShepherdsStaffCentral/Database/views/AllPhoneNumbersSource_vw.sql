@@ -1,2 +1,3 @@
 CREATE VIEW [AllPhoneNumbersSource_vw] AS
-SELECT h.* FROM Households AS h;
+SELECT h.*
+FROM Households AS h;

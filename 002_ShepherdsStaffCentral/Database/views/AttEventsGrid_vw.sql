@@ -1,2 +1,3 @@
 CREATE VIEW [AttEventsGrid_vw] AS
-SELECT e.* FROM Event AS e;
+SELECT e.*
+FROM Event AS e;

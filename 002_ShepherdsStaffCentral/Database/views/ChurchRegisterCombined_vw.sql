@@ -1,2 +1,4 @@
 CREATE VIEW [ChurchRegisterCombined_vw] AS
-SELECT r.*, NULL AS CRPersonID FROM ChurchRegisterBaptism AS r;
+SELECT r.*,
+  NULL AS CRPersonID
+FROM ChurchRegisterBaptism AS r;

@@ -1,2 +1,3 @@
 CREATE VIEW [ContributorsGrid_vw] AS
-SELECT c.* FROM Contributors AS c;
+SELECT c.*
+FROM Contributors AS c;

@@ -1,2 +1,3 @@
 CREATE VIEW [DeathsGridSource_vw] AS
-SELECT d.* FROM Death AS d;
+SELECT d.*
+FROM Death AS d;

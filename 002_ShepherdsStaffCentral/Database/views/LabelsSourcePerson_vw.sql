@@ -1,2 +1,21 @@
 CREATE VIEW [LabelsSourcePerson_vw] AS
-SELECT p.*, NULL AS PersonAlt1IsActive, NULL AS PersonAlt2IsActive FROM People AS p LEFT JOIN Households AS h ON p.HouseID = h.HouseID;
+SELECT p.*,
+  (SELECT COUNT(*) FROM Addresses AS x WHERE x.AddressID = p.AlternateAddress1ID AND (x.BeginDate IS NULL OR x.BeginDate <= datetime('now', 'localtime')) AND (x.EndDate IS NULL OR x.EndDate >= date('now', 'localtime'))) * -1 AS PersonAlt1IsActive,
+  (SELECT COUNT(*) FROM Addresses AS x WHERE x.AddressID = p.AlternateAddress2ID AND (x.BeginDate IS NULL OR x.BeginDate <= datetime('now', 'localtime')) AND (x.EndDate IS NULL OR x.EndDate >= date('now', 'localtime'))) * -1 AS PersonAlt2IsActive,
+  (SELECT x.Line1 FROM Addresses AS x WHERE x.AddressID = p.AlternateAddress1ID) AS PersonAlt1Address1,
+  (SELECT trim(ifnull(x.Line2, '') || ' ' || ifnull(x.Line3, '')) FROM Addresses AS x WHERE x.AddressID = p.AlternateAddress1ID) AS PersonAlt1Address2And3,
+  (SELECT x.DeliveryPoint FROM Addresses AS x WHERE x.AddressID = p.AlternateAddress1ID) AS PersonAlt1Barcode,
+  (SELECT x.CarrierRoute FROM Addresses AS x WHERE x.AddressID = p.AlternateAddress1ID) AS PersonAlt1CarrierRoute,
+  (SELECT ifnull(x.City, '') || ', ' || ifnull(x.State, '') || ' ' || ifnull(x.PostalCode, '') FROM Addresses AS x WHERE x.AddressID = p.AlternateAddress1ID) AS PersonAlt1CityStatePostal,
+  (SELECT x.Country FROM Addresses AS x WHERE x.AddressID = p.AlternateAddress1ID) AS PersonAlt1Country,
+  (SELECT x.PostalCode FROM Addresses AS x WHERE x.AddressID = p.AlternateAddress1ID) AS PersonAlt1PostalCode,
+  (SELECT x.Line1 FROM Addresses AS x WHERE x.AddressID = p.AlternateAddress2ID) AS PersonAlt2Address1,
+  (SELECT trim(ifnull(x.Line2, '') || ' ' || ifnull(x.Line3, '')) FROM Addresses AS x WHERE x.AddressID = p.AlternateAddress2ID) AS PersonAlt2Address2And3,
+  (SELECT x.DeliveryPoint FROM Addresses AS x WHERE x.AddressID = p.AlternateAddress2ID) AS PersonAlt2Barcode,
+  (SELECT x.CarrierRoute FROM Addresses AS x WHERE x.AddressID = p.AlternateAddress2ID) AS PersonAlt2CarrierRoute,
+  (SELECT ifnull(x.City, '') || ', ' || ifnull(x.State, '') || ' ' || ifnull(x.PostalCode, '') FROM Addresses AS x WHERE x.AddressID = p.AlternateAddress2ID) AS PersonAlt2CityStatePostal,
+  (SELECT x.Country FROM Addresses AS x WHERE x.AddressID = p.AlternateAddress2ID) AS PersonAlt2Country,
+  (SELECT x.PostalCode FROM Addresses AS x WHERE x.AddressID = p.AlternateAddress2ID) AS PersonAlt2PostalCode,
+  (SELECT COUNT(*) FROM Addresses AS x WHERE x.AddressID = p.AlternateAddress1ID AND (x.BeginDate IS NULL OR x.BeginDate <= datetime('now', 'localtime')) AND (x.EndDate IS NULL OR x.EndDate >= date('now', 'localtime'))) * -1 AS PersonAlt1IsActive,
+  (SELECT COUNT(*) FROM Addresses AS x WHERE x.AddressID = p.AlternateAddress2ID AND (x.BeginDate IS NULL OR x.BeginDate <= datetime('now', 'localtime')) AND (x.EndDate IS NULL OR x.EndDate >= date('now', 'localtime'))) * -1 AS PersonAlt2IsActive
+FROM People AS p LEFT JOIN Households AS h ON p.HouseID = h.HouseID;

@@ -1,2 +1,25 @@
 CREATE VIEW [PersonAndContactSource_vw] AS
-SELECT p.*, p.LastName || iif(p.NameSuffix IS NULL, '', ' ' || p.NameSuffix) || ', ' || p.FirstName || iif(p.PreferredName IS NULL, '', ' (' || p.PreferredName || ')') AS PersonName, CAST((julianday('now') - julianday(p.BirthDate)) / 365.25 AS INTEGER) AS PersonAge, p.RemovedDate IS NOT NULL AS IsRemoved, CASE p.HouseholdPosition WHEN 1 THEN 'Head of Household' WHEN 2 THEN 'Spouse' WHEN 3 THEN 'Child' WHEN 4 THEN 'Other Person' WHEN 5 THEN 'Deceased' ELSE '(unknown)' END AS HouseholdPositionText, NULL AS VisibleCellPhone, NULL AS VisiblePersonalEmail, NULL AS PrimaryAddress1, NULL AS PrimaryAddress2, NULL AS PrimaryCity, NULL AS PrimaryState, NULL AS PrimaryPostalCode, NULL AS PrimaryNameOfCounty, NULL AS PrimaryCountry, NULL AS VisibleHomePhone1, h.HouseholdName AS HouseholdName, NULL AS VisibleHomeEmail, NULL AS MailingAddress, NULL AS MailingCityStatePostal, NULL AS MailingCountry, NULL AS PrimaryMinistryGroup, NULL AS PrimaryPersonAssigned, NULL AS Sex2 FROM People AS p LEFT JOIN Households AS h ON p.HouseID = h.HouseID;
+SELECT p.*,
+  ifnull(p.LastName, '') || ', ' || ifnull(p.FirstName, '') || ifnull(iif(trim('' || ifnull(p.MiddleName, '')) = '', '', ' ' || ifnull(substr(p.MiddleName, 1, 1), '') || '.'), '') || ifnull(iif(trim('' || ifnull(p.NameSuffix, '')) = '', '', ', ' || ifnull(p.NameSuffix, '')), '') || ifnull(iif(trim('' || ifnull(p.PreferredName, '')) = '', '', ' (' || ifnull(p.PreferredName, '') || ')'), '') AS PersonName,
+  iif(p.DeathDate IS NULL, CAST(strftime('%Y', date('now', 'localtime')) AS INTEGER) - CAST(strftime('%Y', p.Birthdate) AS INTEGER) + iif(CAST(strftime('%m', p.Birthdate) AS INTEGER) * 100 + CAST(strftime('%d', Birthdate) AS INTEGER) > (CAST(strftime('%m', date('now', 'localtime')) AS INTEGER) * 100 + CAST(strftime('%d', date('now', 'localtime')) AS INTEGER)), - 1, 0), CAST(strftime('%Y', p.DeathDate) AS INTEGER) - CAST(strftime('%Y', p.Birthdate) AS INTEGER) + iif(CAST(strftime('%m', p.Birthdate) AS INTEGER) * 100 + CAST(strftime('%d', Birthdate) AS INTEGER) > (CAST(strftime('%m', p.DeathDate) AS INTEGER) * 100 + CAST(strftime('%d', p.DeathDate) AS INTEGER)), - 1, 0)) AS PersonAge,
+  iif(p.RemovedBy IS NULL, 0, -1) AS IsRemoved,
+  CASE p.HouseholdPosition WHEN 1 THEN 'Head of Household' WHEN 2 THEN 'Spouse' WHEN 3 THEN 'Child' WHEN 4 THEN 'Other Person' WHEN 5 THEN 'Deceased' ELSE '(unknown)' END AS HouseholdPositionText,
+  iif(p.CellPhoneIsPrivate, '(private)', p.CellPhone) AS VisibleCellPhone,
+  iif(p.PersonalEmailIsPrivate, '(private)', p.PersonalEmailAddress) AS VisiblePersonalEmail,
+  (SELECT Line1 FROM Addresses WHERE AddressID = h.PrimaryAddressID) AS PrimaryAddress1,
+  (SELECT Line2 FROM Addresses WHERE AddressID = h.PrimaryAddressID) AS PrimaryAddress2,
+  (SELECT City FROM Addresses WHERE AddressID = h.PrimaryAddressID) AS PrimaryCity,
+  (SELECT State FROM Addresses WHERE AddressID = h.PrimaryAddressID) AS PrimaryState,
+  (SELECT PostalCode FROM Addresses WHERE AddressID = h.PrimaryAddressID) AS PrimaryPostalCode,
+  (SELECT NameOfCounty FROM Addresses WHERE AddressID = h.PrimaryAddressID) AS PrimaryNameOfCounty,
+  (SELECT Country FROM Addresses WHERE AddressID = h.PrimaryAddressID) AS PrimaryCountry,
+  iif(h.PrimaryPhoneSource = 0, (SELECT iif(Phone1IsPrivate, '(private)', Phone1) FROM Addresses WHERE AddressID = h.PrimaryAddressID), (SELECT iif(p.CellPhoneIsPrivate, '(private)', p.CellPhone) FROM People AS p WHERE p.PersonID = h.PrimaryPhoneSourceID)) AS VisibleHomePhone1,
+  h.HouseholdName AS HouseholdName,
+  iif(h.EmailAddressIsPrivate, '(private)', h.EmailAddress) AS VisibleHomeEmail,
+  (SELECT ifnull(Line1, '') || ifnull(iif(Line2 IS NULL, '', ', ' || ifnull(Line2, '')), '') || ifnull(iif(Line3 IS NULL, '', ', ' || ifnull(Line3, '')), '') FROM Addresses WHERE AddressID = h.MailingAddressID) AS MailingAddress,
+  (SELECT iif(City IS NULL, '', ifnull(City, '') || ', ' || ifnull(State, '') || ' ' || ifnull(PostalCode, '')) FROM Addresses WHERE AddressID = h.MailingAddressID) AS MailingCityStatePostal,
+  (SELECT Country FROM Addresses WHERE AddressID = h.MailingAddressID) AS MailingCountry,
+  iif(p.MinistryGroup IS NULL, h.MinistryGroup, p.MinistryGroup) AS PrimaryMinistryGroup,
+  iif(p.PersonAssigned IS NULL, h.PersonAssigned, p.PersonAssigned) AS PrimaryPersonAssigned,
+  iif(p.Sex = 'M', 'Male', iif(p.Sex = 'F', 'Female', 'Unknown')) AS Sex2
+FROM People AS p LEFT JOIN Households AS h ON p.HouseID = h.HouseID;

@@ -1,2 +1,4 @@
 CREATE VIEW [SchedulerContactsSource_vw] AS
-SELECT c.*, NULL AS ContactAddress FROM SchedulerContact AS c;
+SELECT c.*,
+  trim(ifnull(c.ContactAddress1, '') || ' ' || ifnull(c.ContactAddress2, '')) AS ContactAddress
+FROM SchedulerContact AS c;

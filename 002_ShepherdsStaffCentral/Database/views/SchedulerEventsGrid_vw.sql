@@ -1,2 +1,3 @@
 CREATE VIEW [SchedulerEventsGrid_vw] AS
-SELECT e.* FROM SchedulerEvent AS e;
+SELECT e.*
+FROM SchedulerEvent AS e;

@@ -1,2 +1,3 @@
 CREATE VIEW [SchedulerMaintenanceGrid_vw] AS
-SELECT m.* FROM SchedulerMaintenance AS m;
+SELECT m.*
+FROM SchedulerMaintenance AS m;

@@ -1,2 +1,15 @@
 CREATE VIEW [SchedulerRouteContactsGrid_vw] AS
-SELECT x.*, NULL AS ContactName FROM SchedulerRouteRiderXRef AS x;
+SELECT s.*,
+  c.ContactName AS ContactName,
+  c.ContactType AS ContactType,
+  trim(ifnull(c.ContactAddress1, '') || ' ' || ifnull(c.ContactAddress2, '')) AS ContactAddress,
+  c.ContactAddressDirections AS ContactAddressDirections,
+  c.ContactBirthdate AS ContactBirthDate,
+  c.ContactCityStateZip AS ContactCityStateZip,
+  c.ContactEmail AS ContactEmail,
+  c.ContactGrade AS ContactGrade,
+  c.ContactPhone1 AS ContactPhone1,
+  c.ContactPhone2 AS ContactPhone2,
+  c.ContactSSGrade AS ContactSSGrade,
+  c.ParentsGuardians AS ParentsGuardians
+FROM SchedulerRouteRiderXRef AS s LEFT JOIN SchedulerContact AS c ON s.ContactID = c.ContactID;

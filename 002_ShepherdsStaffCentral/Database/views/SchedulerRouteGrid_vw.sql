@@ -1,2 +1,3 @@
 CREATE VIEW [SchedulerRouteGrid_vw] AS
-SELECT r.* FROM SchedulerRoute AS r;
+SELECT r.*
+FROM SchedulerRoute AS r;

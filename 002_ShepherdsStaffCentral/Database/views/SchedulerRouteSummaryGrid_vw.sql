@@ -1,2 +1,3 @@
 CREATE VIEW [SchedulerRouteSummaryGrid_vw] AS
-SELECT s.* FROM SchedulerRouteSummary AS s;
+SELECT s.*
+FROM SchedulerRouteSummary AS s;

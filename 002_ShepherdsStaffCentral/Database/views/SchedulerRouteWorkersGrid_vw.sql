@@ -1,2 +1,25 @@
 CREATE VIEW [SchedulerRouteWorkersGrid_vw] AS
-SELECT x.*, NULL AS ContactName FROM SchedulerRouteWorkerXRef AS x;
+SELECT s.*,
+  c.ContactName AS ContactName,
+  c.ContactType AS ContactType,
+  trim(ifnull(c.ContactAddress1, '') || ' ' || ifnull(c.ContactAddress2, '')) AS ContactAddress,
+  c.ContactAddressDirections AS ContactAddressDirections,
+  c.ContactBirthdate AS ContactBirthDate,
+  c.ContactCityStateZip AS ContactCityStateZip,
+  c.ContactEmail AS ContactEmail,
+  c.ContactGrade AS ContactGrade,
+  c.ContactPhone1 AS ContactPhone1,
+  c.ContactPhone2 AS ContactPhone2,
+  c.ContactSSGrade AS ContactSSGrade,
+  c.ParentsGuardians AS ParentsGuardians,
+  r.RouteName AS RouteName,
+  r.RouteType AS RouteType,
+  r.RouteLocation AS RouteLocation,
+  r.RouteNotes AS RouteNotes,
+  r.RouteVehicleComment1 AS RouteVehicleComment1,
+  r.RouteVehicleComment2 AS RouteVehicleComment2,
+  (SELECT v.InventoryName FROM SchedulerInventory AS v WHERE v.InventoryID = r.RouteVehicleID1) AS VehicleName1,
+  (SELECT v.InventoryName FROM SchedulerInventory AS v WHERE v.InventoryID = r.RouteVehicleID2) AS VehicleName2,
+  (SELECT v.VehicleMaxOccupancy FROM SchedulerInventory AS v WHERE v.InventoryID = r.RouteVehicleID1) AS VMaxOcc1,
+  (SELECT v.VehicleMaxOccupancy FROM SchedulerInventory AS v WHERE v.InventoryID = r.RouteVehicleID2) AS VMaxOcc2
+FROM (SchedulerRouteWorkerXRef AS s LEFT JOIN SchedulerContact AS c ON s.ContactID = c.ContactID) LEFT JOIN SchedulerRoute AS r ON s.RouteID = r.RouteID;

@@ -1,2 +1,3 @@
 CREATE VIEW [TouchpointsCombinedSource_vw] AS
-SELECT t.* FROM Touchpoints AS t LEFT JOIN People AS p ON t.PersonID = p.PersonID;
+SELECT t.*
+FROM Touchpoints AS t LEFT JOIN People AS p ON t.PersonID = p.PersonID;
