@@ -1,5 +1,4 @@
 CREATE TABLE [Offering] (
-  [ContributionID] INTEGER PRIMARY KEY,
   [Envelope] LONG,
   [BatchID] LONG
 );

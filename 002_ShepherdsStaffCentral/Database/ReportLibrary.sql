@@ -1,5 +1,5 @@
 CREATE TABLE [ReportLibrary] (
-  [RecordID] INTEGER PRIMARY KEY,
+  [RecordID] LONG PRIMARY KEY,
   [ModuleID] TEXT(255),
   [FormID] TEXT(255),
   [ReportName] TEXT(255),
