@@ -1,5 +1,5 @@
 CREATE TABLE [ReportLibrary] (
-  [RecordID] INTEGER PRIMARY KEY,
+  [RecordID] LONG PRIMARY KEY,
   [ModuleID] TEXT(255),
   [FormID] TEXT(255),
   [ReportName] TEXT(255),
@@ -14,5 +14,25 @@ CREATE TABLE [ReportLibrary] (
   [Memo2] MEMO,
   [Memo3] MEMO,
   [Memo4] MEMO,
-  [Setting7] TEXT(255)
+  [Setting7] TEXT(255),
+  [Setting8] TEXT(255),
+  [Setting9] TEXT(255),
+  [Setting10] TEXT(255),
+  [Setting11] TEXT(255),
+  [Setting12] TEXT(255),
+  [Setting13] TEXT(255),
+  [Setting14] TEXT(255),
+  [Setting15] TEXT(255),
+  [Setting16] TEXT(255),
+  [Setting17] TEXT(255),
+  [Setting18] TEXT(255),
+  [Setting19] TEXT(255),
+  [Setting20] TEXT(255),
+  [Setting21] TEXT(255),
+  [Setting22] TEXT(255),
+  [Setting23] TEXT(255),
+  [Setting24] TEXT(255),
+  [Setting25] TEXT(255),
+  [Setting26] TEXT(255),
+  [Memo5] MEMO
 );
