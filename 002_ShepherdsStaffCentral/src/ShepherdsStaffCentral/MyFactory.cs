@@ -2,13 +2,13 @@ namespace ShepherdsStaffCentral
 {
     public static class MyFactory
     {
-        public static class ViewImagesPictureClass
+        public class ViewImagesPictureClass
         {
             /// <summary>
-            /// Why an image in a backup file is looked at: frmU_BackupRestore passes 1 when viewing it
-            /// and 0 when restoring it; general viewing (the default) shows no backup image.
+            /// Who asks frmU_BackupRestore to show an image from a backup. General viewing is the default
+            /// and the first value (0); the backup viewer passes 1.
             /// </summary>
-            public enum Enum_CallingProcedureForViewingImages { eIsRestoringImage = 0, eIsViewingBackupImage = 1, eIsGeneralImageViewing = 2 }
+            public enum Enum_CallingProcedureForViewingImages { eIsGeneralImageViewing }
         }
     }
 }
