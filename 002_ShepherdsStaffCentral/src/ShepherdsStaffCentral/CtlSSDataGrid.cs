@@ -360,18 +360,19 @@ namespace ShepherdsStaffCentral
         }
 
         /// <summary>
-        /// Loads the two filter lists. A non-empty default text adds a first entry that filters
-        /// nothing; a list left empty hides its box.
+        /// Loads the two filter lists and selects the given entry of each. A non-empty default
+        /// text adds a first entry that filters nothing; a list left empty hides its box.
         /// </summary>
         public void LoadGridFilters(List<SS_Reporting.Cls_DataFilterDefinition> lstFilter1, List<SS_Reporting.Cls_DataFilterDefinition> lstFilter2,
-            string strFilter1Label, string strFilter1Default, string strFilter2Label, string strFilter2Default = "")
+            string strFilter1Label = "", string strFilter1Default = "", string strFilter2Label = "", string strFilter2Default = "",
+            int intFilter1SelectedIndex = 0, int intFilter2SelectedIndex = 0)
         {
             bool bSuspended = SuspendDataSourceRefresh;
             SuspendDataSourceRefresh = true;
             try
             {
-                FillFilterBox(cboFilter1, lblFilter1, lstFilter1, strFilter1Label, strFilter1Default);
-                FillFilterBox(cboFilter2, lblFilter2, lstFilter2, strFilter2Label, strFilter2Default);
+                FillFilterBox(cboFilter1, lblFilter1, lstFilter1, strFilter1Label, strFilter1Default, intFilter1SelectedIndex);
+                FillFilterBox(cboFilter2, lblFilter2, lstFilter2, strFilter2Label, strFilter2Default, intFilter2SelectedIndex);
                 mintFilter1PreviousIndex = cboFilter1.SelectedIndex;
                 UpdateSearchBar();
             }
@@ -381,7 +382,7 @@ namespace ShepherdsStaffCentral
             }
         }
 
-        private static void FillFilterBox(ComboBox cbo, Label lbl, List<SS_Reporting.Cls_DataFilterDefinition> lst, string strLabel, string strDefault)
+        private static void FillFilterBox(ComboBox cbo, Label lbl, List<SS_Reporting.Cls_DataFilterDefinition> lst, string strLabel, string strDefault, int intSelectedIndex)
         {
             cbo.Items.Clear();
             lbl.Text = strLabel;
@@ -398,7 +399,7 @@ namespace ShepherdsStaffCentral
             }
             if (cbo.Items.Count > 0)
             {
-                cbo.SelectedIndex = 0;
+                cbo.SelectedIndex = intSelectedIndex < cbo.Items.Count ? intSelectedIndex : 0;
             }
         }
 

@@ -37,16 +37,10 @@ namespace ShepherdsStaffCentral
             CancelButton = btnCancel;
 
             cboListType.DisplayMember = SS_Data.SS_ValueFieldName;
-            cboListType.Items.AddRange(new object[] {
-                new SS_Data.SS_KeyValuePair((int)SS_UI_DataGrid.geListTypes.Activity, "Activity"),
-                new SS_Data.SS_KeyValuePair((int)SS_UI_DataGrid.geListTypes.Skill, "Skill"),
-                new SS_Data.SS_KeyValuePair((int)SS_UI_DataGrid.geListTypes.Training, "Training"),
-                new SS_Data.SS_KeyValuePair((int)SS_UI_DataGrid.geListTypes.ChurchSchoolGrade, strChurchSchoolCaption),
-                new SS_Data.SS_KeyValuePair((int)SS_UI_DataGrid.geListTypes.SchoolGrade, "School grade"),
-                new SS_Data.SS_KeyValuePair((int)SS_UI_DataGrid.geListTypes.HH_MinistryGroup, "Ministry group (household)"),
-                new SS_Data.SS_KeyValuePair((int)SS_UI_DataGrid.geListTypes.HH_PersonAssigned, "Person assigned (household)"),
-                new SS_Data.SS_KeyValuePair((int)SS_UI_DataGrid.geListTypes.P_MinistryGroup, "Ministry group (person)"),
-                new SS_Data.SS_KeyValuePair((int)SS_UI_DataGrid.geListTypes.P_PersonAssigned, "Person assigned (person)") });
+            foreach (SS_UI.eSS_ListTypes eType in Enum.GetValues(typeof(SS_UI.eSS_ListTypes)))
+            {
+                cboListType.Items.Add(new SS_Data.SS_KeyValuePair((int)eType, SS_UI.CreateListDisplayCaption((byte)eType, string.Empty, string.Empty, true).TrimEnd(':', ' ')));
+            }
             cboListType.SelectedIndexChanged += (s, e) => LoadNames();
             lboNames.SelectedIndexChanged += (s, e) => LoadCategories();
             lboNames.DoubleClick += (s, e) => { if (lboNames.SelectedItem != null) btnOK.PerformClick(); };

@@ -4,12 +4,12 @@ using System.Text;
 using System.Windows.Forms;
 using System.Reflection;
 
-using static SS_ErrorHandling;
-using static SS_Reporting;
+using static ShepherdsStaffCentral.SS_ErrorHandling;
+using static ShepherdsStaffCentral.SS_Reporting;
 using System.Collections.Generic;
 using System.Data.OleDb;
-using static SS_Project.Cls_Project;
-using static SS_UI_DataGrid;
+using static ShepherdsStaffCentral.SS_Project.Cls_Project;
+using static ShepherdsStaffCentral.SS_UI_DataGrid;
 using static System.Reflection.MethodBase;
 
 namespace ShepherdsStaffCentral
