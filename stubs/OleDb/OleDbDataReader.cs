@@ -49,7 +49,7 @@ namespace System.Data.OleDb
 
         Type DeclaredType(int i) { return JetType(rdr.GetDataTypeName(i)); }
 
-        public override object GetValue(int ordinal) { return Jet(rdr.IsDBNull(ordinal) ? null : rdr.GetValue(ordinal), DeclaredType(ordinal)); }
+        public override object GetValue(int ordinal) { return Jet(rdr.IsDBNull(ordinal) ? null : DeclaredType(ordinal) == typeof(DateTime) ? rdr.GetString(ordinal) : rdr.GetValue(ordinal), DeclaredType(ordinal)); }
         public override Type GetFieldType(int ordinal) { return DeclaredType(ordinal) ?? (rdr.GetFieldType(ordinal) == typeof(long) ? typeof(int) : rdr.GetFieldType(ordinal)); }
         public override string GetDataTypeName(int ordinal) { return rdr.GetDataTypeName(ordinal); }
         public override int FieldCount { get { return rdr == null ? 0 : rdr.FieldCount; } }
