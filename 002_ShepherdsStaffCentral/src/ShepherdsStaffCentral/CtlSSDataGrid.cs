@@ -67,8 +67,9 @@ namespace ShepherdsStaffCentral
         private DataView mdvSource = new DataView();
         private string mstrProgrammaticRowFilter = string.Empty;
         private int mintFilter1PreviousIndex = 0;
-        private bool mbShowCommandButtonBar = true, mbShowSearchBar = true, mbShowLimitPanel = false, mbShowRowCount = true, mbShowExport = true;
+        private bool mbShowCommandButtonBar = true, mbShowSearchBar = true, mbShowLimitPanel = false, mbShowRowCount = true;
         private readonly Dictionary<Button, Image> mdicCompletedImages = new Dictionary<Button, Image>();
+        private readonly HashSet<Button> mhsHiddenButtons = new HashSet<Button>();
 
         public CtlSSDataGrid()
         {
@@ -259,20 +260,28 @@ namespace ShepherdsStaffCentral
         public bool ShowSearchBar { get { return mbShowSearchBar; } set { mbShowSearchBar = value; UpdateSearchBar(); } }
         public bool ShowLimitPanel { get { return mbShowLimitPanel; } set { mbShowLimitPanel = value; UpdateSearchBar(); } }
         public bool ShowRowCount { get { return mbShowRowCount; } set { mbShowRowCount = value; UpdateSearchBar(); } }
-        public bool ShowAddButton { get { return btnAdd.Visible; } set { btnAdd.Visible = value; } }
-        public bool ShowEditButton { get { return btnEdit.Visible; } set { btnEdit.Visible = value; } }
-        public bool ShowCopyButton { get { return btnCopy.Visible; } set { btnCopy.Visible = value; } }
-        public bool ShowDeleteButton { get { return btnDelete.Visible; } set { btnDelete.Visible = value; } }
-        public bool ShowCustom1Button { get { return btnCustom1.Visible; } set { btnCustom1.Visible = value; } }
-        public bool ShowCustom2Button { get { return btnCustom2.Visible; } set { btnCustom2.Visible = value; } }
-        public bool ShowCustom3Button { get { return btnCustom3.Visible; } set { btnCustom3.Visible = value; } }
-        public bool ShowCustom4Button { get { return btnCustom4.Visible; } set { btnCustom4.Visible = value; } }
-        public bool ShowSubgroupButton { get { return btnSubgroup.Visible; } set { btnSubgroup.Visible = value; } }
-        public bool ShowPrintButton { get { return btnReports.Visible; } set { btnReports.Visible = value; } }
-        public bool ShowAddToFavoritesButton { get { return btnFavorites.Visible; } set { btnFavorites.Visible = value; } }
-        public bool ShowCloseButton { get { return btnClose.Visible; } set { btnClose.Visible = value; } }
+        public bool ShowAddButton { get { return IsShown(btnAdd); } set { SetShown(btnAdd, value); } }
+        public bool ShowEditButton { get { return IsShown(btnEdit); } set { SetShown(btnEdit, value); } }
+        public bool ShowCopyButton { get { return IsShown(btnCopy); } set { SetShown(btnCopy, value); } }
+        public bool ShowDeleteButton { get { return IsShown(btnDelete); } set { SetShown(btnDelete, value); } }
+        public bool ShowCustom1Button { get { return IsShown(btnCustom1); } set { SetShown(btnCustom1, value); } }
+        public bool ShowCustom2Button { get { return IsShown(btnCustom2); } set { SetShown(btnCustom2, value); } }
+        public bool ShowCustom3Button { get { return IsShown(btnCustom3); } set { SetShown(btnCustom3, value); } }
+        public bool ShowCustom4Button { get { return IsShown(btnCustom4); } set { SetShown(btnCustom4, value); } }
+        public bool ShowSubgroupButton { get { return IsShown(btnSubgroup); } set { SetShown(btnSubgroup, value); } }
+        public bool ShowPrintButton { get { return IsShown(btnReports); } set { SetShown(btnReports, value); } }
+        public bool ShowAddToFavoritesButton { get { return IsShown(btnFavorites); } set { SetShown(btnFavorites, value); } }
+        public bool ShowCloseButton { get { return IsShown(btnClose); } set { SetShown(btnClose, value); } }
 
-        // Visible reads back false while the control is not shown, so the switches keep their own value.
+        // A button's Visible reads back false while the grid is not on screen, so the switches are kept apart.
+        private bool IsShown(Button btn) { return !mhsHiddenButtons.Contains(btn); }
+
+        private void SetShown(Button btn, bool bShow)
+        {
+            if (bShow) mhsHiddenButtons.Remove(btn); else mhsHiddenButtons.Add(btn);
+            btn.Visible = bShow;
+        }
+
         private void UpdateSearchBar()
         {
             pnlSearchBar.Visible = mbShowSearchBar || mbShowLimitPanel || mbShowRowCount;
@@ -341,7 +350,7 @@ namespace ShepherdsStaffCentral
             btnEdit.Text = strText;
             btnEdit.Image = img;
             tip.SetToolTip(btnEdit, strToolTip);
-            btnEdit.Visible = true;
+            SetShown(btnEdit, true);
         }
 
         public void SetupCustomButton(Button btn, string strText, Image img, string strToolTip = "", Image imgCompleted = null)
@@ -350,13 +359,12 @@ namespace ShepherdsStaffCentral
             btn.Image = img;
             tip.SetToolTip(btn, strToolTip);
             mdicCompletedImages[btn] = imgCompleted;
-            btn.Visible = true;
+            SetShown(btn, true);
         }
 
         public void HideExportButton()
         {
-            mbShowExport = false;
-            btnExport.Visible = false;
+            SetShown(btnExport, false);
         }
 
         /// <summary>
@@ -412,7 +420,7 @@ namespace ShepherdsStaffCentral
             ContextMenuStrip mnu = new ContextMenuStrip();
             foreach (Button btn in pnlCommandBar.Controls.OfType<Button>())
             {
-                bool bShown = mbShowCommandButtonBar && (btn == btnExport ? mbShowExport : btn.Visible) && btn != btnClose;
+                bool bShown = mbShowCommandButtonBar && IsShown(btn) && btn != btnClose;
                 if (bShown || (bIncludeExport && btn == btnExport))
                 {
                     Button b = btn;
@@ -448,6 +456,7 @@ namespace ShepherdsStaffCentral
                 ApplyRowFilter();
                 dgv.DataSource = mdvSource;
                 IsGridViewSourceRefreshRequired = false;
+                FindRowInGrid(intKeyToFind, intDisplayedRowPosition);
             }
             catch (Exception ex)
             {
@@ -457,7 +466,6 @@ namespace ShepherdsStaffCentral
             {
                 DataGridIsLoading = false;
             }
-            FindRowInGrid(intKeyToFind, intDisplayedRowPosition);
             UpdateRowCount();
         }
 

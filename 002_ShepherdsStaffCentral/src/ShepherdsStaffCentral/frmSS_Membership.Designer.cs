@@ -1,4 +1,4 @@
-using ShepherdsStaffControls;
+using ShepherdsStaffControls = ShepherdsStaffCentral;
 using ShepherdsStaffWPFControls;
 using System;
 using System.ComponentModel;
