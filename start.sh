@@ -21,7 +21,7 @@ fi
 for kv in "WebToolsURL=http://127.0.0.1:8731/" "UniteURL=http://127.0.0.1:8731/" "FTPServer=ftp://127.0.0.1:2121"; do
   grep -q "^${kv%%=*}=" "$ini" || printf '%s\r\n' "$kv" >> "$ini"
 done
-[ ! -f "$db" ] || sqlite3 "$db" "INSERT INTO SMTP_Settings (DefaultSMTP, EnableSSL, SMTP_Port, SMTP_Name, SMTP_Server) SELECT -1, 0, 2525, 'This machine', '127.0.0.1' WHERE NOT EXISTS (SELECT 1 FROM SMTP_Settings WHERE SMTP_Server = '127.0.0.1');"
+[ ! -f "$db" ] || sqlite3 "$db" "INSERT INTO SMTP_Settings (DefaultSMTP, EnableSSL, SMTP_Port, SMTP_Name, SMTP_Server) SELECT -1, 0, 2525, 'This machine', '127.0.0.1' WHERE NOT EXISTS (SELECT 1 FROM SMTP_Settings WHERE SMTP_Server = '127.0.0.1');" 2>/dev/null || true
 if ! (exec 3<>/dev/tcp/127.0.0.1/8731) 2>/dev/null; then
   nohup /usr/bin/python3 "$here/stubs/Servers/standin.py" "$folder/standin" >"$folder/standin.log" 2>&1 &
   sleep 1
