@@ -84,7 +84,7 @@ namespace ShepherdsStaffCentral
 
                     // If the work table cannot be created, or the fill below returns false,
                     // nothing is previewed and no message is shown from this method.
-                    DataTable dt = SS_Reporting.CreateReportWorkTable_PersonHHRecord(strReportTableName);
+                    SS_DB.Cls_DatabaseTableDefinition dt = SS_Reporting.CreateReportWorkTable_PersonHHRecord(strReportTableName);
 
                     if (dt != null)
                     {
