@@ -75,8 +75,11 @@ def op_GetCurrentProductVersionAndFeaturePack(db, p):
 
 
 def op_RegisterCustomerAccount(db, p):
-    acct = p["strCPHARAccount"].strip()
-    c = db["customers"].setdefault(acct, {"token": token(), "order": p["strOrderOrInvoiceNumber"].strip(), "registered": time.strftime("%Y-%m-%dT%H:%M:%S")})
+    acct, order = p["strCPHARAccount"].strip(), p["strOrderOrInvoiceNumber"].strip()
+    c = db["customers"].setdefault(acct, {"token": token(), "order": order, "registered": time.strftime("%Y-%m-%dT%H:%M:%S")})
+    if c["order"] != order:
+        return False, {"bSupportIsActive": False, "bNoSupportContractFound": True, "dteContractEndDate": NO_DATE,
+                       "strCustomerWebToken": "", "strError": "The order number does not belong to this account."}
     return True, {"bSupportIsActive": False, "bNoSupportContractFound": False, "dteContractEndDate": NO_DATE,
                   "strCustomerWebToken": c["token"], "strError": ""}
 
