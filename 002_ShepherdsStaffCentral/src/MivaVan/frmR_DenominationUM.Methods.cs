@@ -11,7 +11,7 @@ using static ShepherdsStaffCentral.SS_Reporting;
 using static ShepherdsStaffCentral.SS_System;
 using static ShepherdsStaffCentral.SS_UI;
 
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     public partial class frmR_DenominationUM : Form
     {

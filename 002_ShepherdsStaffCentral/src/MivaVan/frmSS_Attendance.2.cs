@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
 
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     public partial class frmSS_Attendance : System.Windows.Forms.Form
     {

@@ -13,7 +13,7 @@ using System.Xml.Serialization;
 using CrystalDecisions.CrystalReports.Engine;
 using Microsoft.VisualBasic;
 
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
 	public partial class frmSS_Attendance : Form
 	{

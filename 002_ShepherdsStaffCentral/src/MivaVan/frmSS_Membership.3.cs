@@ -14,7 +14,7 @@ using static ShepherdsStaffCentral.SS_Messaging;
 using static SS_UI_DataGrid.SS_UI_DataGrid;
 using static SS_Reporting.SS_Report;
 
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     public partial class frmSS_Membership : Form
     {

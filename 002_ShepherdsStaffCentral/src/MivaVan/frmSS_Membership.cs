@@ -25,7 +25,7 @@ using static SS_UserInfo.Cls_Login;
 using static ShepherdsStaffCentral.SS_UI;
 
 
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     public partial class frmSS_Membership
     {

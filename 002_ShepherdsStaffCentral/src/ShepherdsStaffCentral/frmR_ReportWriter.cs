@@ -13,15 +13,8 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
-using static SS_ReportWriter.Enum_ReportWriter;
-using static SS_Security.Enum_UserPermissions;
-using static SS_UI.Enum_StringMatchTypes;
-using static SS_UI.SS_UI;
 using System.Management;
-using static SS_Project.SSDBGlobals;
-using static SS_Structs.SSStrucs;
-using static SS_Project.Cls_Project;
-using static SS_Decs.SharedDeclarations;
+using static ShepherdsStaffCentral.SS_Project.Cls_Project;
 
 namespace ShepherdsStaffCentral
 {
@@ -42,7 +35,6 @@ namespace ShepherdsStaffCentral
 		private bool mbWorkTablesHaveBeenCreated;
 		private const short mucMaxFields = 10;
 
-		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.ToolTip toolTip1;
 		private System.Windows.Forms.Panel pnlSidebarCommands;
 		private System.Windows.Forms.Integration.ElementHost wpfHostProgressBar;
