@@ -1,0 +1,3 @@
+CREATE VIEW [AttEventsGrid_vw] AS
+SELECT e.*
+FROM Event AS e;
