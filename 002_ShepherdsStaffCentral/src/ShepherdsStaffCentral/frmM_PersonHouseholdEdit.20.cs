@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using ShepherdsStaffCentral.Properties;
-using CtlSSTextBox;
 using System.Drawing;
 using System.ServiceModel;
 using static ShepherdsStaffCentral.CentralUser;

@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using static SS_ErrorHandling.cErrorLogHelper;
-using CtlSSDataGrid;
 using static SS_Security.DataGridSecurity;
 using static ShepherdsStaffCentral.SS_UI_DataGrid;
 using static SS_UI_DataGrid.cDataGrid;
