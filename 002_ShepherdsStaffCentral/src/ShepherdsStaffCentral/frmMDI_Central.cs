@@ -81,6 +81,9 @@ namespace ShepherdsStaffCentral
                     return;
                 }
                 SS_Project.Cls_Project.DbConnString = strConnection;
+                // Reports read the per-user work database, a fresh copy of the blank master each start.
+                SS_Project.Cls_Project.ReportDbLocation = SS_Reporting.SetUpWorkDatabase(true);
+                SS_Project.Cls_Project.ReportDbConnString = SS_Data.BuildAccessMDBConnectionString(SS_Project.Cls_Project.ReportDbLocation);
 
                 using (OleDbConnection cnn = new OleDbConnection(strConnection))
                 {
@@ -203,6 +206,13 @@ namespace ShepherdsStaffCentral
             var mnuFile = new ToolStripMenuItem("&File");
             mnuFile.DropDownItems.Add("E&xit", null, (s, e) => Close());
             menuMain.Items.Add(mnuFile);
+
+            var mnuUtilities = new ToolStripMenuItem("&Utilities");
+            AddScreen(mnuUtilities, "Program settings", () => new frmU_ProgramSettings(0));
+            AddScreen(mnuUtilities, "Unite sync", () => new frmU_UniteSync());
+            AddScreen(mnuUtilities, "Upper case names and addresses", () => new frmU_UpperCase());
+            AddScreen(mnuUtilities, "&WebTools", () => new frmWebToolsManager());
+            menuMain.Items.Add(mnuUtilities);
         }
 
         private void AddScreen(ToolStripMenuItem mnu, string strText, Func<Form> createForm)
