@@ -31,6 +31,12 @@ namespace System.Data.OleDb
             { "JET_LEN", a => Null(a) ? (object)null : Str(a[0]).Length },
             { "JET_UCASE", a => Null(a) ? null : Str(a[0]).ToUpperInvariant() },
             { "JET_CSTR", a => Null(a) ? null : Str(a[0]) },
+            { "JET_MID", a => Null(a) ? null : Mid(Str(a[0]), Convert.ToInt32(a[1]), a.Length > 2 ? Convert.ToInt32(a[2]) : int.MaxValue) },
+            { "JET_VAL", a => Null(a) ? (object)null : Val(Str(a[0])) },
+            { "JET_CCUR", a => Null(a) ? (object)null : Math.Round(Convert.ToDouble(a[0], CultureInfo.InvariantCulture), 4) },
+            { "JET_ISNUMERIC", a => !Null(a) && Number(a[0]) != null ? -1 : 0 },
+            { "JET_ADD", a => Null(a) ? null : Add(a[0], a[1], 1) },
+            { "JET_SUB", a => Null(a) ? null : Add(a[0], a[1], -1) },
         };
 
         public override object Invoke(object[] args)
@@ -52,6 +58,43 @@ namespace System.Data.OleDb
         static string Str(object o) { return Convert.ToString(o, CultureInfo.InvariantCulture); }
         static string Text(DateTime? d) { return d == null ? null : d.Value.ToString(JetSql.DateFormat, CultureInfo.InvariantCulture); }
         static string Left(string s, int n) { return s.Length <= n ? s : s.Substring(0, n); }
+
+        static string Mid(string s, int start, int length)
+        {
+            return start > s.Length ? "" : s.Substring(start - 1, Math.Min(length, s.Length - start + 1));
+        }
+
+        // Val reads the number at the start of the text, skipping spaces; 0 where there is none.
+        static double Val(string s)
+        {
+            s = s.Replace(" ", "").Replace("\t", "");
+            for (int n = s.Length; n > 0; n--)
+            {
+                double d;
+                if (double.TryParse(s.Substring(0, n), NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowExponent, CultureInfo.InvariantCulture, out d)) return d;
+            }
+            return 0;
+        }
+
+        static object Number(object o)
+        {
+            double d;
+            if (o is long || o is double) return o;
+            return double.TryParse(Str(o), NumberStyles.Float, CultureInfo.InvariantCulture, out d) ? (object)d : null;
+        }
+
+        // Jet's + and -: text + text joins; a date and a number count days; date - date is the days between.
+        static object Add(object a, object b, int sign)
+        {
+            if (sign > 0 && a is string && b is string) return (string)a + (string)b;
+            DateTime? da = a is string ? ToDate(a) : null, db = b is string ? ToDate(b) : null;
+            if (da != null && db != null && sign < 0) return (da.Value - db.Value).TotalDays;
+            object x = da != null ? b : Number(a), y = db != null ? a : Number(b);
+            if (x == null || y == null) return sign > 0 ? Str(a) + Str(b) : null;
+            if (da != null || db != null) return Text((da ?? db).Value.AddDays(sign * Convert.ToDouble(da != null ? y : x, CultureInfo.InvariantCulture)));
+            if (x is long && y is long) return (long)x + sign * (long)y;
+            return Convert.ToDouble(x, CultureInfo.InvariantCulture) + sign * Convert.ToDouble(y, CultureInfo.InvariantCulture);
+        }
 
         internal static DateTime? ToDate(object o)
         {
@@ -158,4 +201,10 @@ namespace System.Data.OleDb
     [SqliteFunction(Name = "JET_LEN", Arguments = 1, FuncType = FunctionType.Scalar)] internal sealed class JetLen : JetFunction { }
     [SqliteFunction(Name = "JET_UCASE", Arguments = 1, FuncType = FunctionType.Scalar)] internal sealed class JetUCase : JetFunction { }
     [SqliteFunction(Name = "JET_CSTR", Arguments = 1, FuncType = FunctionType.Scalar)] internal sealed class JetCStr : JetFunction { }
+    [SqliteFunction(Name = "JET_MID", Arguments = -1, FuncType = FunctionType.Scalar)] internal sealed class JetMid : JetFunction { }
+    [SqliteFunction(Name = "JET_VAL", Arguments = 1, FuncType = FunctionType.Scalar)] internal sealed class JetVal : JetFunction { }
+    [SqliteFunction(Name = "JET_CCUR", Arguments = 1, FuncType = FunctionType.Scalar)] internal sealed class JetCCur : JetFunction { }
+    [SqliteFunction(Name = "JET_ISNUMERIC", Arguments = 1, FuncType = FunctionType.Scalar)] internal sealed class JetIsNumeric : JetFunction { }
+    [SqliteFunction(Name = "JET_ADD", Arguments = 2, FuncType = FunctionType.Scalar)] internal sealed class JetAdd : JetFunction { }
+    [SqliteFunction(Name = "JET_SUB", Arguments = 2, FuncType = FunctionType.Scalar)] internal sealed class JetSub : JetFunction { }
 }

@@ -22,7 +22,7 @@ namespace System.Data.OleDb
         // The Access functions the code's SQL calls; each is registered in SQLite as JET_<name> (JetFunctions).
         internal static readonly HashSet<string> Functions = new HashSet<string> {
             "CDATE", "DATE", "DATEADD", "DATEDIFF", "DATEPART", "DATESERIAL", "DAY", "MONTH", "YEAR", "NOW",
-            "FORMAT", "INT", "ISDATE", "ISNULL", "LEFT", "LEN", "UCASE", "CSTR" };
+            "FORMAT", "INT", "ISDATE", "ISNULL", "LEFT", "LEN", "UCASE", "CSTR", "MID", "VAL", "CCUR", "ISNUMERIC" };
 
         public sealed class Result
         {
@@ -37,6 +37,8 @@ namespace System.Data.OleDb
             Result r = new Result();
             Markers(t, r);
             Words(t);
+            Delete(t);
+            if (First(t, 0) != null && First(t, 0).Up != "CREATE" && First(t, 0).Up != "ALTER") Arithmetic(t);
             Top(t);
             Concatenation(t);
             UpdateJoin(t);
@@ -119,6 +121,13 @@ namespace System.Data.OleDb
                     case "TRUE": t[i].Text = "-1"; break;
                     case "FALSE": t[i].Text = "0"; break;
                     case "DISTINCTROW": t[i].Text = "DISTINCT"; break;
+                    case "NOW":         // Jet takes Now without brackets
+                        if (next == null || next.Text != "(") { t[i].Text = "JET_NOW()"; break; }
+                        goto default;
+                    case "AS": if (next != null && next.Kind == K.Num) next.Text = "[" + next.Text + "]"; break;
+                    case "IIF":         // Jet lets the false part out: Null
+                        if (next != null && next.Text == "(" && Arguments(t, t.IndexOf(next)).Count == 2) t[Close(t, t.IndexOf(next))].Text = ", NULL)";
+                        break;
                     case "CLUSTERED": if (create) t[i].Text = ""; break;
                     case "COUNTER":         // SQLite numbers an INTEGER column that is the primary key, named here or in a constraint
                     case "AUTOINCREMENT":
@@ -141,6 +150,109 @@ namespace System.Data.OleDb
         {
             for (; i < t.Count; i++) if (t[i].Kind != K.Space) return i;
             return t.Count;
+        }
+
+        static int Close(List<T> t, int open)
+        {
+            for (int depth = 0, i = open; i < t.Count; i++)
+                if (t[i].Text == "(") depth++;
+                else if (t[i].Text == ")" && --depth == 0) return i;
+            return t.Count - 1;
+        }
+
+        // The commas that part the arguments of the bracket opening at i.
+        static List<int> Arguments(List<T> t, int open)
+        {
+            List<int> commas = new List<int> { open };
+            for (int depth = 0, i = open; i < t.Count; i++)
+                if (t[i].Text == "(") depth++;
+                else if (t[i].Text == ")" && --depth == 0) break;
+                else if (t[i].Text == "," && depth == 1) commas.Add(i);
+            return commas;
+        }
+
+        // DELETE * FROM t [AS x] and DELETE t.* FROM t: SQLite names no columns.
+        static void Delete(List<T> t)
+        {
+            int d = Next(t, 0);
+            if (d >= t.Count || t[d].Up != "DELETE") return;
+            for (int i = d + 1; i < t.Count && t[i].Up != "FROM"; i++) t[i].Text = "";
+            t[d].Text = "DELETE ";
+        }
+
+        // a + b and a - b: Jet joins text with +, counts with dates (days) and gives Null for a Null side,
+        // so each becomes JET_ADD(a, b) / JET_SUB(a, b); * / \ MOD ^ bind closer and stay inside the sides.
+        static void Arithmetic(List<T> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                if ((t[i].Text != "+" && t[i].Text != "-") || t[i].Kind != K.Sym || !Binary(t, i)) continue;
+                int a = Side(t, i, -1), b = Side(t, i, 1);
+                string f = t[i].Text == "+" ? "JET_ADD" : "JET_SUB";
+                t[i].Text = ", ";
+                t.Insert(b + 1, new T(K.Sym, ")"));
+                t.Insert(a, new T(K.Sym, "("));
+                t.Insert(a, new T(K.Word, f));
+                i = a;
+            }
+        }
+
+        static bool Binary(List<T> t, int i)
+        {
+            int k = i - 1; while (k >= 0 && t[k].Kind == K.Space) k--;
+            if (k < 0) return false;
+            T x = t[k];
+            return x.Kind == K.Num || x.Kind == K.Str || x.Kind == K.Ident || x.Kind == K.Param || x.Text == ")"
+                || x.Kind == K.Word && x.Text.Length > 0 && !Stops.Contains(x.Up) && x.Up != "DISTINCT" && x.Up != "CASE";
+        }
+
+        // The far end of the side of the + or - at i, going left (dir -1) or right (dir 1): terms joined by
+        // the operators that bind closer; a term is a value, a name (a.b), a call f(...) or a bracket, with its signs.
+        static int Side(List<T> t, int i, int dir)
+        {
+            int k = i, end = i;
+            while (true)
+            {
+                k = dir > 0 ? Next(t, k + 1) : Prev(t, k - 1);
+                while (dir > 0 && k < t.Count && (t[k].Text == "-" || t[k].Text == "+")) k = Next(t, k + 1);
+                if (k < 0 || k >= t.Count) return end;
+                if (dir > 0)
+                {
+                    if (t[k].Text == "(") k = Close(t, k);
+                    else if (t[k].Text == ")") return end;
+                    else
+                    {
+                        for (int n = Next(t, k + 1); n < t.Count && t[n].Text == "."; n = Next(t, k + 1)) k = Next(t, n + 1);
+                        int o = Next(t, k + 1);
+                        if (o < t.Count && t[o].Text == "(" && t[k].Kind == K.Word) k = Close(t, o);
+                    }
+                }
+                else
+                {
+                    if (t[k].Text == ")") { k = Open(t, k); int f = Prev(t, k - 1); if (f >= 0 && t[f].Kind == K.Word && !Stops.Contains(t[f].Up)) k = f; }
+                    else if (t[k].Text == "(") return end;
+                    for (int n = Prev(t, k - 1); n >= 0 && t[n].Text == "."; n = Prev(t, k - 1)) k = Prev(t, n - 1);
+                    for (int n = Prev(t, k - 1); n >= 0 && (t[n].Text == "-" || t[n].Text == "+") && !Binary(t, n); n = Prev(t, k - 1)) k = n;
+                }
+                end = k;
+                int op = dir > 0 ? Next(t, k + 1) : Prev(t, k - 1);
+                if (op < 0 || op >= t.Count || !(t[op].Text == "*" || t[op].Text == "/" || t[op].Text == "\\" || t[op].Text == "^" || t[op].Up == "MOD")) return end;
+                k = op;
+            }
+        }
+
+        static int Prev(List<T> t, int i)
+        {
+            for (; i >= 0; i--) if (t[i].Kind != K.Space) return i;
+            return -1;
+        }
+
+        static int Open(List<T> t, int close)
+        {
+            for (int depth = 0, i = close; i >= 0; i--)
+                if (t[i].Text == ")") depth++;
+                else if (t[i].Text == "(" && --depth == 0) return i;
+            return 0;
         }
 
         // SELECT [DISTINCT] TOP n ... becomes ... LIMIT n at the end of that SELECT (its bracket, a UNION or the end).
