@@ -1,6 +1,6 @@
 CREATE TABLE [ComboOption] (
   [HelpContextID] LONG,
-  [CodeNumber] LONG,
+  [CodeNumber] DOUBLE,
   [DisplayText] TEXT(255),
   [CodeText] TEXT(255),
   [CreationDateTime] DATETIME,

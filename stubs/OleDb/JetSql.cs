@@ -29,6 +29,8 @@ namespace System.Data.OleDb
             public string Sql;              // SQLite text, markers written @p0, @p1...
             public int ParamCount;          // how many distinct markers, in order of first appearance
             public string IntoTable;        // SELECT ... INTO: the table to make; Sql is then the plain SELECT
+            public Dictionary<string, Type> Types = new Dictionary<string, Type>(StringComparer.OrdinalIgnoreCase);  // by alias: the type Jet gives an expression
+            public List<string> Databases = new List<string>();    // other database files the SQL names; each is attached under its path
         }
 
         public static Result Translate(string sql)
@@ -36,11 +38,14 @@ namespace System.Data.OleDb
             List<T> t = Tokenize(sql);
             Result r = new Result();
             Markers(t, r);
+            OtherDatabases(t, r);
+            ColumnTypes(t, r);
             Words(t);
             Delete(t);
             if (First(t, 0) != null && First(t, 0).Up != "CREATE" && First(t, 0).Up != "ALTER") Arithmetic(t);
             Top(t);
             Concatenation(t);
+            SetColumns(t);
             UpdateJoin(t);
             Into(t, r);
             r.Sql = Join(t);
@@ -94,6 +99,62 @@ namespace System.Data.OleDb
             if (!DateTime.TryParseExact(text.Trim(), formats, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out d)) return null;
             if (d.Date == DateTime.Today && text.IndexOf('/') < 0 && text.IndexOf('-') < 0) d = new DateTime(1899, 12, 30) + d.TimeOfDay;
             return d.ToString(DateFormat, CultureInfo.InvariantCulture);
+        }
+
+        // The columns of the outer SELECT that are one call whose type Jet fixes: Year, Month, Day and DatePart give
+        // an Integer, IIF(c, True/False, True/False) too (Jet's True is an Integer -1), Sum a Double.
+        static void ColumnTypes(List<T> t, Result r)
+        {
+            int s = Next(t, 0), start = s + 1, depth = 0;
+            if (s >= t.Count || t[s].Up != "SELECT") return;
+            for (int i = start; ; i++)
+            {
+                bool end = i >= t.Count || depth == 0 && (t[i].Up == "FROM" || t[i].Up == "INTO");
+                if (end || depth == 0 && t[i].Text == ",")
+                {
+                    int alias = Prev(t, i - 1), at = Prev(t, alias - 1), head = Next(t, start), open = Next(t, head + 1);
+                    if (at > head && t[at].Up == "AS" && open < at && t[open].Text == "(" && Close(t, open) == Prev(t, at - 1))
+                    {
+                        List<int> args = Arguments(t, open);
+                        bool yesNo = args.Count == 3 && (Join(t.GetRange(args[1] + 1, args[2] - args[1] - 1)) + Join(t.GetRange(args[2] + 1, Close(t, open) - args[2] - 1))).Trim().ToUpperInvariant().Replace(" ", "").Replace("TRUE", "").Replace("FALSE", "") == "";
+                        string f = t[head].Up;
+                        Type type = f == "YEAR" || f == "MONTH" || f == "DAY" || f == "DATEPART" || f == "IIF" && yesNo ? typeof(short) : f == "SUM" ? typeof(double) : null;
+                        if (type != null) r.Types[t[alias].Text.Trim('[', ']')] = type;
+                    }
+                    if (end) return;
+                    start = i + 1;
+                }
+                else if (t[i].Text == "(") depth++;
+                else if (t[i].Text == ")") depth--;
+            }
+        }
+
+        // A table in another database file: [;Database=path].[t] or t [AS x] IN 'path'. SQLite reads it as [path].[t]
+        // once the file is attached under its path; [a.b] is Jet's way of writing [a].[b].
+        static void OtherDatabases(List<T> t, Result r)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                string text = t[i].Text;
+                int n = Next(t, i + 1);
+                if (t[i].Kind == K.Ident && text.StartsWith("[;Database=", StringComparison.OrdinalIgnoreCase))
+                    t[i].Text = Attach(r, text.Substring(11, text.Length - 12));
+                else if (t[i].Kind == K.Ident && text.IndexOf('.') > 0) t[i].Text = text.Replace(".", "].[");
+                else if (t[i].Up == "IN" && n < t.Count && t[n].Kind == K.Str)
+                {
+                    string path = t[n].Text.Substring(1, t[n].Text.Length - 2).Replace("''", "'");
+                    int table = Prev(t, i - 1);
+                    if (Prev(t, table - 1) >= 0 && t[Prev(t, table - 1)].Up == "AS") table = Prev(t, Prev(t, table - 1) - 1);
+                    if (path.Length > 0) t[table].Text = Attach(r, path) + "." + t[table].Text;
+                    t[i].Text = ""; t[n].Text = "";
+                }
+            }
+        }
+
+        static string Attach(Result r, string path)
+        {
+            if (!r.Databases.Contains(path)) r.Databases.Add(path);
+            return "[" + path + "]";
         }
 
         // Each ? is a parameter of its own; an @name stands for one parameter wherever it appears.
@@ -326,6 +387,25 @@ namespace System.Data.OleDb
             return last;
         }
 
+        // UPDATE ... SET x.c = ..., y.d = ...: SQLite names the column to set without its table.
+        static void SetColumns(List<T> t)
+        {
+            int u = Next(t, 0), depth = 0;
+            if (u >= t.Count || t[u].Up != "UPDATE") return;
+            bool set = false, start = false;
+            for (int i = u; i < t.Count; i++)
+            {
+                if (t[i].Kind == K.Space) continue;
+                if (t[i].Text == "(") depth++;
+                else if (t[i].Text == ")") depth--;
+                else if (depth == 0 && t[i].Up == "WHERE") return;
+                else if (depth == 0 && (t[i].Up == "SET" || set && t[i].Text == ",")) { set = start = true; continue; }
+                int dot = Next(t, i + 1), eq = Next(t, Next(t, dot + 1) + 1);
+                if (start && dot < t.Count && t[dot].Text == "." && eq < t.Count && t[eq].Text == "=") { t[i].Text = ""; t[dot].Text = ""; }
+                start = false;
+            }
+        }
+
         // UPDATE a [AS x] INNER JOIN b [AS y] ON cond SET x.c = ... [WHERE w]
         //   becomes UPDATE a [AS x] SET c = ... FROM b [AS y] WHERE (cond) [AND (w)].
         static void UpdateJoin(List<T> t)
@@ -342,32 +422,9 @@ namespace System.Data.OleDb
             string assignments = Join(t.GetRange(set + 1, (where < 0 ? end : where) - set - 1));
             string filter = where < 0 ? "" : " AND (" + Join(t.GetRange(where + 1, end - where - 1)) + ")";
             string head = Join(t.GetRange(0, inner));
-            // SQLite names the column to set without its table.
-            StringBuilder sets = new StringBuilder();
-            foreach (string part in SplitTop(assignments))
-            {
-                int eq = part.IndexOf('='), dot = part.LastIndexOf('.', eq < 0 ? 0 : eq);
-                sets.Append(sets.Length > 0 ? ", " : "").Append(dot >= 0 ? part.Substring(dot + 1).Trim() : part.Trim());
-            }
-            string sql = head.TrimEnd() + " SET " + sets + " FROM " + joined.Trim() + " WHERE (" + cond.Trim() + ")" + filter;
+            string sql = head.TrimEnd() + " SET " + assignments.Trim() + " FROM " + joined.Trim() + " WHERE (" + cond.Trim() + ")" + filter;
             t.Clear();
             t.Add(new T(K.Word, sql));
-        }
-
-        static List<string> SplitTop(string s)
-        {
-            List<string> parts = new List<string>();
-            int depth = 0, start = 0; bool quoted = false;
-            for (int i = 0; i < s.Length; i++)
-            {
-                if (s[i] == '\'') quoted = !quoted;
-                else if (quoted) continue;
-                else if (s[i] == '(') depth++;
-                else if (s[i] == ')') depth--;
-                else if (s[i] == ',' && depth == 0) { parts.Add(s.Substring(start, i - start)); start = i + 1; }
-            }
-            parts.Add(s.Substring(start));
-            return parts;
         }
 
         // SELECT ... INTO name FROM ...: the make-table query; the command makes the table and fills it.

@@ -56,20 +56,27 @@ namespace System.Data.OleDb
             return v;
         }
 
+        JetSql.Result Translate()
+        {
+            JetSql.Result r = JetSql.Translate(CommandText);
+            if (connection != null && connection.State == ConnectionState.Open) connection.Attach(r.Databases);
+            return r;
+        }
+
         public new OleDbDataReader ExecuteReader() { return ExecuteReader(CommandBehavior.Default); }
         public new OleDbDataReader ExecuteReader(CommandBehavior behavior) { return (OleDbDataReader)ExecuteDbDataReader(behavior); }
 
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
-            JetSql.Result r = JetSql.Translate(CommandText);
-            if (r.IntoTable != null) { MakeTable(r); return new OleDbDataReader(null, null); }
+            JetSql.Result r = Translate();
+            if (r.IntoTable != null) { MakeTable(r); return new OleDbDataReader(null, null, null); }
             SqliteCommand cmd = Sqlite(r.Sql, r.ParamCount);
-            return new OleDbDataReader(cmd.ExecuteReader(), cmd);
+            return new OleDbDataReader(cmd.ExecuteReader(), cmd, r.Types);
         }
 
         public override int ExecuteNonQuery()
         {
-            JetSql.Result r = JetSql.Translate(CommandText);
+            JetSql.Result r = Translate();
             if (r.IntoTable != null) return MakeTable(r);
             using (SqliteCommand cmd = Sqlite(r.Sql, r.ParamCount))
                 return cmd.ExecuteNonQuery();

@@ -1,5 +1,6 @@
 // Stand-in for the Jet OLE DB provider's OleDbConnection (Mono has no working System.Data.OleDb and the
 // Access engine can't be had here): it opens the file named by "Data Source=" with SQLite (Mono.Data.Sqlite).
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.IO;
@@ -11,6 +12,7 @@ namespace System.Data.OleDb
     {
         string connectionString = "";
         internal SqliteConnection Sqlite;
+        readonly List<string> attached = new List<string>();
 
         public OleDbConnection() { }
         public OleDbConnection(string connectionString) { ConnectionString = connectionString; }
@@ -34,9 +36,10 @@ namespace System.Data.OleDb
         }
 
         // The code builds Windows paths (backslashes); Jet finds file names whatever their case.
-        string FilePath()
+        string FilePath() { return FilePath(Setting("Data Source").Trim('"')); }
+
+        static string FilePath(string path)
         {
-            string path = Setting("Data Source").Trim('"');
             if (Path.DirectorySeparatorChar == '/') path = path.Replace('\\', '/');
             string dir = Path.GetDirectoryName(path);
             if (!File.Exists(path) && Directory.Exists(dir))
@@ -55,8 +58,26 @@ namespace System.Data.OleDb
             Sqlite.Open();
         }
 
+        // Another database file that the SQL names (JetSql): attached under its own path, once per connection.
+        internal void Attach(IEnumerable<string> paths)
+        {
+            foreach (string path in paths)
+            {
+                if (attached.Contains(path)) continue;
+                string file = FilePath(path);
+                if (!File.Exists(file)) throw new FileNotFoundException("Could not find file '" + file + "'.", file);
+                using (SqliteCommand cmd = new SqliteCommand("ATTACH DATABASE @f AS [" + path + "]", Sqlite))
+                {
+                    cmd.Parameters.AddWithValue("@f", file);
+                    cmd.ExecuteNonQuery();
+                }
+                attached.Add(path);
+            }
+        }
+
         public override void Close()
         {
+            attached.Clear();
             if (Sqlite != null) { Sqlite.Close(); Sqlite.Dispose(); Sqlite = null; }
         }
 

@@ -2,6 +2,7 @@
 // Jet would from the column's declared (Access) type: LONG/COUNTER Int32, SHORT Int16, CURRENCY Decimal,
 // DATETIME DateTime, YESNO Boolean, TEXT/MEMO String, DOUBLE Double.
 using System.Collections;
+using System.Collections.Generic;
 using System.Data.Common;
 using System.Globalization;
 using Mono.Data.Sqlite;
@@ -12,9 +13,10 @@ namespace System.Data.OleDb
     {
         readonly SqliteDataReader rdr;
         readonly SqliteCommand cmd;
+        readonly Dictionary<string, Type> types;     // the types Jet gives the query's expressions, by name (JetSql)
         bool closed;
 
-        internal OleDbDataReader(SqliteDataReader rdr, SqliteCommand cmd) { this.rdr = rdr; this.cmd = cmd; }
+        internal OleDbDataReader(SqliteDataReader rdr, SqliteCommand cmd, Dictionary<string, Type> types) { this.rdr = rdr; this.cmd = cmd; this.types = types; }
 
         // The .NET type Jet gives for a declared column type; null where there is none (an expression).
         static Type JetType(string declared)
@@ -39,6 +41,8 @@ namespace System.Data.OleDb
         static object Jet(object v, Type type)
         {
             if (v == null || v is DBNull) return DBNull.Value;
+            DateTime date;  // an expression that gives a date (CDate, DateAdd, Max of a date...) gives it in the stored text form
+            if (type == null && v is string && ((string)v).Length == 19 && DateTime.TryParseExact((string)v, JetSql.DateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out date)) return date;
             if (type == null)
                 return v is long && (long)v >= int.MinValue && (long)v <= int.MaxValue ? (object)(int)(long)v : v;
             if (type == typeof(DateTime)) { DateTime? d = JetFunction.ToDate(v); return d == null ? (object)DBNull.Value : d.Value; }
@@ -47,7 +51,11 @@ namespace System.Data.OleDb
             return Convert.ChangeType(v, type, CultureInfo.InvariantCulture);
         }
 
-        Type DeclaredType(int i) { return JetType(rdr.GetDataTypeName(i)); }
+        Type DeclaredType(int i)
+        {
+            Type t = JetType(rdr.GetDataTypeName(i));
+            return t == null && types != null && types.TryGetValue(rdr.GetName(i), out t) ? t : t;
+        }
 
         public override object GetValue(int ordinal) { return Jet(rdr.IsDBNull(ordinal) ? null : rdr.GetValue(ordinal), DeclaredType(ordinal)); }
         public override Type GetFieldType(int ordinal) { return DeclaredType(ordinal) ?? (rdr.GetFieldType(ordinal) == typeof(long) ? typeof(int) : rdr.GetFieldType(ordinal)); }

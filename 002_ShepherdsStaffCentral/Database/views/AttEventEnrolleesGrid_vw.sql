@@ -8,5 +8,5 @@ SELECT e.EventID,
   ifnull(p.LastName, '') || ', ' || ifnull(p.FirstName, '') || ifnull(iif(trim('' || ifnull(p.MiddleName, '')) = '', '', ' ' || ifnull(substr(p.MiddleName, 1, 1), '') || '.'), '') || ifnull(iif(trim('' || ifnull(p.NameSuffix, '')) = '', '', ', ' || ifnull(p.NameSuffix, '')), '') || ifnull(iif(trim('' || ifnull(p.PreferredName, '')) = '', '', ' (' || ifnull(p.PreferredName, '') || ')'), '') AS PersonName,
   p.IsMember,
   p.ChurchParticipation,
-  iif(trim('' || ifnull(p.RemovedBy, '')) = '', 0, -1) AS IsRemoved
+  (SELECT v.[Value] FROM YesNoValue AS v WHERE v.[Value] = iif(trim('' || ifnull(p.RemovedBy, '')) = '', 0, -1)) AS IsRemoved
 FROM Event AS e INNER JOIN (EventEnrollee AS e2 INNER JOIN People AS p ON e2.EnrolleeID = p.PersonID) ON e.EventID = e2.EventID;

@@ -2,7 +2,7 @@ CREATE VIEW [PersonAndContactSource_vw] AS
 SELECT p.*,
   ifnull(p.LastName, '') || ', ' || ifnull(p.FirstName, '') || ifnull(iif(trim('' || ifnull(p.MiddleName, '')) = '', '', ' ' || ifnull(substr(p.MiddleName, 1, 1), '') || '.'), '') || ifnull(iif(trim('' || ifnull(p.NameSuffix, '')) = '', '', ', ' || ifnull(p.NameSuffix, '')), '') || ifnull(iif(trim('' || ifnull(p.PreferredName, '')) = '', '', ' (' || ifnull(p.PreferredName, '') || ')'), '') AS PersonName,
   iif(p.DeathDate IS NULL, CAST(strftime('%Y', date('now', 'localtime')) AS INTEGER) - CAST(strftime('%Y', p.Birthdate) AS INTEGER) + iif(CAST(strftime('%m', p.Birthdate) AS INTEGER) * 100 + CAST(strftime('%d', Birthdate) AS INTEGER) > (CAST(strftime('%m', date('now', 'localtime')) AS INTEGER) * 100 + CAST(strftime('%d', date('now', 'localtime')) AS INTEGER)), - 1, 0), CAST(strftime('%Y', p.DeathDate) AS INTEGER) - CAST(strftime('%Y', p.Birthdate) AS INTEGER) + iif(CAST(strftime('%m', p.Birthdate) AS INTEGER) * 100 + CAST(strftime('%d', Birthdate) AS INTEGER) > (CAST(strftime('%m', p.DeathDate) AS INTEGER) * 100 + CAST(strftime('%d', p.DeathDate) AS INTEGER)), - 1, 0)) AS PersonAge,
-  iif(p.RemovedBy IS NULL, 0, -1) AS IsRemoved,
+  (SELECT v.[Value] FROM YesNoValue AS v WHERE v.[Value] = iif(p.RemovedBy IS NULL, 0, -1)) AS IsRemoved,
   CASE p.HouseholdPosition WHEN 1 THEN 'Head of Household' WHEN 2 THEN 'Spouse' WHEN 3 THEN 'Child' WHEN 4 THEN 'Other Person' WHEN 5 THEN 'Deceased' ELSE '(unknown)' END AS HouseholdPositionText,
   iif(p.CellPhoneIsPrivate, '(private)', p.CellPhone) AS VisibleCellPhone,
   iif(p.PersonalEmailIsPrivate, '(private)', p.PersonalEmailAddress) AS VisiblePersonalEmail,
