@@ -42,7 +42,7 @@ namespace System.Data.OleDb
             ColumnTypes(t, r);
             Words(t);
             Delete(t);
-            if (First(t, 0) != null && First(t, 0).Up != "CREATE" && First(t, 0).Up != "ALTER") Arithmetic(t);
+            if (First(t, 0) != null && First(t, t.IndexOf(First(t, 0)) + 1)?.Up != "TABLE") Arithmetic(t);     // not in DDL: DEFAULT -1
             Top(t);
             Concatenation(t);
             SetColumns(t);
@@ -190,6 +190,11 @@ namespace System.Data.OleDb
                         if (next != null && next.Text == "(" && Arguments(t, t.IndexOf(next)).Count == 2) t[Close(t, t.IndexOf(next))].Text = ", NULL)";
                         break;
                     case "CLUSTERED": if (create) t[i].Text = ""; break;
+                    case "PROC":            // CREATE PROC q AS SELECT ... / DROP PROC q: a saved query, a view in SQLite
+                    case "PROCEDURE": if (i == t.IndexOf(First(t, 0)) + 2) t[i].Text = "VIEW"; break;
+                    case "OWNERACCESS":     // WITH OWNERACCESS OPTION: Jet's permissions, none in SQLite
+                        if (Prev(t, i - 1) >= 0 && t[Prev(t, i - 1)].Up == "WITH" && next != null && next.Up == "OPTION") t[Prev(t, i - 1)].Text = t[i].Text = next.Text = "";
+                        break;
                     case "COUNTER":         // SQLite numbers an INTEGER column that is the primary key, named here or in a constraint
                     case "AUTOINCREMENT":
                         if (create) t[i].Text = t.Exists(x => x.Up == "PRIMARY") ? "INTEGER" : "INTEGER PRIMARY KEY";
