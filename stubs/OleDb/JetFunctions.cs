@@ -156,9 +156,11 @@ namespace System.Data.OleDb
             }
         }
 
-        // Access's Format for the patterns the code uses; a date without pattern is a General Date.
+        // Access's Format for the patterns the code uses (its letters in either case); a date without pattern is a General Date.
         static string Format(object value, string pattern)
         {
+            if (string.Equals(pattern, "Yes/No", StringComparison.OrdinalIgnoreCase) && Number(value) != null) return Convert.ToDouble(Number(value)) != 0 ? "Yes" : "No";
+            if (string.Equals(pattern, "Short Date", StringComparison.OrdinalIgnoreCase)) pattern = "m/d/yyyy";
             DateTime? d = value is string || value is DateTime ? ToDate(value) : null;
             if (d == null) return Str(value);
             if (pattern.Length == 0)
@@ -176,7 +178,7 @@ namespace System.Data.OleDb
                 }
                 else if (c == 'n') f.Append('m');
                 else if (c == 'h' || c == 'H') f.Append(pattern.IndexOf("AM/PM", StringComparison.OrdinalIgnoreCase) >= 0 ? 'h' : 'H');
-                else if ("dyst:/ ,-.".IndexOf(c) >= 0) f.Append(c);
+                else if ("dyst:/ ,-.".IndexOf(char.ToLowerInvariant(c)) >= 0) f.Append(char.ToLowerInvariant(c));
                 else f.Append('\\').Append(c);
             }
             return d.Value.ToString(f.ToString(), US);

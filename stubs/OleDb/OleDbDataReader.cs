@@ -58,7 +58,14 @@ namespace System.Data.OleDb
         }
 
         public override object GetValue(int ordinal) { return Jet(rdr.IsDBNull(ordinal) ? null : rdr.GetValue(ordinal), DeclaredType(ordinal)); }
-        public override Type GetFieldType(int ordinal) { return DeclaredType(ordinal) ?? (rdr.GetFieldType(ordinal) == typeof(long) ? typeof(int) : rdr.GetFieldType(ordinal)); }
+        // An expression's type is its value's: SQLite's reader already stands on the first row, before Read too.
+        public override Type GetFieldType(int ordinal)
+        {
+            Type t = DeclaredType(ordinal);
+            if (t != null) return t;
+            t = rdr.GetFieldType(ordinal);
+            return t == typeof(long) ? typeof(int) : t == typeof(string) ? Jet(rdr.GetValue(ordinal), null).GetType() : t;
+        }
         public override string GetDataTypeName(int ordinal) { return rdr.GetDataTypeName(ordinal); }
         public override int FieldCount { get { return rdr == null ? 0 : rdr.FieldCount; } }
         public override bool HasRows { get { return rdr != null && rdr.HasRows; } }
