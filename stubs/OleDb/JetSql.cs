@@ -193,7 +193,8 @@ namespace System.Data.OleDb
                     case "PROC":            // CREATE PROC q AS SELECT ... / DROP PROC q: a saved query, a view in SQLite
                     case "PROCEDURE": if (i == t.IndexOf(First(t, 0)) + 2) t[i].Text = "VIEW"; break;
                     case "OWNERACCESS":     // WITH OWNERACCESS OPTION: Jet's permissions, none in SQLite
-                        if (Prev(t, i - 1) >= 0 && t[Prev(t, i - 1)].Up == "WITH" && next != null && next.Up == "OPTION") t[Prev(t, i - 1)].Text = t[i].Text = next.Text = "";
+                    case "IGNORE":          // CREATE UNIQUE INDEX ... WITH IGNORE NULL: SQLite's unique index lets Nulls be
+                        if (Prev(t, i - 1) >= 0 && t[Prev(t, i - 1)].Up == "WITH" && next != null && (next.Up == "OPTION" || next.Up == "NULL")) t[Prev(t, i - 1)].Text = t[i].Text = next.Text = "";
                         break;
                     case "COUNTER":         // SQLite numbers an INTEGER column that is the primary key, named here or in a constraint
                     case "AUTOINCREMENT":
