@@ -7,50 +7,10 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
 
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     public partial class frmSS_Attendance : System.Windows.Forms.Form
     {
-        private Form mfrmMDIParent;
-        private int mintFormHeightAdjustment;
-        private System.ComponentModel.IContainer components;
-        private CtlSSTabControl tabSS_Attendance;
-        private CtlSSButton btnMDIParentOnOff;
-        private ToolTip toolTip1;
-        private CtlSSDataGrid grdAttEvent;
-        private CtlSSTabControl tabEvent;
-        private CtlSSDataGrid grdEventByYear;
-        private CtlSSDataGrid grdEventByDate;
-        private CtlSSTabControl tabAttendance;
-        private CtlSSDataGrid grdAttByPersonByYear;
-        private CtlSSDataGrid grdAttendanceDetail;
-        private CtlSSDataGrid grdAttendanceByYear;
-        private CtlSSDataGrid grdAttBatch;
-        private CtlSSDataGrid grdAttByPersonByEvent;
-        private ComboBox cboOccurrencesByPersonByEvent;
-        private ComboBox cboEventByPersonByEvent;
-        private ComboBox cboWhoByPersonByEvent;
-        private ComboBox cboPatternByPersonByEvent;
-        private ComboBox cboSettingAttType;
-        private CtlSSDataGrid grdAttByPersonByType;
-        private ComboBox cboPatternByPersonByType;
-        private ComboBox cboWhoByPersonByType;
-        private ComboBox cboOccurrencesByPersonByType;
-        private ComboBox cboTypeByPersonByType;
-        private CtlSSDataGrid grdAttByPersonByWeek;
-        private CtlSSDataGrid grdEventEnrollees;
-        private Panel pnlFavorites;
-        private ComboBox cboReportFontScale;
-        private ComboBox cboReportFont;
-        private CtlSSFavoritesList lboMyActions;
-        private CtlSSFavoritesList lboMyViews;
-        private CtlSSFavoritesList lboMyReports;
-        private ComboBox cboActions;
-        private NumericUpDown updnReportYearFrom;
-        private NumericUpDown updnReportYearTo;
-        private byte mbytThisModuleID;
-        private string mstrVisitorDefINClause;
-        private SS_UI.Cls_FormSettings mclsFormSettings;
 
         /// <summary>
         /// Applies a saved "who" filter, held as serialized XML, to a per-person grid, its "who"
@@ -173,9 +133,9 @@ namespace MivaVan
                 // shows.
                 pnlFavorites.Visible = false;
                 pnlFavorites.Width = 330;
-                lboMyActions.RenbeTiaModuleID = mbytThisModuleID;
-                lboMyViews.RenbeTiaModuleID = mbytThisModuleID;
-                lboMyReports.RenbeTiaModuleID = mbytThisModuleID;
+                lboMyActions.ShepherdsStaffModuleID = mbytThisModuleID;
+                lboMyViews.ShepherdsStaffModuleID = mbytThisModuleID;
+                lboMyReports.ShepherdsStaffModuleID = mbytThisModuleID;
 
                 LoadCombo_AttendanceType(ref cboSettingAttType, 0);
                 LoadCombo_AttendanceType(ref cboTypeByPersonByType, 0);
@@ -384,7 +344,7 @@ namespace MivaVan
                 // cleared on docking, so it is non-null only while floated.
                 mfrmMDIParent = MdiParent;
                 MdiParent = null;
-                btnMDIParentOnOff.Image = MivaVan.Properties.Resources.Float_stop;
+                btnMDIParentOnOff.Image = Properties.Resources.Float_stop;
                 toolTip1.SetToolTip(btnMDIParentOnOff, SS_Messaging.Tooltip_UnfloatWindow);
             }
             else
@@ -394,7 +354,7 @@ namespace MivaVan
                 WindowState = FormWindowState.Normal;
                 MdiParent = mfrmMDIParent;
                 mfrmMDIParent = null;
-                btnMDIParentOnOff.Image = MivaVan.Properties.Resources.Float_start;
+                btnMDIParentOnOff.Image = Properties.Resources.Float_start;
                 toolTip1.SetToolTip(btnMDIParentOnOff, SS_Messaging.Tooltip_FloatWindow);
                 // Shrinks a form that would barely fit inside the parent. Example: in a parent 900
                 // high, a form 850 high exceeds 800, so it becomes 600. In a parent 1200 wide, a
@@ -529,16 +489,5 @@ namespace MivaVan
         {
         }
 
-        /// <summary>
-        /// Disposes the designer-created components along with the form.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -13,7 +13,7 @@ using System.Xml.Serialization;
 using CrystalDecisions.CrystalReports.Engine;
 using Microsoft.VisualBasic;
 
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
 	public partial class frmSS_Attendance : Form
 	{
@@ -98,7 +98,7 @@ namespace MivaVan
 						// The current person ID is passed both by ref and as the last argument, so
 						// the picker can start on the present choice and overwrite it only on
 						// success.
-						if (SS_Reporting.ShowRecordSelectionWindow(this, SS_Enum.RecordTypeEnum.Person, ref mintReport_PersonID, ref strSelection, mintReport_PersonID))
+						if (SS_Reporting.ShowRecordSelectionWindow(this, (short)cSelectWhoIndex.PERSON, ref mintReport_PersonID, ref strSelection, mintReport_PersonID))
 						{
 							mintReport_SubgroupID = 0;
 							mstrReport_SubgroupTempTable = "";
@@ -129,7 +129,7 @@ namespace MivaVan
 
 						// Same pattern as the person case, using the household ID and clearing the
 						// person ID instead.
-						if (SS_Reporting.ShowRecordSelectionWindow(this, SS_Enum.RecordTypeEnum.Household, ref mintReport_HouseholdID, ref strSelection, mintReport_HouseholdID))
+						if (SS_Reporting.ShowRecordSelectionWindow(this, (short)cSelectWhoIndex.HOUSEHOLD, ref mintReport_HouseholdID, ref strSelection, mintReport_HouseholdID))
 						{
 							mintReport_SubgroupID = 0;
 							mstrReport_SubgroupTempTable = "";
@@ -158,7 +158,7 @@ namespace MivaVan
 						// selection is wiped, including mintUserReportID.
 						ResetAllReportVars();
 
-						if (((SS_Data.SS_KeyValuePair) lboReportsList.SelectedItem).Key == SS_Enum.ReportCatalogEnum.AttendanceBlankSheet.ToInt())
+						if (((SS_Data.SS_KeyValuePair) lboReportsList.SelectedItem).Key == (int)eReports_Attendance.AttendanceRoster)
 						{
 							// The roster event combo is shown only for the blank attendance sheet
 							// report when the "who" key is 23 and filter 1 is WeekToUse. In every
@@ -167,7 +167,7 @@ namespace MivaVan
 							if (intSelectedIndex == 23)
 							{
 								if (((SS_Data.SS_KeyValuePair) cboReportFilter1.SelectedItem).Key ==
-									SS_Enum.ReportFilter1.WeekToUse.ToInt())
+									(int)eRptAttRosterType.BlankForm)
 								{
 									LoadCombo_RosterEvents();
 									lblReportRosterEvent.Visible = true;
@@ -192,7 +192,7 @@ namespace MivaVan
 			}
 			catch (Exception ex)
 			{
-				SS_ErrorHandling.ProcessError(this, ex);
+				SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
 			}
 		}
 
@@ -234,7 +234,7 @@ namespace MivaVan
 			}
 			catch (Exception ex)
 			{
-				SS_ErrorHandling.ProcessError(this, ex);
+				SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
 				return (false);
 			}
 		}
@@ -306,17 +306,17 @@ namespace MivaVan
 					mclsFormSettings.FormWidth = Width;
 					mclsFormSettings.ShowFavoritesBar = pnlFavorites.Visible;
 
-					mclsFormSettings.SetDataGridSetting(SS_Attendance.GridSetting.AttBatch, grdAttBatch.GetGridColumnWidthAndOrder());
-					mclsFormSettings.SetDataGridSetting(SS_Attendance.GridSetting.AttDetail, grdAttendanceDetail.GetGridColumnWidthAndOrder());
-					mclsFormSettings.SetDataGridSetting(SS_Attendance.GridSetting.AttByPersonByEvent, grdAttByPersonByEvent.GetGridColumnWidthAndOrder());
-					mclsFormSettings.SetDataGridSetting(SS_Attendance.GridSetting.AttByPersonByType, grdAttByPersonByType.GetGridColumnWidthAndOrder());
-					mclsFormSettings.SetDataGridSetting(SS_Attendance.GridSetting.AttByPersonByWeek, grdAttByPersonByWeek.GetGridColumnWidthAndOrder());
-					mclsFormSettings.SetDataGridSetting(SS_Attendance.GridSetting.AttByPersonByYear, grdAttByPersonByYear.GetGridColumnWidthAndOrder());
-					mclsFormSettings.SetDataGridSetting(SS_Attendance.GridSetting.AttByYear, grdAttendanceByYear.GetGridColumnWidthAndOrder());
-					mclsFormSettings.SetDataGridSetting(SS_Attendance.GridSetting.AttEvent, grdAttEvent.GetGridColumnWidthAndOrder());
-					mclsFormSettings.SetDataGridSetting(SS_Attendance.GridSetting.EventsByDate, grdEventByDate.GetGridColumnWidthAndOrder());
-					mclsFormSettings.SetDataGridSetting(SS_Attendance.GridSetting.EventsByYear, grdEventByYear.GetGridColumnWidthAndOrder());
-					mclsFormSettings.SetDataGridSetting(SS_Attendance.GridSetting.EventEnrollees, grdEventEnrollees.GetGridColumnWidthAndOrder());
+					mclsFormSettings.SetDataGridSetting((int)eFormSettings_DataGrids.AttBatch, grdAttBatch.GetGridColumnWidthAndOrder());
+					mclsFormSettings.SetDataGridSetting((int)eFormSettings_DataGrids.AttDetail, grdAttendanceDetail.GetGridColumnWidthAndOrder());
+					mclsFormSettings.SetDataGridSetting((int)eFormSettings_DataGrids.AttByPersonByEvent, grdAttByPersonByEvent.GetGridColumnWidthAndOrder());
+					mclsFormSettings.SetDataGridSetting((int)eFormSettings_DataGrids.AttByPersonByType, grdAttByPersonByType.GetGridColumnWidthAndOrder());
+					mclsFormSettings.SetDataGridSetting((int)eFormSettings_DataGrids.AttByPersonByWeek, grdAttByPersonByWeek.GetGridColumnWidthAndOrder());
+					mclsFormSettings.SetDataGridSetting((int)eFormSettings_DataGrids.AttByPersonByYear, grdAttByPersonByYear.GetGridColumnWidthAndOrder());
+					mclsFormSettings.SetDataGridSetting((int)eFormSettings_DataGrids.AttByYear, grdAttendanceByYear.GetGridColumnWidthAndOrder());
+					mclsFormSettings.SetDataGridSetting((int)eFormSettings_DataGrids.Events, grdAttEvent.GetGridColumnWidthAndOrder());
+					mclsFormSettings.SetDataGridSetting((int)eFormSettings_DataGrids.EventByDate, grdEventByDate.GetGridColumnWidthAndOrder());
+					mclsFormSettings.SetDataGridSetting((int)eFormSettings_DataGrids.EventByYear, grdEventByYear.GetGridColumnWidthAndOrder());
+					mclsFormSettings.SetDataGridSetting((int)eFormSettings_DataGrids.EventEnrollees, grdEventEnrollees.GetGridColumnWidthAndOrder());
 
 					using (OleDbConnection conn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
 					{
@@ -331,7 +331,7 @@ namespace MivaVan
 			}
 			catch (Exception ex)
 			{
-				SS_ErrorHandling.ProcessError(this, ex);
+				SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
 			}
 			finally
 			{
@@ -356,13 +356,13 @@ namespace MivaVan
 				// serialized as it stands.
 				switch (objWho.FilterType)
 				{
-					case (int) SS_Reporting.FilterTypeEnum.Group:
+					case (int) SS_Reporting.geDataFilterType.Subgroup:
 					{
 						objWho.RecordID = grdWhich.SelectedSubgroupID;
 						break;
 					}
 
-					case (int) SS_Reporting.FilterTypeEnum.List:
+					case (int) SS_Reporting.geDataFilterType.List:
 					{
 						objWho.ListType = grdWhich.SelectedListType;
 						objWho.ListName = grdWhich.SelectedListName;
@@ -370,13 +370,13 @@ namespace MivaVan
 						break;
 					}
 
-					case (int) SS_Reporting.FilterTypeEnum.Person:
+					case (int) SS_Reporting.geDataFilterType.OnePerson:
 					{
 						objWho.RecordID = grdWhich.SelectedPersonID;
 						break;
 					}
 
-					case (int) SS_Reporting.FilterTypeEnum.Household:
+					case (int) SS_Reporting.geDataFilterType.OneHousehold:
 					{
 						objWho.RecordID = grdWhich.SelectedHouseID;
 						break;
@@ -392,7 +392,7 @@ namespace MivaVan
 			}
 			catch (Exception ex)
 			{
-				SS_ErrorHandling.ProcessError(this, ex);
+				SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
 				return ("ERROR");
 			}
 		}
@@ -443,7 +443,7 @@ namespace MivaVan
 			}
 			catch (Exception ex)
 			{
-				SS_ErrorHandling.ProcessError(this, ex);
+				SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
 				return (false);
 			}
 		}
@@ -482,7 +482,7 @@ namespace MivaVan
 			}
 			catch (Exception ex)
 			{
-				SS_ErrorHandling.ProcessError(this, ex);
+				SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
 				return (false);
 			}
 		}
@@ -511,7 +511,7 @@ namespace MivaVan
 			}
 			catch (Exception ex)
 			{
-				SS_ErrorHandling.ProcessError(this, ex);
+				SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
 				return (false);
 			}
 		}
@@ -718,7 +718,7 @@ namespace MivaVan
 			}
 			catch (Exception ex)
 			{
-				SS_ErrorHandling.ProcessError(this, ex);
+				SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
 				return (false);
 			}
 		}
@@ -758,7 +758,7 @@ namespace MivaVan
 			}
 			catch (Exception ex)
 			{
-				SS_ErrorHandling.ProcessError(this, ex);
+				SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
 				return (false);
 			}
 		}
@@ -819,7 +819,7 @@ namespace MivaVan
 			}
 			catch (Exception ex)
 			{
-				SS_ErrorHandling.ProcessError(this, ex);
+				SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
 				return (false);
 			}
 		}
@@ -874,7 +874,7 @@ namespace MivaVan
 			}
 			catch (Exception ex)
 			{
-				SS_ErrorHandling.ProcessError(this, ex);
+				SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
 			}
 		}
 	}

@@ -26,6 +26,7 @@ namespace ShepherdsStaffCentral
         /// Values 1, 2 and 3 select action, view or report. The default 0 disables drag reordering,
         /// and FindFavorite then selects nothing.
         /// </summary>
+        public enum FavoriteTypeEnum : byte { Action = 1, View = 2, Report = 3 }
         public byte FavoriteType { get; set; } = 0;
         public byte FavoriteSortBy { get; set; }
         /// <summary>

@@ -35,7 +35,7 @@ namespace ShepherdsStaffCentral
         }
 
         public static void ProcessError(Form frmParent, Exception ex,
-            string strErrorNumber, string strRoutineLocation, string strRoutineName, int intTraceNumber = 0, string strExtraData = "")
+            string strErrorNumber = "", string strRoutineLocation = "", string strRoutineName = "", int intTraceNumber = 0, string strExtraData = "")
         {
             // Reaches the fallback as 100 if the failure came while filling ex.Data, and as 120 if
             // it came while showing the report.
@@ -152,7 +152,7 @@ namespace ShepherdsStaffCentral
         /// The dialog is owned by the window of the given control, and repeats are not suppressed.
         /// </summary>
         public static void ProcessError(Control ctl, Exception ex,
-        string strErrorNumber, string strRoutineLocation, string strRoutineName, int intTraceNumber = 0, string strExtraData = "")
+        string strErrorNumber = "", string strRoutineLocation = "", string strRoutineName = "", int intTraceNumber = 0, string strExtraData = "")
         {
 
             int intLocation = 100; //used for alternative error processor if there is a problem with ErrorLog insert.

@@ -327,24 +327,21 @@ namespace ShepherdsStaffCentral
             }
         }
 
-        /// <summary>The keys of the checked SS_KeyValuePair items.</summary>
-        public static List<int> CheckListBox_GetCheckedItems(ref CheckedListBox lbo)
+        /// <summary>The keys of the checked SS_KeyValuePair items as the saved favorites hold them: "|1|5|".</summary>
+        public static string CheckListBox_GetCheckedItems(ref CheckedListBox lbo)
         {
             var lst = new List<int>();
             foreach (object obj in lbo.CheckedItems)
                 if (obj is SS_KeyValuePair kvp) lst.Add(kvp.Key);
-            return lst;
+            return lst.Count == 0 ? string.Empty : "|" + string.Join("|", lst) + "|";
         }
 
-        /// <summary>Checks the items whose keys are in the list; with bClearFirst, unchecks the rest.</summary>
-        public static void CheckListBox_SetCheckedItems(ref CheckedListBox lbo, List<int> lstKeys, bool bClearFirst = true)
+        /// <summary>Checks the items whose keys the saved string holds (bar or comma separated) and unchecks the rest.</summary>
+        public static void CheckListBox_SetCheckedItems(ref CheckedListBox lbo, string strKeys, bool bAllSpacedByBar = false)
         {
+            var lstKeys = new List<string>((strKeys ?? string.Empty).Split(new[] { '|', ',' }, StringSplitOptions.RemoveEmptyEntries));
             for (int i = 0; i < lbo.Items.Count; i++)
-            {
-                bool bInList = lstKeys != null && lbo.Items[i] is SS_KeyValuePair kvp && lstKeys.Contains(kvp.Key);
-                if (bInList) lbo.SetItemChecked(i, true);
-                else if (bClearFirst) lbo.SetItemChecked(i, false);
-            }
+                lbo.SetItemChecked(i, lbo.Items[i] is SS_KeyValuePair kvp && lstKeys.Contains(kvp.Key.ToString()));
         }
 
         public static void CheckedListBox_ClearCheckmarks(ref CheckedListBox lbo)

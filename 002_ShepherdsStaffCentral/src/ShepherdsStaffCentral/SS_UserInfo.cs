@@ -44,6 +44,8 @@ namespace ShepherdsStaffCentral
 
             public static bool HasAttAccess => Has(AccessAttendance, 1);
             public static bool HasAttSubgroupsAccess => Has(AccessAttendance, 5);
+            public static bool HasAttBatchPostingAccess => Has(AccessAttendance, 1);
+            public static bool HasAttEventsAccess => Has(AccessAttendance, 3);
 
             // Web tools read AccessContributions the same way: batch = bits 0 and 1, names = bit 4.
             public static bool HasContribAccess => Has(AccessContributions, 1);

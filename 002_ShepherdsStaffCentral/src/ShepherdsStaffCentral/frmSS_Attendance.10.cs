@@ -480,7 +480,7 @@ namespace ShepherdsStaffCentral
                 // stay in date order and their count changes from one run to the next.
                 grd.DataGridViewControl.AllowUserToOrderColumns = false;
 
-                if (eWhich == eExploreByPerson.ByPerson)
+                if (eWhich == eExploreByPerson.ByPersonByEvent)
                 {
                     grd.DataGridID = 212;
                 }
@@ -789,7 +789,7 @@ namespace ShepherdsStaffCentral
                 string strUserGridSettings;
                 // The ByPerson grid loads layout setting 2, and the other grid loads setting 3.
                 // Each grid keeps its own saved column layout.
-                strUserGridSettings = mclsFormSettings.GetDataGridSetting(eWhich == eExploreByPerson.ByPerson ? 2 : 3);
+                strUserGridSettings = mclsFormSettings.GetDataGridSetting(eWhich == eExploreByPerson.ByPersonByEvent ? 2 : 3);
                 if (bForceDefaults == false)
                 {
                     if (strUserGridSettings.Length > 10)

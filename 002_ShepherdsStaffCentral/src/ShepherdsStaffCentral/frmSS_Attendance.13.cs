@@ -258,7 +258,7 @@ public partial class frmSS_Attendance : Form
 
 	#region "PrintReport_AttendanceBehavior()"
 
-	private void PrintReport_AttendanceBehavior(bool bIsSubgroup)
+	private void PrintReport_AttendanceBehavior(bool bIsSubgroup = false)
 	{
 		// Builds three report work tables, fills them, and then either saves the listed people as
 		// a new subgroup or shows the behavior report. The work tables are cleared afterwards.
@@ -599,16 +599,16 @@ public partial class frmSS_Attendance : Form
 						// Any other key leaves ReportFileName at the settings object's default.
 						switch (((SS_Data.SS_KeyValuePair)this.cboReportFilter1.SelectedItem).Key)
 						{
-							case (int)SS_Project.Cls_Project.AttendanceCompFilterEnum.Services:
+							case (int)AttendanceCompFilterEnum.Services:
 								objRptSettings.ReportFileName = "A-AttendanceComparison-2.rpt";
 								break;
-							case (int)SS_Project.Cls_Project.AttendanceCompFilterEnum.Quarters:
+							case (int)AttendanceCompFilterEnum.Quarters:
 								objRptSettings.ReportFileName = "A-AttendanceComparison-3.rpt";
 								break;
-							case (int)SS_Project.Cls_Project.AttendanceCompFilterEnum.Months:
+							case (int)AttendanceCompFilterEnum.Months:
 								objRptSettings.ReportFileName = "A-AttendanceComparison-4.rpt";
 								break;
-							case (int)SS_Project.Cls_Project.AttendanceCompFilterEnum.Days:
+							case (int)AttendanceCompFilterEnum.Days:
 								objRptSettings.ReportFileName = "A-AttendanceComparison-5.rpt";
 								break;
 						}

@@ -27,7 +27,7 @@ namespace ShepherdsStaffCentral
             {
                 // The null-conditional call lets the form close normally when nobody has
                 // subscribed to FormHasClosed.
-                this.FormHasClosed?.Invoke(this, new EventArgs());
+                FormHasClosed?.Invoke(this, new EventArgs());
             }
             catch (Exception ex)
             {

@@ -306,7 +306,7 @@ namespace ShepherdsStaffCentral {
 
 								UV.ColumnSettings = SDG.GetGridColumnWidthAndOrder ();
 								UV.Search1Text = SDG.Search1Text.TrimSpacesOrNull ();
-								UV.SearchOperatorID = (short)(SDG.SearchOperatorID);
+								UV.SearchOperatorID = (byte)(SDG.SearchOperatorID);
 								UV.Search2Text = SDG.Search2Text.TrimSpacesOrNull ();
 								UV.Filter1 = (SDG.SerializeFilter1 ()).TrimSpacesOrNull ();
 								UV.Filter2 = (SDG.SerializeFilter2 ()).TrimSpacesOrNull ();
@@ -891,13 +891,13 @@ namespace ShepherdsStaffCentral {
 					if (this.pnlReportSearchBy.Visible) {
 						UR.SearchOptions = SS_UI.CheckListBox_GetCheckedItems(ref this.lboReportSearchBy);
 						if (this.rdoReportSearchByType.Checked) {
-							UR.SearchCategory = (short)0;
+							UR.SearchCategory = (byte)0;
 						} else {
-							UR.SearchCategory = (short)1;
+							UR.SearchCategory = (byte)1;
 						}
 					} else {
 						UR.SearchOptions = null;
-						UR.SearchCategory = (short)0;
+						UR.SearchCategory = (byte)0;
 					}
 
 					UR.IncludeOptions = this.pnlReportInclude.Visible ? SS_UI.CheckListBox_GetCheckedItems(ref this.lboReportInclude) : null;

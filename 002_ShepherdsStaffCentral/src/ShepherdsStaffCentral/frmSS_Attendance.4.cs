@@ -6,7 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using static ShepherdsStaffCentral.SS_Project;
-using static SS_WINForms_Extensions.TypeExtensions;
+using static ShepherdsStaffCentral.TypeExtensions;
 
 namespace ShepherdsStaffCentral
 {
@@ -761,7 +761,7 @@ namespace ShepherdsStaffCentral
                 CtlSSDataGrid ctlSSDataGrid = (CtlSSDataGrid)sender;
 
                 //Check the user selection type
-                if (ctlSSDataGrid.Filter1Type() == SS_UserSelections.UserSelectionType.Subgroup)
+                if (ctlSSDataGrid.Filter1Type() == (byte)SS_Reporting.geDataFilterType.Subgroup)
                 {
                     // The form is dimmed and undimmed inside each branch rather than in finally.
                     // If a selection window throws, the form stays dimmed.
@@ -802,7 +802,7 @@ namespace ShepherdsStaffCentral
 
                     DimTheForm(false);
                 }
-                else if (ctlSSDataGrid.Filter1Type() == SS_UserSelections.UserSelectionType.List)
+                else if (ctlSSDataGrid.Filter1Type() == (byte)SS_Reporting.geDataFilterType.List)
                 {
                     DimTheForm(true);
 

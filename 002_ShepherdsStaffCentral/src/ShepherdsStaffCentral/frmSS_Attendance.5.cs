@@ -285,24 +285,24 @@ namespace ShepherdsStaffCentral
 					case 0: // 'All data
 						strToApply = string.Empty;
 						break;
-					case (int)Pattern.Absent: // 'Absent (0% of total attendance)
+					case (int)ePatternFilter.NoAttendance: // 'Absent (0% of total attendance)
 						strToApply = "(TotalTimesAttended = 0)";
 						break;
-					case (int)Pattern.PerfectAttenders: // 'Attended everything (100% of total attendance)
+					case (int)ePatternFilter.PerfectAttendance: // 'Attended everything (100% of total attendance)
 						strToApply = "(PctTotalAtt = 100)";
 						break;
-					case (int)Pattern.HigherAtt: // 'More Attendance invitations answered Yes than No
+					case (int)ePatternFilter.AtLeast50Pct: // 'More Attendance invitations answered Yes than No
 						strToApply = "(PctTotalAtt >= 50)";
 						break;
-					case (int)Pattern.LowerAtt: // 'More Attendance invitations answered No than Yes
+					case (int)ePatternFilter.LessThan50Pct: // 'More Attendance invitations answered No than Yes
 						// TotalTimesAttended > 0 keeps absentees out of this set; they already
 						// have their own pattern.
 						strToApply = "(PctTotalAtt < 50) AND (TotalTimesAttended > 0)";
 						break;
-					case (int)Pattern.Attendees: // 'Attended any Attendance
+					case (int)ePatternFilter.AttendedAtLeastOnce: // 'Attended any Attendance
 						strToApply = "(TotalTimesAttended > 0)";
 						break;
-					case (int)Pattern.PickedUp: // 'Attendance rose from the first half of the period to the second
+					case (int)ePatternFilter.IncreaseInAtt: // 'Attendance rose from the first half of the period to the second
 						// The shared tail keeps people who attended at least once but not always.
 						// Perfect and absent rows have no meaningful trend.
 						strToApply = " AND (TotalTimesAttended > 0 AND PctTotalAtt < 100)";
@@ -318,7 +318,7 @@ namespace ShepherdsStaffCentral
 							strToApply = "(PctFirstHalf > PctSecondHalf)" + strToApply;
 						}
 						break;
-					case (int)Pattern.StoppedAttending: // 'Attendance fell from the first half of the period to the second
+					case (int)ePatternFilter.DecreaseInAtt: // 'Attendance fell from the first half of the period to the second
 						// This is the reverse of PickedUp. With oldest first, 60% then 20% counts
 						// as stopped attending.
 						strToApply = " AND (TotalTimesAttended > 0 AND PctTotalAtt < 100)";
@@ -331,7 +331,7 @@ namespace ShepherdsStaffCentral
 							strToApply = "(PctFirstHalf < PctSecondHalf)" + strToApply;
 						}
 						break;
-					case (int)Pattern.AlwaysSometimesNever: // 'Always, sometimes, never
+					case (int)ePatternFilter.NoChange: // 'Always, sometimes, never
 						// Equal halves with some attendance covers steady attenders. The 100%
 						// group is also included here.
 						strToApply = "(PctFirstHalf = PctSecondHalf) AND (TotalTimesAttended > 0)";

@@ -126,7 +126,7 @@ namespace ShepherdsStaffCentral
                                     // All person inserts go through one transaction and are
                                     // committed together after the loop. That includes the rows
                                     // written before a cancel.
-                                    OleDbTransaction objPeopleTransactionSource = cnnOLEDBReport.BeginTransaction(IsolationLevel.ReadUncommitted);
+                                    OleDbTransaction objPeopleTransactionSource = (OleDbTransaction)cnnOLEDBReport.BeginTransaction(IsolationLevel.ReadUncommitted);
 
                                     OleDbCommand cmdReportOLEDB = new OleDbCommand();
                                     cmdReportOLEDB.Connection = cnnOLEDBReport;

@@ -2220,7 +2220,7 @@ namespace ShepherdsStaffCentral
             this.txtReportDateTo.AllowSpecialDateFormatting = false;
             this.txtReportDateTo.BackColor = System.Drawing.Color.Transparent;
             this.txtReportDateTo.DateBoxText = "";
-            this.txtReportDateTo.DateToggleState = CtlSSDateBox.eDateToggleState.DateEntry;
+            this.txtReportDateTo.DateToggleState = CtlSSDateBox.DateControlStates.eText;
             this.txtReportDateTo.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtReportDateTo.Location = new System.Drawing.Point(183, 24);
             this.txtReportDateTo.Margin = new System.Windows.Forms.Padding(4);
@@ -2234,7 +2234,7 @@ namespace ShepherdsStaffCentral
             this.txtReportDateFrom.AllowSpecialDateFormatting = false;
             this.txtReportDateFrom.BackColor = System.Drawing.Color.Transparent;
             this.txtReportDateFrom.DateBoxText = "";
-            this.txtReportDateFrom.DateToggleState = CtlSSDateBox.eDateToggleState.DateEntry;
+            this.txtReportDateFrom.DateToggleState = CtlSSDateBox.DateControlStates.eText;
             this.txtReportDateFrom.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtReportDateFrom.Location = new System.Drawing.Point(33, 24);
             this.txtReportDateFrom.Margin = new System.Windows.Forms.Padding(4);
@@ -2371,7 +2371,7 @@ namespace ShepherdsStaffCentral
             this.txtReportRosterStartDate.AllowSpecialDateFormatting = false;
             this.txtReportRosterStartDate.BackColor = System.Drawing.Color.Transparent;
             this.txtReportRosterStartDate.DateBoxText = "";
-            this.txtReportRosterStartDate.DateToggleState = CtlSSDateBox.eDateToggleState.DateEntry;
+            this.txtReportRosterStartDate.DateToggleState = CtlSSDateBox.DateControlStates.eText;
             this.txtReportRosterStartDate.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtReportRosterStartDate.Location = new System.Drawing.Point(33, 24);
             this.txtReportRosterStartDate.Margin = new System.Windows.Forms.Padding(4);

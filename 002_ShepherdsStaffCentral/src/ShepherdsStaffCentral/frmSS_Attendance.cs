@@ -48,7 +48,6 @@ namespace ShepherdsStaffCentral
 
 		// Controls
 
-		private System.ComponentModel.IContainer components;
 		private CtlSSTabControl tabSS_Attendance;
 		private TabPage pgEvent;
 		private TabPage pgAttendance;
@@ -440,9 +439,9 @@ namespace ShepherdsStaffCentral
 			// selected report this button does nothing.
 			switch (((SS_KeyValuePair)this.lboReportsList.SelectedItem).Key)
 			{
-				case (int)eReport.AttendanceBehavior:       // Attendance Behavior
+				case (int)eReports_Attendance.AttendanceBehavior:       // Attendance Behavior
 					{
-						this.PrintReport_AttendanceBehavior(bSubgroup: true);
+						this.PrintReport_AttendanceBehavior(bIsSubgroup: true);
 					}
 
 					break;
@@ -461,7 +460,7 @@ namespace ShepherdsStaffCentral
 					
 					// The form stays dimmed while the modal tool dialog is open and is restored
 					// after the dialog closes.
-					this.DimTheForm(bThisFormOnly: true);
+					this.DimTheForm(bDimIt: true);
 					using (var frmCleanUp = new frmA_CleanUpAttendanceDetailRecords(Cls_Project.DbConnString))
 					{
                         frm = frmCleanUp;
@@ -473,12 +472,12 @@ namespace ShepherdsStaffCentral
 						this.LoadGrid_AttDetail(0, 0, ref this.grdAttendanceDetail);
 					}
 
-					this.DimTheForm(bThisFormOnly: false);
+					this.DimTheForm(bDimIt: false);
 					break;
 
                 case true when this.rdoCombineAttendance.Checked:
 
-                    this.DimTheForm(bThisFormOnly: true);
+                    this.DimTheForm(bDimIt: true);
                     using (var frmCombineAttendance = new frmA_CombineAttendanceUtility(Cls_Project.DbConnString))
                     {
                         frm = frmCombineAttendance;
@@ -488,12 +487,12 @@ namespace ShepherdsStaffCentral
                         this.LoadGrid_AttDetail(0, 0, ref this.grdAttendanceDetail);
                     }
 
-                    this.DimTheForm(bThisFormOnly: false);
+                    this.DimTheForm(bDimIt: false);
                     break;
 
                 case true when this.rdoFixBatchPostingMistakes.Checked:
 					
-					this.DimTheForm(bThisFormOnly: true);
+					this.DimTheForm(bDimIt: true);
 					using (var frmFixAttMistakes = new frmA_FixAttendanceMistakes(Cls_Project.DbConnString))
 					{
 		                frm = frmFixAttMistakes;
@@ -503,7 +502,7 @@ namespace ShepherdsStaffCentral
 						this.LoadGrid_AttDetail(0, 0, ref this.grdAttendanceDetail);
 					}
 
-					this.DimTheForm(bThisFormOnly: false);
+					this.DimTheForm(bDimIt: false);
 					break;
 			}
 		}
@@ -584,19 +583,19 @@ namespace ShepherdsStaffCentral
 				// report.
 				switch (((SS_KeyValuePair)this.lboReportsList.SelectedItem).Key)
 				{
-					case (int)eReport.AttendanceBehavior:       // Attendance Behavior
+					case (int)eReports_Attendance.AttendanceBehavior:       // Attendance Behavior
 						{
 							this.PrintReport_AttendanceBehavior();
 						}
 
 						break;
-					case (int)eReport.AttendanceByEvent:        // Attendance By Event
+					case (int)eReports_Attendance.AttendanceByEvent:        // Attendance By Event
 						{
 							this.PrintReport_AttendanceByEvent();
 						}
 
 						break;
-					case (int)eReport.AttendanceComparison:     // Attendance Comparison
+					case (int)eReports_Attendance.AttendanceComparison:     // Attendance Comparison
 						{
 							// When neither layout is checked, the comparison report does not
 							// print.
@@ -611,13 +610,13 @@ namespace ShepherdsStaffCentral
 						}
 
 						break;
-					case (int)eReport.AttendanceRoster:         // Attendance Roster
+					case (int)eReports_Attendance.AttendanceRoster:         // Attendance Roster
 						{
 							this.PrintReport_AttendanceRoster();
 						}
 
 						break;
-					case (int)eReport.EventSummary:           // Event Summary
+					case (int)eReports_Attendance.EventSummary:           // Event Summary
 						{
 							this.PrintReport_EventSummary();
 						}

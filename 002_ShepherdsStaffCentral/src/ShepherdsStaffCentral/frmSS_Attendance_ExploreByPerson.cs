@@ -217,36 +217,36 @@ namespace ShepherdsStaffCentral
                     switch (intFilterType)
                     {
 
-                        case (int)Cls_DataFilterDefinition.eDataFilterType.DataFilterType_Current:
+                        case (int)SS_Reporting.geDataFilterType.NonRemovedPeople:
 
                             sbSQL.Append("WHERE (p.RemovedBy IS NULL) ");
 
                             break;
 
-                        case (int)Cls_DataFilterDefinition.eDataFilterType.DataFilterType_Current_Members:
+                        case (int)SS_Reporting.geDataFilterType.CurrentMembers:
 
                             sbSQL.Append("WHERE ((p.RemovedBy IS NULL) AND (p.IsMember = True) AND (UCASE(p.ChurchParticipation) <> 'INACTIVE')) ");
 
                             break;
 
-                        case (int)Cls_DataFilterDefinition.eDataFilterType.DataFilterType_Current_Nonmember:
+                        case (int)SS_Reporting.geDataFilterType.InactiveMembers:
 
                             sbSQL.Append("WHERE ((p.RemovedBy IS NULL) AND (p.IsMember = True) AND (UCASE(p.ChurchParticipation) = 'INACTIVE')) ");
 
                             break;
 
-                        case (int)Cls_DataFilterDefinition.eDataFilterType.DataFilterType_Past:
+                        case (int)SS_Reporting.geDataFilterType.RemovedMembers:
 
                             sbSQL.Append("WHERE ((p.RemovedBy IS NOT NULL) AND (p.IsMember = True)) ");
 
                             break;
 
-                        case (int)Cls_DataFilterDefinition.eDataFilterType.DataFilterType_Members:
+                        case (int)SS_Reporting.geDataFilterType.AllMembers:
 
                             sbSQL.Append("WHERE (p.IsMember = True) ");
 
                             break;
-                        case (int)Cls_DataFilterDefinition.eDataFilterType.DataFilterType_Enrolled:
+                        case (int)SS_Reporting.geDataFilterType.Enrollees:
                             if (eWhich == eExploreByPerson.ByPersonByEvent)
                             {
                                 sbSQL.Append("WHERE EXISTS (SELECT n.EnrolleeID FROM EventEnrollee AS n WHERE n.EnrolleeID = p.PersonID AND n.EventID = " + intEventSelected.ToString() + ") ");
@@ -258,7 +258,7 @@ namespace ShepherdsStaffCentral
                             }
 
                             break;
-                        case (int)Cls_DataFilterDefinition.eDataFilterType.DataFilterType_Visitors:
+                        case (int)SS_Reporting.geDataFilterType.Visitors:
                             // An empty visitor list adds no clause, so every person is inserted.
                             if (mstrVisitorDefINClause.Length > 0)
                             {
@@ -266,17 +266,17 @@ namespace ShepherdsStaffCentral
                             }
 
                             break;
-                        case (int)Cls_DataFilterDefinition.eDataFilterType.DataFilterType_All_Nonmembers:
+                        case (int)SS_Reporting.geDataFilterType.NonMembers:
 
                             sbSQL.Append("WHERE (p.IsMember = False) ");
 
                             break;
-                        case (int)Cls_DataFilterDefinition.eDataFilterType.DataFilterType_All_Only_For_Baptized:
+                        case (int)SS_Reporting.geDataFilterType.Confirmed:
 
                             sbSQL.Append("WHERE (p.IsMember = True AND p.IsChurchDefined1 = True) ");
 
                             break;
-                        case (int)Cls_DataFilterDefinition.eDataFilterType.DataFilterType_Subgroup:
+                        case (int)SS_Reporting.geDataFilterType.Subgroup:
 
                             // With no subgroup table, or no house or person chosen in the cases
                             // below, no clause is added and everyone is inserted.
@@ -288,7 +288,7 @@ namespace ShepherdsStaffCentral
 
                             break;
 
-                        case (int)Cls_DataFilterDefinition.eDataFilterType.DataFilterType_List:
+                        case (int)SS_Reporting.geDataFilterType.List:
 
                             byte bytListType = grd.SelectedListType;
                             string strListName = grd.SelectedListName;
@@ -300,8 +300,8 @@ namespace ShepherdsStaffCentral
 
                             SS_UI.SetListDBObjectNames(bytListType, ref strTable, ref strName, ref strCategory);
 
-                            if (bytListType == (byte)Cls_User.eListType.Households_Everyone ||
-                                bytListType == (byte)Cls_User.eListType.Households_Members)
+                            if (bytListType == (byte)SS_UI_DataGrid.geListTypes.HH_MinistryGroup ||
+                                bytListType == (byte)SS_UI_DataGrid.geListTypes.HH_PersonAssigned)
                             {
 
                                 // Household lists are keyed by HouseID, so everyone in a listed
@@ -328,7 +328,7 @@ namespace ShepherdsStaffCentral
                             sbSQL.Append(")");
 
                             break;
-                        case (int)Cls_DataFilterDefinition.eDataFilterType.DataFilterType_ByHousehold:
+                        case (int)SS_Reporting.geDataFilterType.OneHousehold:
 
                             if (grd.SelectedHouseID > 0)
                             {
@@ -337,7 +337,7 @@ namespace ShepherdsStaffCentral
 
                             break;
 
-                        case (int)Cls_DataFilterDefinition.eDataFilterType.DataFilterType_ByPerson:
+                        case (int)SS_Reporting.geDataFilterType.OnePerson:
 
                             if (grd.SelectedPersonID > 0)
                             {
@@ -347,7 +347,7 @@ namespace ShepherdsStaffCentral
                             break;
 
 
-                        case (int)Cls_DataFilterDefinition.eDataFilterType.DataFilterType_All://Applies no filter
+                        case (int)SS_Reporting.geDataFilterType.All://Applies no filter
 
                             break;
 

@@ -144,6 +144,8 @@ namespace ShepherdsStaffCentral.Properties {
         internal static System.Drawing.Bitmap Membership_Disabled_16x => ((System.Drawing.Bitmap)(ResourceManager.GetObject("Membership_Disabled_16x", resourceCulture)));
         internal static System.Drawing.Bitmap MessageLibrary_16x => ((System.Drawing.Bitmap)(ResourceManager.GetObject("MessageLibrary_16x", resourceCulture)));
         internal static System.Drawing.Icon Module_C => ((System.Drawing.Icon)(ResourceManager.GetObject("Module_C", resourceCulture)));
+        internal static System.Drawing.Icon Module_Attendance => ((System.Drawing.Icon)(ResourceManager.GetObject("Module_Attendance", resourceCulture)));
+        internal static System.Drawing.Icon Module_Scheduler => ((System.Drawing.Icon)(ResourceManager.GetObject("Module_Scheduler", resourceCulture)));
         internal static System.Drawing.Icon Module_Membersship => ((System.Drawing.Icon)(ResourceManager.GetObject("Module_Membersship", resourceCulture)));
         internal static System.Drawing.Icon Module_Subgroups_16 => ((System.Drawing.Icon)(ResourceManager.GetObject("Module_Subgroups_16", resourceCulture)));
         internal static System.Drawing.Bitmap MoveDownItem_16x => ((System.Drawing.Bitmap)(ResourceManager.GetObject("MoveDownItem_16x", resourceCulture)));
