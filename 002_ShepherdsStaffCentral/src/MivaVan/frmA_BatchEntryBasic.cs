@@ -7,7 +7,7 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     public partial class frmA_BatchEntryBasic : Form
     {
@@ -1506,7 +1506,7 @@ namespace MivaVan
             // Changes made while loading do not count as edits.
             if (!mbIsLoading)
             {
-                btnOK.Image = MivaVan.Properties.Resources.Save_16x;
+                btnOK.Image = Properties.Resources.Save_16x;
                 mbChangesHaveBeenMade = true;
             }
         }

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using static ShepherdsStaffCentral.SS_Data;
-using static ShepherdsStaffCentral.SS_DateTime;
 using static ShepherdsStaffCentral.SS_Email;
 using static ShepherdsStaffCentral.SS_ErrorHandling;
 using static ShepherdsStaffCentral.SS_Help;
@@ -13,7 +12,6 @@ using static ShepherdsStaffCentral.SS_Messaging;
 using static ShepherdsStaffCentral.SS_Project.Cls_Project;
 using static ShepherdsStaffCentral.SS_Security;
 using static ShepherdsStaffCentral.SS_UI;
-using static ShepherdsStaffCentral.SS_String;
 using static ShepherdsStaffCentral.SS_DB;
 
 namespace ShepherdsStaffCentral
@@ -84,7 +82,7 @@ namespace ShepherdsStaffCentral
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            if (HaveAnyChangesBeenMade(clsOLDAttendanceDetail) || OriginalAddEditMode == (byte)FormAddEditMode.Copy)
+            if (HaveAnyChangesBeenMade(clsOLDAttendanceDetail) || OriginalAddEditMode == (byte)SS_UI.AddEditMode.Copy)
             {
                 // After a save with Add Multiple the button reads "Finish" and closing no longer
                 // asks, since the entries made so far are already saved.
@@ -133,7 +131,7 @@ namespace ShepherdsStaffCentral
                                 {
                                     // The new ID is looked up by person, event and date, a
                                     // combination ValidateData keeps unique.
-                                    if (AddEditMode == (byte)FormAddEditMode.Add)
+                                    if (AddEditMode == (byte)SS_UI.AddEditMode.Add)
                                         RecordID = clsAttendanceDetail.GetAttendanceDetailID(cnn, clsAttendanceDetail.PersonID, clsAttendanceDetail.EventID, clsAttendanceDetail.Date, null, 0);
 
                                     DialogResult = DialogResult.OK;
@@ -176,7 +174,7 @@ namespace ShepherdsStaffCentral
             // Kept to tell whether the note form changed the note ID.
             int intNoteID = clsAttendanceDetail.NoteID;
 
-            clsAttendanceDetail.NoteID = ShowNoteForm(this, clsAttendanceDetail.NoteID, ref btnNote, AddEditMode, "AttendanceDetailID", T_AttendanceDetail, RecordID, null, null, false);
+            clsAttendanceDetail.NoteID = ShowNoteForm(this, clsAttendanceDetail.NoteID, ref btnNote, AddEditMode, "AttendanceDetailID", T_AttendanceDetail, RecordID);
             
             if (clsAttendanceDetail.NoteID != intNoteID)
             {
@@ -206,7 +204,7 @@ namespace ShepherdsStaffCentral
                 // and no default date is filled in until the user picks an event. In Edit and Copy
                 // the event chosen by LoadData is used even during load, so the panel is laid out
                 // for the stored record.
-                if (cboEventNames.SelectedIndex > -1 && (AddEditMode == (byte)FormAddEditMode.Edit || AddEditMode == (byte)FormAddEditMode.Copy || !SuspendDataSourceRefreshFlag))
+                if (cboEventNames.SelectedIndex > -1 && (AddEditMode == (byte)SS_UI.AddEditMode.Edit || AddEditMode == (byte)SS_UI.AddEditMode.Copy || !SuspendDataSourceRefreshFlag))
                 {
                     clsAttendanceDetail.EventID = ((SS_KeyValuePair)cboEventNames.SelectedItem).Key;
                 }
@@ -314,7 +312,7 @@ namespace ShepherdsStaffCentral
                         }
 
                         /* Get the most recent date for the event, but only when working with an add. */
-                        if (!SuspendDataSourceRefreshFlag && AddEditMode == (byte)FormAddEditMode.Add)
+                        if (!SuspendDataSourceRefreshFlag && AddEditMode == (byte)SS_UI.AddEditMode.Add)
                         {
                             // The command is reused, so its parameters are cleared first;
                             // otherwise the event ID would be bound twice.
@@ -537,7 +535,7 @@ namespace ShepherdsStaffCentral
                 else
                     clsAttendanceDetail.Visitor = string.Empty;
 
-                if (AddEditMode == (byte)FormAddEditMode.Add)
+                if (AddEditMode == (byte)SS_UI.AddEditMode.Add)
                 {
                     /* Use the passed connection so the canned processes will see the new data. */
                     Perform_AttendanceDetail_Add(cnn, clsAttendanceDetail, trn);
@@ -552,7 +550,7 @@ namespace ShepherdsStaffCentral
                     /* Success. */
                     return true;
                 }
-                else if (AddEditMode == (byte)FormAddEditMode.Edit)
+                else if (AddEditMode == (byte)SS_UI.AddEditMode.Edit)
                 {
                     /* Use the passed connection so the canned processes will see the new data. */
                     Perform_AttendanceDetail_Edit(cnn, RecordID, clsAttendanceDetail, clsOLDAttendanceDetail, trn);
@@ -647,7 +645,7 @@ namespace ShepherdsStaffCentral
                         {
                             // Edit and Copy show the panel before LoadData selects the event; the
                             // event handler then hides it again if that event uses only one type.
-                            if (AddEditMode == (byte)FormAddEditMode.Edit || AddEditMode == (byte)FormAddEditMode.Copy)
+                            if (AddEditMode == (byte)SS_UI.AddEditMode.Edit || AddEditMode == (byte)SS_UI.AddEditMode.Copy)
                             {
                                 /* Force showing the Attendance Types. */
                                 lblAttendanceTypes.Visible = true;
@@ -655,7 +653,7 @@ namespace ShepherdsStaffCentral
                                 pnlAttendanceTypes.Enabled = true;
                             }
 
-                            if (AddEditMode == (byte)FormAddEditMode.Add)
+                            if (AddEditMode == (byte)SS_UI.AddEditMode.Add)
                             {
                                 /* Set the form's caption. */
                                 this.Text = "Add an attendance record";
@@ -667,7 +665,7 @@ namespace ShepherdsStaffCentral
                                 chkAddMultiple.Visible = true;
                                 chkAddMultiple.Enabled = true;
                             }
-                            else if (AddEditMode == (byte)FormAddEditMode.Edit)
+                            else if (AddEditMode == (byte)SS_UI.AddEditMode.Edit)
                             {
                                 /* Set the form's caption. */
                                 this.Text = "Edit an attendance record";
@@ -680,19 +678,19 @@ namespace ShepherdsStaffCentral
                                 OriginalPersonName = ((SS_KeyValuePair)cboPersonNames.SelectedItem).Value;
                                 OriginalEventName = ((SS_KeyValuePair)cboEventNames.SelectedItem).Value;
                             }
-                            else if (AddEditMode == (byte)FormAddEditMode.Copy)
+                            else if (AddEditMode == (byte)SS_UI.AddEditMode.Copy)
                             {
                                 /* Set the form's caption. */
                                 this.Text = "Copy an attendance record";
 
                                 /* For the close logic; implies a change has been made. */
-                                OriginalAddEditMode = (byte)FormAddEditMode.Copy;
+                                OriginalAddEditMode = (byte)SS_UI.AddEditMode.Copy;
 
                                 /* Get the data for the given ID. */
                                 LoadData(cnn, RecordID);
 
                                 /* So the data is saved with an add operation. */
-                                AddEditMode = (byte)FormAddEditMode.Add;
+                                AddEditMode = (byte)SS_UI.AddEditMode.Add;
 
                                 // A copy starts with no batch and no note of its own, which also
                                 // keeps its event and date editable below.
@@ -804,7 +802,7 @@ namespace ShepherdsStaffCentral
                     {
                         /* A duplicate does exist. */
                         /* It's okay for the PersonID, EventID, and Date fields to be the same (i.e. when editing). */
-                        if (AddEditMode == (byte)FormAddEditMode.Edit)
+                        if (AddEditMode == (byte)SS_UI.AddEditMode.Edit)
                         {
                             // Only in Edit may the match stand, and only when it is the record
                             // being edited, recognised by the snapshot's person, event and date

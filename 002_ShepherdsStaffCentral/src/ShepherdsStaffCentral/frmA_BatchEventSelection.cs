@@ -46,7 +46,7 @@ namespace ShepherdsStaffCentral
 		/// <param name="EventID"> The current event to default to. </param>
 		/// <param name="EventName"> The name of the current event to default to. </param>
 		/// <param name="EventDate"> The current date to default to. </param>
-		public frmA_BatchEventSelection(bool bBasicEntry, byte bytAddEditMode, int intBatchID = 0, int EventID = 0, string EventName = null, DateTime? EventDate = null)
+		public frmA_BatchEventSelection(bool bBasicEntry, byte bytAddEditMode = (byte)SS_UI.AddEditMode.Add, int intBatchID = 0, int EventID = 0, string EventName = null, DateTime? EventDate = null)
 			{
 			BatchEntryMethod = bBasicEntry;
 			AddEditMode = bytAddEditMode;

@@ -54,10 +54,10 @@ namespace ShepherdsStaffCentral
                     cboReceivingAttendance.Enabled = false;
 
                     // Load Source Attendance combo
-                    SS_UI.LoadCombo_WithRecords(in GoodConnection, ref cboSourceAttendance, SS_Def.enumComboLoad.Person_All);
+                    SS_UI.LoadCombo_WithRecords(in GoodConnection, ref cboSourceAttendance, (byte)SS_UI.CBOlist.Membership);
 
                     // Load Receiving Attendance combo
-                    SS_UI.LoadCombo_WithRecords(in GoodConnection, ref cboReceivingAttendance, SS_Def.enumComboLoad.Person_All);
+                    SS_UI.LoadCombo_WithRecords(in GoodConnection, ref cboReceivingAttendance, (byte)SS_UI.CBOlist.Membership);
 
                     // Sorting is applied after loading, so both lists show people in the same
                     // order.

@@ -102,7 +102,7 @@ namespace ShepherdsStaffCentral
                     // Captured before the COPY branch changes AddEditMode.
                     OriginalAddEditMode = AddEditMode;
 
-                    if (AddEditMode == (byte)SS_Data.eAddEditMode.ADD) // ADD
+                    if (AddEditMode == (byte)SS_UI.AddEditMode.Add) // ADD
                     {
                         Text = "Add an event summary";
                         LoadDefaultData();
@@ -130,12 +130,12 @@ namespace ShepherdsStaffCentral
                             this.DialogResult = DialogResult.Cancel;
                         }
                     }
-                    else if (AddEditMode == (byte)SS_Data.eAddEditMode.EDIT) // EDIT
+                    else if (AddEditMode == (byte)SS_UI.AddEditMode.Edit) // EDIT
                     {
                         Text = "Edit an event summary";
                         LoadData(cnn, RecordID);
                     }
-                    else if (AddEditMode == (byte)SS_Data.eAddEditMode.COPY) // COPY
+                    else if (AddEditMode == (byte)SS_UI.AddEditMode.Copy) // COPY
                     {
                         Text = "Copy an event summary";
                         LoadData(cnn, RecordID);
@@ -144,7 +144,7 @@ namespace ShepherdsStaffCentral
                         clsEventSummary.NoteID = 0;
                         clsEventSummary.NoteIDV = 0;
                         // From here on, a copy saves as a new record.
-                        AddEditMode = (byte)SS_Data.eAddEditMode.ADD;
+                        AddEditMode = (byte)SS_UI.AddEditMode.Add;
                         btnSave.Image = Properties.Resources.Save_16x;
                     }
 
@@ -469,7 +469,7 @@ namespace ShepherdsStaffCentral
         {
             // A copy is unsaved work, so Cancel always asks, even when nothing differs from the
             // source record.
-            if (AreObjectsDifferent_DisregardAutoID(clsOLDEventSummary) || OriginalAddEditMode == (byte)SS_Data.eAddEditMode.COPY)
+            if (AreObjectsDifferent_DisregardAutoID(clsOLDEventSummary) || OriginalAddEditMode == (byte)SS_UI.AddEditMode.Copy)
             {
                 if (SS_Messaging.DoYouWantToDiscardChanges() == true)
                 {
@@ -590,7 +590,7 @@ namespace ShepherdsStaffCentral
                 // the day after the latest recorded date.
                 ctlDatebox1.DateBoxText = Convert.ToDateTime(clsOLDEventSummary.Date.ToString()).ToShortDateString();
 
-                if (AddEditMode == (byte)SS_Data.eAddEditMode.EDIT)
+                if (AddEditMode == (byte)SS_UI.AddEditMode.Edit)
                 {
                     // Any attendance detail for this event and date locks both fields. TOP 1 is
                     // used because only existence matters. This runs only in EDIT, and for a copy
@@ -931,7 +931,7 @@ namespace ShepherdsStaffCentral
                 // by now.
                 SS_Security.InsertAuditLogEntry(in cnn, SS_Security.gAuditLog_Attendance, SS_Data.GetAuditLogAction(AddEditMode) + " an event summary for " + cboEventNames.Text + " for " + ctlDatebox1.DateBoxText, System.Reflection.MethodBase.GetCurrentMethod().Name, trans);
 
-                if (AddEditMode == (byte)SS_Data.eAddEditMode.ADD)
+                if (AddEditMode == (byte)SS_UI.AddEditMode.Add)
                 {
                     clsEventSummary.CreationDateTime = DateTime.Now;
 
@@ -940,7 +940,7 @@ namespace ShepherdsStaffCentral
                     trans.Dispose();
                     return true;
                 }
-                else if (AddEditMode == (byte)SS_Data.eAddEditMode.EDIT)
+                else if (AddEditMode == (byte)SS_UI.AddEditMode.Edit)
                 {
                     SS_Data.Perform_EventSummary_Edit(cnn, clsEventSummary, clsOLDEventSummary, RecordID, trueFalse, trans);
                     trans.Commit();
@@ -977,7 +977,7 @@ namespace ShepherdsStaffCentral
                             {
                                 // The new key is looked up by event and date, which ValidateData
                                 // keeps unique per event.
-                                if (AddEditMode == (byte)SS_Data.eAddEditMode.ADD)
+                                if (AddEditMode == (byte)SS_UI.AddEditMode.Add)
                                 {
                                     // set new recordID
                                     RecordID = clsEventSummary.GetEventSummaryID(clsEventSummary.EventID, Convert.ToDateTime(clsEventSummary.Date), cnn);
