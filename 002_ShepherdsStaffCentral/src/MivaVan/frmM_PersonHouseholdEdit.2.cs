@@ -10,7 +10,7 @@ using System.Windows.Forms;
 
 #endregion
 
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     /// <summary>
     /// This form is the master data entry screen for household and person information. Both the

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     public partial class frmM_PersonHouseholdEdit : Form
     {

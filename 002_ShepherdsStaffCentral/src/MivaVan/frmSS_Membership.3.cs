@@ -11,39 +11,12 @@ using static ShepherdsStaffCentral.SS_Data;
 using static ShepherdsStaffCentral.SS_Reporting;
 using static ShepherdsStaffCentral.SS_ErrorHandling;
 using static ShepherdsStaffCentral.SS_Messaging;
-using static SS_UI_DataGrid.SS_UI_DataGrid;
-using static SS_Reporting.SS_Report;
+using static ShepherdsStaffCentral.SS_Reporting;
 
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     public partial class frmSS_Membership : Form
     {
-        private ComboBox cboReportSortBy;
-
-        private ComboBox cboReportWho;
-
-        private ComboBox cboSetting_FieldNames;
-
-        private SS_UI.CtlSSButton btnInactivity_Find;
-
-        private Panel pnlReportType;
-
-        private ComboBox cboReportType;
-
-        private Label lblReportType;
-
-        private ComboBox cboReportWhoHH;
-
-        private SS_UI.CtlSSButton btnFollowUp_Find;
-
-        private SS_UI.CtlSSButton btnParents_Find;
-
-        private SS_UI.CtlSSButton btnReportType_Select;
-
-        private SS_UI_DataGrid.CtlSSDataGrid grdActivity;
-
-        private SS_UI.CtlSSButton btnActivity_Find;
-        private string mstrTempTable_Grid_Activity;
         private void LoadCombo_InactivityDays(ref ComboBox cboForPast, ref ComboBox cboTPDays)
         {
             cboForPast.Items.Clear();

@@ -17,7 +17,7 @@ using static ShepherdsStaffCentral.SS_Security;
 using static ShepherdsStaffCentral.SS_UI;
 using static ShepherdsStaffCentral.SS_UserInfo;
 
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     public partial class frmSS_Membership : System.Windows.Forms.Form
     {

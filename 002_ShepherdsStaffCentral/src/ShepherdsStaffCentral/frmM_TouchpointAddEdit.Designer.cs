@@ -1,3 +1,5 @@
+using MivaVan;
+
 namespace ShepherdsStaffCentral
 {
     partial class frmM_TouchpointAddEdit

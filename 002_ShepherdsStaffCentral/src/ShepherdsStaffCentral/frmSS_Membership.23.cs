@@ -11,7 +11,6 @@ using System.Text;
 using System.Web.UI.WebControls;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using System.Windows.Forms.DataVisualization.Charting.ChartTypes;
 using System.Windows.Forms.VisualStyles;
 
 using static ShepherdsStaffCentral.SS_Security;

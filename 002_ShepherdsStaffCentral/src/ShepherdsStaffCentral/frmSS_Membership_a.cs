@@ -15,7 +15,6 @@ namespace ShepherdsStaffCentral
     using static ShepherdsStaffCentral.SS_Reporting;
     using static ShepherdsStaffCentral.SS_Security;
     using static ShepherdsStaffCentral.SS_System;
-    using static SS_Global.Cls_Global;
     using OleDb = System.Data.OleDb;
 
     public partial class frmSS_Membership : Form
