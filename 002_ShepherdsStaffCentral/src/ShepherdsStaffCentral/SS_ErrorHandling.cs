@@ -34,7 +34,7 @@ namespace ShepherdsStaffCentral
             }
         }
 
-        public static void ProcessError(Form frmParent, Exception ex,
+        public static void ProcessError(this Form frmParent, Exception ex,
             string strErrorNumber, string strRoutineLocation, string strRoutineName, int intTraceNumber = 0, string strExtraData = "")
         {
             // Reaches the fallback as 100 if the failure came while filling ex.Data, and as 120 if

@@ -409,7 +409,7 @@ namespace ShepherdsStaffCentral
         /// <param name="lngWebID"></param>
         /// <param name="bIsWebSection"></param>
         /// <returns></returns>
-        public static bool LaunchHelp(long lngWebID, bool bIsWebSection)
+        public static bool LaunchHelp(long lngWebID, bool bIsWebSection = false)
         {
             try
             {

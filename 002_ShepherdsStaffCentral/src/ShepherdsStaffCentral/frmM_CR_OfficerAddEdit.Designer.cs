@@ -72,7 +72,7 @@ namespace ShepherdsStaffCentral
             this.dteWeddingDate = new ShepherdsStaffCentral.CtlSSDateBox();
             this.lblSpouseName = new System.Windows.Forms.Label();
             this.txtSpouseName = new ShepherdsStaffCentral.CtlSSTextBox();
-            this.pnl = new ShepherdsStaffCentral.CtlDarkGrayBorderPanel();
+            this.pnl = new CtlDarkGrayBorderPanel();
             this.lblComments = new System.Windows.Forms.Label();
             this.txtComments = new ShepherdsStaffCentral.CtlSSTextBox();
             this.lblEmail = new System.Windows.Forms.Label();

@@ -10,6 +10,8 @@ using static ShepherdsStaffCentral.SS_Help;
 using static ShepherdsStaffCentral.SS_Messaging;
 using static ShepherdsStaffCentral.SS_Project;
 using static ShepherdsStaffCentral.SS_UI;
+using Messaging = ShepherdsStaffCentral.SS_Messaging;
+using Help = ShepherdsStaffCentral.SS_Help;
 
 namespace ShepherdsStaffCentral
 {
@@ -124,7 +126,7 @@ namespace ShepherdsStaffCentral
                     LoadCombosAndTextAutoComplete(cnn);
 
                     // add mode
-                    if (this.AddEditMode == SS.AddMode)   // add mode
+                    if (this.AddEditMode == (byte)SS_General.CallingFormMode.Add)   // add mode
                     {
                         this.Text = "Add wedding record";
                     }
@@ -132,7 +134,7 @@ namespace ShepherdsStaffCentral
                     {
                         // Copy reads the source record just as edit does, but the title says Add
                         // because it saves as a new record.
-                        this.Text = this.AddEditMode == SS.EditMode ? "Edit wedding record" : "Add wedding record";
+                        this.Text = this.AddEditMode == (byte)SS_General.CallingFormMode.Edit ? "Edit wedding record" : "Add wedding record";
                         cls.DB_Read(cnn, (int)this.RecordID);
 
                         cboWifeName.Text = cls.PersonName2;
@@ -168,7 +170,7 @@ namespace ShepherdsStaffCentral
                         txtComments.Text = cls.EventNotes;
 
                         // if this is copy mode
-                        if (this.AddEditMode == SS.CopyMode)
+                        if (this.AddEditMode == (byte)SS_General.CallingFormMode.Copy)
                         {
                             // A copy starts out unsaved, so the Save icon is set. ImageIndex above
                             // -1 is what the close prompt treats as pending changes.
@@ -178,7 +180,7 @@ namespace ShepherdsStaffCentral
                             // name combos above fires their text and selection handlers, and those
                             // prefill from the directory only in add mode, so loaded values are
                             // not overwritten. From here on, saving inserts a new record.
-                            this.AddEditMode = SS.AddMode;
+                            this.AddEditMode = (byte)SS_General.CallingFormMode.Add;
                         }
 
                     }
@@ -203,7 +205,7 @@ namespace ShepherdsStaffCentral
 
             // Only people with Sex 'F' are listed for the wife, and 'M' below for the husband;
             // other names can still be typed in freely.
-            cmd.CommandText = "SELECT PersonID, PersonName FROM " + T.V_PersonAndContactSource + " WHERE Sex = 'F' ORDER BY PersonName ASC";
+            cmd.CommandText = "SELECT PersonID, PersonName FROM " + SS_DB.V_PersonAndContactSource + " WHERE Sex = 'F' ORDER BY PersonName ASC";
 
             // Each reader is closed by its using block before the command is reused for the next
             // query.
@@ -223,7 +225,7 @@ namespace ShepherdsStaffCentral
             this.cboWifeName.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             this.cboWifeName.AutoCompleteSource = AutoCompleteSource.ListItems;
 
-            cmd.CommandText = "SELECT PersonID, PersonName FROM " + T.V_PersonAndContactSource + " WHERE Sex = 'M' ORDER BY PersonName ASC";
+            cmd.CommandText = "SELECT PersonID, PersonName FROM " + SS_DB.V_PersonAndContactSource + " WHERE Sex = 'M' ORDER BY PersonName ASC";
 
             using (OleDbDataReader dr = cmd.ExecuteReader())
             {
@@ -243,7 +245,7 @@ namespace ShepherdsStaffCentral
             // autocomplete textbox - wedding location
             List<string> list = new List<string>();
 
-            cmd.CommandText = "SELECT DISTINCT Location FROM " + T.T_CR_Wedding;
+            cmd.CommandText = "SELECT DISTINCT Location FROM " + SS_DB.T_CR_Wedding;
 
             using (OleDbDataReader dr = cmd.ExecuteReader())
             {
@@ -261,17 +263,17 @@ namespace ShepherdsStaffCentral
             this.txtWeddingLocation.AutoCompleteCustomSource = autoComplete;
 
             // autocomplete textbox - officiant
-            cmd.CommandText = "SELECT DISTINCT Officiant FROM " + T.T_CR_Baptism + " WHERE Officiant <> ''" +
+            cmd.CommandText = "SELECT DISTINCT Officiant FROM " + SS_DB.T_CR_Baptism + " WHERE Officiant <> ''" +
                               " UNION " +
-                              "SELECT DISTINCT Officiant FROM " + T.T_CR_ChurchDef1 + " WHERE Officiant <> ''" +
+                              "SELECT DISTINCT Officiant FROM " + SS_DB.T_CR_ChurchDef1 + " WHERE Officiant <> ''" +
                               " UNION " +
-                              "SELECT DISTINCT Officiant FROM " + T.T_CR_ChurchDef2 + " WHERE Officiant <> ''" +
+                              "SELECT DISTINCT Officiant FROM " + SS_DB.T_CR_ChurchDef2 + " WHERE Officiant <> ''" +
                               " UNION " +
-                              "SELECT DISTINCT Officiant FROM " + T.T_CR_ChurchDef3 + " WHERE Officiant <> ''" +
+                              "SELECT DISTINCT Officiant FROM " + SS_DB.T_CR_ChurchDef3 + " WHERE Officiant <> ''" +
                               " UNION " +
-                              "SELECT DISTINCT Officiant FROM " + T.T_CR_Funeral + " WHERE Officiant <> ''" +
+                              "SELECT DISTINCT Officiant FROM " + SS_DB.T_CR_Funeral + " WHERE Officiant <> ''" +
                               " UNION " +
-                              "SELECT DISTINCT Officiant FROM " + T.T_CR_Wedding + " WHERE Officiant <> ''";
+                              "SELECT DISTINCT Officiant FROM " + SS_DB.T_CR_Wedding + " WHERE Officiant <> ''";
 
             // Reuse the list for officiants, gathered by the UNION above from every record table
             // with blanks excluded and duplicates across tables removed.
@@ -298,7 +300,7 @@ namespace ShepherdsStaffCentral
             try
             {
                 // only make changes if add
-                if (cboWifeName.SelectedIndex > -1 && (this.AddEditMode == SS.AddMode))
+                if (cboWifeName.SelectedIndex > -1 && (this.AddEditMode == (byte)SS_General.CallingFormMode.Add))
                 {
                     // declare connection
                     using (OleDbConnection cnn = new OleDbConnection(Cls_Project.DbConnString))
@@ -313,7 +315,7 @@ namespace ShepherdsStaffCentral
 
                         // declare command for vwPersonSource for residence
                         OleDbCommand cmd = new OleDbCommand("SELECT PrimaryAddress, PrimaryCityStatePostal " +
-                                                            "FROM " + SS_DB.T.V_PersonAndContactSource + " " +
+                                                            "FROM " + SS_DB.V_PersonAndContactSource + " " +
                                                             "WHERE PersonID = " + cls.PersonID.ToString(),
                                                             cnn);
 
@@ -369,7 +371,7 @@ namespace ShepherdsStaffCentral
             try
             {
                 // only make changes if add
-                if (cboHusbandName.SelectedIndex > -1 && (this.AddEditMode == SS.AddMode))
+                if (cboHusbandName.SelectedIndex > -1 && (this.AddEditMode == (byte)SS_General.CallingFormMode.Add))
                 {
                     // declare connection
                     using (OleDbConnection cnn = new OleDbConnection(Cls_Project.DbConnString))
@@ -382,7 +384,7 @@ namespace ShepherdsStaffCentral
 
                         // declare command for vwPersonSource for residence
                         OleDbCommand cmd = new OleDbCommand("SELECT PrimaryAddress, PrimaryCityStatePostal " +
-                                                            "FROM " + SS_DB.T.V_PersonAndContactSource + " " +
+                                                            "FROM " + SS_DB.V_PersonAndContactSource + " " +
                                                             "WHERE PersonID = " + cls.PersonID.ToString(),
                                                             cnn);
 
@@ -470,7 +472,7 @@ namespace ShepherdsStaffCentral
                     {
                         sb.Append("The wedding date cannot not be later than the return date!" + Environment.NewLine);
 
-                        lblReturnDate.ForeColor = SS.MISSING_INFO_COLOR;
+                        lblReturnDate.ForeColor = SS_UI.MISSING_INFO_COLOR;
                         toolTip1.SetToolTip(lblReturnDate, "The wedding date cannot not be later than the return date!");
                     }
                 }
@@ -481,7 +483,7 @@ namespace ShepherdsStaffCentral
                 }
 
                 // set save status indicator
-                if (lblReturnDate.ForeColor == SS.MISSING_INFO_COLOR)
+                if (lblReturnDate.ForeColor == SS_UI.MISSING_INFO_COLOR)
                 {
                     btnSave.ImageIndex = (int)emImageIndicies.Invalid;
                 }
@@ -561,7 +563,7 @@ namespace ShepherdsStaffCentral
                 cls.EventNotes = txtComments.Text.TrimSpacesOrNull();
 
                 // add mode
-                if (this.AddEditMode == SS.AddMode)
+                if (this.AddEditMode == (byte)SS_General.CallingFormMode.Add)
                 {
                     // only save if ANYTHING is present
                     if (cls.PersonName1 != null ||

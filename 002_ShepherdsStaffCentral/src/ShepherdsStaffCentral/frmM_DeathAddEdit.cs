@@ -12,6 +12,11 @@ using static ShepherdsStaffCentral.SS_UI;
 using static ShepherdsStaffCentral.SS_Combo;
 using static ShepherdsStaffCentral.SS_Messaging;
 using static ShepherdsStaffCentral.SS_Help;
+using UI = ShepherdsStaffCentral.SS_UI;
+using DB = ShepherdsStaffCentral.SS_DB;
+using Combos = ShepherdsStaffCentral.SS_Combo;
+using Messaging = ShepherdsStaffCentral.SS_Messaging;
+using Help = ShepherdsStaffCentral.SS_Help;
 
 namespace ShepherdsStaffCentral
 {
