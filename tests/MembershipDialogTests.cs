@@ -1,0 +1,71 @@
+extern alias ssc;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using ssc::System.Data.OleDb;
+using ssc::ShepherdsStaffCentral;
+using Xunit;
+
+namespace Tests
+{
+    // The Membership add/edit dialogs, run as the Membership screen opens them, on a fresh database.
+    public class MembershipDialogTests
+    {
+        // A fresh Staff database made from the schema, with the Smith household (John and Mary).
+        internal static string CreateDatabaseWithHousehold()
+        {
+            string strDb = Path.Combine(Path.GetTempPath(), "membership-" + Guid.NewGuid().ToString("N") + ".mdb");
+            string strScript = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../002_ShepherdsStaffCentral/Database/create-database.sh");
+            using (Process p = Process.Start(new ProcessStartInfo("bash", "\"" + strScript + "\" \"" + strDb + "\"") { UseShellExecute = false }))
+                p.WaitForExit();
+            Exec(strDb, "INSERT INTO Households (HouseID, HouseholdName) VALUES (1, 'Smith')");
+            Exec(strDb, "INSERT INTO People (PersonID, HouseID, HouseholdPosition, FirstName, LastName, Sex) VALUES (1, 1, 1, 'John', 'Smith', 'M')");
+            Exec(strDb, "INSERT INTO People (PersonID, HouseID, HouseholdPosition, FirstName, LastName, Sex) VALUES (2, 1, 2, 'Mary', 'Smith', 'F')");
+            SS_Project.Cls_Project.DbConnString = "Data Source=" + strDb;
+            return strDb;
+        }
+
+        internal static void Exec(string strDb, string strSql)
+        {
+            using (var cnn = new OleDbConnection("Data Source=" + strDb))
+            {
+                cnn.Open();
+                new OleDbCommand(strSql, cnn).ExecuteNonQuery();
+            }
+        }
+
+        internal static object Scalar(string strDb, string strSql)
+        {
+            using (var cnn = new OleDbConnection("Data Source=" + strDb))
+            {
+                cnn.Open();
+                return new OleDbCommand(strSql, cnn).ExecuteScalar();
+            }
+        }
+
+        internal static T Ctl<T>(Form frm, string strName) =>
+            (T)frm.GetType().GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+
+        [Fact]
+        public void DeathAddEdit_SavesTheDeathForThePersonPicked()
+        {
+            string strDb = CreateDatabaseWithHousehold();
+            using (var frm = new frmM_DeathAddEdit((byte)SS_General.CallingFormMode.Add, (byte)SS_General.DatabaseHHInd.Person))
+            {
+                frm.Show();
+                var cboPerson = Ctl<ComboBox>(frm, "cboPerson");
+                Assert.Equal(new[] { "Smith, John", "Smith, Mary" }, new[] { ((KeyValuePair<int, string>)cboPerson.Items[0]).Value, ((KeyValuePair<int, string>)cboPerson.Items[1]).Value });
+                cboPerson.SelectedIndex = 1;
+                Ctl<CtlSSDateBox>(frm, "dteDate").DateBoxText = "03/04/2024";
+                Ctl<CtlSSTextBox>(frm, "txtNameOfDeceased").Text = "Ann Smith";
+                Ctl<CtlSSButton>(frm, "btnSave").PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            Assert.Equal("P|2|Ann Smith|2024-03-04", Scalar(strDb, "SELECT IDType || '|' || ID || '|' || NameOfDeceased || '|' || substr(DateOfDeath, 1, 10) FROM Death"));
+            File.Delete(strDb);
+        }
+    }
+}
