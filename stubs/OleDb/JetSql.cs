@@ -22,13 +22,15 @@ namespace System.Data.OleDb
         // The Access functions the code's SQL calls; each is registered in SQLite as JET_<name> (JetFunctions).
         internal static readonly HashSet<string> Functions = new HashSet<string> {
             "CDATE", "DATE", "DATEADD", "DATEDIFF", "DATEPART", "DATESERIAL", "DAY", "MONTH", "YEAR", "NOW",
-            "FORMAT", "INT", "ISDATE", "ISNULL", "LEFT", "LEN", "UCASE", "CSTR" };
+            "FORMAT", "INT", "ISDATE", "ISNULL", "LEFT", "LEN", "UCASE", "CSTR", "MID", "VAL", "CCUR", "ISNUMERIC" };
 
         public sealed class Result
         {
             public string Sql;              // SQLite text, markers written @p0, @p1...
             public int ParamCount;          // how many distinct markers, in order of first appearance
             public string IntoTable;        // SELECT ... INTO: the table to make; Sql is then the plain SELECT
+            public Dictionary<string, Type> Types = new Dictionary<string, Type>(StringComparer.OrdinalIgnoreCase);  // by alias: the type Jet gives an expression
+            public List<string> Databases = new List<string>();    // other database files the SQL names; each is attached under its path
         }
 
         public static Result Translate(string sql)
@@ -36,9 +38,14 @@ namespace System.Data.OleDb
             List<T> t = Tokenize(sql);
             Result r = new Result();
             Markers(t, r);
+            OtherDatabases(t, r);
+            ColumnTypes(t, r);
             Words(t);
+            Delete(t);
+            if (First(t, 0) != null && First(t, t.IndexOf(First(t, 0)) + 1)?.Up != "TABLE") Arithmetic(t);     // not in DDL: DEFAULT -1
             Top(t);
             Concatenation(t);
+            SetColumns(t);
             UpdateJoin(t);
             Into(t, r);
             r.Sql = Join(t);
@@ -94,6 +101,62 @@ namespace System.Data.OleDb
             return d.ToString(DateFormat, CultureInfo.InvariantCulture);
         }
 
+        // The columns of the outer SELECT that are one call whose type Jet fixes: Year, Month, Day and DatePart give
+        // an Integer, IIF(c, True/False, True/False) too (Jet's True is an Integer -1), Sum a Double.
+        static void ColumnTypes(List<T> t, Result r)
+        {
+            int s = Next(t, 0), start = s + 1, depth = 0;
+            if (s >= t.Count || t[s].Up != "SELECT") return;
+            for (int i = start; ; i++)
+            {
+                bool end = i >= t.Count || depth == 0 && (t[i].Up == "FROM" || t[i].Up == "INTO");
+                if (end || depth == 0 && t[i].Text == ",")
+                {
+                    int alias = Prev(t, i - 1), at = Prev(t, alias - 1), head = Next(t, start), open = Next(t, head + 1);
+                    if (at > head && t[at].Up == "AS" && open < at && t[open].Text == "(" && Close(t, open) == Prev(t, at - 1))
+                    {
+                        List<int> args = Arguments(t, open);
+                        bool yesNo = args.Count == 3 && (Join(t.GetRange(args[1] + 1, args[2] - args[1] - 1)) + Join(t.GetRange(args[2] + 1, Close(t, open) - args[2] - 1))).Trim().ToUpperInvariant().Replace(" ", "").Replace("TRUE", "").Replace("FALSE", "") == "";
+                        string f = t[head].Up;
+                        Type type = f == "YEAR" || f == "MONTH" || f == "DAY" || f == "DATEPART" || f == "IIF" && yesNo ? typeof(short) : f == "SUM" ? typeof(double) : null;
+                        if (type != null) r.Types[t[alias].Text.Trim('[', ']')] = type;
+                    }
+                    if (end) return;
+                    start = i + 1;
+                }
+                else if (t[i].Text == "(") depth++;
+                else if (t[i].Text == ")") depth--;
+            }
+        }
+
+        // A table in another database file: [;Database=path].[t] or t [AS x] IN 'path'. SQLite reads it as [path].[t]
+        // once the file is attached under its path; [a.b] is Jet's way of writing [a].[b].
+        static void OtherDatabases(List<T> t, Result r)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                string text = t[i].Text;
+                int n = Next(t, i + 1);
+                if (t[i].Kind == K.Ident && text.StartsWith("[;Database=", StringComparison.OrdinalIgnoreCase))
+                    t[i].Text = Attach(r, text.Substring(11, text.Length - 12));
+                else if (t[i].Kind == K.Ident && text.IndexOf('.') > 0) t[i].Text = text.Replace(".", "].[");
+                else if (t[i].Up == "IN" && n < t.Count && t[n].Kind == K.Str)
+                {
+                    string path = t[n].Text.Substring(1, t[n].Text.Length - 2).Replace("''", "'");
+                    int table = Prev(t, i - 1);
+                    if (Prev(t, table - 1) >= 0 && t[Prev(t, table - 1)].Up == "AS") table = Prev(t, Prev(t, table - 1) - 1);
+                    if (path.Length > 0) t[table].Text = Attach(r, path) + "." + t[table].Text;
+                    t[i].Text = ""; t[n].Text = "";
+                }
+            }
+        }
+
+        static string Attach(Result r, string path)
+        {
+            if (!r.Databases.Contains(path)) r.Databases.Add(path);
+            return "[" + path + "]";
+        }
+
         // Each ? is a parameter of its own; an @name stands for one parameter wherever it appears.
         static void Markers(List<T> t, Result r)
         {
@@ -119,7 +182,20 @@ namespace System.Data.OleDb
                     case "TRUE": t[i].Text = "-1"; break;
                     case "FALSE": t[i].Text = "0"; break;
                     case "DISTINCTROW": t[i].Text = "DISTINCT"; break;
+                    case "NOW":         // Jet takes Now without brackets
+                        if (next == null || next.Text != "(") { t[i].Text = "JET_NOW()"; break; }
+                        goto default;
+                    case "AS": if (next != null && next.Kind == K.Num) next.Text = "[" + next.Text + "]"; break;
+                    case "IIF":         // Jet lets the false part out: Null
+                        if (next != null && next.Text == "(" && Arguments(t, t.IndexOf(next)).Count == 2) t[Close(t, t.IndexOf(next))].Text = ", NULL)";
+                        break;
                     case "CLUSTERED": if (create) t[i].Text = ""; break;
+                    case "PROC":            // CREATE PROC q AS SELECT ... / DROP PROC q: a saved query, a view in SQLite
+                    case "PROCEDURE": if (i == t.IndexOf(First(t, 0)) + 2) t[i].Text = "VIEW"; break;
+                    case "OWNERACCESS":     // WITH OWNERACCESS OPTION: Jet's permissions, none in SQLite
+                    case "IGNORE":          // CREATE UNIQUE INDEX ... WITH IGNORE NULL: SQLite's unique index lets Nulls be
+                        if (Prev(t, i - 1) >= 0 && t[Prev(t, i - 1)].Up == "WITH" && next != null && (next.Up == "OPTION" || next.Up == "NULL")) t[Prev(t, i - 1)].Text = t[i].Text = next.Text = "";
+                        break;
                     case "COUNTER":         // SQLite numbers an INTEGER column that is the primary key, named here or in a constraint
                     case "AUTOINCREMENT":
                         if (create) t[i].Text = t.Exists(x => x.Up == "PRIMARY") ? "INTEGER" : "INTEGER PRIMARY KEY";
@@ -141,6 +217,109 @@ namespace System.Data.OleDb
         {
             for (; i < t.Count; i++) if (t[i].Kind != K.Space) return i;
             return t.Count;
+        }
+
+        static int Close(List<T> t, int open)
+        {
+            for (int depth = 0, i = open; i < t.Count; i++)
+                if (t[i].Text == "(") depth++;
+                else if (t[i].Text == ")" && --depth == 0) return i;
+            return t.Count - 1;
+        }
+
+        // The commas that part the arguments of the bracket opening at i.
+        static List<int> Arguments(List<T> t, int open)
+        {
+            List<int> commas = new List<int> { open };
+            for (int depth = 0, i = open; i < t.Count; i++)
+                if (t[i].Text == "(") depth++;
+                else if (t[i].Text == ")" && --depth == 0) break;
+                else if (t[i].Text == "," && depth == 1) commas.Add(i);
+            return commas;
+        }
+
+        // DELETE * FROM t [AS x] and DELETE t.* FROM t: SQLite names no columns.
+        static void Delete(List<T> t)
+        {
+            int d = Next(t, 0);
+            if (d >= t.Count || t[d].Up != "DELETE") return;
+            for (int i = d + 1; i < t.Count && t[i].Up != "FROM"; i++) t[i].Text = "";
+            t[d].Text = "DELETE ";
+        }
+
+        // a + b and a - b: Jet joins text with +, counts with dates (days) and gives Null for a Null side,
+        // so each becomes JET_ADD(a, b) / JET_SUB(a, b); * / \ MOD ^ bind closer and stay inside the sides.
+        static void Arithmetic(List<T> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                if ((t[i].Text != "+" && t[i].Text != "-") || t[i].Kind != K.Sym || !Binary(t, i)) continue;
+                int a = Side(t, i, -1), b = Side(t, i, 1);
+                string f = t[i].Text == "+" ? "JET_ADD" : "JET_SUB";
+                t[i].Text = ", ";
+                t.Insert(b + 1, new T(K.Sym, ")"));
+                t.Insert(a, new T(K.Sym, "("));
+                t.Insert(a, new T(K.Word, f));
+                i = a;
+            }
+        }
+
+        static bool Binary(List<T> t, int i)
+        {
+            int k = i - 1; while (k >= 0 && t[k].Kind == K.Space) k--;
+            if (k < 0) return false;
+            T x = t[k];
+            return x.Kind == K.Num || x.Kind == K.Str || x.Kind == K.Ident || x.Kind == K.Param || x.Text == ")"
+                || x.Kind == K.Word && x.Text.Length > 0 && !Stops.Contains(x.Up) && x.Up != "DISTINCT" && x.Up != "CASE";
+        }
+
+        // The far end of the side of the + or - at i, going left (dir -1) or right (dir 1): terms joined by
+        // the operators that bind closer; a term is a value, a name (a.b), a call f(...) or a bracket, with its signs.
+        static int Side(List<T> t, int i, int dir)
+        {
+            int k = i, end = i;
+            while (true)
+            {
+                k = dir > 0 ? Next(t, k + 1) : Prev(t, k - 1);
+                while (dir > 0 && k < t.Count && (t[k].Text == "-" || t[k].Text == "+")) k = Next(t, k + 1);
+                if (k < 0 || k >= t.Count) return end;
+                if (dir > 0)
+                {
+                    if (t[k].Text == "(") k = Close(t, k);
+                    else if (t[k].Text == ")") return end;
+                    else
+                    {
+                        for (int n = Next(t, k + 1); n < t.Count && t[n].Text == "."; n = Next(t, k + 1)) k = Next(t, n + 1);
+                        int o = Next(t, k + 1);
+                        if (o < t.Count && t[o].Text == "(" && t[k].Kind == K.Word) k = Close(t, o);
+                    }
+                }
+                else
+                {
+                    if (t[k].Text == ")") { k = Open(t, k); int f = Prev(t, k - 1); if (f >= 0 && t[f].Kind == K.Word && !Stops.Contains(t[f].Up)) k = f; }
+                    else if (t[k].Text == "(") return end;
+                    for (int n = Prev(t, k - 1); n >= 0 && t[n].Text == "."; n = Prev(t, k - 1)) k = Prev(t, n - 1);
+                    for (int n = Prev(t, k - 1); n >= 0 && (t[n].Text == "-" || t[n].Text == "+") && !Binary(t, n); n = Prev(t, k - 1)) k = n;
+                }
+                end = k;
+                int op = dir > 0 ? Next(t, k + 1) : Prev(t, k - 1);
+                if (op < 0 || op >= t.Count || !(t[op].Text == "*" || t[op].Text == "/" || t[op].Text == "\\" || t[op].Text == "^" || t[op].Up == "MOD")) return end;
+                k = op;
+            }
+        }
+
+        static int Prev(List<T> t, int i)
+        {
+            for (; i >= 0; i--) if (t[i].Kind != K.Space) return i;
+            return -1;
+        }
+
+        static int Open(List<T> t, int close)
+        {
+            for (int depth = 0, i = close; i >= 0; i--)
+                if (t[i].Text == ")") depth++;
+                else if (t[i].Text == "(" && --depth == 0) return i;
+            return 0;
         }
 
         // SELECT [DISTINCT] TOP n ... becomes ... LIMIT n at the end of that SELECT (its bracket, a UNION or the end).
@@ -214,6 +393,25 @@ namespace System.Data.OleDb
             return last;
         }
 
+        // UPDATE ... SET x.c = ..., y.d = ...: SQLite names the column to set without its table.
+        static void SetColumns(List<T> t)
+        {
+            int u = Next(t, 0), depth = 0;
+            if (u >= t.Count || t[u].Up != "UPDATE") return;
+            bool set = false, start = false;
+            for (int i = u; i < t.Count; i++)
+            {
+                if (t[i].Kind == K.Space) continue;
+                if (t[i].Text == "(") depth++;
+                else if (t[i].Text == ")") depth--;
+                else if (depth == 0 && t[i].Up == "WHERE") return;
+                else if (depth == 0 && (t[i].Up == "SET" || set && t[i].Text == ",")) { set = start = true; continue; }
+                int dot = Next(t, i + 1), eq = Next(t, Next(t, dot + 1) + 1);
+                if (start && dot < t.Count && t[dot].Text == "." && eq < t.Count && t[eq].Text == "=") { t[i].Text = ""; t[dot].Text = ""; }
+                start = false;
+            }
+        }
+
         // UPDATE a [AS x] INNER JOIN b [AS y] ON cond SET x.c = ... [WHERE w]
         //   becomes UPDATE a [AS x] SET c = ... FROM b [AS y] WHERE (cond) [AND (w)].
         static void UpdateJoin(List<T> t)
@@ -230,32 +428,9 @@ namespace System.Data.OleDb
             string assignments = Join(t.GetRange(set + 1, (where < 0 ? end : where) - set - 1));
             string filter = where < 0 ? "" : " AND (" + Join(t.GetRange(where + 1, end - where - 1)) + ")";
             string head = Join(t.GetRange(0, inner));
-            // SQLite names the column to set without its table.
-            StringBuilder sets = new StringBuilder();
-            foreach (string part in SplitTop(assignments))
-            {
-                int eq = part.IndexOf('='), dot = part.LastIndexOf('.', eq < 0 ? 0 : eq);
-                sets.Append(sets.Length > 0 ? ", " : "").Append(dot >= 0 ? part.Substring(dot + 1).Trim() : part.Trim());
-            }
-            string sql = head.TrimEnd() + " SET " + sets + " FROM " + joined.Trim() + " WHERE (" + cond.Trim() + ")" + filter;
+            string sql = head.TrimEnd() + " SET " + assignments.Trim() + " FROM " + joined.Trim() + " WHERE (" + cond.Trim() + ")" + filter;
             t.Clear();
             t.Add(new T(K.Word, sql));
-        }
-
-        static List<string> SplitTop(string s)
-        {
-            List<string> parts = new List<string>();
-            int depth = 0, start = 0; bool quoted = false;
-            for (int i = 0; i < s.Length; i++)
-            {
-                if (s[i] == '\'') quoted = !quoted;
-                else if (quoted) continue;
-                else if (s[i] == '(') depth++;
-                else if (s[i] == ')') depth--;
-                else if (s[i] == ',' && depth == 0) { parts.Add(s.Substring(start, i - start)); start = i + 1; }
-            }
-            parts.Add(s.Substring(start));
-            return parts;
         }
 
         // SELECT ... INTO name FROM ...: the make-table query; the command makes the table and fills it.
