@@ -1506,7 +1506,7 @@ namespace MivaVan
             // Changes made while loading do not count as edits.
             if (!mbIsLoading)
             {
-                btnOK.Image = MivaVan.Properties.Resources.Save_16x;
+                btnOK.Image = ShepherdsStaffCentral.Properties.Resources.Save_16x;
                 mbChangesHaveBeenMade = true;
             }
         }

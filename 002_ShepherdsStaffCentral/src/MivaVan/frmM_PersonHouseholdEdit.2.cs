@@ -550,7 +550,7 @@ namespace ShepherdsStaffCentral
                             // the using block.
                             cn.Open();
                             clsNote.DB_Delete(cn, clsThisAddress.NoteID, null);
-                            btnHouseholdAddressNote.Image = MivaVan.Properties.Resources.NoNote_16x;
+                            btnHouseholdAddressNote.Image = ShepherdsStaffCentral.Properties.Resources.NoNote_16x;
                         }
                     }
 
@@ -677,7 +677,7 @@ namespace ShepherdsStaffCentral
 
             // The button image is chosen from the id left after editing. An id of 0 shows the
             // no-note image.
-            btn.Image = (iNoteID == 0 ? MivaVan.Properties.Resources.NoNote_16x : MivaVan.Properties.Resources.Note_16x);
+            btn.Image = (iNoteID == 0 ? ShepherdsStaffCentral.Properties.Resources.NoNote_16x : ShepherdsStaffCentral.Properties.Resources.Note_16x);
 
             //everything past this point is optional but it means the user does not have to worry about saving changes at the end...
             //... i.e. the save button will be red to begin with.
@@ -767,7 +767,7 @@ namespace ShepherdsStaffCentral
 
                     // The icon follows the stored value: null shows the no-note image, and any
                     // text shows the note image.
-                    btnTemp.Image = (strTextToBeAltered == null ? MivaVan.Properties.Resources.NoNote_16x : MivaVan.Properties.Resources.Note_16x);
+                    btnTemp.Image = (strTextToBeAltered == null ? ShepherdsStaffCentral.Properties.Resources.NoNote_16x : ShepherdsStaffCentral.Properties.Resources.Note_16x);
 
                     // The edited object is assigned back to the same member it was taken from,
                     // using the same case numbers as the first switch.

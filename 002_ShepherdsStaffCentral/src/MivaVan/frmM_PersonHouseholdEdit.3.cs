@@ -55,13 +55,13 @@ namespace ShepherdsStaffCentral
                 }
                 else
                 {
-                    MivaVan.SS_Messaging.DisplayInfoMsg("You do not have sufficient rights to copy a touchpoint!",
-                               MivaVan.SS_Messaging.Msg_CannotContinue);
+                    ShepherdsStaffCentral.SS_Messaging.DisplayInfoMsg("You do not have sufficient rights to copy a touchpoint!",
+                               ShepherdsStaffCentral.SS_Messaging.Msg_CannotContinue);
                 }
             }
             catch (Exception ex)
             {
-                MivaVan.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: "0", strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
+                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: "0", strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
                     strProcedureName: MethodBase.GetCurrentMethod()!.Name, iHelpContextID: 0, strMessage: "");
             }
         }
@@ -82,7 +82,7 @@ namespace ShepherdsStaffCentral
                         SS_UserInfo.Cls_UserDetail.IsMembershipSuper == true ||
                         SS_UserInfo.Cls_UserDetail.HasTouchpointsAccess == true)
                     {
-                        if (MivaVan.SS_Messaging.DisplaySanityCheckMsg("Are you sure you want to delete this touchpoint?", "Are you sure...?", MessageBoxDefaultButton.Button2) == true)
+                        if (ShepherdsStaffCentral.SS_Messaging.DisplaySanityCheckMsg("Are you sure you want to delete this touchpoint?", "Are you sure...?", MessageBoxDefaultButton.Button2) == true)
                         {
                             using (OleDbConnection cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
                             {
@@ -108,14 +108,14 @@ namespace ShepherdsStaffCentral
                     }
                     else
                     {
-                        MivaVan.SS_Messaging.DisplayInfoMsg("You do not have sufficient rights to delete a touchpoint!",
-                                   MivaVan.SS_Messaging.Msg_CannotContinue);
+                        ShepherdsStaffCentral.SS_Messaging.DisplayInfoMsg("You do not have sufficient rights to delete a touchpoint!",
+                                   ShepherdsStaffCentral.SS_Messaging.Msg_CannotContinue);
                     }
                 }
             }
             catch (Exception ex)
             {
-                MivaVan.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: "0", strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
+                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: "0", strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
                     strProcedureName: MethodBase.GetCurrentMethod()!.Name, iHelpContextID: 0, strMessage: "");
             }
         }
@@ -179,13 +179,13 @@ namespace ShepherdsStaffCentral
                 }
                 else
                 {
-                    MivaVan.SS_Messaging.DisplayInfoMsg("You do not have sufficient rights to add a touchpoint!",
-                               MivaVan.SS_Messaging.Msg_CannotContinue);
+                    ShepherdsStaffCentral.SS_Messaging.DisplayInfoMsg("You do not have sufficient rights to add a touchpoint!",
+                               ShepherdsStaffCentral.SS_Messaging.Msg_CannotContinue);
                 }
             }
             catch (Exception ex)
             {
-                MivaVan.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: "0", strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
+                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: "0", strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
                     strProcedureName: MethodBase.GetCurrentMethod()!.Name, iHelpContextID: 0, strMessage: "");
             }
         }
@@ -229,13 +229,13 @@ namespace ShepherdsStaffCentral
                 }
                 else
                 {
-                    MivaVan.SS_Messaging.DisplayInfoMsg("You do not have sufficient rights to edit a touchpoint!",
-                               MivaVan.SS_Messaging.Msg_CannotContinue);
+                    ShepherdsStaffCentral.SS_Messaging.DisplayInfoMsg("You do not have sufficient rights to edit a touchpoint!",
+                               ShepherdsStaffCentral.SS_Messaging.Msg_CannotContinue);
                 }
             }
             catch (Exception ex)
             {
-                MivaVan.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: "0", strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
+                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: "0", strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
                     strProcedureName: MethodBase.GetCurrentMethod()!.Name, iHelpContextID: 0, strMessage: "");
             }
         }
@@ -276,13 +276,13 @@ namespace ShepherdsStaffCentral
                 }
                 else
                 {
-                    MivaVan.SS_Messaging.DisplayInfoMsg("You do not have sufficient rights to copy a touchpoint!",
-                               MivaVan.SS_Messaging.Msg_CannotContinue);
+                    ShepherdsStaffCentral.SS_Messaging.DisplayInfoMsg("You do not have sufficient rights to copy a touchpoint!",
+                               ShepherdsStaffCentral.SS_Messaging.Msg_CannotContinue);
                 }
             }
             catch (Exception ex)
             {
-                MivaVan.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: "0", strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
+                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: "0", strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
                     strProcedureName: MethodBase.GetCurrentMethod()!.Name, iHelpContextID: 0, strMessage: "");
             }
         }
@@ -301,7 +301,7 @@ namespace ShepherdsStaffCentral
                         SS_UserInfo.Cls_UserDetail.IsMembershipSuper == true ||
                         SS_UserInfo.Cls_UserDetail.HasTouchpointsAccess == true)
                     {
-                        if (MivaVan.SS_Messaging.DisplaySanityCheckMsg("Are you sure you want to delete this touchpoint?", "Are you sure...?", MessageBoxDefaultButton.Button2) == true)
+                        if (ShepherdsStaffCentral.SS_Messaging.DisplaySanityCheckMsg("Are you sure you want to delete this touchpoint?", "Are you sure...?", MessageBoxDefaultButton.Button2) == true)
                         {
                             using (OleDbConnection cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
                             {
@@ -323,14 +323,14 @@ namespace ShepherdsStaffCentral
                     }
                     else
                     {
-                        MivaVan.SS_Messaging.DisplayInfoMsg("You do not have sufficient rights to delete a touchpoint!",
-                                   MivaVan.SS_Messaging.Msg_CannotContinue);
+                        ShepherdsStaffCentral.SS_Messaging.DisplayInfoMsg("You do not have sufficient rights to delete a touchpoint!",
+                                   ShepherdsStaffCentral.SS_Messaging.Msg_CannotContinue);
                     }
                 }
             }
             catch (Exception ex)
             {
-                MivaVan.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: "0", strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
+                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: "0", strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
                     strProcedureName: MethodBase.GetCurrentMethod()!.Name, iHelpContextID: 0, strMessage: "");
             }
         }
@@ -366,7 +366,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                MivaVan.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: string.Empty, strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
+                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: string.Empty, strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
                     strProcedureName: MethodBase.GetCurrentMethod()!.Name, iHelpContextID: 0, strMessage: string.Empty);
             };
         }
@@ -398,7 +398,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                MivaVan.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: string.Empty, strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
+                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: string.Empty, strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
                     strProcedureName: MethodBase.GetCurrentMethod()!.Name, iHelpContextID: 0, strMessage: string.Empty);
             }
         }
@@ -465,7 +465,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                MivaVan.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: string.Empty, strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
+                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: string.Empty, strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
                     strProcedureName: MethodBase.GetCurrentMethod()!.Name, iHelpContextID: 0, strMessage: string.Empty);
             }
         }
@@ -528,7 +528,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                MivaVan.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: string.Empty, strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
+                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: string.Empty, strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
                     strProcedureName: MethodBase.GetCurrentMethod()!.Name, iHelpContextID: 0, strMessage: string.Empty);
             }
         }
@@ -606,7 +606,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                MivaVan.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: "0", strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
+                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: "0", strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
                     strProcedureName: MethodBase.GetCurrentMethod()!.Name, iHelpContextID: 0, strMessage: "");
             }
             finally
@@ -676,13 +676,13 @@ namespace ShepherdsStaffCentral
                     }
                     else
                     {
-                        MivaVan.SS_Messaging.DisplayInfoMsg("There are no households or people with that name.", "No results found!");
+                        ShepherdsStaffCentral.SS_Messaging.DisplayInfoMsg("There are no households or people with that name.", "No results found!");
                     }
                 }
             }
             catch (Exception ex)
             {
-                MivaVan.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: "0", strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
+                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: "0", strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
                     strProcedureName: MethodBase.GetCurrentMethod()!.Name, iHelpContextID: 0, strMessage: "");
             }
         }
@@ -706,7 +706,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                MivaVan.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: "0", strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
+                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: "0", strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
                     strProcedureName: MethodBase.GetCurrentMethod()!.Name, iHelpContextID: 0, strMessage: "");
             }
             finally
@@ -755,7 +755,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                MivaVan.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: string.Empty, strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
+                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: string.Empty, strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
                     strProcedureName: MethodBase.GetCurrentMethod()!.Name, iHelpContextID: 0, strMessage: string.Empty);
             }
         }
@@ -841,7 +841,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                MivaVan.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: "0", strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
+                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: "0", strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
                     strProcedureName: MethodBase.GetCurrentMethod()!.Name, iHelpContextID: 0, strMessage: "");
             }
             finally

@@ -10,7 +10,7 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using MivaVan.Properties;
+using ShepherdsStaffCentral.Properties;
 
 #endregion
 
@@ -785,7 +785,7 @@ namespace MivaVan
                                 {
                                     string.Concat(cParent.Controls[i].Controls[j].Name, " = ", cParent.Controls[i].Controls[j].Text);
 
-                                    if (cParent.Controls[i].Controls[j].ToString().StartsWith("MivaVan.CtlSSDenomQuestion"))
+                                    if (cParent.Controls[i].Controls[j].ToString().StartsWith("ShepherdsStaffCentral.CtlSSDenomQuestion"))
                                     {
                                         var TestControl = (CtlSSDenomQuestion)cParent.Controls[i].Controls[j];
 
@@ -799,7 +799,7 @@ namespace MivaVan
                                             dctSS_DenomQuestions.Add(TestControl, cPoints);
                                         }
                                     }
-                                    else if (cParent.Controls[i].Controls[j].ToString().StartsWith("MivaVan.CtlSSDenomSubQuestion"))
+                                    else if (cParent.Controls[i].Controls[j].ToString().StartsWith("ShepherdsStaffCentral.CtlSSDenomSubQuestion"))
                                     {
                                         var TestControl = (CtlSSDenomSubQuestion)cParent.Controls[i].Controls[j];
 
@@ -809,7 +809,7 @@ namespace MivaVan
                                             dctSS_DenomSubQuestions.Add(TestControl, cPoints);
                                         }
                                     }
-                                    else if (cParent.Controls[i].Controls[j].ToString().StartsWith("MivaVan.ctlSSDenomSelectionBox"))
+                                    else if (cParent.Controls[i].Controls[j].ToString().StartsWith("ShepherdsStaffCentral.ctlSSDenomSelectionBox"))
                                     {
                                         var TestControl = (ctlSSDenomSelectionBox)cParent.Controls[i].Controls[j];
 

@@ -88,7 +88,7 @@ namespace MivaVan
             this.btnHelp.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnHelp.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);
             this.btnHelp.ForeColor = System.Drawing.Color.Black;
-            this.btnHelp.Image = global::MivaVan.Properties.Resources.Help_16x;
+            this.btnHelp.Image = global::ShepherdsStaffCentral.Properties.Resources.Help_16x;
             this.btnHelp.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.btnHelp.Location = new System.Drawing.Point(339, 137);
             this.btnHelp.Name = "btnHelp";

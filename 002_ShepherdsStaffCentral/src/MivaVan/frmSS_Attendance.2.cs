@@ -384,7 +384,7 @@ namespace ShepherdsStaffCentral
                 // cleared on docking, so it is non-null only while floated.
                 mfrmMDIParent = MdiParent;
                 MdiParent = null;
-                btnMDIParentOnOff.Image = MivaVan.Properties.Resources.Float_stop;
+                btnMDIParentOnOff.Image = ShepherdsStaffCentral.Properties.Resources.Float_stop;
                 toolTip1.SetToolTip(btnMDIParentOnOff, SS_Messaging.Tooltip_UnfloatWindow);
             }
             else
@@ -394,7 +394,7 @@ namespace ShepherdsStaffCentral
                 WindowState = FormWindowState.Normal;
                 MdiParent = mfrmMDIParent;
                 mfrmMDIParent = null;
-                btnMDIParentOnOff.Image = MivaVan.Properties.Resources.Float_start;
+                btnMDIParentOnOff.Image = ShepherdsStaffCentral.Properties.Resources.Float_start;
                 toolTip1.SetToolTip(btnMDIParentOnOff, SS_Messaging.Tooltip_FloatWindow);
                 // Shrinks a form that would barely fit inside the parent. Example: in a parent 900
                 // high, a form 850 high exceeds 800, so it becomes 600. In a parent 1200 wide, a

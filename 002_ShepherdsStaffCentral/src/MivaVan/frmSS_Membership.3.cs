@@ -11,8 +11,7 @@ using static ShepherdsStaffCentral.SS_Data;
 using static ShepherdsStaffCentral.SS_Reporting;
 using static ShepherdsStaffCentral.SS_ErrorHandling;
 using static ShepherdsStaffCentral.SS_Messaging;
-using static SS_UI_DataGrid.SS_UI_DataGrid;
-using static SS_Reporting.SS_Report;
+using static ShepherdsStaffCentral.SS_UI_DataGrid.SS_UI_DataGrid;
 
 namespace ShepherdsStaffCentral
 {

@@ -1,9 +1,6 @@
 using System;
 using static ShepherdsStaffCentral.SS_Data;
-using static SS_Data.Cls_Data;
-using static SS_Data.SS_KeyValuePair;
-using static SS_Communications.Cls_Communications;
-using static SS_Communications.Cls_Communications_TextMessages;
+using static ShepherdsStaffCentral.SS_Data.SS_KeyValuePair;
 using static ShepherdsStaffCentral.SS_ErrorHandling;
 using static ShepherdsStaffCentral.SS_Favorites;
 using static ShepherdsStaffCentral.SS_Messaging;
@@ -11,17 +8,11 @@ using static ShepherdsStaffCentral.SS_Project;
 using static ShepherdsStaffCentral.SS_Reporting;
 using static ShepherdsStaffCentral.SS_Security;
 using static ShepherdsStaffCentral.SS_UserInfo;
-using static SS_UI.CheckBoxesExtensions;
-using static SS_UI.ComboBoxesExtensions;
-using static SS_UI.ControlExtensions;
-using static SS_UI.ListBoxesExtensions;
-using static SS_UI.NumericUpDown_Extensions;
-using static SS_UI.TextBoxesExtensions;
 using System.Data.OleDb;
 using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
-using static SS_UserInfo.Cls_Login;
+using static ShepherdsStaffCentral.SS_UserInfo.Cls_Login;
 using static ShepherdsStaffCentral.SS_UI;
 
 

@@ -180,7 +180,7 @@ namespace MivaVan
             this.btnSnapshot.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnSnapshot.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);
             this.btnSnapshot.ForeColor = System.Drawing.Color.Black;
-            this.btnSnapshot.Image = global::MivaVan.Properties.Resources.Screenshot_16x;
+            this.btnSnapshot.Image = global::ShepherdsStaffCentral.Properties.Resources.Screenshot_16x;
             this.btnSnapshot.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.btnSnapshot.Location = new System.Drawing.Point(1132, 10);
             this.btnSnapshot.Margin = new System.Windows.Forms.Padding(4);
@@ -230,7 +230,7 @@ namespace MivaVan
             this.btnFilterOptions.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnFilterOptions.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);
             this.btnFilterOptions.ForeColor = System.Drawing.Color.Black;
-            this.btnFilterOptions.Image = global::MivaVan.Properties.Resources.Filter_16x;
+            this.btnFilterOptions.Image = global::ShepherdsStaffCentral.Properties.Resources.Filter_16x;
             this.btnFilterOptions.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.btnFilterOptions.Location = new System.Drawing.Point(1082, 10);
             this.btnFilterOptions.Margin = new System.Windows.Forms.Padding(4);
@@ -255,7 +255,7 @@ namespace MivaVan
             this.btnNextMonth.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnNextMonth.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);
             this.btnNextMonth.ForeColor = System.Drawing.Color.Black;
-            this.btnNextMonth.Image = global::MivaVan.Properties.Resources.Forward_16x;
+            this.btnNextMonth.Image = global::ShepherdsStaffCentral.Properties.Resources.Forward_16x;
             this.btnNextMonth.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.btnNextMonth.Location = new System.Drawing.Point(1232, 10);
             this.btnNextMonth.Margin = new System.Windows.Forms.Padding(4);
@@ -280,7 +280,7 @@ namespace MivaVan
             this.btnPreviousMonth.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnPreviousMonth.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);
             this.btnPreviousMonth.ForeColor = System.Drawing.Color.Black;
-            this.btnPreviousMonth.Image = global::MivaVan.Properties.Resources.Backward_16x;
+            this.btnPreviousMonth.Image = global::ShepherdsStaffCentral.Properties.Resources.Backward_16x;
             this.btnPreviousMonth.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.btnPreviousMonth.Location = new System.Drawing.Point(1182, 10);
             this.btnPreviousMonth.Margin = new System.Windows.Forms.Padding(4);

@@ -5,12 +5,12 @@ using System.Drawing;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using static MivaVan.SS_DB;
-using static MivaVan.SS_Data;
-using static MivaVan.SS_ErrorHandling;
-using static MivaVan.SS_Messaging;
-using static MivaVan.SS_Project;
-using static MivaVan.SS_Security;
+using static ShepherdsStaffCentral.SS_DB;
+using static ShepherdsStaffCentral.SS_Data;
+using static ShepherdsStaffCentral.SS_ErrorHandling;
+using static ShepherdsStaffCentral.SS_Messaging;
+using static ShepherdsStaffCentral.SS_Project;
+using static ShepherdsStaffCentral.SS_Security;
 
 namespace MivaVan
 {
@@ -1720,21 +1720,21 @@ namespace MivaVan
             this.lblSourcePersonRecords = new System.Windows.Forms.Label();
             this.lboPersonKeptDifferences = new System.Windows.Forms.CheckedListBox();
             this.lboPersonSourceDifferences = new System.Windows.Forms.CheckedListBox();
-            this.btnFinishMerge = new MivaVan.CtlSSButton();
+            this.btnFinishMerge = new ShepherdsStaffCentral.CtlSSButton();
             this.pnlResolveDifferences = new System.Windows.Forms.Panel();
             this.lblResolveDifferencesInstructions = new System.Windows.Forms.Label();
             this.lblPanelTitleResolveDifferences = new System.Windows.Forms.Label();
-            this.btnCloseApplicationPanel2 = new MivaVan.CtlSSButton();
-            this.btnGoBack = new MivaVan.CtlSSButton();
+            this.btnCloseApplicationPanel2 = new ShepherdsStaffCentral.CtlSSButton();
+            this.btnGoBack = new ShepherdsStaffCentral.CtlSSButton();
             this.lblPersontokeep = new System.Windows.Forms.Label();
             this.lblPersonToCombine = new System.Windows.Forms.Label();
             this.pnlSelectDuplicate = new System.Windows.Forms.Panel();
-            this.lboKeptNameSelection = new MivaVan.CtlSSListBox();
-            this.lboSourceNameSelection = new MivaVan.CtlSSListBox();
-            this.btnCancel = new MivaVan.CtlSSButton();
-            this.btnContinue = new MivaVan.CtlSSButton();
+            this.lboKeptNameSelection = new ShepherdsStaffCentral.CtlSSListBox();
+            this.lboSourceNameSelection = new ShepherdsStaffCentral.CtlSSListBox();
+            this.btnCancel = new ShepherdsStaffCentral.CtlSSButton();
+            this.btnContinue = new ShepherdsStaffCentral.CtlSSButton();
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
-            this.btnHelp = new MivaVan.CtlSSButton();
+            this.btnHelp = new ShepherdsStaffCentral.CtlSSButton();
             this.pnlResolveDifferences.SuspendLayout();
             this.pnlSelectDuplicate.SuspendLayout();
             this.SuspendLayout();
@@ -2027,7 +2027,7 @@ namespace MivaVan
             this.btnHelp.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnHelp.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);
             this.btnHelp.ForeColor = System.Drawing.Color.Black;
-            this.btnHelp.Image = global::MivaVan.Properties.Resources.Help_16x;
+            this.btnHelp.Image = global::ShepherdsStaffCentral.Properties.Resources.Help_16x;
             this.btnHelp.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.btnHelp.Location = new System.Drawing.Point(749, 132);
             this.btnHelp.Name = "btnHelp";

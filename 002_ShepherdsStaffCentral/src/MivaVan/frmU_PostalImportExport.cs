@@ -457,9 +457,9 @@ namespace MivaVan
             this.gbxOptions = new System.Windows.Forms.GroupBox();
             this.chkUseCheckDigit = new System.Windows.Forms.CheckBox();
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
-            this.ctlSSbtnExport = new MivaVan.CtlSSButton();
-            this.ctlSSbtnImport = new MivaVan.CtlSSButton();
-            this.btnCancel = new MivaVan.CtlSSButton();
+            this.ctlSSbtnExport = new ShepherdsStaffCentral.CtlSSButton();
+            this.ctlSSbtnImport = new ShepherdsStaffCentral.CtlSSButton();
+            this.btnCancel = new ShepherdsStaffCentral.CtlSSButton();
             this.gbxWho.SuspendLayout();
             this.gbxTextFileType.SuspendLayout();
             this.gbxOptions.SuspendLayout();

@@ -96,7 +96,7 @@ namespace MivaVan
             this.btnIncludeNone.FlatAppearance.MouseOverBackColor = System.Drawing.Color.WhiteSmoke;
             this.btnIncludeNone.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnIncludeNone.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnIncludeNone.Image = global::MivaVan.Properties.Resources.SelectNone_2;
+            this.btnIncludeNone.Image = global::ShepherdsStaffCentral.Properties.Resources.SelectNone_2;
             this.btnIncludeNone.Location = new System.Drawing.Point(902, 3);
             this.btnIncludeNone.Name = "btnIncludeNone";
             this.btnIncludeNone.OriginalImage = null;
@@ -118,7 +118,7 @@ namespace MivaVan
             this.btnIncludeAll.FlatAppearance.MouseOverBackColor = System.Drawing.Color.WhiteSmoke;
             this.btnIncludeAll.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnIncludeAll.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnIncludeAll.Image = global::MivaVan.Properties.Resources.SelectAll_2;
+            this.btnIncludeAll.Image = global::ShepherdsStaffCentral.Properties.Resources.SelectAll_2;
             this.btnIncludeAll.Location = new System.Drawing.Point(878, 3);
             this.btnIncludeAll.Name = "btnIncludeAll";
             this.btnIncludeAll.OriginalImage = null;

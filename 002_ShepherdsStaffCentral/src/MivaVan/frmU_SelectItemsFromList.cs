@@ -4,10 +4,8 @@ using System.Windows.Forms;
 using System.Text;
 using System.Data.OleDb;
 using static ShepherdsStaffCentral.SS_Project;
-using static SS_Data;
-using static SS_Global;
-using static SS_ErrorHandling;
-using static SS_Options;
+using static ShepherdsStaffCentral.SS_Data;
+using static ShepherdsStaffCentral.SS_ErrorHandling;
 
 
 namespace MivaVan

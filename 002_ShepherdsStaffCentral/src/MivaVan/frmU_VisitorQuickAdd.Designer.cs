@@ -34,9 +34,9 @@ namespace MivaVan
 
         #region UI Declarations
 
-        private MivaVan.CtlSSButton btnHelp;
-        private MivaVan.CtlSSButton btnCancel;
-        private MivaVan.CtlSSButton btnSave;
+        private ShepherdsStaffCentral.CtlSSButton btnHelp;
+        private ShepherdsStaffCentral.CtlSSButton btnCancel;
+        private ShepherdsStaffCentral.CtlSSButton btnSave;
         private System.Windows.Forms.Panel pnlChildren;
 
         #region Children Panels and Controls

@@ -12,7 +12,6 @@ using static ShepherdsStaffCentral.SS_UI;
 using static ShepherdsStaffCentral.SS_Combo;
 using static ShepherdsStaffCentral.SS_Messaging;
 using static ShepherdsStaffCentral.SS_Help;
-using static SS_Household.HOUSHOLD_DEMO_Codes;
 
 namespace ShepherdsStaffCentral
 {

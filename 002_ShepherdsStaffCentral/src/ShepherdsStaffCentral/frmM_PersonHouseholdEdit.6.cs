@@ -4,12 +4,9 @@ using System.Windows.Forms;
 
 using static ShepherdsStaffCentral.SS_Project;
 using static ConfigurationSettings;
-using static SS_Field;
-using static SS_ShepherdsCarePeopleGroupParticipationType;
 using static System.Reflection.MethodBase;
 
-using static SS_Project.Cls_Project;
-using static SS_GridSetup;
+using static ShepherdsStaffCentral.SS_Project.Cls_Project;
 //////////////////////////////////////////////////////////////////////////////////////////////////////////////
 
 namespace ShepherdsStaffCentral

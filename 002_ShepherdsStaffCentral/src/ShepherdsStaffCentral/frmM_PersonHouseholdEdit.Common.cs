@@ -8,26 +8,11 @@ using System.Linq;
 using System.Data.OleDb;
 using System.Collections.Generic;
 using static ShepherdsStaffCentral.SS_Project;
-using static SS_Project.Cls_Project;
-using static SS_Common;
+using static ShepherdsStaffCentral.SS_Project.Cls_Project;
 using static ConfigurationSettings;
-using static SS_SysParam;
-using static SS_DB;
-using static SS_Field;
-using static SS_Table;
-using static SS_Combo;
-using static SS_PeopleGroupType;
-using static SS_ExternalData;
-using static SS_StatusVariable;
-using static SS_ShepherdsCarePeopleGroupParticipationType;
-using static SS_BusinessGroupParticipationType;
-using static SS_Address;
-using static SS_GridSetup;
-using static SS_Silkominder;
-using static SS_CommGridSetup;
-using static SS_FontsAndColors;
-using static SS_FontsAndColorsGridSetup;
-using static TypeExtensions;
+using static ShepherdsStaffCentral.SS_DB;
+using static ShepherdsStaffCentral.SS_Combo;
+using static ShepherdsStaffCentral.TypeExtensions;
 
 //////////////////////////////////////////////////////////////////////////////////////////////////////////////
 namespace ShepherdsStaffCentral

@@ -4,8 +4,7 @@ using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using static ShepherdsStaffCentral.SS_Project;
-using static SS_Project.Cls_Project;
-using static SS_Project.Globals;
+using static ShepherdsStaffCentral.SS_Project.Cls_Project;
 #endregion
 
 namespace ShepherdsStaffCentral

@@ -3,7 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using static SS_Project.Cls_Project;
+using static ShepherdsStaffCentral.SS_Project.Cls_Project;
 
 #endregion
 

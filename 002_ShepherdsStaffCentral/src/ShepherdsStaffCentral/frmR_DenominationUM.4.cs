@@ -3,7 +3,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using static ShepherdsStaffCentral.SS_DB;
 using static ShepherdsStaffCentral.SS_Project;
-using static SS_Project.Cls_Project;
+using static ShepherdsStaffCentral.SS_Project.Cls_Project;
 
 namespace ShepherdsStaffCentral
 {

@@ -7,12 +7,12 @@ using System.Windows.Forms;
 // WPF classes
 using System.Windows.Forms.Integration;
 
-using static SS_Data;
-using static SS_DB;
-using static SS_Project;
-using static SS_UI_DataGrid;
-using static SS_UI;
-using static SS_UserInfo;
+using static ShepherdsStaffCentral.SS_Data;
+using static ShepherdsStaffCentral.SS_DB;
+using static ShepherdsStaffCentral.SS_Project;
+using static ShepherdsStaffCentral.SS_UI_DataGrid;
+using static ShepherdsStaffCentral.SS_UI;
+using static ShepherdsStaffCentral.SS_UserInfo;
 using ShepherdsStaffWPFControls;
 
 namespace ShepherdsStaffCentral

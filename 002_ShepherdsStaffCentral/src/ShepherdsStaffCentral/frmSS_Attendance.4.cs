@@ -6,7 +6,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using static ShepherdsStaffCentral.SS_Project;
-using static SS_WINForms_Extensions.TypeExtensions;
 
 namespace ShepherdsStaffCentral
 {

@@ -8,27 +8,23 @@ using static System.DateTime;
 using static System.Windows.Forms.Cursors;
 using static System.Windows.Forms.MessageBoxDefaultButton;
 
-using static SS_UserInfo.Cls_UserDetail;
+using static ShepherdsStaffCentral.SS_UserInfo.Cls_UserDetail;
 
-using static SS_Charting_Functions;
 
-using static SS_Configurations.SS_Modules;
 
-using static SS_DB;
-using static SS_Project.Cls_Project;
+using static ShepherdsStaffCentral.SS_DB;
+using static ShepherdsStaffCentral.SS_Project.Cls_Project;
 
-using static SS_Data.Cls_DataProcessing;
 
-using static SS_ErrorHandling;
+using static ShepherdsStaffCentral.SS_ErrorHandling;
 
-using static SS_Favorites;
+using static ShepherdsStaffCentral.SS_Favorites;
 
-using static SS_Messaging;
-using static SS_Messaging.Messaging_Messages;
+using static ShepherdsStaffCentral.SS_Messaging;
 
-using static SS_Reporting;
+using static ShepherdsStaffCentral.SS_Reporting;
 
-using static SS_Security;
+using static ShepherdsStaffCentral.SS_Security;
 
 using Cls_Project = SS_Project.Cls_Project;
 using Cls_UserDetail = SS_UserInfo.Cls_UserDetail;

@@ -1,17 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using static SS_BusinessRules.Cls_BusinessRules;
-using static SS_DB.Cls_Database;
-using static SS_Project.Cls_Project;
-using static SS_Reporting.Cls_Reporting;
-using static SS_System.Cls_System;
-using static SS_UI.Cls_UIPublic;
-using static SS_UI.Cls_UIPublicControls;
-using static SS_Data.Cls_DataControls;
-using static SS_UI.Cls_UIPrinting;
-using static SS_Data.Cls_DataPublic;
-using static SS_ErrorHandling.Cls_ErrorHandling;
+using static ShepherdsStaffCentral.SS_Project.Cls_Project;
 using System.Data.OleDb;
 using System.Reflection;
 

@@ -3,16 +3,11 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using static SS_ErrorHandling.cErrorLogHelper;
 using CtlSSDataGrid;
-using static SS_Security.DataGridSecurity;
 using static ShepherdsStaffCentral.SS_UI_DataGrid;
-using static SS_UI_DataGrid.cDataGrid;
-using static SS_Reporting.cDataFilter;
-using static SS_UI.cFormHelper;
 using static ShepherdsStaffCentral.SS_Reporting;
 using static ShepherdsStaffCentral.SS_UserInfo;
-using static SS_UserInfo.Cls_UserDetail;
+using static ShepherdsStaffCentral.SS_UserInfo.Cls_UserDetail;
 
 namespace ShepherdsStaffCentral
 {

@@ -7,17 +7,17 @@ using System.Reflection;
 using System.Text;
 using System.Windows;
 using System.Windows.Forms;
-using static SS_DB;
-using static SS_Project;
-using static SS_Reporting;
-using static SS_System;
-using static SS_Combo;
-using static SS_Data;
-using static SS_ErrorHandling;
-using static SS_Help;
-using static SS_Messaging;
-using static SS_UI;
-using static SS_UserInfo;
+using static ShepherdsStaffCentral.SS_DB;
+using static ShepherdsStaffCentral.SS_Project;
+using static ShepherdsStaffCentral.SS_Reporting;
+using static ShepherdsStaffCentral.SS_System;
+using static ShepherdsStaffCentral.SS_Combo;
+using static ShepherdsStaffCentral.SS_Data;
+using static ShepherdsStaffCentral.SS_ErrorHandling;
+using static ShepherdsStaffCentral.SS_Help;
+using static ShepherdsStaffCentral.SS_Messaging;
+using static ShepherdsStaffCentral.SS_UI;
+using static ShepherdsStaffCentral.SS_UserInfo;
 
 namespace ShepherdsStaffCentral
 {
