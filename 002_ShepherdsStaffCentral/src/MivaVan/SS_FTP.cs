@@ -9,7 +9,7 @@ using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Windows.Forms;
 
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     public class SS_FTP
     {

@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     /// <summary>
     /// Typed digits are kept without a point in TextboxContent and shown divided by

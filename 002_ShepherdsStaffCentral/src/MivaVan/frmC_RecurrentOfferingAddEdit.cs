@@ -6,7 +6,7 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     /// <summary>
     /// Purpose: Add a new recurrent offering or edit an existing recurrent offering

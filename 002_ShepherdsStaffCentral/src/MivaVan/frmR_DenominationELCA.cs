@@ -14,7 +14,7 @@ using ShepherdsStaffCentral.Properties;
 
 #endregion
 
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     public partial class frmR_DenominationELCA : Form
     {

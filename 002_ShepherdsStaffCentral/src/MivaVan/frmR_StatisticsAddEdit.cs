@@ -6,7 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using static ShepherdsStaffCentral.SS_Project;
 
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     public partial class frmR_StatisticsAddEdit : Form
     {

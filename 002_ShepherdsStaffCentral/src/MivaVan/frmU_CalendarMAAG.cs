@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Globalization;
 
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     public partial class frmU_CalendarMAAG : Form
     {

@@ -12,7 +12,7 @@ using static ShepherdsStaffCentral.SS_Messaging;
 using static ShepherdsStaffCentral.SS_Project;
 using static ShepherdsStaffCentral.SS_Security;
 
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     /// <summary>
     /// Dialog that merges a source person, the duplicate, into a kept person. The user picks the

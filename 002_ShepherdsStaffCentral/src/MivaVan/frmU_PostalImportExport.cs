@@ -7,7 +7,7 @@ using System.Data.OleDb;
 using System.IO;
 using System.Data.SqlClient;
 
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     public class frmU_PostalImportExport : System.Windows.Forms.Form
     {

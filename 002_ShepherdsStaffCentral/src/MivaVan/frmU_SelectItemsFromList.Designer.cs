@@ -1,4 +1,4 @@
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     partial class frmU_SelectItemsFromList
     {

@@ -8,7 +8,7 @@ using static ShepherdsStaffCentral.SS_Data;
 using static ShepherdsStaffCentral.SS_ErrorHandling;
 
 
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     /// <summary>
     /// This form displays the list passed to the form in a CheckedListbox from

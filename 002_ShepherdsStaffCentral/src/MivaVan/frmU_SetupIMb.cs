@@ -5,7 +5,7 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Reflection;
 
-namespace MivaVan
+namespace ShepherdsStaffCentral
 	{
 	public partial class frmU_SetupIMb : Form
 		{

@@ -1,4 +1,4 @@
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     public class frmU_VisitorQuickAdd: System.Windows.Forms.Form
     {

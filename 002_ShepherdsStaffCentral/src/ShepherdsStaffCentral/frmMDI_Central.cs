@@ -209,6 +209,8 @@ namespace ShepherdsStaffCentral
 
             var mnuUtilities = new ToolStripMenuItem("&Utilities");
             AddScreen(mnuUtilities, "Program settings", () => new frmU_ProgramSettings(0));
+            AddScreen(mnuUtilities, "Member caller lists", () => new frmU_MemberCallerLists());
+            AddScreen(mnuUtilities, "Postal import/export", () => new frmU_PostalImportExport());
             AddScreen(mnuUtilities, "Unite sync", () => new frmU_UniteSync());
             AddScreen(mnuUtilities, "Upper case names and addresses", () => new frmU_UpperCase());
             AddScreen(mnuUtilities, "&WebTools", () => new frmWebToolsManager());
