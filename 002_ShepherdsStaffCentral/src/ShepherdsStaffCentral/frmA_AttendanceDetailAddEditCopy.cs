@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using static ShepherdsStaffCentral.SS_Data;
-using static ShepherdsStaffCentral.SS_DateTime;
 using static ShepherdsStaffCentral.SS_Email;
 using static ShepherdsStaffCentral.SS_ErrorHandling;
 using static ShepherdsStaffCentral.SS_Help;
@@ -13,7 +12,6 @@ using static ShepherdsStaffCentral.SS_Messaging;
 using static ShepherdsStaffCentral.SS_Project.Cls_Project;
 using static ShepherdsStaffCentral.SS_Security;
 using static ShepherdsStaffCentral.SS_UI;
-using static ShepherdsStaffCentral.SS_String;
 using static ShepherdsStaffCentral.SS_DB;
 
 namespace ShepherdsStaffCentral

@@ -7,7 +7,6 @@ using Microsoft.VisualBasic.FileIO;
 using CrystalDecisions.CrystalReports.Engine;
 using Ionic.Zip;
 
-using SS_Globals;
 using static ShepherdsStaffCentral.SS_Project;
 using static ShepherdsStaffCentral.SS_ErrorHandling;
 using static ShepherdsStaffCentral.SS_Messaging;

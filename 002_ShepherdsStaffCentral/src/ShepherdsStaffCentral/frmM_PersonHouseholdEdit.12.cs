@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
-using static ShepherdsStaffCentral.Variables;
-using static ShepherdsStaffCentral.SS_SqlDataAccess;
 using static ShepherdsStaffCentral.SS_UI;
 
 

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using CtlSSTextBox;
+using static ShepherdsStaffCentral.CtlSSTextBox;
 
 #pragma warning disable IDE1006 // Naming Styles
 

@@ -3,7 +3,6 @@ using System.Reflection;
 using System.Windows.Forms;
 
 using static ShepherdsStaffCentral.SS_Project;
-using static ConfigurationSettings;
 using static System.Reflection.MethodBase;
 
 using static ShepherdsStaffCentral.SS_Project.Cls_Project;

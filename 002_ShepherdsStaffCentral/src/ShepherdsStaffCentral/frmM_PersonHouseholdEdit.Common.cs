@@ -9,7 +9,6 @@ using System.Data.OleDb;
 using System.Collections.Generic;
 using static ShepherdsStaffCentral.SS_Project;
 using static ShepherdsStaffCentral.SS_Project.Cls_Project;
-using static ConfigurationSettings;
 using static ShepherdsStaffCentral.SS_DB;
 using static ShepherdsStaffCentral.SS_Combo;
 using static ShepherdsStaffCentral.TypeExtensions;

@@ -9,7 +9,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Xml;
-using static TalmeroUtilityFunctions.StringConvert;
 using ShepherdsStaffCentral.Properties;
 
 namespace ShepherdsStaffCentral

@@ -4,7 +4,6 @@ using System.Data.Odbc;
 using System.Drawing;
 using System.Windows.Forms;
 using static ShepherdsStaffCentral.SS_Data;
-using SS_Settings;
 
 
 namespace ShepherdsStaffCentral

@@ -26,8 +26,8 @@ using static ShepherdsStaffCentral.SS_Reporting;
 
 using static ShepherdsStaffCentral.SS_Security;
 
-using Cls_Project = SS_Project.Cls_Project;
-using Cls_UserDetail = SS_UserInfo.Cls_UserDetail;
+using Cls_Project = ShepherdsStaffCentral.SS_Project.Cls_Project;
+using Cls_UserDetail = ShepherdsStaffCentral.SS_UserInfo.Cls_UserDetail;
 
 namespace ShepherdsStaffCentral
 {

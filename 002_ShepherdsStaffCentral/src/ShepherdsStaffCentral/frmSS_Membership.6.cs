@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using static ShepherdsStaffCentral.SS_Data;
-using static ShepherdsStaffCentral.SS_Protocol;
-using static ShepherdsStaffCentral.SS_Tab_UI_Helpers;
 
 namespace ShepherdsStaffCentral
 {

@@ -26,7 +26,6 @@ using static ShepherdsStaffCentral.SS_Project;
 using static ShepherdsStaffCentral.SS_Data;
 using System.ServiceModel;
 using System.ComponentModel.Design;
-using static SSDAProvider_Services;
 using System.ComponentModel.Design.Serialization;
 using System.Windows.Controls;
 using System.Management;

@@ -1,4 +1,3 @@
-using ShepherdsStaffControls;
 using ShepherdsStaffWPFControls;
 using System;
 using System.ComponentModel;

@@ -11,9 +11,6 @@ using static ShepherdsStaffCentral.SS_UI;
 using static ShepherdsStaffCentral.SS_Data;
 using static ShepherdsStaffCentral.SS_DB;
 
-using SS_Class = SS_Classes.Cls_SS_Class;
-using MRU_Class = SS_Classes.Cls_MRU;
-using Helper_Class = SS_Classes.Cls_Helpers;
 
 using static ShepherdsStaffCentral.SS_Project;
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using CtlSSDataGrid;
+using static ShepherdsStaffCentral.CtlSSDataGrid;
 using static ShepherdsStaffCentral.SS_UI_DataGrid;
 using static ShepherdsStaffCentral.SS_Reporting;
 using static ShepherdsStaffCentral.SS_UserInfo;
