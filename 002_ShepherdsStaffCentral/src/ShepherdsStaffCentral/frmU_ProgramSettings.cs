@@ -596,7 +596,7 @@ namespace ShepherdsStaffCentral
                     Name = "IsActive",
                     HeaderText = "Active?",
                     Width = 70,
-                    DatabaseFieldName = "NoteFlag",
+                    DatabaseFieldName = "IsActive",
                     DataType = typeof(bool),
                     IsFilterable = false
                 };
