@@ -441,9 +441,9 @@ namespace ShepherdsStaffCentral
         /// <summary>
         /// Shows the table's rows through its DefaultView, with the current search and filters,
         /// and selects the row whose record ID (first column) is intKeyToFind, shown
-        /// intDisplayedRowPosition rows below the top.
+        /// intDisplayedRowPosition rows below the top. The view keeps its sort unless bClearSort is set.
         /// </summary>
-        public void SetGridDataSource(ref DataTable dt, int intKeyToFind = 0, int intDisplayedRowPosition = 0, bool bClearSort = true)
+        public void SetGridDataSource(ref DataTable dt, int intKeyToFind = 0, int intDisplayedRowPosition = 0, bool bClearSort = false)
         {
             try
             {
