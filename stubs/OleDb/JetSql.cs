@@ -92,7 +92,7 @@ namespace System.Data.OleDb
             return t;
         }
 
-        static string DateLiteral(string text)
+        internal static string DateLiteral(string text)
         {
             DateTime d;
             string[] formats = { "M/d/yyyy", "M/d/yyyy H:mm", "M/d/yyyy H:mm:ss", "M/d/yyyy h:mm:ss tt", "M/d/yyyy h:mm tt", "yyyy-M-d", "yyyy-M-d H:mm:ss", "H:mm:ss", "h:mm:ss tt", "h:mm tt" };

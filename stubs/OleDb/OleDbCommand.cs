@@ -53,6 +53,8 @@ namespace System.Data.OleDb
             if (v is DateTime) return ((DateTime)v).ToString(JetSql.DateFormat, CultureInfo.InvariantCulture);
             if (v is decimal) return (double)(decimal)v;
             if (v is Enum) return Convert.ToInt32(v);
+            // Jet reads text such as "3/11/2019" (ToShortDateString) as the date where it meets a date column.
+            if (v is string && ((string)v).IndexOf('/') > 0) return JetSql.DateLiteral((string)v) ?? v;
             return v;
         }
 
