@@ -41,8 +41,6 @@ namespace System.Data.OleDb
         static object Jet(object v, Type type)
         {
             if (v == null || v is DBNull) return DBNull.Value;
-            DateTime date;  // an expression that gives a date (CDate, DateAdd, Max of a date...) gives it in the stored text form
-            if (type == null && v is string && ((string)v).Length == 19 && DateTime.TryParseExact((string)v, JetSql.DateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out date)) return date;
             if (type == null)
                 return v is long && (long)v >= int.MinValue && (long)v <= int.MaxValue ? (object)(int)(long)v : v;
             if (type == typeof(DateTime)) { DateTime? d = JetFunction.ToDate(v); return d == null ? (object)DBNull.Value : d.Value; }
@@ -54,18 +52,16 @@ namespace System.Data.OleDb
         Type DeclaredType(int i)
         {
             Type t = JetType(rdr.GetDataTypeName(i));
-            return t == null && types != null && types.TryGetValue(rdr.GetName(i), out t) ? t : t;
+            if (t == null && types != null) types.TryGetValue(rdr.GetName(i), out t);
+            // An expression that gives a date (CDate, DateAdd, Max of a date...) gives it in the stored text form.
+            // SQLite's reader stands on the first row before Read too, so a DataTable's column is typed from it.
+            DateTime d;
+            string v = t == null && rdr.GetFieldType(i) == typeof(string) ? rdr.GetValue(i) as string : null;
+            return v != null && v.Length == 19 && DateTime.TryParseExact(v, JetSql.DateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out d) ? typeof(DateTime) : t;
         }
 
         public override object GetValue(int ordinal) { return Jet(rdr.IsDBNull(ordinal) ? null : rdr.GetValue(ordinal), DeclaredType(ordinal)); }
-        // An expression's type is its value's: SQLite's reader already stands on the first row, before Read too.
-        public override Type GetFieldType(int ordinal)
-        {
-            Type t = DeclaredType(ordinal);
-            if (t != null) return t;
-            t = rdr.GetFieldType(ordinal);
-            return t == typeof(long) ? typeof(int) : t == typeof(string) ? Jet(rdr.GetValue(ordinal), null).GetType() : t;
-        }
+        public override Type GetFieldType(int ordinal) { return DeclaredType(ordinal) ?? (rdr.GetFieldType(ordinal) == typeof(long) ? typeof(int) : rdr.GetFieldType(ordinal)); }
         public override string GetDataTypeName(int ordinal) { return rdr.GetDataTypeName(ordinal); }
         public override int FieldCount { get { return rdr == null ? 0 : rdr.FieldCount; } }
         public override bool HasRows { get { return rdr != null && rdr.HasRows; } }
