@@ -75,7 +75,19 @@ namespace System.Data.OleDb
         public override string GetName(int ordinal) { return rdr.GetName(ordinal); }
         public override int GetOrdinal(string name) { return rdr.GetOrdinal(name); }
         public override bool IsDBNull(int ordinal) { return GetValue(ordinal) is DBNull; }
-        public override DataTable GetSchemaTable() { return rdr.GetSchemaTable(); }
+        // As Jet answers a reader opened without CommandBehavior.KeyInfo: no key or unique column (DataTable.Load
+        // then adds no constraint that a view's repeated keys break), each column of the type GetFieldType gives.
+        public override DataTable GetSchemaTable()
+        {
+            DataTable t = rdr.GetSchemaTable();
+            foreach (DataRow row in t.Rows)
+            {
+                row["DataType"] = GetFieldType(Convert.ToInt32(row["ColumnOrdinal"]));
+                row["IsKey"] = false;
+                row["IsUnique"] = false;
+            }
+            return t;
+        }
         public override IEnumerator GetEnumerator() { return new DbEnumerator(this); }
 
         public override int GetValues(object[] values)
