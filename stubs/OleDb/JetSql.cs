@@ -102,30 +102,43 @@ namespace System.Data.OleDb
         }
 
         // The columns of the outer SELECT that are one call whose type Jet fixes: Year, Month, Day and DatePart give
-        // an Integer, IIF(c, True/False, True/False) too (Jet's True is an Integer -1), Sum a Double.
+        // an Integer, IIF(c, True/False, True/False) too (Jet's True is an Integer -1), Sum a Double. Jet names a
+        // column x.c that has no alias "x.c" when another column of the list has the name c.
         static void ColumnTypes(List<T> t, Result r)
         {
             int s = Next(t, 0), start = s + 1, depth = 0;
             if (s >= t.Count || t[s].Up != "SELECT") return;
+            List<int[]> items = new List<int[]>();
+            Dictionary<string, int> names = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
             for (int i = start; ; i++)
             {
                 bool end = i >= t.Count || depth == 0 && (t[i].Up == "FROM" || t[i].Up == "INTO");
                 if (end || depth == 0 && t[i].Text == ",")
                 {
-                    int alias = Prev(t, i - 1), at = Prev(t, alias - 1), head = Next(t, start), open = Next(t, head + 1);
-                    if (at > head && t[at].Up == "AS" && open < at && t[open].Text == "(" && Close(t, open) == Prev(t, at - 1))
-                    {
-                        List<int> args = Arguments(t, open);
-                        bool yesNo = args.Count == 3 && (Join(t.GetRange(args[1] + 1, args[2] - args[1] - 1)) + Join(t.GetRange(args[2] + 1, Close(t, open) - args[2] - 1))).Trim().ToUpperInvariant().Replace(" ", "").Replace("TRUE", "").Replace("FALSE", "") == "";
-                        string f = t[head].Up;
-                        Type type = f == "YEAR" || f == "MONTH" || f == "DAY" || f == "DATEPART" || f == "IIF" && yesNo ? typeof(short) : f == "SUM" ? typeof(double) : null;
-                        if (type != null) r.Types[t[alias].Text.Trim('[', ']')] = type;
-                    }
-                    if (end) return;
+                    int alias = Prev(t, i - 1), at = Prev(t, alias - 1), head = Next(t, start);
+                    bool qualified = at > head && t[at].Text == "." && Prev(t, at - 1) == head && t[alias].Text != "*", named = at > head && t[at].Up == "AS";
+                    string name = (named || qualified || alias == head) && alias >= head ? t[alias].Text.Trim('[', ']') : "";
+                    names[name] = names.ContainsKey(name) ? names[name] + 1 : 1;
+                    items.Add(new[] { head, alias, at, qualified ? 1 : 0 });
+                    if (end) break;
                     start = i + 1;
                 }
                 else if (t[i].Text == "(") depth++;
                 else if (t[i].Text == ")") depth--;
+            }
+            for (int k = items.Count - 1; k >= 0; k--)
+            {
+                int head = items[k][0], alias = items[k][1], at = items[k][2], open = Next(t, head + 1);
+                if (items[k][3] == 1 && names[t[alias].Text.Trim('[', ']')] > 1)
+                    t.Insert(alias + 1, new T(K.Ident, " AS [" + t[head].Text.Trim('[', ']') + "." + t[alias].Text.Trim('[', ']') + "]"));
+                if (at > head && t[at].Up == "AS" && open < at && t[open].Text == "(" && Close(t, open) == Prev(t, at - 1))
+                {
+                    List<int> args = Arguments(t, open);
+                    bool yesNo = args.Count == 3 && (Join(t.GetRange(args[1] + 1, args[2] - args[1] - 1)) + Join(t.GetRange(args[2] + 1, Close(t, open) - args[2] - 1))).Trim().ToUpperInvariant().Replace(" ", "").Replace("TRUE", "").Replace("FALSE", "") == "";
+                    string f = t[head].Up;
+                    Type type = f == "YEAR" || f == "MONTH" || f == "DAY" || f == "DATEPART" || f == "IIF" && yesNo ? typeof(short) : f == "SUM" ? typeof(double) : null;
+                    if (type != null) r.Types[t[alias].Text.Trim('[', ']')] = type;
+                }
             }
         }
 
