@@ -71,9 +71,9 @@ namespace System.Data.OleDb
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
             JetSql.Result r = Translate();
-            if (r.IntoTable != null) { MakeTable(r); return new OleDbDataReader(null, null, null); }
-            SqliteCommand cmd = Sqlite(r.Sql, r.ParamCount);
-            return new OleDbDataReader(cmd.ExecuteReader(), cmd, r.Types);
+            if (r.IntoTable != null) { MakeTable(r); return new OleDbDataReader(null, null); }
+            using (SqliteCommand cmd = Sqlite(r.Sql, r.ParamCount))
+                return new OleDbDataReader(new SqliteRows(cmd.ExecuteReader(), (behavior & CommandBehavior.SingleRow) != 0), r.Types);
         }
 
         public override int ExecuteNonQuery()
@@ -86,7 +86,7 @@ namespace System.Data.OleDb
 
         public override object ExecuteScalar()
         {
-            using (OleDbDataReader rdr = ExecuteReader())
+            using (OleDbDataReader rdr = ExecuteReader(CommandBehavior.SingleRow))
                 return rdr.Read() ? rdr.GetValue(0) : null;
         }
 

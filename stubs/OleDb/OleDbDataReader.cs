@@ -1,6 +1,7 @@
 // Stand-in for the Jet OLE DB provider's OleDbDataReader: reads SQLite rows and hands each value back typed as
 // Jet would from the column's declared (Access) type: LONG/COUNTER Int32, SHORT Int16, CURRENCY Decimal,
-// DATETIME DateTime, YESNO Boolean, TEXT/MEMO String, DOUBLE Double.
+// DATETIME DateTime, YESNO Boolean, TEXT/MEMO String, DOUBLE Double. The rows are read when the command runs
+// (SqliteRows), so an open reader holds no lock that keeps another connection from writing, as with Jet.
 using System.Collections;
 using System.Collections.Generic;
 using System.Data.Common;
@@ -11,12 +12,11 @@ namespace System.Data.OleDb
 {
     public sealed class OleDbDataReader : DbDataReader
     {
-        readonly SqliteDataReader rdr;
-        readonly SqliteCommand cmd;
+        readonly SqliteRows rdr;
         readonly Dictionary<string, Type> types;     // the types Jet gives the query's expressions, by name (JetSql)
         bool closed;
 
-        internal OleDbDataReader(SqliteDataReader rdr, SqliteCommand cmd, Dictionary<string, Type> types) { this.rdr = rdr; this.cmd = cmd; this.types = types; }
+        internal OleDbDataReader(SqliteRows rdr, Dictionary<string, Type> types) { this.rdr = rdr; this.types = types; }
 
         // The .NET type Jet gives for a declared column type; null where there is none (an expression).
         static Type JetType(string declared)
@@ -54,7 +54,7 @@ namespace System.Data.OleDb
             Type t = JetType(rdr.GetDataTypeName(i));
             if (t == null && types != null) types.TryGetValue(rdr.GetName(i), out t);
             // An expression that gives a date (CDate, DateAdd, Max of a date...) gives it in the stored text form.
-            // SQLite's reader stands on the first row before Read too, so a DataTable's column is typed from it.
+            // Before Read the first row answers, so a DataTable's column is typed from it.
             DateTime d;
             string v = t == null && rdr.GetFieldType(i) == typeof(string) ? rdr.GetValue(i) as string : null;
             return v != null && v.Length == 19 && DateTime.TryParseExact(v, JetSql.DateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out d) ? typeof(DateTime) : t;
@@ -79,13 +79,10 @@ namespace System.Data.OleDb
         // then adds no constraint that a view's repeated keys break), each column of the type GetFieldType gives.
         public override DataTable GetSchemaTable()
         {
-            DataTable t = rdr.GetSchemaTable();
-            foreach (DataRow row in t.Rows)
-            {
-                row["DataType"] = GetFieldType(Convert.ToInt32(row["ColumnOrdinal"]));
-                row["IsKey"] = false;
-                row["IsUnique"] = false;
-            }
+            DataTable t = new DataTable("SchemaTable");
+            t.Columns.Add("ColumnName", typeof(string)); t.Columns.Add("ColumnOrdinal", typeof(int)); t.Columns.Add("ColumnSize", typeof(int));
+            t.Columns.Add("DataType", typeof(Type)); t.Columns.Add("AllowDBNull", typeof(bool)); t.Columns.Add("IsKey", typeof(bool)); t.Columns.Add("IsUnique", typeof(bool));
+            for (int i = 0; i < FieldCount; i++) t.Rows.Add(GetName(i), i, -1, GetFieldType(i), true, false, false);
             return t;
         }
         public override IEnumerator GetEnumerator() { return new DbEnumerator(this); }
@@ -109,21 +106,63 @@ namespace System.Data.OleDb
         public override int GetInt32(int ordinal) { return (int)GetValue(ordinal); }
         public override long GetInt64(int ordinal) { return Convert.ToInt64(GetValue(ordinal)); }
         public override string GetString(int ordinal) { return (string)GetValue(ordinal); }
-        public override long GetBytes(int ordinal, long dataOffset, byte[] buffer, int bufferOffset, int length) { return rdr.GetBytes(ordinal, dataOffset, buffer, bufferOffset, length); }
-        public override long GetChars(int ordinal, long dataOffset, char[] buffer, int bufferOffset, int length) { return rdr.GetChars(ordinal, dataOffset, buffer, bufferOffset, length); }
+        public override long GetBytes(int ordinal, long dataOffset, byte[] buffer, int bufferOffset, int length) { throw new NotSupportedException(); }
+        public override long GetChars(int ordinal, long dataOffset, char[] buffer, int bufferOffset, int length) { throw new NotSupportedException(); }
 
         public override void Close()
         {
             if (closed) return;
             closed = true;
-            if (rdr != null) rdr.Close();
-            if (cmd != null) cmd.Dispose();
         }
 
         protected override void Dispose(bool disposing)
         {
             if (disposing) Close();
             base.Dispose(disposing);
+        }
+    }
+
+    // A SQLite result read to its end (or its first row) when the command runs; its members are named as
+    // SqliteDataReader's. Before the first Read the first row answers. A date column is kept as its text,
+    // which JetFunction.ToDate reads as Jet would.
+    internal sealed class SqliteRows
+    {
+        readonly string[] names, declared;
+        readonly List<object[]> rows = new List<object[]>();
+        int at = -1;
+
+        internal SqliteRows(SqliteDataReader r, bool firstRowOnly)
+        {
+            names = new string[r.FieldCount]; declared = new string[r.FieldCount];
+            for (int i = 0; i < names.Length; i++) { names[i] = r.GetName(i); declared[i] = r.GetDataTypeName(i); }
+            while ((!firstRowOnly || rows.Count == 0) && r.Read())
+            {
+                object[] row = new object[names.Length];
+                for (int i = 0; i < row.Length; i++)
+                    row[i] = r.IsDBNull(i) ? DBNull.Value : declared[i].StartsWith("DATE", StringComparison.OrdinalIgnoreCase) ? r.GetString(i) : r.GetValue(i);
+                rows.Add(row);
+            }
+            RecordsAffected = r.RecordsAffected;
+            r.Close();
+        }
+
+        object[] Row { get { return rows[Math.Max(at, 0)]; } }
+        public int FieldCount { get { return names.Length; } }
+        public bool HasRows { get { return rows.Count > 0; } }
+        public int RecordsAffected { get; private set; }
+        public bool Read() { return ++at < rows.Count; }
+        public string GetName(int i) { return names[i]; }
+        public string GetDataTypeName(int i) { return declared[i]; }
+        public object GetValue(int i) { return Row[i]; }
+        public string GetString(int i) { return (string)Row[i]; }
+        public bool IsDBNull(int i) { return Row[i] is DBNull; }
+        public Type GetFieldType(int i) { return rows.Count == 0 || Row[i] is DBNull ? typeof(object) : Row[i].GetType(); }
+
+        public int GetOrdinal(string name)
+        {
+            int i = Array.FindIndex(names, n => string.Equals(n, name, StringComparison.OrdinalIgnoreCase));
+            if (i < 0) throw new IndexOutOfRangeException(name);
+            return i;
         }
     }
 }
