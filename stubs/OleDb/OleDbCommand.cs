@@ -73,7 +73,8 @@ namespace System.Data.OleDb
             JetSql.Result r = Translate();
             if (r.IntoTable != null) { MakeTable(r); return new OleDbDataReader(null, null); }
             using (SqliteCommand cmd = Sqlite(r.Sql, r.ParamCount))
-                return new OleDbDataReader(new SqliteRows(cmd.ExecuteReader(), (behavior & CommandBehavior.SingleRow) != 0), r.Types);
+            using (SqliteDataReader rows = cmd.ExecuteReader())
+                return new OleDbDataReader(new SqliteRows(rows, (behavior & CommandBehavior.SingleRow) != 0), r.Types);
         }
 
         public override int ExecuteNonQuery()

@@ -143,7 +143,6 @@ namespace System.Data.OleDb
                 rows.Add(row);
             }
             RecordsAffected = r.RecordsAffected;
-            r.Close();
         }
 
         object[] Row { get { return rows[Math.Max(at, 0)]; } }
