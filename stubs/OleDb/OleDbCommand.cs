@@ -61,7 +61,8 @@ namespace System.Data.OleDb
         JetSql.Result Translate()
         {
             JetSql.Result r = JetSql.Translate(CommandText);
-            if (connection != null && connection.State == ConnectionState.Open) connection.Attach(r.Databases);
+            if (connection != null && connection.State == ConnectionState.Open)
+                foreach (string path in r.Databases) r.Sql = r.Sql.Replace("[" + path + "].", connection.Attach(path) + ".");
             return r;
         }
 

@@ -58,21 +58,21 @@ namespace System.Data.OleDb
             Sqlite.Open();
         }
 
-        // Another database file that the SQL names (JetSql): attached under its own path, once per connection.
-        internal void Attach(IEnumerable<string> paths)
+        // Another database file that the SQL names (JetSql): attached under its own path, once per connection;
+        // this connection's own file is SQLite's "main".
+        internal string Attach(string path)
         {
-            foreach (string path in paths)
-            {
-                if (attached.Contains(path)) continue;
-                string file = FilePath(path);
-                if (!File.Exists(file)) throw new FileNotFoundException("Could not find file '" + file + "'.", file);
+            string file = FilePath(path);
+            if (!File.Exists(file)) throw new FileNotFoundException("Could not find file '" + file + "'.", file);
+            if (Path.GetFullPath(file) == Path.GetFullPath(FilePath())) return "main";
+            if (!attached.Contains(path))
                 using (SqliteCommand cmd = new SqliteCommand("ATTACH DATABASE @f AS [" + path + "]", Sqlite))
                 {
                     cmd.Parameters.AddWithValue("@f", file);
                     cmd.ExecuteNonQuery();
+                    attached.Add(path);
                 }
-                attached.Add(path);
-            }
+            return "[" + path + "]";
         }
 
         public override void Close()
