@@ -19,7 +19,7 @@ namespace System.Data.OleDb
         internal OleDbDataReader(SqliteRows rdr, Dictionary<string, Type> types) { this.rdr = rdr; this.types = types; }
 
         // The .NET type Jet gives for a declared column type; null where there is none (an expression).
-        static Type JetType(string declared)
+        internal static Type JetType(string declared)
         {
             string t = (declared ?? "").ToUpperInvariant();
             int p = t.IndexOf('('); if (p >= 0) t = t.Substring(0, p);
@@ -60,7 +60,7 @@ namespace System.Data.OleDb
             return v != null && v.Length == 19 && DateTime.TryParseExact(v, JetSql.DateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out d) ? typeof(DateTime) : t;
         }
 
-        public override object GetValue(int ordinal) { return Jet(rdr.IsDBNull(ordinal) ? null : rdr.GetValue(ordinal), DeclaredType(ordinal)); }
+        public override object GetValue(int ordinal) { return Jet(rdr.IsDBNull(ordinal) ? null : DeclaredType(ordinal) == typeof(DateTime) ? rdr.GetString(ordinal) : rdr.GetValue(ordinal), DeclaredType(ordinal)); }
         public override Type GetFieldType(int ordinal) { return DeclaredType(ordinal) ?? (rdr.GetFieldType(ordinal) == typeof(long) ? typeof(int) : rdr.GetFieldType(ordinal)); }
         public override string GetDataTypeName(int ordinal) { return rdr.GetDataTypeName(ordinal); }
         public override int FieldCount { get { return rdr == null ? 0 : rdr.FieldCount; } }
@@ -139,7 +139,7 @@ namespace System.Data.OleDb
             {
                 object[] row = new object[names.Length];
                 for (int i = 0; i < row.Length; i++)
-                    row[i] = r.IsDBNull(i) ? DBNull.Value : declared[i].StartsWith("DATE", StringComparison.OrdinalIgnoreCase) ? r.GetString(i) : r.GetValue(i);
+                    row[i] = r.IsDBNull(i) ? DBNull.Value : OleDbDataReader.JetType(declared[i]) == typeof(DateTime) ? r.GetString(i) : r.GetValue(i);
                 rows.Add(row);
             }
             RecordsAffected = r.RecordsAffected;
