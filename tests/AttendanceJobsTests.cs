@@ -1,0 +1,56 @@
+extern alias ssc;
+using System;
+using ssc::System.Data.OleDb;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using ssc::ShepherdsStaffCentral;
+using Xunit;
+
+namespace Tests
+{
+    public class AttendanceJobsTests
+    {
+        private static T Field<T>(object obj, string strName) =>
+            (T)obj.GetType().GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obj);
+
+        // Adding an attendance record through its add/edit form writes the row for the chosen person, event and date.
+        [Fact]
+        public void AddAttendanceRecord_SavesTheRow()
+        {
+            string strDb = Path.Combine(Path.GetTempPath(), "att-" + Guid.NewGuid().ToString("N") + ".mdb");
+            string strScript = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../002_ShepherdsStaffCentral/Database/create-database.sh");
+            using (Process p = Process.Start(new ProcessStartInfo("bash", "\"" + strScript + "\" \"" + strDb + "\"") { UseShellExecute = false }))
+                p.WaitForExit();
+            SS_Project.Cls_Project.DbConnString = "Data Source=" + strDb;
+            using (var cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
+            {
+                cnn.Open();
+                new OleDbCommand("INSERT INTO People (PersonID, LastName, FirstName) VALUES (7, 'Smith', 'Mary')", cnn).ExecuteNonQuery();
+                new OleDbCommand("INSERT INTO Event (EventID, EventName, IsActive, Type1, Type2, Type3, Type4, Type5) VALUES (3, 'Sunday Worship', True, True, False, False, False, False)", cnn).ExecuteNonQuery();
+            }
+
+            using (var frm = new frmA_AttendanceDetailAddEditCopy(0, (byte)SS_UI.AddEditMode.Add))
+            {
+                frm.Show();
+                Application.DoEvents();
+                ComboBox cboPerson = Field<ComboBox>(frm, "cboPersonNames");
+                ComboBox cboEvent = Field<ComboBox>(frm, "cboEventNames");
+                SS_UI.FindKeyInKeyValuePairComboBox(ref cboPerson, 7);
+                SS_UI.FindKeyInKeyValuePairComboBox(ref cboEvent, 3);
+                Field<CtlSSDateBox>(frm, "ctlDatebox1").DateBoxText = "3/1/2026";
+                Field<CheckBox>(frm, "chkType1").Checked = true;
+                Field<CtlSSButton>(frm, "btnSave").PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+
+            using (var cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
+            {
+                cnn.Open();
+                var cmd = new OleDbCommand("SELECT COUNT(*) FROM AttendanceDetail WHERE PersonID = 7 AND EventID = 3 AND Type1 = True", cnn);
+                Assert.Equal(1, Convert.ToInt32(cmd.ExecuteScalar()));
+            }
+        }
+    }
+}
