@@ -1,4 +1,4 @@
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     partial class frmC_RecurrentOfferingAddEdit
     {
@@ -87,7 +87,7 @@ namespace MivaVan
             this.btnHelp.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnHelp.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);
             this.btnHelp.ForeColor = System.Drawing.Color.Black;
-            this.btnHelp.Image = global::MivaVan.Properties.Resources.Help_16x;
+            this.btnHelp.Image = global::ShepherdsStaffCentral.Properties.Resources.Help_16x;
             this.btnHelp.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.btnHelp.Location = new System.Drawing.Point(435, 178);
             this.btnHelp.Name = "btnHelp";
@@ -329,7 +329,7 @@ namespace MivaVan
             this.btnSetDateRange.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnSetDateRange.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);
             this.btnSetDateRange.ForeColor = System.Drawing.Color.Black;
-            this.btnSetDateRange.Image = global::MivaVan.Properties.Resources.Switch_16x;
+            this.btnSetDateRange.Image = global::ShepherdsStaffCentral.Properties.Resources.Switch_16x;
             this.btnSetDateRange.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.btnSetDateRange.Location = new System.Drawing.Point(245, 165);
             this.btnSetDateRange.Name = "btnSetDateRange";

@@ -6,7 +6,7 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     /// <summary>
     /// Purpose: Add a new recurrent offering or edit an existing recurrent offering
@@ -123,7 +123,7 @@ namespace MivaVan
 
                     // **********************************************
                     // suppose the user is editing or copying a recurrent offering
-                    if (AddEditMode == (byte)Cls_Data.emAddEditMode.EditMode || AddEditMode == (byte)Cls_Data.emAddEditMode.CopyRecord)
+                    if (AddEditMode == (byte)SS_UI.AddEditMode.Edit || AddEditMode == (byte)SS_UI.AddEditMode.Copy)
                     {
                         // Copy mode also gets this title here. The Shown handler replaces it.
                         Text = "Edit recurrent offering";
@@ -207,7 +207,7 @@ namespace MivaVan
                         // Computed here because AddDecimals is silenced during load. For example,
                         // 25.00 in fund 1 and 10.50 in fund 2 give a total of 35.50. Disabled
                         // boxes still count.
-                        txtTotalOffering.Text = "Total offering: " + (txtAmount1.GetDecimalNumberFromAmount() + txtAmount2.GetDecimalNumberFromAmount() + txtAmount3.GetDecimalNumberFromAmount() + txtAmount4.GetDecimalNumberFromAmount() + txtAmount5.GetDecimalNumberFromAmount() + txtAmount6.GetDecimalNumberFromAmount() + txtAmount7.GetDecimalNumberFromAmount() + txtAmount8.GetDecimalNumberFromAmount() + txtAmount9.GetDecimalNumberFromAmount() + txtAmount10.GetDecimalNumberFromAmount()).ToMoneyString();
+                        txtTotalOffering.Text = "Total offering: " + (txtAmount1.GetDecimalNumberFromAmount() + txtAmount2.GetDecimalNumberFromAmount() + txtAmount3.GetDecimalNumberFromAmount() + txtAmount4.GetDecimalNumberFromAmount() + txtAmount5.GetDecimalNumberFromAmount() + txtAmount6.GetDecimalNumberFromAmount() + txtAmount7.GetDecimalNumberFromAmount() + txtAmount8.GetDecimalNumberFromAmount() + txtAmount9.GetDecimalNumberFromAmount() + txtAmount10.GetDecimalNumberFromAmount()).ToMoneyString(false);
 
                         txtNotes.Text = clsGlobalRecurrentOffering.ro_notes;
 
@@ -760,7 +760,7 @@ namespace MivaVan
 
                 // ********************************************
                 // create a new recurrent offering record
-                if (AddEditMode == (byte)Cls_Data.emAddEditMode.AddMode)
+                if (AddEditMode == (byte)SS_UI.AddEditMode.Add)
                 {
                     // This insert path also serves copies, whose mode the Shown handler switched
                     // to AddMode.
@@ -1149,10 +1149,10 @@ namespace MivaVan
             // A copy is read in SetupUI exactly like an edit. It is switched to AddMode here so
             // SaveData inserts a new record instead of updating the source one. The Save icon is
             // set so Cancel asks before the copy is discarded.
-            if (AddEditMode == (byte)Cls_Data.emAddEditMode.CopyRecord)
+            if (AddEditMode == (byte)SS_UI.AddEditMode.Copy)
             {
                 Text = "Copy recurrent offering";
-                AddEditMode = (byte)Cls_Data.emAddEditMode.AddMode;
+                AddEditMode = (byte)SS_UI.AddEditMode.Add;
 
                 btnSave.ImageIndex = (int)emImageIndicies.Save;
             }
@@ -1244,7 +1244,7 @@ namespace MivaVan
         {
             if (!SuspendDataResourceFlag)
             {
-                txtTotalOffering.Text = "Total offering: " + (txtAmount1.GetDecimalNumberFromAmount() + txtAmount2.GetDecimalNumberFromAmount() + txtAmount3.GetDecimalNumberFromAmount() + txtAmount4.GetDecimalNumberFromAmount() + txtAmount5.GetDecimalNumberFromAmount() + txtAmount6.GetDecimalNumberFromAmount() + txtAmount7.GetDecimalNumberFromAmount() + txtAmount8.GetDecimalNumberFromAmount() + txtAmount9.GetDecimalNumberFromAmount() + txtAmount10.GetDecimalNumberFromAmount()).ToMoneyString();
+                txtTotalOffering.Text = "Total offering: " + (txtAmount1.GetDecimalNumberFromAmount() + txtAmount2.GetDecimalNumberFromAmount() + txtAmount3.GetDecimalNumberFromAmount() + txtAmount4.GetDecimalNumberFromAmount() + txtAmount5.GetDecimalNumberFromAmount() + txtAmount6.GetDecimalNumberFromAmount() + txtAmount7.GetDecimalNumberFromAmount() + txtAmount8.GetDecimalNumberFromAmount() + txtAmount9.GetDecimalNumberFromAmount() + txtAmount10.GetDecimalNumberFromAmount()).ToMoneyString(false);
             }
         }
     }

@@ -10,6 +10,7 @@ namespace ShepherdsStaffCentral
     /// </summary>
     public static class SS_ErrorHandling
     {
+        public const int ERRHANDLER_NOTSET = 0; // trace number of a call that gives none
         private static int mintErrorCounter = 0;
         private static string LastErrorMessage { get; set; }
         private static string LastErrorLocation { get; set; }

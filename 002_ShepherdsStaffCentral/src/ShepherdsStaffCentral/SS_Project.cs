@@ -26,6 +26,7 @@ namespace ShepherdsStaffCentral
         /// </summary>
         public class Cls_Project : IDisposable
         {
+            public enum ProgramModule : byte { Contribution = 130 } // the module IDs of saved form settings
             public static string WELVANIXSupportID { get; set; }
             public static string CustomerWebToken { get; set; } = string.Empty;
             public static string DatabaseGuid { get; set; } = string.Empty;

@@ -486,7 +486,7 @@ namespace ShepherdsStaffCentral
         {
             try
             {
-                using (frmC_PledgeAddEdit frm = new frmC_PledgeAddEdit(EditMode.AddMode, 0))
+                using (frmC_PledgeAddEdit frm = new frmC_PledgeAddEdit((byte)SS_UI.AddEditMode.Add, 0))
                 {
                     frm.ShowDialog();
                     if (frm.DialogResult == DialogResult.OK)
@@ -523,7 +523,7 @@ namespace ShepherdsStaffCentral
         {
             try
             {
-                using (frmC_PledgeAddEdit frm = new frmC_PledgeAddEdit(EditMode.EditMode, grdPledges.GetCurrentRowRecordID()))
+                using (frmC_PledgeAddEdit frm = new frmC_PledgeAddEdit((byte)SS_UI.AddEditMode.Edit, grdPledges.GetCurrentRowRecordID()))
                 {
                     frm.ShowDialog();
                     if (frm.DialogResult == DialogResult.OK)
@@ -558,7 +558,7 @@ namespace ShepherdsStaffCentral
                 // CopyMode opens the current row's pledge as the template. frm.PledgeID afterwards
                 // is expected to be the new record's ID, so the copy is the row that gets
                 // selected.
-                using (frmC_PledgeAddEdit frm = new frmC_PledgeAddEdit(EditMode.CopyMode, grdPledges.GetCurrentRowRecordID()))
+                using (frmC_PledgeAddEdit frm = new frmC_PledgeAddEdit((byte)SS_UI.AddEditMode.Copy, grdPledges.GetCurrentRowRecordID()))
                 {
                     frm.ShowDialog();
                     if (frm.DialogResult == DialogResult.OK)
@@ -624,7 +624,7 @@ namespace ShepherdsStaffCentral
             {
                 // Offerings are tied to the contributor's Envelope instead of the person ID. The 0
                 // record ID together with AddMode means a new record.
-                using (frmC_OfferingDetailAddEdit frm = new frmC_OfferingDetailAddEdit(clsContributor.Envelope, 0, EditMode.AddMode))
+                using (frmC_OfferingDetailAddEdit frm = new frmC_OfferingDetailAddEdit(clsContributor.Envelope, 0, (byte)SS_UI.AddEditMode.Add))
                 {
                     frm.ShowDialog();
                     if (frm.DialogResult == DialogResult.OK)
@@ -656,7 +656,7 @@ namespace ShepherdsStaffCentral
         {
             try
             {
-                using (frmC_OfferingDetailAddEdit frm = new frmC_OfferingDetailAddEdit(clsContributor.Envelope, grdOfferings.GetCurrentRowRecordID(), EditMode.EditMode))
+                using (frmC_OfferingDetailAddEdit frm = new frmC_OfferingDetailAddEdit(clsContributor.Envelope, grdOfferings.GetCurrentRowRecordID(), (byte)SS_UI.AddEditMode.Edit))
                 {
                     frm.ShowDialog();
                     if (frm.DialogResult == DialogResult.OK)
@@ -688,7 +688,7 @@ namespace ShepherdsStaffCentral
         {
             try
             {
-                using (frmC_OfferingDetailAddEdit frm = new frmC_OfferingDetailAddEdit(clsContributor.Envelope, grdOfferings.GetCurrentRowRecordID(), EditMode.CopyMode))
+                using (frmC_OfferingDetailAddEdit frm = new frmC_OfferingDetailAddEdit(clsContributor.Envelope, grdOfferings.GetCurrentRowRecordID(), (byte)SS_UI.AddEditMode.Copy))
                 {
                     frm.ShowDialog();
                     if (frm.DialogResult == DialogResult.OK)
@@ -754,7 +754,7 @@ namespace ShepherdsStaffCentral
             {
                 // Yearly summaries are keyed by Envelope in the same way offerings are. After a
                 // save, the grid is reloaded and the row with the returned SummaryID is selected.
-                using (frmC_YearlySummaryAddEdit frm = new frmC_YearlySummaryAddEdit(clsContributor.Envelope, 0, EditMode.AddMode))
+                using (frmC_YearlySummaryAddEdit frm = new frmC_YearlySummaryAddEdit(clsContributor.Envelope, 0, (byte)SS_UI.AddEditMode.Add))
                 {
                     frm.ShowDialog();
                     if (frm.DialogResult == DialogResult.OK)
@@ -786,7 +786,7 @@ namespace ShepherdsStaffCentral
         {
             try
             {
-                using (frmC_YearlySummaryAddEdit frm = new frmC_YearlySummaryAddEdit(clsContributor.Envelope, grdYearlySummary.GetCurrentRowRecordID(), EditMode.EditMode))
+                using (frmC_YearlySummaryAddEdit frm = new frmC_YearlySummaryAddEdit(clsContributor.Envelope, grdYearlySummary.GetCurrentRowRecordID(), (byte)SS_UI.AddEditMode.Edit))
                 {
                     frm.ShowDialog();
                     if (frm.DialogResult == DialogResult.OK)
@@ -818,7 +818,7 @@ namespace ShepherdsStaffCentral
         {
             try
             {
-                using (frmC_YearlySummaryAddEdit frm = new frmC_YearlySummaryAddEdit(clsContributor.Envelope, grdYearlySummary.GetCurrentRowRecordID(), EditMode.CopyMode))
+                using (frmC_YearlySummaryAddEdit frm = new frmC_YearlySummaryAddEdit(clsContributor.Envelope, grdYearlySummary.GetCurrentRowRecordID(), (byte)SS_UI.AddEditMode.Copy))
                 {
                     frm.ShowDialog();
                     if (frm.DialogResult == DialogResult.OK)

@@ -7,7 +7,6 @@ using Microsoft.VisualBasic.FileIO;
 using CrystalDecisions.CrystalReports.Engine;
 using Ionic.Zip;
 
-using SS_Globals;
 using static ShepherdsStaffCentral.SS_Project;
 using static ShepherdsStaffCentral.SS_ErrorHandling;
 using static ShepherdsStaffCentral.SS_Messaging;
@@ -33,7 +32,7 @@ namespace ShepherdsStaffCentral
 
                 // ID 0 with Add mode means there is no existing record to load. The envelope ties
                 // the new gift-in-kind to this contributor.
-                using (frmC_GiftsInKindAddEdit  frmA = new frmC_GiftsInKindAddEdit(clsContributor.Envelope, 0, SS_CtlBasicInterface.cEdit.Add))
+                using (frmC_GiftsInKindAddEdit  frmA = new frmC_GiftsInKindAddEdit(clsContributor.Envelope, 0, (byte)SS_UI.AddEditMode.Add))
                 {
 
 
@@ -89,7 +88,7 @@ namespace ShepherdsStaffCentral
 
                 // The handler passes its own class and method names, so a failure anywhere in the
                 // dialog, reload or row search is reported against this handler.
-                SS_ErrorHandling.ProcessError(this, ex, String.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, (int)ERROR_HANDLING.ehException, "");
+                SS_ErrorHandling.ProcessError(this, ex, String.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, SS_ErrorHandling.ERRHANDLER_NOTSET, "");
 
             }
 
@@ -103,7 +102,7 @@ namespace ShepherdsStaffCentral
             {
 
                 // Edit mode opens the record in the grid's current row.
-                using (frmC_GiftsInKindAddEdit frmA = new frmC_GiftsInKindAddEdit(clsContributor.Envelope, this.grdGiftsInKind.GetCurrentRowRecordID(), SS_CtlBasicInterface.cEdit.Edit))
+                using (frmC_GiftsInKindAddEdit frmA = new frmC_GiftsInKindAddEdit(clsContributor.Envelope, this.grdGiftsInKind.GetCurrentRowRecordID(), (byte)SS_UI.AddEditMode.Edit))
                 {
 
 
@@ -145,7 +144,7 @@ namespace ShepherdsStaffCentral
             catch (Exception ex)
             {
 
-                SS_ErrorHandling.ProcessError(this, ex, String.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, (int)ERROR_HANDLING.ehException, "");
+                SS_ErrorHandling.ProcessError(this, ex, String.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, SS_ErrorHandling.ERRHANDLER_NOTSET, "");
 
             }
 
@@ -160,7 +159,7 @@ namespace ShepherdsStaffCentral
 
                 // Copy mode starts from the current row's record. The row selected afterwards is
                 // the one whose ID the dialog reports.
-                using (frmC_GiftsInKindAddEdit  frmA = new frmC_GiftsInKindAddEdit(clsContributor.Envelope, this.grdGiftsInKind.GetCurrentRowRecordID(), SS_CtlBasicInterface.cEdit.Copy))
+                using (frmC_GiftsInKindAddEdit  frmA = new frmC_GiftsInKindAddEdit(clsContributor.Envelope, this.grdGiftsInKind.GetCurrentRowRecordID(), (byte)SS_UI.AddEditMode.Copy))
                 {
 
 
@@ -202,7 +201,7 @@ namespace ShepherdsStaffCentral
             catch (Exception ex)
             {
 
-                SS_ErrorHandling.ProcessError(this, ex, String.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, (int)ERROR_HANDLING.ehException, "");
+                SS_ErrorHandling.ProcessError(this, ex, String.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, SS_ErrorHandling.ERRHANDLER_NOTSET, "");
 
             }
 
@@ -260,7 +259,7 @@ namespace ShepherdsStaffCentral
             catch (Exception ex)
             {
 
-                SS_ErrorHandling.ProcessError(this, ex, String.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, (int)ERROR_HANDLING.ehException, "");
+                SS_ErrorHandling.ProcessError(this, ex, String.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, SS_ErrorHandling.ERRHANDLER_NOTSET, "");
 
             }
 
@@ -276,12 +275,12 @@ namespace ShepherdsStaffCentral
 
                 // Set before the dialog is built; the finally block puts the default cursor back
                 // whatever the outcome.
-                Cursor.Current = Cursors.WaitCursor;
+                System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
 
 
                 // ID 0 with Add mode creates a new recurrent offering for this contributor's
                 // envelope.
-                using (frmC_RecurrentOfferingAddEdit frmA = new frmC_RecurrentOfferingAddEdit(clsContributor.Envelope, 0, SS_CtlBasicInterface.cEdit.Add))
+                using (frmC_RecurrentOfferingAddEdit frmA = new frmC_RecurrentOfferingAddEdit(clsContributor.Envelope, 0, (byte)SS_UI.AddEditMode.Add))
                 {
 
 
@@ -330,7 +329,7 @@ namespace ShepherdsStaffCentral
             catch (Exception ex)
             {
 
-                SS_ErrorHandling.ProcessError(this, ex, String.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, (int)ERROR_HANDLING.ehException, "");
+                SS_ErrorHandling.ProcessError(this, ex, String.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, SS_ErrorHandling.ERRHANDLER_NOTSET, "");
 
             }
             finally
@@ -338,7 +337,7 @@ namespace ShepherdsStaffCentral
 
                 // Runs after the early return and after any caught error, so the wait cursor set
                 // on entry is always restored.
-                Cursor.Current = Cursors.Default;
+                System.Windows.Forms.Cursor.Current = Cursors.Default;
 
             }
 
@@ -353,10 +352,10 @@ namespace ShepherdsStaffCentral
 
                 // The finally block restores the default cursor even if the dialog or reload
                 // throws.
-                Cursor.Current = Cursors.WaitCursor;
+                System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
 
 
-                using (frmC_RecurrentOfferingAddEdit frmA = new frmC_RecurrentOfferingAddEdit(clsContributor.Envelope, this.grdRecurrentOfferings.GetCurrentRowRecordID(), SS_CtlBasicInterface.cEdit.Edit))
+                using (frmC_RecurrentOfferingAddEdit frmA = new frmC_RecurrentOfferingAddEdit(clsContributor.Envelope, this.grdRecurrentOfferings.GetCurrentRowRecordID(), (byte)SS_UI.AddEditMode.Edit))
                 {
 
 
@@ -402,13 +401,13 @@ namespace ShepherdsStaffCentral
             catch (Exception ex)
             {
 
-                SS_ErrorHandling.ProcessError(this, ex, String.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, (int)ERROR_HANDLING.ehException, "");
+                SS_ErrorHandling.ProcessError(this, ex, String.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, SS_ErrorHandling.ERRHANDLER_NOTSET, "");
 
             }
             finally
             {
 
-                Cursor.Current = Cursors.Default;
+                System.Windows.Forms.Cursor.Current = Cursors.Default;
 
             }
 
@@ -423,10 +422,10 @@ namespace ShepherdsStaffCentral
 
                 // The finally block restores the default cursor even if the dialog or reload
                 // throws.
-                Cursor.Current = Cursors.WaitCursor;
+                System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
 
 
-                using (frmC_RecurrentOfferingAddEdit frmA = new frmC_RecurrentOfferingAddEdit(clsContributor.Envelope, this.grdRecurrentOfferings.GetCurrentRowRecordID(), SS_CtlBasicInterface.cEdit.Copy))
+                using (frmC_RecurrentOfferingAddEdit frmA = new frmC_RecurrentOfferingAddEdit(clsContributor.Envelope, this.grdRecurrentOfferings.GetCurrentRowRecordID(), (byte)SS_UI.AddEditMode.Copy))
                 {
 
 
@@ -472,13 +471,13 @@ namespace ShepherdsStaffCentral
             catch (Exception ex)
             {
 
-                SS_ErrorHandling.ProcessError(this, ex, String.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, (int)ERROR_HANDLING.ehException, "");
+                SS_ErrorHandling.ProcessError(this, ex, String.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, SS_ErrorHandling.ERRHANDLER_NOTSET, "");
 
             }
             finally
             {
 
-                Cursor.Current = Cursors.Default;
+                System.Windows.Forms.Cursor.Current = Cursors.Default;
 
             }
 
@@ -531,7 +530,7 @@ namespace ShepherdsStaffCentral
             catch (Exception ex)
             {
 
-                SS_ErrorHandling.ProcessError(this, ex, String.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, (int)ERROR_HANDLING.ehException, "");
+                SS_ErrorHandling.ProcessError(this, ex, String.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, SS_ErrorHandling.ERRHANDLER_NOTSET, "");
 
             }
 

@@ -157,8 +157,8 @@ namespace ShepherdsStaffCentral
                     intLN = 155;
                     InitArraysAndTags();
                     LoadPanelStates();
-                    OrderCollapsibleTabs();
-                    FormatCollapsiblePanels();
+                    OrderCollapsibleTabs(-1);
+                    FormatCollapsiblePanels(false);
 
                     LoadTreeView(dbConn, "");
 

@@ -228,7 +228,7 @@ namespace ShepherdsStaffCentral
             this.dteDate.AllowSpecialDateFormatting = false;
             this.dteDate.BackColor = System.Drawing.Color.Transparent;
             this.dteDate.DateBoxText = "";
-            this.dteDate.DateToggleState = CtlSSDateBox.emDateTogleState.PopupHidden;
+            this.dteDate.DateToggleState = CtlSSDateBox.DateControlStates.eText;
             this.dteDate.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);
             this.dteDate.Location = new System.Drawing.Point(145, 241);
             this.dteDate.Margin = new System.Windows.Forms.Padding(4);

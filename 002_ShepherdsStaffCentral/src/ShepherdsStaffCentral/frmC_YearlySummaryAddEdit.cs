@@ -95,8 +95,8 @@ namespace ShepherdsStaffCentral
                         cboSummaryRecordFor.Enabled = false;
                     }
 
-                    if (AddEditMode == (byte)SS_Data.emAddEditMode.Edit ||
-                        AddEditMode == (byte)SS_Data.emAddEditMode.Copy)
+                    if (AddEditMode == (byte)SS_UI.AddEditMode.Edit ||
+                        AddEditMode == (byte)SS_UI.AddEditMode.Copy)
                     {
                         Text = "Edit yearly summary";
 
@@ -440,7 +440,7 @@ namespace ShepherdsStaffCentral
                 clsGlobalContributionSummary.Year = Int16.Parse(txtYear.Text);
                 clsGlobalContributionSummary.TotalAmountGiven = txtAmount.GetDecimalNumberFromAmount();
 
-                if (AddEditMode == (byte)SS_Data.emAddEditMode.Add)
+                if (AddEditMode == (byte)SS_UI.AddEditMode.Add)
                 {
                     clsGlobalContributionSummary.DB_Insert(cnn, true, null);
                     // The new record's ID is copied back so the public SummaryID reflects the
@@ -474,7 +474,7 @@ namespace ShepherdsStaffCentral
             try
             {
                 clsGlobalContributionSummary.NoteID = SS_UI.ShowNoteForm(this, clsGlobalContributionSummary.NoteID,
-                    ref btnNote, (byte)AddEditMode, "ContributionID", SS_DB.T_Pledge_OLD, SummaryID, null, null, false);
+                    ref btnNote, (byte)AddEditMode, "ContributionID", SS_DB.T_Pledge_OLD, SummaryID);
 
                 Cls_Note clsTempNote = new Cls_Note();
                 // clsNote is read from the database only in Edit and Copy. A different note ID
@@ -712,10 +712,10 @@ namespace ShepherdsStaffCentral
             // mode switches to Add only now, after Load, so SaveData inserts a new record instead
             // of updating the source. The Save image is set so that a copy counts as unsaved even
             // if nothing is edited.
-            if (AddEditMode == (byte)SS_Data.emAddEditMode.Copy)
+            if (AddEditMode == (byte)SS_UI.AddEditMode.Copy)
             {
                 Text = "Copy recurrent offering";
-                AddEditMode = (byte)SS_Data.emAddEditMode.Add;
+                AddEditMode = (byte)SS_UI.AddEditMode.Add;
                 btnSave.ImageIndex = (int)emImageIndicies.Save;
             }
             else

@@ -203,6 +203,10 @@ namespace ShepherdsStaffCentral
             var mnuFile = new ToolStripMenuItem("&File");
             mnuFile.DropDownItems.Add("E&xit", null, (s, e) => Close());
             menuMain.Items.Add(mnuFile);
+
+            var mnuContributions = new ToolStripMenuItem("&Contributions");
+            AddScreen(mnuContributions, "&Contributions", () => new frmSS_Contributions(HeightAdjustment));
+            menuMain.Items.Add(mnuContributions);
         }
 
         private void AddScreen(ToolStripMenuItem mnu, string strText, Func<Form> createForm)

@@ -561,8 +561,8 @@ namespace ShepherdsStaffCentral
             // lboMyReports
             // 
             this.lboMyReports.BackColor = System.Drawing.Color.Transparent;
-            this.lboMyReports.FavoriteSortBy = ShepherdsStaffCentral.CtlSSFavoritesList.eFavoritesSortBy.Rank;
-            this.lboMyReports.FavoriteType = ShepherdsStaffCentral.CtlSSFavoritesList.eFavoriteType.Reports;
+            this.lboMyReports.FavoriteSortBy = (byte)SS_Favorites.geFavoriteSortBy.Custom;
+            this.lboMyReports.FavoriteType = (byte)SS_Favorites.geFavoriteType.Reports;
             this.lboMyReports.IsCollapsed = false;
             this.lboMyReports.ListCaption = "My reports";
             this.lboMyReports.ListCaptionForecolor = System.Drawing.Color.White;
@@ -571,7 +571,7 @@ namespace ShepherdsStaffCentral
             this.lboMyReports.Name = "lboMyReports";
             this.lboMyReports.NewFavoriteName = null;
             this.lboMyReports.Padding = new System.Windows.Forms.Padding(0, 2, 0, 2);
-            this.lboMyReports.ShepherdsStaffModuleID = ShepherdsStaffCentral.DataIO.enumModuleID.Attendance;
+            this.lboMyReports.ShepherdsStaffModuleID = 0;
             this.lboMyReports.ShowMenuItem_PrintItem = true;
             this.lboMyReports.ShowMenuItem_Remove = true;
             this.lboMyReports.ShowMenuItem_Rename = true;
@@ -582,8 +582,8 @@ namespace ShepherdsStaffCentral
             // lboMyViews
             // 
             this.lboMyViews.BackColor = System.Drawing.Color.Transparent;
-            this.lboMyViews.FavoriteSortBy = ShepherdsStaffCentral.CtlSSFavoritesList.eFavoritesSortBy.Rank;
-            this.lboMyViews.FavoriteType = ShepherdsStaffCentral.CtlSSFavoritesList.eFavoriteType.Views;
+            this.lboMyViews.FavoriteSortBy = (byte)SS_Favorites.geFavoriteSortBy.Custom;
+            this.lboMyViews.FavoriteType = (byte)SS_Favorites.geFavoriteType.Views;
             this.lboMyViews.IsCollapsed = false;
             this.lboMyViews.ListCaption = "My views";
             this.lboMyViews.ListCaptionForecolor = System.Drawing.Color.White;
@@ -592,7 +592,7 @@ namespace ShepherdsStaffCentral
             this.lboMyViews.Name = "lboMyViews";
             this.lboMyViews.NewFavoriteName = null;
             this.lboMyViews.Padding = new System.Windows.Forms.Padding(0, 2, 0, 2);
-            this.lboMyViews.ShepherdsStaffModuleID = ShepherdsStaffCentral.DataIO.enumModuleID.Attendance;
+            this.lboMyViews.ShepherdsStaffModuleID = 0;
             this.lboMyViews.ShowMenuItem_PrintItem = true;
             this.lboMyViews.ShowMenuItem_Remove = true;
             this.lboMyViews.ShowMenuItem_Rename = true;
@@ -604,8 +604,8 @@ namespace ShepherdsStaffCentral
             // 
             this.lboMyActions.BackColor = System.Drawing.Color.Transparent;
             this.lboMyActions.Dock = System.Windows.Forms.DockStyle.Top;
-            this.lboMyActions.FavoriteSortBy = ShepherdsStaffCentral.CtlSSFavoritesList.eFavoritesSortBy.Rank;
-            this.lboMyActions.FavoriteType = ShepherdsStaffCentral.CtlSSFavoritesList.eFavoriteType.Actions;
+            this.lboMyActions.FavoriteSortBy = (byte)SS_Favorites.geFavoriteSortBy.Custom;
+            this.lboMyActions.FavoriteType = (byte)SS_Favorites.geFavoriteType.Actions;
             this.lboMyActions.IsCollapsed = false;
             this.lboMyActions.ListCaption = "My actions";
             this.lboMyActions.ListCaptionForecolor = System.Drawing.Color.White;
@@ -614,7 +614,7 @@ namespace ShepherdsStaffCentral
             this.lboMyActions.Name = "lboMyActions";
             this.lboMyActions.NewFavoriteName = null;
             this.lboMyActions.Padding = new System.Windows.Forms.Padding(0, 2, 0, 2);
-            this.lboMyActions.ShepherdsStaffModuleID = ShepherdsStaffCentral.DataIO.enumModuleID.Attendance;
+            this.lboMyActions.ShepherdsStaffModuleID = 0;
             this.lboMyActions.ShowMenuItem_PrintItem = false;
             this.lboMyActions.ShowMenuItem_Remove = true;
             this.lboMyActions.ShowMenuItem_Rename = true;
@@ -1994,7 +1994,7 @@ namespace ShepherdsStaffCentral
             this.txtReportDateTo.AllowSpecialDateFormatting = false;
             this.txtReportDateTo.BackColor = System.Drawing.Color.Transparent;
             this.txtReportDateTo.DateBoxText = "";
-            this.txtReportDateTo.DateToggleState = ShepherdsStaffCentral.CtlSSDateBox.eDateToggleState.SpecificDate;
+            this.txtReportDateTo.DateToggleState = ShepherdsStaffCentral.CtlSSDateBox.DateControlStates.eText;
             this.txtReportDateTo.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtReportDateTo.Location = new System.Drawing.Point(183, 24);
             this.txtReportDateTo.Margin = new System.Windows.Forms.Padding(4);
@@ -2008,7 +2008,7 @@ namespace ShepherdsStaffCentral
             this.txtReportDateFrom.AllowSpecialDateFormatting = false;
             this.txtReportDateFrom.BackColor = System.Drawing.Color.Transparent;
             this.txtReportDateFrom.DateBoxText = "";
-            this.txtReportDateFrom.DateToggleState = ShepherdsStaffCentral.CtlSSDateBox.eDateToggleState.SpecificDate;
+            this.txtReportDateFrom.DateToggleState = ShepherdsStaffCentral.CtlSSDateBox.DateControlStates.eText;
             this.txtReportDateFrom.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtReportDateFrom.Location = new System.Drawing.Point(33, 24);
             this.txtReportDateFrom.Margin = new System.Windows.Forms.Padding(4);
@@ -2145,7 +2145,7 @@ namespace ShepherdsStaffCentral
             this.txtReportRosterStartDate.AllowSpecialDateFormatting = false;
             this.txtReportRosterStartDate.BackColor = System.Drawing.Color.Transparent;
             this.txtReportRosterStartDate.DateBoxText = "";
-            this.txtReportRosterStartDate.DateToggleState = ShepherdsStaffCentral.CtlSSDateBox.eDateToggleState.SpecificDate;
+            this.txtReportRosterStartDate.DateToggleState = ShepherdsStaffCentral.CtlSSDateBox.DateControlStates.eText;
             this.txtReportRosterStartDate.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtReportRosterStartDate.Location = new System.Drawing.Point(33, 24);
             this.txtReportRosterStartDate.Margin = new System.Windows.Forms.Padding(4);

@@ -229,7 +229,7 @@ namespace ShepherdsStaffCentral
             try
             {
                 //...dim the form...//
-                this.DimTheForm(true, 0);
+                this.DimTheForm(true);
 
                 // Sender must be a CtlSSDataGrid; any other sender throws InvalidCastException,
                 // which the catch reports.
@@ -377,7 +377,7 @@ namespace ShepherdsStaffCentral
             try
             {
                 //...dim the form...//
-                this.DimTheForm(true, 0);
+                this.DimTheForm(true);
 
                 CtlSSDataGrid dataGrid = (CtlSSDataGrid)sender;
                 // The save runs only when the grid shows the Add to Favorites button, so a grid
@@ -443,7 +443,7 @@ namespace ShepherdsStaffCentral
             try
             {
 	            //...dim the form...//
-		        this.DimTheForm(true, 0);
+		        this.DimTheForm(true);
 
                 CtlSSDataGrid dataGrid = (CtlSSDataGrid)sender;
                 //...get the current RecordID...
@@ -591,7 +591,7 @@ namespace ShepherdsStaffCentral
             try
             {
 	            //...dim the form...//
-		        this.DimTheForm(true, 0);
+		        this.DimTheForm(true);
 
                 CtlSSDataGrid dataGrid = (CtlSSDataGrid)sender;
                 //...get the current RecordID...
@@ -615,11 +615,11 @@ namespace ShepherdsStaffCentral
             try
             {
                 //...dim the form...//
-                this.DimTheForm(true, 0);
+                this.DimTheForm(true);
 
                 CtlSSDataGrid dataGrid = (CtlSSDataGrid)sender;
                 //...get the selected rows...
-                string strSelectedRows = dataGrid.GetSelectedRows();
+                var strSelectedRows = dataGrid.GetSelectedRows();
 
                 //...Get user's selected record's ID...//
                 int intRecordID = dataGrid.GetCurrentRowRecordID();
@@ -643,7 +643,7 @@ namespace ShepherdsStaffCentral
             try
             {
                 //...dim the form...//
-                this.DimTheForm(true, 0);
+                this.DimTheForm(true);
 
                 //...Get user's selected record's ID...//
                 CtlSSDataGrid dataGrid = (CtlSSDataGrid)sender;
@@ -665,7 +665,7 @@ namespace ShepherdsStaffCentral
             try
             {
                 //...dim the form...//
-                this.DimTheForm(true, 0);
+                this.DimTheForm(true);
 
                 //...Get user's selected record's ID...//
                 CtlSSDataGrid dataGrid = (CtlSSDataGrid)sender;
@@ -687,7 +687,7 @@ namespace ShepherdsStaffCentral
             try
             {
                 //...dim the form...//
-                this.DimTheForm(true, 0);
+                this.DimTheForm(true);
 
                 //...get the current RecordID...
                 CtlSSDataGrid dataGrid = (CtlSSDataGrid)sender;
@@ -711,7 +711,7 @@ namespace ShepherdsStaffCentral
             try
             {
                 //...dim the form...//
-                this.DimTheForm(true, 0);
+                this.DimTheForm(true);
 
                 //...get the current RecordID...
                 CtlSSDataGrid dataGrid = (CtlSSDataGrid)sender;

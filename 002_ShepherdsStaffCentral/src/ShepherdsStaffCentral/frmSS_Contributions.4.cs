@@ -9,7 +9,6 @@ namespace ShepherdsStaffCentral
      public partial class frmSS_Contributions : System.Windows.Forms.Form
 
     {
-        private SS_UI.Cls_FormSettings mclsFormSettings;
 
         #region "InitGrid (for each grid on this form)"
 

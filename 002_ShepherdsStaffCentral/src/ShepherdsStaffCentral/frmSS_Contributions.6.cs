@@ -699,6 +699,8 @@ namespace ShepherdsStaffCentral
 
         #region List Building Routines
 
+        private enum eRptSettings_Include { }
+
         private void LoadListBox_DataToInclude(ref CheckedListBox lbo, eRptSettings_Include e)
         {
 

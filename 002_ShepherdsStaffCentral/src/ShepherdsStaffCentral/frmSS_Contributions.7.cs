@@ -13,29 +13,6 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using SS_UI = ShepherdsStaff.ShepherdsStaff_UI;
-using SS_AppData = ShepherdsStaff.ShepherdsStaff_AppData;
-using SS_Constants = ShepherdsStaff.ShepherdsStaff_Constants;
-using SS_Data = ShepherdsStaff.ShepherdsStaff_Data;
-using SS_ErrorHandling = ShepherdsStaff.ShepherdsStaff_ErrorHandling;
-using SS_Favorites = ShepherdsStaff.ShepherdsStaff_Favorites;
-using SS_Format = ShepherdsStaff.ShepherdsStaff_Format;
-using SS_Messaging = ShepherdsStaff.ShepherdsStaff_Messaging;
-using SS_PresetLists = ShepherdsStaff.ShepherdsStaff_PresetLists;
-using SS_Project = ShepherdsStaff.ShepherdsStaff_Project;
-using SS_Ref = ShepherdsStaff.ShepherdsStaff_Reference;
-using SS_Data_Reference = ShepherdsStaff.ShepherdsStaff_Reference_Data;
-using SS_Reports = ShepherdsStaff.ShepherdsStaff_Reports;
-using SS_Reporting = ShepherdsStaff.ShepherdsStaff_Reporting;
-using SS_Security = ShepherdsStaff.ShepherdsStaff_Security;
-using SS_Setup = ShepherdsStaff.ShepherdsStaff_Setup;
-using SS_Subgroups = ShepherdsStaff.ShepherdsStaff_Subgroups;
-using SS_TextTable = ShepherdsStaff.ShepherdsStaff_TextTable;
-using SS_Book = ShepherdsStaff.ShepherdsStaff_Book;
-using SS_ModuleFiles = ShepherdsStaff.ShepherdsStaff_ModuleFiles;
-using SS_UserInfo = ShepherdsStaff.ShepherdsStaff_UserInfo;
-using SS_Ministries = ShepherdsStaff.ShepherdsStaff_Ministries;
-using SS_Overlay = ShepherdsStaff.ShepherdsStaff_Overlay;
 namespace ShepherdsStaffCentral
 {
 	public partial class frmSS_Contributions : System.Windows.Forms.Form

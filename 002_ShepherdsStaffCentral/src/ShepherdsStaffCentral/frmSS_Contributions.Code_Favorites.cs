@@ -76,7 +76,7 @@ namespace ShepherdsStaffCentral
                             mbytReport_ListType = clsReport.WhoListType;
                             mstrReport_ListName = clsReport.WhoListName;
                             mstrReport_ListCategory = clsReport.WhoListCategory;
-                            lblReportWhoDisplayText.Text = SS_UI.CreateListDisplayCaption(mbytReport_ListType, mstrReport_ListName, mstrReport_ListCategory, bPrefix: true);
+                            lblReportWhoDisplayText.Text = SS_UI.CreateListDisplayCaption(mbytReport_ListType, mstrReport_ListName, mstrReport_ListCategory, bIncludeListType: true);
                             break;
                     }
                 } //End of page #2
@@ -209,7 +209,7 @@ namespace ShepherdsStaffCentral
                 //Ask if they want to Import -or- Export -or- Cancel
                 using (var frmImportExport = new frmA_BatchImportExport(SS_UI.frmSS_BatchImportExport_InitialMode.Attendance))
                 {
-                    SS_UI.CenterFormToParent(frmImportExport, this, intVerticalOffset: 0);
+                    SS_UI.CenterFormToParent(frmImportExport, this, intOffsetY: 0);
                     frmImportExport.ShowDialog(this);
                     // Read before Close, while the dialog object is still in hand inside the using
                     // block.

@@ -8,7 +8,7 @@ using System.Data.OleDb;
 using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
-using static ShepherdsStaffCentral.My.Resources.Resources;
+using static ShepherdsStaffCentral.Properties.Resources;
 
 namespace ShepherdsStaffCentral
 {

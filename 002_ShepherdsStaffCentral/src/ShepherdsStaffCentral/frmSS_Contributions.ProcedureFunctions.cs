@@ -8,30 +8,26 @@ using static System.DateTime;
 using static System.Windows.Forms.Cursors;
 using static System.Windows.Forms.MessageBoxDefaultButton;
 
-using static SS_UserInfo.Cls_UserDetail;
+using static ShepherdsStaffCentral.SS_UserInfo.Cls_UserDetail;
 
-using static SS_Charting_Functions;
 
-using static SS_Configurations.SS_Modules;
 
-using static SS_DB;
-using static SS_Project.Cls_Project;
+using static ShepherdsStaffCentral.SS_DB;
+using static ShepherdsStaffCentral.SS_Project.Cls_Project;
 
-using static SS_Data.Cls_DataProcessing;
 
-using static SS_ErrorHandling;
+using static ShepherdsStaffCentral.SS_ErrorHandling;
 
-using static SS_Favorites;
+using static ShepherdsStaffCentral.SS_Favorites;
 
-using static SS_Messaging;
-using static SS_Messaging.Messaging_Messages;
+using static ShepherdsStaffCentral.SS_Messaging;
 
-using static SS_Reporting;
+using static ShepherdsStaffCentral.SS_Reporting;
 
-using static SS_Security;
+using static ShepherdsStaffCentral.SS_Security;
 
-using Cls_Project = SS_Project.Cls_Project;
-using Cls_UserDetail = SS_UserInfo.Cls_UserDetail;
+using Cls_Project = ShepherdsStaffCentral.SS_Project.Cls_Project;
+using Cls_UserDetail = ShepherdsStaffCentral.SS_UserInfo.Cls_UserDetail;
 
 namespace ShepherdsStaffCentral
 {
@@ -54,13 +50,13 @@ namespace ShepherdsStaffCentral
                 if (theList.ListBoxControl.SelectedIndex >= 0)
                 {
                     if (DisplayYesNoMessage("Do you wish to delete the " + theList.FavoriteTypeDisplayText +
-                                            " favorite " + theList.ListBoxControl.Text.QuoteIt() + "?", Msg_AreYouSure,
+                                            " favorite " + QuoteIt(theList.ListBoxControl.Text) + "?", Msg_AreYouSure,
                             Button2))
                     {
                         using (var cnn = new OleDbConnection(Cls_Project.DbConnString))
                         {
                             cnn.Open();
-                            if (theList.FavoriteType == (int)Cls_Favorite.geFavoriteType.Action)
+                            if (theList.FavoriteType == (int)geFavoriteType.Actions)
                             {
                                 ((Cls_UserAction)theList.ListBoxControl.SelectedItem).DB_Delete(cnn);
 
@@ -74,7 +70,7 @@ namespace ShepherdsStaffCentral
                                 if (nn < theList.ListBoxControl.Items.Count)
                                     theList.ListBoxControl.SelectedIndex = nn;
                             }
-                            else if (theList.FavoriteType == (int)Cls_Favorite.geFavoriteType.View)
+                            else if (theList.FavoriteType == (int)geFavoriteType.Views)
                             {
                                 ((Cls_UserView)theList.ListBoxControl.SelectedItem).DB_Delete(cnn);
 
@@ -84,7 +80,7 @@ namespace ShepherdsStaffCentral
                                 if (nn < theList.ListBoxControl.Items.Count)
                                     theList.ListBoxControl.SelectedIndex = nn;
                             }
-                            else if (theList.FavoriteType == (int)Cls_Favorite.geFavoriteType.Report)
+                            else if (theList.FavoriteType == (int)geFavoriteType.Reports)
                             {
                                 var obj = (Cls_UserReport)theList.ListBoxControl.SelectedItem;
 
@@ -113,7 +109,7 @@ namespace ShepherdsStaffCentral
                             // and the selection has moved.
                             InsertAuditLogEntry(cnn, gAuditLog_Contributions,
                                 "Deleted the " + theList.FavoriteTypeDisplayText + " " +
-                                theList.ListBoxControl.Text.QuoteIt(), MethodBase.GetCurrentMethod().Name);
+                                QuoteIt(theList.ListBoxControl.Text), MethodBase.GetCurrentMethod().Name);
                         }
                     }
                 }
@@ -153,17 +149,17 @@ namespace ShepherdsStaffCentral
                         using (var cnn = new OleDbConnection(Cls_Project.DbConnString))
                         {
                             cnn.Open();
-                            if (theList.FavoriteType == (int)Cls_Favorite.geFavoriteType.Action)
+                            if (theList.FavoriteType == (int)geFavoriteType.Actions)
                             {
                                 foreach (Cls_UserAction obj in theList.ListBoxControl.Items)
                                     obj.DB_Delete(cnn);
                             }
-                            else if (theList.FavoriteType == (int)Cls_Favorite.geFavoriteType.View)
+                            else if (theList.FavoriteType == (int)geFavoriteType.Views)
                             {
                                 foreach (Cls_UserView obj in theList.ListBoxControl.Items)
                                     obj.DB_Delete(cnn);
                             }
-                            else if (theList.FavoriteType == (int)Cls_Favorite.geFavoriteType.Report)
+                            else if (theList.FavoriteType == (int)geFavoriteType.Reports)
                             {
                                 foreach (Cls_UserReport obj in theList.ListBoxControl.Items)
                                     obj.DB_Delete(cnn);
@@ -208,9 +204,9 @@ namespace ShepherdsStaffCentral
 
                 var theList = (CtlSSFavoritesList)sender;
 
-                if (theList.FavoriteType == (int)Cls_Favorite.geFavoriteType.View)
+                if (theList.FavoriteType == (int)geFavoriteType.Views)
                     GotoUserView((Cls_UserView)theList.ListBoxControl.SelectedItem, true);
-                else if (theList.FavoriteType == (int)Cls_Favorite.geFavoriteType.Report)
+                else if (theList.FavoriteType == (int)geFavoriteType.Reports)
                     GotoUserReport((Cls_UserReport)theList.ListBoxControl.SelectedItem, true);
             }
             catch (Exception ex)
@@ -249,7 +245,7 @@ namespace ShepherdsStaffCentral
                         return;
                     }
 
-                    if (theList.FavoriteType == (int)Cls_Favorite.geFavoriteType.View)
+                    if (theList.FavoriteType == (int)geFavoriteType.Views)
                     {
                         var obj = (Cls_UserView)theList.ListBoxControl.SelectedItem;
                         obj.ViewName = strNewName;
@@ -263,7 +259,7 @@ namespace ShepherdsStaffCentral
                             LoadListbox_UserViews(cnn, ref theList, Cls_UserDetail.UserID, mbytThisModuleID, true);
                         }
                     }
-                    else if (theList.FavoriteType == (int)Cls_Favorite.geFavoriteType.Action)
+                    else if (theList.FavoriteType == (int)geFavoriteType.Actions)
                     {
                         var obj = (Cls_UserAction)theList.ListBoxControl.SelectedItem;
                         obj.ActionName = strNewName;
@@ -275,7 +271,7 @@ namespace ShepherdsStaffCentral
                             LoadListbox_UserActions(cnn, ref theList, Cls_UserDetail.UserID, mbytThisModuleID, true);
                         }
                     }
-                    else if (theList.FavoriteType == (int)Cls_Favorite.geFavoriteType.Report)
+                    else if (theList.FavoriteType == (int)geFavoriteType.Reports)
                     {
                         var obj = (Cls_UserReport)theList.ListBoxControl.SelectedItem;
                         obj.ReportName = strNewName;
@@ -315,7 +311,7 @@ namespace ShepherdsStaffCentral
 
                 if (theList.ListBoxControl.SelectedIndex >= 0)
                 {
-                    if (theList.FavoriteType == (int)Cls_Favorite.geFavoriteType.Action)
+                    if (theList.FavoriteType == (int)geFavoriteType.Actions)
                     {
                         using (var cnn = new OleDbConnection(Cls_Project.DbConnString))
                         {
@@ -331,7 +327,7 @@ namespace ShepherdsStaffCentral
                             }
                         }
                     }
-                    else if (theList.FavoriteType == (int)Cls_Favorite.geFavoriteType.View)
+                    else if (theList.FavoriteType == (int)geFavoriteType.Views)
                     {
                         using (var cnn = new OleDbConnection(Cls_Project.DbConnString))
                         {
@@ -345,7 +341,7 @@ namespace ShepherdsStaffCentral
                             }
                         }
                     }
-                    else if (theList.FavoriteType == (int)Cls_Favorite.geFavoriteType.Report)
+                    else if (theList.FavoriteType == (int)geFavoriteType.Reports)
                     {
                         using (var cnn = new OleDbConnection(Cls_Project.DbConnString))
                         {
@@ -387,19 +383,19 @@ namespace ShepherdsStaffCentral
                     cnn.Open();
                     switch (theList.FavoriteType)
                     {
-                        case (int)Cls_Favorite.geFavoriteType.Action:
+                        case (int)geFavoriteType.Actions:
                         {
                             LoadListbox_UserActions(cnn, ref theList, Cls_UserDetail.UserID,
                                 mbytThisModuleID, true);
                             break;
                         }
-                        case (int)Cls_Favorite.geFavoriteType.View:
+                        case (int)geFavoriteType.Views:
                         {
                             LoadListbox_UserViews(cnn, ref theList, Cls_UserDetail.UserID, mbytThisModuleID,
                                 true);
                             break;
                         }
-                        case (int)Cls_Favorite.geFavoriteType.Report:
+                        case (int)geFavoriteType.Reports:
                         {
                             LoadListbox_UserReports(cnn, ref theList, Cls_UserDetail.UserID,
                                 mbytThisModuleID, true);
@@ -462,7 +458,7 @@ namespace ShepherdsStaffCentral
                     // stored row.
                     obj.UserViewID = obj.DB_Insert(cnn, true, null);
                     LoadListbox_UserViews(cnn, ref lboMyViews, Cls_UserDetail.UserID,
-                        mbytThisModuleID);
+                        mbytThisModuleID, false);
                 }
             }
             catch (Exception ex)

@@ -17,7 +17,6 @@ using static ShepherdsStaffCentral.SS_UserInfo;
 using static ShepherdsStaffCentral.SS_ErrorHandling;
 using E = System.Linq.Expressions;
 using System.Drawing.Imaging;
-using static DataAccessLayer.Queries;
 using Microsoft.VisualBasic;
 
 namespace ShepherdsStaffCentral
