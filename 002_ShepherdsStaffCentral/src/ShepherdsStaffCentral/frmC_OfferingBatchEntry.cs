@@ -126,6 +126,8 @@ namespace ShepherdsStaffCentral
             grdOfferings.ShowPrintButton = false;
             grdOfferings.ShowSubgroupButton = false;
             grdOfferings.ShowAddToFavoritesButton = false;
+            grdOfferings.ShowCustom1Button = grdOfferings.ShowCustom2Button = grdOfferings.ShowCustom3Button = grdOfferings.ShowCustom4Button = false;
+            grdOfferings.ShowCloseButton = false;
             grdOfferings.HideExportButton();
         }
 

@@ -33,6 +33,7 @@ namespace ShepherdsStaffCentral
         public frmC_OfferingBatchTotals(bool bFromAddEditWindow)
         {
             FromAddEditWindow = bFromAddEditWindow;
+            SuspendDataResourceFlag = true; // showing the window resizes it before Load has added the grid's columns
             InitializeComponent();
         }
 
