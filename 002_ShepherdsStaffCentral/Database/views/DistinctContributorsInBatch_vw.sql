@@ -1,4 +1,4 @@
 CREATE VIEW [DistinctContributorsInBatch_vw] AS
 SELECT DISTINCT o.BatchID,
   o.ContributorID
-FROM Contributions AS o;
+FROM ContribBatchDetail AS o;

@@ -136,7 +136,7 @@ namespace ShepherdsStaffCentral
                     }
                     else
                     {
-                        sqlString.Append("RevisionDateTime = [NOW()]");
+                        sqlString.Append("RevisionDateTime = NOW()");
                     }
                     // A COMMA GOES BETWEEN FIELDS; AFTER THE LAST ONE A SPACE SEPARATES THE SET
                     // LIST FROM THE WHERE CLAUSE.

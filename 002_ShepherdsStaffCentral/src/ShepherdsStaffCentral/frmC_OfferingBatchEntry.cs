@@ -55,6 +55,8 @@ namespace ShepherdsStaffCentral
 
             Load += frmC_OfferingBatchEntry_Load;
             FormClosing += frmC_OfferingBatchEntry_FormClosing;
+            // The caller opens the totals window after this one is shown, so it hears of the loaded lines next.
+            Shown += (s, e) => BeginInvoke((MethodInvoker)(() => OfferingGrid_Changed?.Invoke(this, EventArgs.Empty)));
             btnSave.Click += (s, e) => SaveBatch();
             btnClose.Click += (s, e) => Close();
             grdOfferings.GridAdd_ButtonClicked += (s, e) => EnterOffering(-1);
@@ -149,7 +151,6 @@ namespace ShepherdsStaffCentral
                     }
                 }
             }
-            OfferingGrid_Changed?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>Opens the entry pop-up for a new line (-1) or the given row, and puts its values in the grid.</summary>

@@ -526,7 +526,7 @@ namespace ShepherdsStaffCentral
                         break;
 
                     case 314:
-                        using (var frmOfferingEdit = new frmC_OfferingDetailAddEdit(1, intRecordID, 0))
+                        using (var frmOfferingEdit = new frmC_OfferingDetailAddEdit(0, intRecordID, 1))
                         {
                             //...center form...//
                             Form childForm = frmOfferingEdit;
@@ -542,7 +542,7 @@ namespace ShepherdsStaffCentral
                         }
                         break;
                     case 315:
-                        using (var frmGiftInKindEdit = new frmC_GiftsInKindAddEdit(1, intRecordID, 0))
+                        using (var frmGiftInKindEdit = new frmC_GiftsInKindAddEdit(0, intRecordID, 1))
                         {
                             //...center form...//
                             Form childForm = frmGiftInKindEdit;
@@ -558,7 +558,7 @@ namespace ShepherdsStaffCentral
                         }
                         break;
                     case 316:
-                        using (var frmRecurrentOfferingEdit = new frmC_RecurrentOfferingAddEdit(1, intRecordID, 0))
+                        using (var frmRecurrentOfferingEdit = new frmC_RecurrentOfferingAddEdit(0, intRecordID, 1))
                         {
                             //...center form...//
                             Form childForm = frmRecurrentOfferingEdit;
