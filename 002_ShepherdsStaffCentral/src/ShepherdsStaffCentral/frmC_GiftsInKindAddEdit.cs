@@ -97,10 +97,7 @@ namespace ShepherdsStaffCentral
                     cmd.ExecuteNonQuery();
                 }
                 if (!bEdit)
-                {
-                    using (var cmd = new OleDbCommand("SELECT @@IDENTITY", cnn))
-                        GIK_ID = Convert.ToInt32(cmd.ExecuteScalar());
-                }
+                    GIK_ID = SS_Data.GetNewIdentityValue(in cnn, SS_DB.T_ContribGiftInKind, "GIK_ID");
             }
             DataHasChanged = true;
             return true;
