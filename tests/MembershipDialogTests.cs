@@ -53,7 +53,7 @@ namespace Tests
         public void DeathAddEdit_SavesTheDeathForThePersonPicked()
         {
             string strDb = CreateDatabaseWithHousehold();
-            using (var frm = new frmM_DeathAddEdit((byte)SS_General.CallingFormMode.Add, (byte)SS_General.DatabaseHHInd.Person))
+            using (var frm = new frmM_DeathAddEdit((byte)SS_UI.AddEditMode.Add, (byte)SS_General.DatabaseHHInd.Person))
             {
                 frm.Show();
                 var cboPerson = Ctl<ComboBox>(frm, "cboPerson");

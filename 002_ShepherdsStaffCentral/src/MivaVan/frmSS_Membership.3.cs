@@ -90,14 +90,14 @@ namespace ShepherdsStaffCentral
 
             switch (intReportID)
             {
-              case (int)geReports_Membership.MembershipDirectory:
+              case (int)ReportsList.ChurchDirectory:
                 // Keys are sort codes, not positions. The same code, such as 1 for Household,
                 // means the same sort in both reports, even though the display order differs.
                 cboReportSortBy.Items.Add(new SS_KeyValuePair(1, "Household"));
                 cboReportSortBy.Items.Add(new SS_KeyValuePair(10, "Ministry group"));
                 cboReportSortBy.Items.Add(new SS_KeyValuePair(11, "Person assigned"));
                 break;
-              case (int)geReports_Membership.ContactList:
+              case (int)ReportsList.ChurchPhoneBook:
                 cboReportSortBy.Items.Add(new SS_KeyValuePair(2, "Person"));
                 cboReportSortBy.Items.Add(new SS_KeyValuePair(1, "Household"));
                 cboReportSortBy.Items.Add(new SS_KeyValuePair(10, "Ministry group"));
@@ -122,7 +122,7 @@ namespace ShepherdsStaffCentral
             // unchanged.
             switch (intReportID)
             {
-                case (int)geReports_Membership.MembershipDirectory:
+                case (int)ReportsList.ChurchDirectory:
                     cboReportWhoHH.Items.Clear();
                     cboReportWhoHH.ValueMember = SS_KeyFieldName;
                     cboReportWhoHH.DisplayMember = SS_ValueFieldName;
@@ -144,8 +144,8 @@ namespace ShepherdsStaffCentral
                     // Index 2 selects the third entry, current members, as the default.
                     cboReportWhoHH.SelectedIndex = 2;
                     break;
-                case (int)geReports_Membership.MailingLists:
-                case (int)geReports_Membership.ContactList:
+                case (int)ReportsList.ExportDatabase:
+                case (int)ReportsList.ChurchPhoneBook:
                     cboReportWho.Items.Clear();
                     cboReportWho.ValueMember = SS_KeyFieldName;
                     cboReportWho.DisplayMember = SS_ValueFieldName;
@@ -174,13 +174,13 @@ namespace ShepherdsStaffCentral
         {
             // The annual report and mailing list reports show a Select button and a wider panel
             // (384). All other reports hide the button and use a 282-wide panel.
-            if (intReportID == (int)geReports_Membership.AnnualReport)
+            if (intReportID == (int)ReportsList.DenominationStatistics)
             {
                 lblReportType.Text = "Denomination";
                 btnReportType_Select.Visible = true;
                 pnlReportType.Width = 384;
             }
-            else if (intReportID == (int)geReports_Membership.MailingLists)
+            else if (intReportID == (int)ReportsList.ExportDatabase)
             {
                 lblReportType.Text = "Format";
                 btnReportType_Select.Visible = true;
@@ -198,7 +198,7 @@ namespace ShepherdsStaffCentral
 
             switch (intReportID)
             {
-                case (int)geReports_Membership.MembershipDirectory:
+                case (int)ReportsList.ChurchDirectory:
                     cboReportType.Sorted = false;
                     cboReportType.Items.Add(new SS_KeyValuePair(2, "Standard style A"));
                     cboReportType.Items.Add(new SS_KeyValuePair(3, "Standard style A with photo"));
@@ -211,7 +211,7 @@ namespace ShepherdsStaffCentral
                     cboReportType.Items.Add(new SS_KeyValuePair(15, "For booklets, style A"));
                     cboReportType.Items.Add(new SS_KeyValuePair(16, "For booklets, style B"));
                     break;
-                case (int)geReports_Membership.MailingLists:
+                case (int)ReportsList.ExportDatabase:
                     cboReportType.Sorted = false;
                     cboReportType.Items.Add(new SS_KeyValuePair(51, "Comma-separated values, style 1"));
                     cboReportType.Items.Add(new SS_KeyValuePair(52, "Comma-separated values, style 2"));
@@ -220,14 +220,14 @@ namespace ShepherdsStaffCentral
                     cboReportType.Items.Add(new SS_KeyValuePair(54, "BatchGeo compatible"));
                     cboReportType.Items.Add(new SS_KeyValuePair(55, "Cell Phone export"));
                     break;
-                case (int)geReports_Membership.ContactList:
+                case (int)ReportsList.ChurchPhoneBook:
                     cboReportType.Sorted = false;
                     cboReportType.Items.Add(new SS_KeyValuePair(30, "Phone book"));
                     cboReportType.Items.Add(new SS_KeyValuePair(31, "Phone book by household"));
                     cboReportType.Items.Add(new SS_KeyValuePair(32, "Phone book (2 columns)"));
                     cboReportType.Items.Add(new SS_KeyValuePair(33, "Basic contact list (3 columns)"));
                     break;
-                case (int)geReports_Membership.MembershipSummary:
+                case (int)ReportsList.ChurchStatistics:
                     // Only the summary list is alphabetized by the combo. Every other list keeps
                     // the order in which items are added, which is also why its first item becomes
                     // the default selection.
@@ -260,7 +260,7 @@ namespace ShepherdsStaffCentral
                     cboReportType.Items.Add(new SS_KeyValuePair(225, "School grade"));
                     cboReportType.Items.Add(new SS_KeyValuePair(226, "School name"));
                     break;
-                case (int)geReports_Membership.AnnualReport:
+                case (int)ReportsList.DenominationStatistics:
                     cboReportType.Sorted = false;
                     cboReportType.Items.Add(new SS_KeyValuePair((int)geDenominations.Lutheran_VELNOTRA, "Lutheran - VELNOTRA"));
                     cboReportType.Items.Add(new SS_KeyValuePair((int)geDenominations.Lutheran_WELS, "Lutheran - WELS"));
@@ -326,42 +326,42 @@ namespace ShepherdsStaffCentral
                 {
                     switch (grd.DataGridID)
                     {
-                        case (Int16)SS_Related.geGrids_Membership.People:
+                        case (Int16)SS_Reporting.geGrids_Membership.People:
                             using (OleDbConnection cnn = new(Cls_Project.DbConnString))
                             {
                                 cnn.Open();
                                 LoadGrid_People(cnn, 0, 0, ref grd);
                             }
                             return true;
-                        case (Int16)SS_Related.geGrids_Membership.Households:
+                        case (Int16)SS_Reporting.geGrids_Membership.Households:
                             LoadGrid_Households(0, 0, ref grd);
                             return true;
-                        case (Int16)SS_Related.geGrids_Membership.NonHouseholds:
+                        case (Int16)SS_Reporting.geGrids_Membership.NonHouseholds:
                             using (OleDbConnection cnn = new(Cls_Project.DbConnString))
                             {
                                 cnn.Open();
                                 LoadGrid_NonHouseholds(cnn, 0, 0, ref grd);
                             }
                             return true;
-                        case (Int16)SS_Related.geGrids_Membership.Lists:
+                        case (Int16)SS_Reporting.geGrids_Membership.Lists:
                             LoadGrid_Lists(0, 0, ref grd);
                             return true;
-                        case (Int16)SS_Related.geGrids_Membership.Anniversaries:
+                        case (Int16)SS_Reporting.geGrids_Membership.Anniversaries:
                             LoadGrid_Anniversaries(0, 0, ref grd);
                             return true;
-                        case (Int16)SS_Related.geGrids_Membership.Inactivity:
+                        case (Int16)SS_Reporting.geGrids_Membership.Inactivity:
                             // These grids have no direct loader here. Clicking the Find button
                             // runs the same search the user would start, with whatever filter
                             // values are currently on screen.
                             btnInactivity_Find.PerformClick();
                             return true;
-                        case (Int16)SS_Related.geGrids_Membership.Activity:
+                        case (Int16)SS_Reporting.geGrids_Membership.Activity:
                             btnActivity_Find.PerformClick();
                             return true;
-                        case (Int16)SS_Related.geGrids_Membership.FollowUp:
+                        case (Int16)SS_Reporting.geGrids_Membership.FollowUp:
                             btnFollowUp_Find.PerformClick();
                             return true;
-                        case (Int16)SS_Related.geGrids_Membership.ParentsAndGuardians:
+                        case (Int16)SS_Reporting.geGrids_Membership.Parents:
                             btnParents_Find.PerformClick();
                             return true;
                         // False means the grid ID belongs to none of the membership grids listed

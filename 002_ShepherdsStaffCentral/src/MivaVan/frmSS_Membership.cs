@@ -80,12 +80,12 @@ namespace ShepherdsStaffCentral
                     // once.
                     oUserView.UserViewID = oUserView.DB_Insert(conn);
 
-                    Cls_Reporting.LoadListbox_UserViews(conn, ref lboMyViews, Cls_UserInfo.Cls_UserDetail.UserID, mbytThisModuleID, false);
+                    SS_Reporting.LoadListbox_UserViews(conn, ref lboMyViews, SS_UserInfo.Cls_UserDetail.UserID, mbytThisModuleID, false);
                 }
             }
             catch (Exception ex)
             {
-                Cls_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, string.Empty);
+                SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, string.Empty);
             }
         }
         /// <summary>
@@ -126,12 +126,12 @@ namespace ShepherdsStaffCentral
                     conn.Open();
                     oUserView.UserViewID = oUserView.DB_Insert(conn);
 
-                    Cls_Reporting.LoadListbox_UserViews(conn, ref lboMyViews, Cls_UserInfo.Cls_UserDetail.UserID, mbytThisModuleID, false);
+                    SS_Reporting.LoadListbox_UserViews(conn, ref lboMyViews, SS_UserInfo.Cls_UserDetail.UserID, mbytThisModuleID, false);
                 }
             }
             catch (Exception ex)
             {
-                Cls_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, string.Empty);
+                SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, string.Empty);
             }
         }
 
@@ -153,7 +153,7 @@ namespace ShepherdsStaffCentral
                     // UserReportID set, DB_InsertOrUpdate is expected to insert.
                     if (mintUserReportID > 0)
                     {
-                        if (Cls_Messaging.DisplayYesNoMessage("Do you want to overwrite the existing report favorite?", "Overwrite favorite...?", MessageBoxDefaultButton.Button1))
+                        if (SS_Messaging.DisplayYesNoMessage("Do you want to overwrite the existing report favorite?", "Overwrite favorite...?", MessageBoxDefaultButton.Button1))
                         {
                             oUserReport.UserReportID = mintUserReportID;
                             bolOverwrite = true;
@@ -293,7 +293,7 @@ namespace ShepherdsStaffCentral
 
                         // The reports list is reloaded on the same connection before the new item
                         // is selected.
-                        Cls_Reporting.LoadListbox_UserReports(conn, ref lboMyReports, Cls_UserInfo.Cls_UserDetail.UserID, mbytThisModuleID, true);
+                        SS_Reporting.LoadListbox_UserReports(conn, ref lboMyReports, SS_UserInfo.Cls_UserDetail.UserID, mbytThisModuleID, true);
                     }
 
                     // After an insert, the code selects index 0 and starts a rename. This relies
@@ -312,7 +312,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                Cls_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, string.Empty);
+                SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, string.Empty);
             }
         }
         /// <summary>
@@ -386,7 +386,7 @@ namespace ShepherdsStaffCentral
 
                 switch (oGrid.DataGridID)
                 {
-                    case (short)SS_Reporting.geGrids_Membership.Person:
+                    case (short)SS_Reporting.geGrids_Membership.People:
                         {
                             // The first constructor argument is 0 for a person and 1 for a
                             // household. The third argument is true only for the non-household
@@ -457,7 +457,7 @@ namespace ShepherdsStaffCentral
                         }
                         break;
 
-                    case (short)SS_Reporting.geGrids_Membership.Household:
+                    case (short)SS_Reporting.geGrids_Membership.Households:
                         {
                             using (frmM_PersonHouseholdAdd frm = new frmM_PersonHouseholdAdd(1, -1, false, true, true))
                             {
@@ -594,7 +594,7 @@ namespace ShepherdsStaffCentral
                                 switch (intAssignType)
                                 {
                                     case 10: // Assigned
-                                        using (frmM_ASTAddEdit frm = new frmM_ASTAddEdit((byte)geMinistryAssignListType.Assigned, 0, -1, -1))
+                                        using (frmM_ASTAddEdit frm = new frmM_ASTAddEdit((byte)SS_UI_DataGrid.geListTypes.Activity, 0, -1, -1))
                                         {
                                             frm.ShowDialog();
                                             bolRecordChanged = frm.DataChangesMade;
@@ -602,7 +602,7 @@ namespace ShepherdsStaffCentral
                                         }
                                         break;
                                     case 11: // Confirmed
-                                        using (frmM_ASTAddEdit frm = new frmM_ASTAddEdit((byte)geMinistryAssignListType.Confirmed, 0, -1, -1))
+                                        using (frmM_ASTAddEdit frm = new frmM_ASTAddEdit((byte)SS_UI_DataGrid.geListTypes.Skill, 0, -1, -1))
                                         {
                                             frm.ShowDialog();
                                             bolRecordChanged = frm.DataChangesMade;
@@ -610,7 +610,7 @@ namespace ShepherdsStaffCentral
                                         }
                                         break;
                                     case 12: // Enrolled
-                                        using (frmM_ASTAddEdit frm = new frmM_ASTAddEdit((byte)geMinistryAssignListType.Enrolled, 0, -1, -1))
+                                        using (frmM_ASTAddEdit frm = new frmM_ASTAddEdit((byte)SS_UI_DataGrid.geListTypes.Training, 0, -1, -1))
                                         {
                                             frm.ShowDialog();
                                             bolRecordChanged = frm.DataChangesMade;
@@ -694,7 +694,7 @@ namespace ShepherdsStaffCentral
                         }
                         else
                         {
-                            Cls_Messaging.DisplayInfoMsg("You do not have sufficient rights to add a touchpoint!", Cls_Messaging.Msg_CannotContinue);
+                            SS_Messaging.DisplayInfoMsg("You do not have sufficient rights to add a touchpoint!", SS_Messaging.Msg_CannotContinue);
                         }
                         break;
 
@@ -727,7 +727,7 @@ namespace ShepherdsStaffCentral
                         }
                         else
                         {
-                            Cls_Messaging.DisplayInfoMsg("You do not have sufficient rights to add a touchpoint!", Cls_Messaging.Msg_CannotContinue);
+                            SS_Messaging.DisplayInfoMsg("You do not have sufficient rights to add a touchpoint!", SS_Messaging.Msg_CannotContinue);
                         }
                         break;
 
@@ -875,7 +875,7 @@ namespace ShepherdsStaffCentral
                         }
                         break;
 
-                    case (short)geGrids_Membership.VolunteerPosition:
+                    case (short)geGrids_Membership.VolunteerPositions:
                         using (frmM_VolunteerManagerAddEdit frm = new frmM_VolunteerManagerAddEdit(0, -1))
                         {
                             frm.ShowDialog();
@@ -892,7 +892,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                Cls_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, string.Empty);
+                SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, string.Empty);
             }
             finally
             {
@@ -962,7 +962,7 @@ namespace ShepherdsStaffCentral
                             if (intID > 0)
                             {
                                 oUserView.UserViewID = intID;
-                                Cls_Reporting.LoadListbox_UserViews(conn, ref this.lboMyViews, Cls_UserInfo.Cls_UserDetail.UserID, mbytThisModuleID, false);
+                                SS_Reporting.LoadListbox_UserViews(conn, ref this.lboMyViews, SS_UserInfo.Cls_UserDetail.UserID, mbytThisModuleID, false);
                                 // Selecting the new favorite makes the rename below act on it and
                                 // not on an older item.
                                 lboMyViews.FindFavorite(oUserView.UserViewID);
@@ -982,7 +982,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                Cls_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, string.Empty);
+                SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, string.Empty);
             }
             finally
             {

@@ -13,7 +13,7 @@ namespace ShepherdsStaffCentral
     /// Static holder for project settings that are loaded from the local database by DB_Read and
     /// read throughout the program.
     /// </summary>
-    public static class SS_Project
+    public static partial class SS_Project
     {
         //Developer Notes
         //

@@ -80,14 +80,14 @@ namespace ShepherdsStaffCentral
                     cnn.Open();
                     LoadCombosAndTextAutoComplete(cnn);
 
-                    if (AddEditMode == (byte)SS_General.CallingFormMode.Add)
+                    if (AddEditMode == (byte)SS_UI.AddEditMode.Add)
                     {
                         Text = "Add funeral record";
                     }
                     else // Editing (a funeral record).
                     {
                         // AddFromEdit gets the Add title but is still read below like an edit.
-                        Text = (AddEditMode == (byte)SS_General.CallingFormMode.Edit)
+                        Text = (AddEditMode == (byte)SS_UI.AddEditMode.Edit)
                             ? "Edit funeral record"
                             : "Add funeral record";
 
@@ -108,7 +108,7 @@ namespace ShepherdsStaffCentral
                         txtDeathplace.Text = cls.DeathLocation;
                         txtComments.Text = cls.EventNotes;
 
-                        if (AddEditMode == (byte)SS_General.CallingFormMode.Copy)
+                        if (AddEditMode == (byte)SS_UI.AddEditMode.Copy)
                         {
                             // The fields were filled while SuspendDataResourceFlag was set, so
                             // ChangesMade never marked the form dirty. Setting the Save image here
@@ -120,7 +120,7 @@ namespace ShepherdsStaffCentral
                             // overwrite the copied dates and places with the person record if the
                             // mode were already Add. After this switch, SaveData inserts a new row
                             // instead of updating the one that was read.
-                            AddEditMode = (byte)SS_General.CallingFormMode.Add;
+                            AddEditMode = (byte)SS_UI.AddEditMode.Add;
                         }
                     }
                 }
@@ -212,7 +212,7 @@ namespace ShepherdsStaffCentral
                 // This runs only in Add mode, so when editing, choosing a person keeps the values
                 // stored in the funeral record. It needs a selected list item, so a typed name
                 // that isn't in the list loads nothing.
-                if (cboPeople.SelectedIndex > -1 && AddEditMode == (byte)SS_General.CallingFormMode.Add)
+                if (cboPeople.SelectedIndex > -1 && AddEditMode == (byte)SS_UI.AddEditMode.Add)
                 {
                     using (OleDbConnection cnn = new OleDbConnection(Cls_Project.DbConnString))
                     {
@@ -358,7 +358,7 @@ namespace ShepherdsStaffCentral
                 cls.DeathLocation = txtDeathplace.Text.TrimSpacesOrNull();
                 cls.EventNotes = txtComments.Text.TrimSpacesOrNull();
 
-                if (AddEditMode == (byte)SS_General.CallingFormMode.Add)
+                if (AddEditMode == (byte)SS_UI.AddEditMode.Add)
                 {
                     // If every field is blank and the member box is unchecked, nothing is
                     // inserted. The method still returns true, so the dialog closes with OK and

@@ -96,7 +96,7 @@ namespace ShepherdsStaffCentral
 
                     // New mode reads nothing; Edit and Duplicate both load the stored record
                     // first.
-                    if (this.AddEditMode == (byte)SS_General.CallingFormMode.Add)
+                    if (this.AddEditMode == (byte)SS_UI.AddEditMode.Add)
                     {
                         // Set the form caption
                         this.Text = "Add historical event record";
@@ -104,7 +104,7 @@ namespace ShepherdsStaffCentral
                     else
                     {
                         // Set the form caption
-                        this.Text = (this.AddEditMode == (byte)SS_General.CallingFormMode.Edit) ? "Edit historical event record" : "Add historical event record";
+                        this.Text = (this.AddEditMode == (byte)SS_UI.AddEditMode.Edit) ? "Edit historical event record" : "Add historical event record";
 
                         // Retrieve the record to edit
                         cls.DB_Read(cnn, this.RecordID, null);
@@ -124,12 +124,12 @@ namespace ShepherdsStaffCentral
                         // cboEvent.Text can select a matching list item, and
                         // cboEvent_SelectedIndexChanged fills counts only in New mode, so the
                         // stored counts are not overwritten here.
-                        if (this.AddEditMode == (byte)SS_General.CallingFormMode.Copy)
+                        if (this.AddEditMode == (byte)SS_UI.AddEditMode.Copy)
                         {
                             // This is set directly because ChangesMade is suppressed during load.
                             // It makes an unsaved duplicate prompt before discarding on close.
                             btnSave.ImageIndex = (int)emImageIndicies.Save;  // Sets the Save icon in the save button
-                            this.AddEditMode = (byte)SS_General.CallingFormMode.Add;
+                            this.AddEditMode = (byte)SS_UI.AddEditMode.Add;
                         }
                     }
                 }
@@ -212,7 +212,7 @@ namespace ShepherdsStaffCentral
             {
                 // Counts and date are filled from the summary only in New mode, which includes a
                 // duplicate after load, so editing a record never replaces its stored figures.
-                if (cboEvent.SelectedIndex > -1 && AddEditMode == (byte)SS_General.CallingFormMode.Add)
+                if (cboEvent.SelectedIndex > -1 && AddEditMode == (byte)SS_UI.AddEditMode.Add)
                 {
 
                     using (OleDbConnection cnn = new OleDbConnection(Cls_Project.DbConnString))
@@ -367,7 +367,7 @@ namespace ShepherdsStaffCentral
 
                 // A New record with every field empty or zero is not inserted, yet the method
                 // still returns true and the dialog closes with OK.
-                if (this.AddEditMode == (byte)SS_General.CallingFormMode.Add)
+                if (this.AddEditMode == (byte)SS_UI.AddEditMode.Add)
                 {
                     // Only save if some fields have a value
                     if (cls.EventDate != null || cls.EventName != null || cls.EventType != null || cls.Location != null ||

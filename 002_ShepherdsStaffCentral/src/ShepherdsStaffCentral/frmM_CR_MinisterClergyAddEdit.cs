@@ -82,11 +82,11 @@ namespace ShepherdsStaffCentral {
                 using(OleDbConnection cnn = new OleDbConnection(Cls_Project.DbConnString)) {
                     cnn.Open();
                     LoadCombos(cnn);
-                    if(AddEditMode == (byte)SS_General.CallingFormMode.Add) Text = "Add minister/clergy record";
+                    if(AddEditMode == (byte)SS_UI.AddEditMode.Add) Text = "Add minister/clergy record";
                     else {
                         // Only Edit gets the edit caption. Edit_NoData shows the add caption
                         // because it will be saved as a new record.
-                        Text = AddEditMode == (byte)SS_General.CallingFormMode.Edit ? "Edit minister/clergy record" : "Add minister/clergy record";
+                        Text = AddEditMode == (byte)SS_UI.AddEditMode.Edit ? "Edit minister/clergy record" : "Add minister/clergy record";
                         cls.DB_Read(cnn, RecordID, null);
                         cboPeople.Text = cls.PersonName;
                         txtRegisterNumber.Text = cls.PersonRegisterNumber;
@@ -107,12 +107,12 @@ namespace ShepherdsStaffCentral {
                         // still not Add, so the TextChanged to SelectedIndexChanged chain started
                         // by setting cboPeople.Text cannot overwrite the loaded values with the
                         // person's current details.
-                        if(AddEditMode == (byte)SS_General.CallingFormMode.Copy) {
+                        if(AddEditMode == (byte)SS_UI.AddEditMode.Copy) {
                             // The flag is still suspended here, so the dirty state is set
                             // directly. 0 is emImageIndicies.Save, so closing without saving will
                             // ask before discarding the copied data.
                             btnSave.ImageIndex = 0;
-                            AddEditMode = (byte)SS_General.CallingFormMode.Add;
+                            AddEditMode = (byte)SS_UI.AddEditMode.Add;
                         }
                     }
                 }
@@ -232,7 +232,7 @@ namespace ShepherdsStaffCentral {
             try {
                 // Prefill happens only in Add mode, and it overwrites whatever is already in those
                 // boxes.
-                if(cboPeople.SelectedIndex > -1 && AddEditMode == (byte)SS_General.CallingFormMode.Add) {
+                if(cboPeople.SelectedIndex > -1 && AddEditMode == (byte)SS_UI.AddEditMode.Add) {
                     using(OleDbConnection cnn = new OleDbConnection(Cls_Project.DbConnString)) {
                         cnn.Open();
                         Cls_Person clsHold = new Cls_Person();
@@ -283,7 +283,7 @@ namespace ShepherdsStaffCentral {
                 cls.CurrentEmail = txtEmail.Text.TrimSpacesOrNull();
                 cls.EventNotes = txtComments.Text.TrimSpacesOrNull();
                 // insert new record if add mode
-                if(AddEditMode == (byte)SS_General.CallingFormMode.Add) {
+                if(AddEditMode == (byte)SS_UI.AddEditMode.Add) {
                     // A form with every field empty inserts nothing but still returns true, so the
                     // dialog closes with OK.
                     if(cls.PersonName != null ||

@@ -108,7 +108,7 @@ namespace ShepherdsStaffCentral
 
                     LoadCombosAndTextAutoComplete(cnn);
 
-                    if (this.AddEditMode == (byte)SS_General.CallingFormMode.Add)
+                    if (this.AddEditMode == (byte)SS_UI.AddEditMode.Add)
                     {
                         this.Text = "Add " + Cls_Project.UDF_ChurchDefined2 + " record";
                     }
@@ -116,7 +116,7 @@ namespace ShepherdsStaffCentral
                     {
                         // The prefilled mode is titled as an add, and only a true edit says
                         // "Edit".
-                        this.Text = this.AddEditMode == (byte)SS_General.CallingFormMode.Edit ? "Edit " + Cls_Project.UDF_ChurchDefined2 + " record" : "Add " + Cls_Project.UDF_ChurchDefined2 + " record";
+                        this.Text = this.AddEditMode == (byte)SS_UI.AddEditMode.Edit ? "Edit " + Cls_Project.UDF_ChurchDefined2 + " record" : "Add " + Cls_Project.UDF_ChurchDefined2 + " record";
 
                         cls.DB_Read(cnn, this.RecordID);
 
@@ -134,14 +134,14 @@ namespace ShepherdsStaffCentral
                         txtLocation.Text = cls.Location;
                         txtComments.Text = cls.EventNotes;
 
-                        if (this.AddEditMode == (byte)SS_General.CallingFormMode.Copy)
+                        if (this.AddEditMode == (byte)SS_UI.AddEditMode.Copy)
                         {
                             // Gives the button an image so the prefilled copy counts as unsaved.
                             // Switching to Add makes SaveData insert a new record rather than
                             // update the source one. It also lets later person changes refill the
                             // details.
                             btnSave.ImageIndex = (int)emImageIndicies.Save;
-                            AddEditMode = (byte)SS_General.CallingFormMode.Add;
+                            AddEditMode = (byte)SS_UI.AddEditMode.Add;
                         }
                     }
                 }
@@ -237,7 +237,7 @@ namespace ShepherdsStaffCentral
             try
             {
                 // Only in add mode. An edited entry keeps the person details recorded with it.
-                if (cboPeople.SelectedIndex > -1 && this.AddEditMode == (byte)SS_General.CallingFormMode.Add)
+                if (cboPeople.SelectedIndex > -1 && this.AddEditMode == (byte)SS_UI.AddEditMode.Add)
                 {
                     //Fill the fields with the person's data
                     using (OleDbConnection cnn = new OleDbConnection(Cls_Project.DbConnString))
@@ -380,7 +380,7 @@ namespace ShepherdsStaffCentral
                 cls.Location = txtLocation.Text.TrimSpacesOrNull();
                 cls.EventNotes = txtComments.Text.TrimSpacesOrNull();
 
-                if (this.AddEditMode == (int)SS_General.CallingFormMode.Add)
+                if (this.AddEditMode == (int)SS_UI.AddEditMode.Add)
                 {
                     //Don't save all blanks
                     if (cls.PersonName != null || cls.PersonRegisterNumber != null || cls.PersonBirthDate != null || cls.PersonBaptismDate != null || cls.PersonIsMember == true || cls.EventDate != null || cls.Officiant != null || cls.Location != null || cls.EventNotes != null)

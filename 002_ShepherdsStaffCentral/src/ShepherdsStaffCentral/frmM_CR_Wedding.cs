@@ -126,7 +126,7 @@ namespace ShepherdsStaffCentral
                     LoadCombosAndTextAutoComplete(cnn);
 
                     // add mode
-                    if (this.AddEditMode == (byte)SS_General.CallingFormMode.Add)   // add mode
+                    if (this.AddEditMode == (byte)SS_UI.AddEditMode.Add)   // add mode
                     {
                         this.Text = "Add wedding record";
                     }
@@ -134,7 +134,7 @@ namespace ShepherdsStaffCentral
                     {
                         // Copy reads the source record just as edit does, but the title says Add
                         // because it saves as a new record.
-                        this.Text = this.AddEditMode == (byte)SS_General.CallingFormMode.Edit ? "Edit wedding record" : "Add wedding record";
+                        this.Text = this.AddEditMode == (byte)SS_UI.AddEditMode.Edit ? "Edit wedding record" : "Add wedding record";
                         cls.DB_Read(cnn, (int)this.RecordID);
 
                         cboWifeName.Text = cls.PersonName2;
@@ -170,7 +170,7 @@ namespace ShepherdsStaffCentral
                         txtComments.Text = cls.EventNotes;
 
                         // if this is copy mode
-                        if (this.AddEditMode == (byte)SS_General.CallingFormMode.Copy)
+                        if (this.AddEditMode == (byte)SS_UI.AddEditMode.Copy)
                         {
                             // A copy starts out unsaved, so the Save icon is set. ImageIndex above
                             // -1 is what the close prompt treats as pending changes.
@@ -180,7 +180,7 @@ namespace ShepherdsStaffCentral
                             // name combos above fires their text and selection handlers, and those
                             // prefill from the directory only in add mode, so loaded values are
                             // not overwritten. From here on, saving inserts a new record.
-                            this.AddEditMode = (byte)SS_General.CallingFormMode.Add;
+                            this.AddEditMode = (byte)SS_UI.AddEditMode.Add;
                         }
 
                     }
@@ -300,7 +300,7 @@ namespace ShepherdsStaffCentral
             try
             {
                 // only make changes if add
-                if (cboWifeName.SelectedIndex > -1 && (this.AddEditMode == (byte)SS_General.CallingFormMode.Add))
+                if (cboWifeName.SelectedIndex > -1 && (this.AddEditMode == (byte)SS_UI.AddEditMode.Add))
                 {
                     // declare connection
                     using (OleDbConnection cnn = new OleDbConnection(Cls_Project.DbConnString))
@@ -371,7 +371,7 @@ namespace ShepherdsStaffCentral
             try
             {
                 // only make changes if add
-                if (cboHusbandName.SelectedIndex > -1 && (this.AddEditMode == (byte)SS_General.CallingFormMode.Add))
+                if (cboHusbandName.SelectedIndex > -1 && (this.AddEditMode == (byte)SS_UI.AddEditMode.Add))
                 {
                     // declare connection
                     using (OleDbConnection cnn = new OleDbConnection(Cls_Project.DbConnString))
@@ -563,7 +563,7 @@ namespace ShepherdsStaffCentral
                 cls.EventNotes = txtComments.Text.TrimSpacesOrNull();
 
                 // add mode
-                if (this.AddEditMode == (byte)SS_General.CallingFormMode.Add)
+                if (this.AddEditMode == (byte)SS_UI.AddEditMode.Add)
                 {
                     // only save if ANYTHING is present
                     if (cls.PersonName1 != null ||

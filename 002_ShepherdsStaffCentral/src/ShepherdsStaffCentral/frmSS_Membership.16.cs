@@ -353,15 +353,15 @@ namespace ShepherdsStaffCentral
                 // Each What filter is a SQL fragment comparing ListType with the enum value cast
                 // to short, and it carries the same value cast to byte. Both casts assume the list
                 // type values fit in a byte.
-                Filter_What.Add(new SS_Reporting.Cls_DataFilterDefinition(SS_Reporting.geDataFilterType.SimpleFilter, "Activities", "(ListType = " + ((short)SS_DB.modList.geListTypes.SurveyActivity).ToString() + ")", (byte)SS_DB.modList.geListTypes.SurveyActivity));
-                Filter_What.Add(new SS_Reporting.Cls_DataFilterDefinition(SS_Reporting.geDataFilterType.SimpleFilter, "Skills / Spiritual gifts", "(ListType = " + ((short)SS_DB.modList.geListTypes.SpiritualGifts).ToString() + ")", (byte)SS_DB.modList.geListTypes.SpiritualGifts));
-                Filter_What.Add(new SS_Reporting.Cls_DataFilterDefinition(SS_Reporting.geDataFilterType.SimpleFilter, "Training classes", "(ListType = " + ((short)SS_DB.modList.geListTypes.TrainingClasses).ToString() + ")", (byte)SS_DB.modList.geListTypes.TrainingClasses));
+                Filter_What.Add(new SS_Reporting.Cls_DataFilterDefinition(SS_Reporting.geDataFilterType.SQL, "Activities", "(ListType = " + ((short)SS_UI_DataGrid.geListTypes.Activity).ToString() + ")", (byte)SS_UI_DataGrid.geListTypes.Activity));
+                Filter_What.Add(new SS_Reporting.Cls_DataFilterDefinition(SS_Reporting.geDataFilterType.SQL, "Skills / Spiritual gifts", "(ListType = " + ((short)SS_UI_DataGrid.geListTypes.Skill).ToString() + ")", (byte)SS_UI_DataGrid.geListTypes.Skill));
+                Filter_What.Add(new SS_Reporting.Cls_DataFilterDefinition(SS_Reporting.geDataFilterType.SQL, "Training classes", "(ListType = " + ((short)SS_UI_DataGrid.geListTypes.Training).ToString() + ")", (byte)SS_UI_DataGrid.geListTypes.Training));
                 // The label for this filter comes from the project's user-defined church school
                 // name, so its text changes with the church's settings, not with this code.
-                Filter_What.Add(new SS_Reporting.Cls_DataFilterDefinition(SS_Reporting.geDataFilterType.SimpleFilter, SS_Project.Cls_Project.UDF_ChurchSchool, "(ListType = " + ((short)SS_DB.modList.geListTypes.ChurchSchoolGrade).ToString() + ")", (byte)SS_DB.modList.geListTypes.ChurchSchoolGrade));
-                Filter_What.Add(new SS_Reporting.Cls_DataFilterDefinition(SS_Reporting.geDataFilterType.SimpleFilter, "School grade", "(ListType = " + ((short)SS_DB.modList.geListTypes.SchoolGrade).ToString() + ")", (byte)SS_DB.modList.geListTypes.SchoolGrade));
-                Filter_What.Add(new SS_Reporting.Cls_DataFilterDefinition(SS_Reporting.geDataFilterType.SimpleFilter, "Ministry group", "(ListType = " + ((short)SS_DB.modList.geListTypes.MinistryGroups).ToString() + ")", (byte)SS_DB.modList.geListTypes.MinistryGroups));
-                Filter_What.Add(new SS_Reporting.Cls_DataFilterDefinition(SS_Reporting.geDataFilterType.SimpleFilter, "Person assigned", "(ListType = " + ((short)SS_DB.modList.geListTypes.PersonAssigned).ToString() + ")", (byte)SS_DB.modList.geListTypes.PersonAssigned));
+                Filter_What.Add(new SS_Reporting.Cls_DataFilterDefinition(SS_Reporting.geDataFilterType.SQL, SS_Project.Cls_Project.UDF_ChurchSchool, "(ListType = " + ((short)SS_UI_DataGrid.geListTypes.ChurchSchoolGrade).ToString() + ")", (byte)SS_UI_DataGrid.geListTypes.ChurchSchoolGrade));
+                Filter_What.Add(new SS_Reporting.Cls_DataFilterDefinition(SS_Reporting.geDataFilterType.SQL, "School grade", "(ListType = " + ((short)SS_UI_DataGrid.geListTypes.SchoolGrade).ToString() + ")", (byte)SS_UI_DataGrid.geListTypes.SchoolGrade));
+                Filter_What.Add(new SS_Reporting.Cls_DataFilterDefinition(SS_Reporting.geDataFilterType.SQL, "Ministry group", "(ListType = " + ((short)SS_UI_DataGrid.geListTypes.P_MinistryGroup).ToString() + ")", (byte)SS_UI_DataGrid.geListTypes.P_MinistryGroup));
+                Filter_What.Add(new SS_Reporting.Cls_DataFilterDefinition(SS_Reporting.geDataFilterType.SQL, "Person assigned", "(ListType = " + ((short)SS_UI_DataGrid.geListTypes.P_PersonAssigned).ToString() + ")", (byte)SS_UI_DataGrid.geListTypes.P_PersonAssigned));
                 
                 // The Who and What lists feed two drop-downs. "(everyone)" and "(no filter)" are
                 // the captions shown when nothing is chosen in each.

@@ -91,57 +91,57 @@ namespace ShepherdsStaffCentral
                             {
                                 switch (ListType)
                                 {
-                                    case (int)SS_Lists.ListType.Demographic:
+                                    case (int)SS_UI_DataGrid.geListTypes.Activity:
                                         // The first constructor argument selects the list kind for
                                         // the same editor: 0 for Demographic, 1 for Household and
                                         // 2 for Person.
-                                        using (var AddEdit_AST = new frmM_ASTAddEdit(0, (byte)SS_General.CallingFormMode.Edit, CurrentRecordID))
+                                        using (var AddEdit_AST = new frmM_ASTAddEdit(0, (byte)SS_UI.AddEditMode.Edit, CurrentRecordID))
                                         {
                                             AddEdit_AST.ShowDialog();
                                             DataChangesMade = AddEdit_AST.DataChangesMade;
                                         }
                                         break;
-                                    case (int)SS_Lists.ListType.Household:
-                                        using (var AddEdit_AST = new frmM_ASTAddEdit(1, (byte)SS_General.CallingFormMode.Edit, CurrentRecordID))
+                                    case (int)SS_UI_DataGrid.geListTypes.Skill:
+                                        using (var AddEdit_AST = new frmM_ASTAddEdit(1, (byte)SS_UI.AddEditMode.Edit, CurrentRecordID))
                                         {
                                             AddEdit_AST.ShowDialog();
                                             DataChangesMade = AddEdit_AST.DataChangesMade;
                                         }
                                         break;
-                                    case (int)SS_Lists.ListType.Person:
-                                        using (var AddEdit_AST = new frmM_ASTAddEdit(2, (byte)SS_General.CallingFormMode.Edit, CurrentRecordID))
+                                    case (int)SS_UI_DataGrid.geListTypes.Training:
+                                        using (var AddEdit_AST = new frmM_ASTAddEdit(2, (byte)SS_UI.AddEditMode.Edit, CurrentRecordID))
                                         {
                                             AddEdit_AST.ShowDialog();
                                             DataChangesMade = AddEdit_AST.DataChangesMade;
                                         }
                                         break;
-                                    case (int)SS_Lists.ListType.MinistryGroup:
+                                    case (int)SS_UI_DataGrid.geListTypes.P_MinistryGroup:
                                         // When FieldLocation is "H", the row's HouseID is passed
                                         // in place of the record ID, so the editor works on the
                                         // household assignment. Any other value passes the row's
                                         // own ID. FieldLocation is also passed on unchanged.
-                                        using (var MemberAddEdit = new frmM_MinistryGroupPersonAssignedAddEdit((byte)SS_Lists.ListType.MinistryGroup, (byte)SS_General.CallingFormMode.Edit, (CachedFilledGrid.DataGridViewControl.CurrentRow.Cells["FieldLocation"].Value.ToString() == "H" ? int.Parse(CachedFilledGrid.DataGridViewControl.CurrentRow.Cells["HouseID"].Value.ToString()) : CurrentRecordID), CachedFilledGrid.DataGridViewControl.CurrentRow.Cells["FieldLocation"].Value.ToString()))
+                                        using (var MemberAddEdit = new frmM_MinistryGroupPersonAssignedAddEdit((byte)SS_UI_DataGrid.geListTypes.P_MinistryGroup, (byte)SS_UI.AddEditMode.Edit, (CachedFilledGrid.DataGridViewControl.CurrentRow.Cells["FieldLocation"].Value.ToString() == "H" ? int.Parse(CachedFilledGrid.DataGridViewControl.CurrentRow.Cells["HouseID"].Value.ToString()) : CurrentRecordID), CachedFilledGrid.DataGridViewControl.CurrentRow.Cells["FieldLocation"].Value.ToString()))
                                         {
                                             MemberAddEdit.ShowDialog();
                                             DataChangesMade = MemberAddEdit.DataChangesMade;
                                         }
                                         break;
-                                    case (int)SS_Lists.ListType.WorkTeams:
-                                        using (var MemberAddEdit = new frmM_MinistryGroupPersonAssignedAddEdit((byte)SS_Lists.ListType.WorkTeams, (byte)SS_General.CallingFormMode.Edit, (CachedFilledGrid.DataGridViewControl.CurrentRow.Cells["FieldLocation"].Value.ToString() == "H" ? int.Parse(CachedFilledGrid.DataGridViewControl.CurrentRow.Cells["HouseID"].Value.ToString()) : CurrentRecordID), CachedFilledGrid.DataGridViewControl.CurrentRow.Cells["FieldLocation"].Value.ToString()))
+                                    case (int)SS_UI_DataGrid.geListTypes.P_PersonAssigned:
+                                        using (var MemberAddEdit = new frmM_MinistryGroupPersonAssignedAddEdit((byte)SS_UI_DataGrid.geListTypes.P_PersonAssigned, (byte)SS_UI.AddEditMode.Edit, (CachedFilledGrid.DataGridViewControl.CurrentRow.Cells["FieldLocation"].Value.ToString() == "H" ? int.Parse(CachedFilledGrid.DataGridViewControl.CurrentRow.Cells["HouseID"].Value.ToString()) : CurrentRecordID), CachedFilledGrid.DataGridViewControl.CurrentRow.Cells["FieldLocation"].Value.ToString()))
                                         {
                                             MemberAddEdit.ShowDialog();
                                             DataChangesMade = MemberAddEdit.DataChangesMade;
                                         }
                                         break;
-                                    case (int)SS_Lists.ListType.ChurchMemberType:
-                                        using (var ChurchSchoolGradeAddEdit = new frmM_ChurchSchoolGradeAddEdit((byte)SS_Lists.ListType.ChurchMemberType, (byte)SS_General.CallingFormMode.Edit, CurrentRecordID))
+                                    case (int)SS_UI_DataGrid.geListTypes.ChurchSchoolGrade:
+                                        using (var ChurchSchoolGradeAddEdit = new frmM_ChurchSchoolGradeAddEdit((byte)SS_UI_DataGrid.geListTypes.ChurchSchoolGrade, (byte)SS_UI.AddEditMode.Edit, CurrentRecordID))
                                         {
                                             ChurchSchoolGradeAddEdit.ShowDialog();
                                             DataChangesMade = ChurchSchoolGradeAddEdit.DataChangesMade;
                                         }
                                         break;
-                                    case (int)SS_Lists.ListType.SchoolGrade:
-                                        using (var ChurchSchoolGradeAddEdit = new frmM_ChurchSchoolGradeAddEdit((byte)SS_Lists.ListType.SchoolGrade, (byte)SS_General.CallingFormMode.Edit, CurrentRecordID))
+                                    case (int)SS_UI_DataGrid.geListTypes.SchoolGrade:
+                                        using (var ChurchSchoolGradeAddEdit = new frmM_ChurchSchoolGradeAddEdit((byte)SS_UI_DataGrid.geListTypes.SchoolGrade, (byte)SS_UI.AddEditMode.Edit, CurrentRecordID))
                                         {
                                             ChurchSchoolGradeAddEdit.ShowDialog();
                                             DataChangesMade = ChurchSchoolGradeAddEdit.DataChangesMade;
@@ -172,7 +172,7 @@ namespace ShepherdsStaffCentral
                                 // different letter case, opens it for a person. The leading false
                                 // is what sets this CRM grid apart from the Membership touchpoints
                                 // grid.
-                                using (var Touchpoint_AddEdit = new frmM_TouchpointAddEdit(false, (CachedFilledGrid.DataGridViewControl.CurrentRow.Cells["TouchpointScope"].Value.ToString() == "Household" ? (byte)SS_General.DatabaseHHInd.Household : (byte)SS_General.DatabaseHHInd.Person), (byte)SS_General.CallingFormMode.Edit, CurrentRecordID))
+                                using (var Touchpoint_AddEdit = new frmM_TouchpointAddEdit(false, (CachedFilledGrid.DataGridViewControl.CurrentRow.Cells["TouchpointScope"].Value.ToString() == "Household" ? (byte)SS_General.DatabaseHHInd.Household : (byte)SS_General.DatabaseHHInd.Person), (byte)SS_UI.AddEditMode.Edit, CurrentRecordID))
                                 {
                                     Touchpoint_AddEdit.ShowDialog();
                                     DataChangesMade = Touchpoint_AddEdit.DataChangesMade;
@@ -197,7 +197,7 @@ namespace ShepherdsStaffCentral
                             {
                                 // This is the same as the CRM touchpoint edit, except the first
                                 // argument is true for the Membership touchpoints grid.
-                                using (var Touchpoint_AddEdit = new frmM_TouchpointAddEdit(true, (CachedFilledGrid.DataGridViewControl.CurrentRow.Cells["TouchpointScope"].Value.ToString() == "Household" ? (byte)SS_General.DatabaseHHInd.Household : (byte)SS_General.DatabaseHHInd.Person), (byte)SS_General.CallingFormMode.Edit, CurrentRecordID))
+                                using (var Touchpoint_AddEdit = new frmM_TouchpointAddEdit(true, (CachedFilledGrid.DataGridViewControl.CurrentRow.Cells["TouchpointScope"].Value.ToString() == "Household" ? (byte)SS_General.DatabaseHHInd.Household : (byte)SS_General.DatabaseHHInd.Person), (byte)SS_UI.AddEditMode.Edit, CurrentRecordID))
                                 {
                                     Touchpoint_AddEdit.ShowDialog();
                                     DataChangesMade = Touchpoint_AddEdit.DataChangesMade;
@@ -213,12 +213,12 @@ namespace ShepherdsStaffCentral
                             }
                         }
                         break;
-                    case (int)SS_Reporting.geGrids_Membership.Membership_Deaths:
+                    case (int)SS_Reporting.geGrids_Membership.Deaths:
                         if (CurrentRecordID > 0)
                         {
                             // An IDType of "H" marks a household death record. Any other value is
                             // treated as a person.
-                            using (var DeathAddEdit = new frmM_DeathAddEdit((byte)SS_General.CallingFormMode.Edit, (CachedFilledGrid.DataGridViewControl.CurrentRow.Cells["IDType"].Value.ToString() == "H" ? (byte)SS_General.DatabaseHHInd.Household : (byte)SS_General.DatabaseHHInd.Person), CurrentRecordID))
+                            using (var DeathAddEdit = new frmM_DeathAddEdit((byte)SS_UI.AddEditMode.Edit, (CachedFilledGrid.DataGridViewControl.CurrentRow.Cells["IDType"].Value.ToString() == "H" ? (byte)SS_General.DatabaseHHInd.Household : (byte)SS_General.DatabaseHHInd.Person), CurrentRecordID))
                             {
                                 DeathAddEdit.ShowDialog();
                                 DataChangesMade = DeathAddEdit.DataChangesMade;
@@ -236,7 +236,7 @@ namespace ShepherdsStaffCentral
                     case (int)SS_Reporting.geGrids_Membership.CR_MinistersClergy:
                         if (CurrentRecordID > 0)
                         {
-                            using (var MinistersClergyAddEdit = new frmM_CR_MinisterClergyAddEdit((byte)SS_General.CallingFormMode.Edit, CurrentRecordID))
+                            using (var MinistersClergyAddEdit = new frmM_CR_MinisterClergyAddEdit((byte)SS_UI.AddEditMode.Edit, CurrentRecordID))
                             {
                                 MinistersClergyAddEdit.ShowDialog();
                                 // Church register editors signal a save through DialogResult.OK
@@ -256,7 +256,7 @@ namespace ShepherdsStaffCentral
                     case (int)SS_Reporting.geGrids_Membership.CR_Officers:
                         if (CurrentRecordID > 0)
                         {
-                            using (var OfficerAddEdit = new frmM_CR_OfficerAddEdit((byte)SS_General.CallingFormMode.Edit, CurrentRecordID))
+                            using (var OfficerAddEdit = new frmM_CR_OfficerAddEdit((byte)SS_UI.AddEditMode.Edit, CurrentRecordID))
                             {
                                 OfficerAddEdit.ShowDialog();
                                 if (OfficerAddEdit.DialogResult == DialogResult.OK)
@@ -272,7 +272,7 @@ namespace ShepherdsStaffCentral
                     case (int)SS_Reporting.geGrids_Membership.CR_HistoricalEvents:
                         if (CurrentRecordID > 0)
                         {
-                            using (var HistEventsAddEdit = new frmM_CR_HistoricalEventsAddEdit((byte)SS_General.CallingFormMode.Edit, CurrentRecordID))
+                            using (var HistEventsAddEdit = new frmM_CR_HistoricalEventsAddEdit((byte)SS_UI.AddEditMode.Edit, CurrentRecordID))
                             {
                                 HistEventsAddEdit.ShowDialog();
                                 if (HistEventsAddEdit.DialogResult == DialogResult.OK)
@@ -286,7 +286,7 @@ namespace ShepherdsStaffCentral
                     case (int)SS_Reporting.geGrids_Membership.CR_ChurchDef1:
                         if (CurrentRecordID > 0)
                         {
-                            using (var ChurchDef1AddEdit = new frmM_CR_UserDefined1((byte)SS_General.CallingFormMode.Edit, CurrentRecordID))
+                            using (var ChurchDef1AddEdit = new frmM_CR_UserDefined1((byte)SS_UI.AddEditMode.Edit, CurrentRecordID))
                             {
                                 ChurchDef1AddEdit.ShowDialog();
                                 if (ChurchDef1AddEdit.DialogResult == DialogResult.OK)
@@ -300,7 +300,7 @@ namespace ShepherdsStaffCentral
                     case (int)SS_Reporting.geGrids_Membership.CR_ChurchDef2:
                         if (CurrentRecordID > 0)
                         {
-                            using (var ChurchDef2AddEdit = new frmM_CR_UserDefined2((byte)SS_General.CallingFormMode.Edit, CurrentRecordID))
+                            using (var ChurchDef2AddEdit = new frmM_CR_UserDefined2((byte)SS_UI.AddEditMode.Edit, CurrentRecordID))
                             {
                                 ChurchDef2AddEdit.ShowDialog();
                                 if (ChurchDef2AddEdit.DialogResult == DialogResult.OK)
@@ -314,7 +314,7 @@ namespace ShepherdsStaffCentral
                     case (int)SS_Reporting.geGrids_Membership.CR_ChurchDef3:
                         if (CurrentRecordID > 0)
                         {
-                            using (var ChurchDef3AddEdit = new frmM_CR_UserDefined3((byte)SS_General.CallingFormMode.Edit, CurrentRecordID))
+                            using (var ChurchDef3AddEdit = new frmM_CR_UserDefined3((byte)SS_UI.AddEditMode.Edit, CurrentRecordID))
                             {
                                 ChurchDef3AddEdit.ShowDialog();
                                 if (ChurchDef3AddEdit.DialogResult == DialogResult.OK)
@@ -328,7 +328,7 @@ namespace ShepherdsStaffCentral
                     case (int)SS_Reporting.geGrids_Membership.CR_Baptism:
                         if (CurrentRecordID > 0)
                         {
-                            using (var BaptismAddEdit = new frmM_CR_Baptism((byte)SS_General.CallingFormMode.Edit, CurrentRecordID))
+                            using (var BaptismAddEdit = new frmM_CR_Baptism((byte)SS_UI.AddEditMode.Edit, CurrentRecordID))
                             {
                                 BaptismAddEdit.ShowDialog();
                                 if (BaptismAddEdit.DialogResult == DialogResult.OK)
@@ -342,7 +342,7 @@ namespace ShepherdsStaffCentral
                     case (int)SS_Reporting.geGrids_Membership.CR_Funeral:
                         if (CurrentRecordID > 0)
                         {
-                            using (var FuneralAddEdit = new frmM_CR_Funeral((byte)SS_General.CallingFormMode.Edit, CurrentRecordID))
+                            using (var FuneralAddEdit = new frmM_CR_Funeral((byte)SS_UI.AddEditMode.Edit, CurrentRecordID))
                             {
                                 FuneralAddEdit.ShowDialog();
                                 if (FuneralAddEdit.DialogResult == DialogResult.OK)
@@ -356,7 +356,7 @@ namespace ShepherdsStaffCentral
                     case (int)SS_Reporting.geGrids_Membership.CR_Wedding:
                         if (CurrentRecordID > 0)
                         {
-                            using (var WeddingAddEdit = new frmM_CR_Wedding((byte)SS_General.CallingFormMode.Edit, CurrentRecordID))
+                            using (var WeddingAddEdit = new frmM_CR_Wedding((byte)SS_UI.AddEditMode.Edit, CurrentRecordID))
                             {
                                 WeddingAddEdit.ShowDialog();
                                 if (WeddingAddEdit.DialogResult == DialogResult.OK)
@@ -383,7 +383,7 @@ namespace ShepherdsStaffCentral
                     case (int)SS_Reporting.geGrids_Membership.ReunionSummary:
                         // This runs even when the record ID is zero or negative, because this case
                         // alone does not check CurrentRecordID.
-                        using (var VolAddEdit = new frmM_VolunteerManagerAddEdit((byte)SS_General.CallingFormMode.Edit, CurrentRecordID))
+                        using (var VolAddEdit = new frmM_VolunteerManagerAddEdit((byte)SS_UI.AddEditMode.Edit, CurrentRecordID))
                         {
                             VolAddEdit.ShowDialog();
                             if (VolAddEdit.DialogResult == DialogResult.OK)
@@ -438,7 +438,7 @@ namespace ShepherdsStaffCentral
                             // The TouchpointScope of the source row decides whether the copy is a
                             // household or a person touchpoint. Only the exact text "Household"
                             // selects household mode.
-                            using (var Touchpoint_AddEdit = new frmM_TouchpointAddEdit(false, (CachedFilledGrid.DataGridViewControl.CurrentRow.Cells["TouchpointScope"].Value.ToString() == "Household" ? (byte)SS_General.DatabaseHHInd.Household : (byte)SS_General.DatabaseHHInd.Person), (byte)SS_General.CallingFormMode.Copy, CurrentRecordID))
+                            using (var Touchpoint_AddEdit = new frmM_TouchpointAddEdit(false, (CachedFilledGrid.DataGridViewControl.CurrentRow.Cells["TouchpointScope"].Value.ToString() == "Household" ? (byte)SS_General.DatabaseHHInd.Household : (byte)SS_General.DatabaseHHInd.Person), (byte)SS_UI.AddEditMode.Copy, CurrentRecordID))
                             {
                                 Touchpoint_AddEdit.ShowDialog();
                                 DataChangesMade = Touchpoint_AddEdit.DataChangesMade;
@@ -461,7 +461,7 @@ namespace ShepherdsStaffCentral
                             || SS_UserInfo.Cls_UserDetail.IsMembershipSuper
                             || SS_UserInfo.Cls_UserDetail.HasTouchpointsAccess)
                         {
-                            using (var Touchpoint_AddEdit = new frmM_TouchpointAddEdit(true, (CachedFilledGrid.DataGridViewControl.CurrentRow.Cells["TouchpointScope"].Value.ToString() == "Household" ? (byte)SS_General.DatabaseHHInd.Household : (byte)SS_General.DatabaseHHInd.Person), (byte)SS_General.CallingFormMode.Copy, CurrentRecordID))
+                            using (var Touchpoint_AddEdit = new frmM_TouchpointAddEdit(true, (CachedFilledGrid.DataGridViewControl.CurrentRow.Cells["TouchpointScope"].Value.ToString() == "Household" ? (byte)SS_General.DatabaseHHInd.Household : (byte)SS_General.DatabaseHHInd.Person), (byte)SS_UI.AddEditMode.Copy, CurrentRecordID))
                             {
                                 Touchpoint_AddEdit.ShowDialog();
                                 DataChangesMade = Touchpoint_AddEdit.DataChangesMade;
@@ -482,7 +482,7 @@ namespace ShepherdsStaffCentral
                         // than zero.
                         if (CurrentRecordID > 0)
                         {
-                            using (var VolAddEdit = new frmM_VolunteerManagerAddEdit((byte)SS_General.CallingFormMode.Copy, CurrentRecordID))
+                            using (var VolAddEdit = new frmM_VolunteerManagerAddEdit((byte)SS_UI.AddEditMode.Copy, CurrentRecordID))
                             {
                                 VolAddEdit.ShowDialog();
                                 if (VolAddEdit.DialogResult == DialogResult.OK)

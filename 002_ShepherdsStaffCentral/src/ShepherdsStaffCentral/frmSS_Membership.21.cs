@@ -524,19 +524,19 @@ namespace ShepherdsStaffCentral
                 // values must fit in a byte.
                 switch (bytWhichReport)
                 {
-                    case (int)FollowUp.PrintDetails:                                                // Print Follow-up Details
+                    case (int)SS_Enum.enumDetailFormID.MEMB_FOLLOW:                                                // Print Follow-up Details
                         strReportTitle = "Follow-up by Person";
                         strReportFileName = "M-FollowUpByPerson.rpt";
                         PrintReportForGrid(ref grdFollowUp, 0, strReportTitle, strReportFileName, string.Empty, in ParameterList, in PrimarySortField, true, strReportDescription, strReportDescription2);
                         break;
 
-                    case (int)FollowUp.PrintDetailsByHousehold:                                                // Print Follow-up Details
+                    case (int)SS_Enum.enumDetailFormID.MEMB_FOLLOW_HOUSEHOLD:                                                // Print Follow-up Details
                         strReportTitle = "Follow-up by Household";
                         strReportFileName = "M-FollowUpByHousehold.rpt";
                         PrintReportForGrid(ref grdFollowUp, 0, strReportTitle, strReportFileName, string.Empty, in ParameterList, in PrimarySortField, true, strReportDescription, strReportDescription2);
                         break;
 
-                    case (int)FollowUp.PrintDetailsByMinistryGroup:                            // Print Follow-up Details grouped by Ministry Group
+                    case (int)SS_Enum.enumDetailFormID.MEMB_FOLLOW_MINGROUP:                            // Print Follow-up Details grouped by Ministry Group
                         strReportTitle = "Follow-up by Ministry Group";
                         strReportFileName = "M-FollowUpByGroup.rpt";
                         // Both grouped layouts use the same .rpt file. GroupByFlag "MG" or "PA"
@@ -546,14 +546,14 @@ namespace ShepherdsStaffCentral
                         PrintReportForGrid(ref grdFollowUp, 0, strReportTitle, strReportFileName, string.Empty, in ParameterList, in PrimarySortField, true, strReportDescription, strReportDescription2);
                         break;
 
-                    case (int)FollowUp.PrintDetailsByPersonAssigned:                           // Print Follow-up Details grouped by Person Assigned
+                    case (int)SS_Enum.enumDetailFormID.MEMB_FOLLOW_PERSASSIGN:                           // Print Follow-up Details grouped by Person Assigned
                         strReportTitle = "Follow-up by Person Assigned";
                         strReportFileName = "M-FollowUpByGroup.rpt";
                         ParameterList.Add(new Cls_CrystalReportsParameter("GroupByFlag", typeof(string), "PA"));
                         PrintReportForGrid(ref grdFollowUp, 0, strReportTitle, strReportFileName, string.Empty, in ParameterList, in PrimarySortField, true, strReportDescription, strReportDescription2);
                         break;
 
-                    case (int)FollowUp.PrintLabels:                                                 // Print Labels
+                    case (int)SS_Enum.enumDetailFormID.HOUSE:                                                 // Print Labels
                         string strReportTitle1 = "Print labels for Follow-up";
                         // Labels are produced one per PersonID, with "P" as the type code. The
                         // report description and parameter list are not used here.

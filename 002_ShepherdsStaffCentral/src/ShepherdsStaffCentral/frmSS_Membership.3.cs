@@ -44,7 +44,7 @@ namespace ShepherdsStaffCentral
                 switch (grid.DataGridID)
                 {
                     // Delete Household
-                    case geMembershipGridIDs.Households:
+                    case (short)SS_Reporting.geGrids_Membership.Households:
                         if (rec_ID > 0) 
                         {
                             // Stays true until a living member with a real household position is
@@ -115,7 +115,7 @@ namespace ShepherdsStaffCentral
                         break;
 
                     // Delete Non-Household
-                    case geMembershipGridIDs.NonHouseholds:
+                    case (short)SS_Reporting.geGrids_Membership.NonHouseholds:
                         // Same membership rule as the household branch, run against the same
                         // household table; only the wording of the messages differs.
                         if (rec_ID > 0) 
@@ -165,7 +165,7 @@ namespace ShepherdsStaffCentral
                         break;
 
                     // Delete Person
-                    case geMembershipGridIDs.People:
+                    case (short)SS_Reporting.geGrids_Membership.People:
                         if (rec_ID > 0)
                         {
                             using (var conn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
@@ -384,7 +384,7 @@ namespace ShepherdsStaffCentral
                         break;
 
                     // Delete List
-                    case geMembershipGridIDs.Lists:
+                    case (short)SS_Reporting.geGrids_Membership.Lists:
                         if (rec_ID > 0)
                         {
                             var list_type = -1;
@@ -409,19 +409,19 @@ namespace ShepherdsStaffCentral
                                         // Activities, skills and trainings are separate rows, so
                                         // their linked note is deleted first and then the row
                                         // itself.
-                                        case (int)geMembershipListTypes.Activity:
+                                        case (int)SS_UI_DataGrid.geListTypes.Activity:
                                             var activity = new Cls_Activity();
                                             activity.DB_Read(conn, rec_ID);
                                             note.DB_Delete(conn, activity.NoteID);
                                             activity.DB_Delete(conn, rec_ID);
                                             break;
-                                        case (int)geMembershipListTypes.Skill:
+                                        case (int)SS_UI_DataGrid.geListTypes.Skill:
                                             var skill = new Cls_Skill();
                                             skill.DB_Read(conn, rec_ID);
                                             note.DB_Delete(conn, skill.NoteID);
                                             skill.DB_Delete(conn, rec_ID);
                                             break;
-                                        case (int)geMembershipListTypes.Training:
+                                        case (int)SS_UI_DataGrid.geListTypes.Training:
                                             var training = new Cls_Training();
                                             training.DB_Read(conn, rec_ID);
                                             note.DB_Delete(conn, training.NoteID);
@@ -431,7 +431,7 @@ namespace ShepherdsStaffCentral
                                         // own: they are fields on a household or person, so
                                         // "deleting" one only nulls that field and saves the owner
                                         // record again.
-                                        case (int)geMembershipListTypes.Group:
+                                        case (int)SS_UI_DataGrid.geListTypes.P_MinistryGroup:
                                             // FieldLocation "H" means the value lives on the
                                             // household named by the HouseID cell; anything else
                                             // means the person named by the PersonID cell.
@@ -448,7 +448,7 @@ namespace ShepherdsStaffCentral
                                                 person.DB_Update(conn, Int32.Parse(grid.DataGridViewControl.CurrentRow.Cells["PersonID"].Value.ToString()));
                                             }
                                             break;
-                                        case (int)geMembershipListTypes.Position:
+                                        case (int)SS_UI_DataGrid.geListTypes.P_PersonAssigned:
                                             if (grid.DataGridViewControl.CurrentRow.Cells["FieldLocation"].Value.ToString() == "H")
                                             {
                                                 household.DB_Read(conn, Int32.Parse(grid.DataGridViewControl.CurrentRow.Cells["HouseID"].Value.ToString()));
@@ -462,7 +462,7 @@ namespace ShepherdsStaffCentral
                                                 person.DB_Update(conn, Int32.Parse(grid.DataGridViewControl.CurrentRow.Cells["PersonID"].Value.ToString()));
                                             }
                                             break;
-                                        case (int)geMembershipListTypes.ChurchGrade:
+                                        case (int)SS_UI_DataGrid.geListTypes.ChurchSchoolGrade:
                                             person.DB_Read(conn, Int32.Parse(grid.DataGridViewControl.CurrentRow.Cells["PersonID"].Value.ToString()));
                                             person.ChurchSchoolGrade = null;
                                             // The grade number is reset together with the grade
@@ -470,7 +470,7 @@ namespace ShepherdsStaffCentral
                                             person.ChurchSchoolGradeNumber = 0;
                                             person.DB_Update(conn, Int32.Parse(grid.DataGridViewControl.CurrentRow.Cells["PersonID"].Value.ToString()));
                                             break;
-                                        case (int)geMembershipListTypes.SchoolGrade:
+                                        case (int)SS_UI_DataGrid.geListTypes.SchoolGrade:
                                             person.DB_Read(conn, Int32.Parse(grid.DataGridViewControl.CurrentRow.Cells["PersonID"].Value.ToString()));
                                             person.SchoolGrade = null;
                                             person.GradeNumber = 0;
@@ -485,7 +485,7 @@ namespace ShepherdsStaffCentral
                         }
                         break;
                     // Delete Planned Touchpoint
-                    case geMembershipGridIDs.PlannedTouchpoints:
+                    case (short)SS_Reporting.geGrids_Membership.TouchpointsPlanned:
                         if (rec_ID > 0)
                         {
                             // Rights are checked before the confirmation, so a user without them
@@ -515,7 +515,7 @@ namespace ShepherdsStaffCentral
                         break;
 
                     // Delete Completed Touchpoint
-                    case geMembershipGridIDs.CompletedTouchpoints:
+                    case (short)SS_Reporting.geGrids_Membership.TouchpointsCompleted:
                         // Completed touchpoints live in the same table as planned ones and follow
                         // the same rights and delete steps.
                         if (rec_ID > 0)
@@ -543,7 +543,7 @@ namespace ShepherdsStaffCentral
                         break;
 
                     // Delete Death
-                    case geMembershipGridIDs.Deaths:
+                    case (short)SS_Reporting.geGrids_Membership.Deaths:
                         if (rec_ID > 0)
                         {
                             if (SS_Messaging.DisplaySanityCheckMsg("Are you sure you want to delete this death?", "Are you sure...?", MessageBoxDefaultButton.Button2))
@@ -565,7 +565,7 @@ namespace ShepherdsStaffCentral
                         break;
 
                     // Delete Church Register: Ministers and Clergy
-                    case geMembershipGridIDs.CR_MinisterClergy:
+                    case (short)SS_Reporting.geGrids_Membership.CR_MinistersClergy:
                         if (rec_ID > 0)
                         {
                             if (SS_Messaging.DisplaySanityCheckMsg("Are you sure you want to delete this church register record?", "Are you sure...?", MessageBoxDefaultButton.Button2))
@@ -585,7 +585,7 @@ namespace ShepherdsStaffCentral
                         break;
 
                     // Delete Church Register: Officers
-                    case geMembershipGridIDs.CR_Officers:
+                    case (short)SS_Reporting.geGrids_Membership.CR_Officers:
                         if (rec_ID > 0)
                         {
                             if (SS_Messaging.DisplaySanityCheckMsg("Are you sure you want to delete this church register record?", "Are you sure...?", MessageBoxDefaultButton.Button2))
@@ -602,7 +602,7 @@ namespace ShepherdsStaffCentral
                         break;
 
                     // Delete Church Register: Historical Events
-                    case geMembershipGridIDs.CR_HistoricalEvents:
+                    case (short)SS_Reporting.geGrids_Membership.CR_HistoricalEvents:
                         if (rec_ID > 0)
                         {
                             if (SS_Messaging.DisplaySanityCheckMsg("Are you sure you want to delete this church register record?", "Are you sure...?", MessageBoxDefaultButton.Button2))
@@ -619,7 +619,7 @@ namespace ShepherdsStaffCentral
                         break;
 
                     // Delete Church Register: Church By-Laws Article 1
-                    case geMembershipGridIDs.CR_ChurchDef1:
+                    case (short)SS_Reporting.geGrids_Membership.CR_ChurchDef1:
                         if (rec_ID > 0)
                         {
                             if (SS_Messaging.DisplaySanityCheckMsg("Are you sure you want to delete this church register record?", "Are you sure...?", MessageBoxDefaultButton.Button2))
@@ -635,7 +635,7 @@ namespace ShepherdsStaffCentral
                         }
                         break;
                     // Delete Church Register: Church By-Laws Article 2
-                    case geMembershipGridIDs.CR_ChurchDef2:
+                    case (short)SS_Reporting.geGrids_Membership.CR_ChurchDef2:
                         if (rec_ID > 0)
                         {
                             if (SS_Messaging.DisplaySanityCheckMsg("Are you sure you want to delete this church register record?", "Are you sure...?", MessageBoxDefaultButton.Button2))
@@ -651,7 +651,7 @@ namespace ShepherdsStaffCentral
                         }
                         break;
                     // Delete Church Register: Church By-Laws Article 3
-                    case geMembershipGridIDs.CR_ChurchDef3:
+                    case (short)SS_Reporting.geGrids_Membership.CR_ChurchDef3:
                         if (rec_ID > 0)
                         {
                             if (SS_Messaging.DisplaySanityCheckMsg("Are you sure you want to delete this church register record?", "Are you sure...?", MessageBoxDefaultButton.Button2))
@@ -668,7 +668,7 @@ namespace ShepherdsStaffCentral
                         break;
                     
                     // Delete Church Register: Baptisms
-                    case geMembershipGridIDs.CR_Baptism:
+                    case (short)SS_Reporting.geGrids_Membership.CR_Baptism:
                         if (rec_ID > 0)
                         {
                             if (SS_Messaging.DisplaySanityCheckMsg("Are you sure you want to delete this church register record?", "Are you sure...?", MessageBoxDefaultButton.Button2))
@@ -685,7 +685,7 @@ namespace ShepherdsStaffCentral
                         break;
 
                     // Delete Church Register: Funerals
-                    case geMembershipGridIDs.CR_Funeral:
+                    case (short)SS_Reporting.geGrids_Membership.CR_Funeral:
                         if (rec_ID > 0)
                         {
                             if (SS_Messaging.DisplaySanityCheckMsg("Are you sure you want to delete this church register record?", "Are you sure...?", MessageBoxDefaultButton.Button2))
@@ -701,7 +701,7 @@ namespace ShepherdsStaffCentral
                         }
                         break;
                     // Delete Church Register: Weddings
-                    case geMembershipGridIDs.CR_Wedding:
+                    case (short)SS_Reporting.geGrids_Membership.CR_Wedding:
                         if (rec_ID > 0)
                         {
                             if (SS_Messaging.DisplaySanityCheckMsg("Are you sure you want to delete this church register record?", "Are you sure...?", MessageBoxDefaultButton.Button2))
@@ -718,7 +718,7 @@ namespace ShepherdsStaffCentral
                         break;
 
                     // Delete Volunteer Position
-                    case geMembershipGridIDs.VolunteerPositions:
+                    case (short)SS_Reporting.geGrids_Membership.VolunteerPositions:
                         if (rec_ID > 0)
                         {
                             if (SS_Messaging.DisplaySanityCheckMsg("Are you sure you want to delete this volunteer position record?", "Are you sure...?", MessageBoxDefaultButton.Button2))

@@ -763,19 +763,19 @@ namespace ShepherdsStaffCentral
                 {
                     switch (fav.FavoriteType)
                     {
-                        case (byte)SS_Favorites.geFavoritesType.Actions:
+                        case (byte)SS_Favorites.geFavoriteType.Actions:
                             {
                                 GotoUserAction(((SS_Favorites.Cls_UserAction)fav.ListBoxControl.SelectedItem).ActionID);
                                 break;
                             }
 
-                        case (byte)SS_Favorites.geFavoritesType.Views:
+                        case (byte)SS_Favorites.geFavoriteType.Views:
                             {
                                 GotoUserView(((SS_Favorites.Cls_UserView)fav.ListBoxControl.SelectedItem), false);
                                 break;
                             }
 
-                        case (byte)SS_Favorites.geFavoritesType.Reports:
+                        case (byte)SS_Favorites.geFavoriteType.Reports:
                             {
                                 GotoUserReport((SS_Favorites.Cls_UserReport)fav.ListBoxControl.SelectedItem, false);
                                 break;
@@ -818,7 +818,7 @@ namespace ShepherdsStaffCentral
                         using (var conn = new System.Data.OleDb.OleDbConnection(SS_Project.Cls_Project.DbConnString))
                         {
                             conn.Open();
-                            if (fav.FavoriteType == (byte)SS_Favorites.geFavoritesType.Actions)
+                            if (fav.FavoriteType == (byte)SS_Favorites.geFavoriteType.Actions)
                             {
                                 ((SS_Favorites.Cls_UserAction)fav.ListBoxControl.SelectedItem).DB_Delete(in conn);
                                 // Selection moves to the item before the deleted one. Deleting
@@ -832,7 +832,7 @@ namespace ShepherdsStaffCentral
                                     fav.ListBoxControl.SelectedIndex = i;
                                 }
                             }
-                            else if (fav.FavoriteType == (byte)SS_Favorites.geFavoritesType.Views)
+                            else if (fav.FavoriteType == (byte)SS_Favorites.geFavoriteType.Views)
                             {
                                 ((SS_Favorites.Cls_UserView)fav.ListBoxControl.SelectedItem).DB_Delete(in conn);
                                 int i = fav.ListBoxControl.SelectedIndex;
@@ -843,7 +843,7 @@ namespace ShepherdsStaffCentral
                                     fav.ListBoxControl.SelectedIndex = i;
                                 }
                             }
-                            else if (fav.FavoriteType == (byte)SS_Favorites.geFavoritesType.Reports)
+                            else if (fav.FavoriteType == (byte)SS_Favorites.geFavoriteType.Reports)
                             {
                                 var rpt = (SS_Favorites.Cls_UserReport)fav.ListBoxControl.SelectedItem;
                                 // If the deleted report is the one loaded for printing, the
@@ -902,7 +902,7 @@ namespace ShepherdsStaffCentral
                         using (var conn = new System.Data.OleDb.OleDbConnection(SS_Project.Cls_Project.DbConnString))
                         {
                             conn.Open();
-                            if (fav.FavoriteType == (byte)SS_Favorites.geFavoritesType.Actions)
+                            if (fav.FavoriteType == (byte)SS_Favorites.geFavoriteType.Actions)
                             {
                                 // The items collection is only read here; it is cleared after the
                                 // loop, not during it, so enumeration is not disturbed. A failed
@@ -911,12 +911,12 @@ namespace ShepherdsStaffCentral
                                 foreach (var curUserAction in fav.ListBoxControl.Items)
                                     ((SS_Favorites.Cls_UserAction)curUserAction).DB_Delete(in conn);
                             }
-                            else if (fav.FavoriteType == (byte)SS_Favorites.geFavoritesType.Views)
+                            else if (fav.FavoriteType == (byte)SS_Favorites.geFavoriteType.Views)
                             {
                                 foreach (var curUserView in fav.ListBoxControl.Items)
                                     ((SS_Favorites.Cls_UserView)curUserView).DB_Delete(in conn);
                             }
-                            else if (fav.FavoriteType == (byte)SS_Favorites.geFavoritesType.Reports)
+                            else if (fav.FavoriteType == (byte)SS_Favorites.geFavoriteType.Reports)
                             {
                                 foreach (var curUserReport in fav.ListBoxControl.Items)
                                     ((SS_Favorites.Cls_UserReport)curUserReport).DB_Delete(in conn);
@@ -955,11 +955,11 @@ namespace ShepherdsStaffCentral
             {
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                 var fav = (CtlSSFavoritesList)sender;
-                if (fav.FavoriteType == (byte)SS_Favorites.geFavoritesType.Views)
+                if (fav.FavoriteType == (byte)SS_Favorites.geFavoriteType.Views)
                 {
                     GotoUserView(((SS_Favorites.Cls_UserView)fav.ListBoxControl.SelectedItem), true);
                 }
-                else if (fav.FavoriteType == (byte)SS_Favorites.geFavoritesType.Reports)
+                else if (fav.FavoriteType == (byte)SS_Favorites.geFavoriteType.Reports)
                 {
                     GotoUserReport((SS_Favorites.Cls_UserReport)fav.ListBoxControl.SelectedItem, true);
                 }

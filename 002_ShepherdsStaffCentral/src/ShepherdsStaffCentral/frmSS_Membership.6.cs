@@ -117,34 +117,34 @@ namespace ShepherdsStaffCentral
             {
                 #region PEOPLE
 
-                case (int)eMembershipTab.People:
+                case (int)EnumData.MembershipTabPages.People:
                     switch (tabPeople.SelectedIndex)
                     {
-                        case (int)eMemberPeopleGridTabs.Individuals:
+                        case (int)EnumData.MembershipFocusTabPage.Individuals:
                             lngHelpID = SS_Help.WebHelpID_M_IndividualsTab;
                             break;
 
-                        case (int)eMemberPeopleGridTabs.Households:
+                        case (int)EnumData.MembershipFocusTabPage.Households:
                             lngHelpID = SS_Help.WebHelpID_M_HouseholdsTab;
                             break;
 
-                        case (int)eMemberPeopleGridTabs.NonHouseholds:
+                        case (int)EnumData.MembershipFocusTabPage.NonHouseholds:
                             lngHelpID = SS_Help.WebHelpID_M_NonHouseholdsTab;
                             break;
 
-                        case (int)eMemberPeopleGridTabs.Lists:
+                        case (int)EnumData.MembershipFocusTabPage.Lists:
                             lngHelpID = SS_Help.WebHelpID_M_Lists;
                             break;
 
-                        case (int)eMemberPeopleGridTabs.Anniversaries:
+                        case (int)EnumData.MembershipFocusTabPage.Anniversaries:
                             lngHelpID = SS_Help.WebHelpID_M_Anniversaries;
                             break;
 
-                        case (int)eMemberPeopleGridTabs.Volunteers:
+                        case (int)EnumData.MembershipFocusTabPage.VolunteerPositions:
                             lngHelpID = SS_Help.WebHelpID_M_VolunteerSearch;
                             break;
 
-                        case (int)eMemberPeopleGridTabs.Parents:
+                        case (int)EnumData.MembershipFocusTabPage.Parents:
                             lngHelpID = SS_Help.WebHelpID_M_Parents;
                             break;
                     }
@@ -155,26 +155,26 @@ namespace ShepherdsStaffCentral
 
                 #region MINISTRY
 
-                case (int)eMembershipTab.Ministry:
+                case (int)EnumData.MembershipTabPages.Ministry:
                     switch (tabMinistry.SelectedIndex)
                     {
-                        case (int)eMemberMinistryTabs.TouchpointsPlanned:
+                        case (int)EnumData.MinistryFocusTabPage.TouchpointsPlanned:
                             lngHelpID = SS_Help.WebHelpID_M_TouchpointsPlanned;
                             break;
 
-                        case (int)eMemberMinistryTabs.TouchpointsCompleted:
+                        case (int)EnumData.MinistryFocusTabPage.TouchpointsCompleted:
                             lngHelpID = SS_Help.WebHelpID_M_Touchpointscompleted;
                             break;
 
-                        case (int)eMemberMinistryTabs.Inactivity:
+                        case (int)EnumData.MinistryFocusTabPage.Inactivity:
                             lngHelpID = SS_Help.WebHelpID_M_Inactivity;
                             break;
 
-                        case (int)eMemberMinistryTabs.Follow_up:
+                        case (int)EnumData.MinistryFocusTabPage.FollowUp:
                             lngHelpID = SS_Help.WebHelpID_M_FollowUp;
                             break;
 
-                        case (int)eMemberMinistryTabs.Deaths:
+                        case (int)EnumData.MinistryFocusTabPage.Deaths:
                             lngHelpID = SS_Help.WebHelpID_M_Deaths;
                             break;
                     }
@@ -185,44 +185,44 @@ namespace ShepherdsStaffCentral
 
                 #region CHURCH REGISTER
 
-                case (int)eMembershipTab.ChurchRegister:
+                case (int)EnumData.MembershipTabPages.ChurchRegister:
                     switch (tabChurchRegister.SelectedIndex)
                     {
-                        case (int)eMemberChurchRegisterTabs.Weddings:
+                        case (int)EnumData.ChurchRegisterTabPage.Weddings:
                             lngHelpID = SS_Help.WebHelpID_M_CRWeddings;
                             break;
 
-                        case (int)eMemberChurchRegisterTabs.Funerals:
+                        case (int)EnumData.ChurchRegisterTabPage.Funerals:
                             lngHelpID = SS_Help.WebHelpID_M_CRFunerals;
                             break;
 
-                        case (int)eMemberChurchRegisterTabs.Baptism:
+                        case (int)EnumData.ChurchRegisterTabPage.Baptisms:
                             lngHelpID = SS_Help.WebHelpID_M_CRBaptisms;
                             break;
 
-                        case (int)eMemberChurchRegisterTabs.CD1:
+                        case (int)EnumData.ChurchRegisterTabPage.ChurchDefined1:
                             lngHelpID = SS_Help.WebHelpID_M_CRChurchDefined1;
                             break;
 
-                        case (int)eMemberChurchRegisterTabs.CD2:
+                        case (int)EnumData.ChurchRegisterTabPage.ChurchDefined2:
                             // CD2 maps to WebHelpID_M_CRChurchDefined, a different name pattern
                             // from CD1 and CD3. It is kept as it stands.
                             lngHelpID = SS_Help.WebHelpID_M_CRChurchDefined;
                             break;
 
-                        case (int)eMemberChurchRegisterTabs.CD3:
+                        case (int)EnumData.ChurchRegisterTabPage.ChurchDefined3:
                             lngHelpID = SS_Help.WebHelpID_M_CRChurchDefined3;
                             break;
 
-                        case (int)eMemberChurchRegisterTabs.Clergy:
+                        case (int)EnumData.ChurchRegisterTabPage.MinistersClergy:
                             lngHelpID = SS_Help.WebHelpID_M_CRMinistersClergy;
                             break;
 
-                        case (int)eMemberChurchRegisterTabs.Officers:
+                        case (int)EnumData.ChurchRegisterTabPage.Officers:
                             lngHelpID = SS_Help.WebHelpID_M_CROfficers;
                             break;
 
-                        case (int)eMemberChurchRegisterTabs.History:
+                        case (int)EnumData.ChurchRegisterTabPage.Volunteering:
                             lngHelpID = SS_Help.WebHelpID_M_CRHistoricalEvents;
                             break;
                     }
@@ -233,7 +233,7 @@ namespace ShepherdsStaffCentral
 
                 #region REPORTS
 
-                case (int)eMembershipTab.Reports:
+                case (int)EnumData.MembershipTabPages.Reports:
                     blnIsReportForm = true;
                     lngHelpID = SS_Help.WebHelpID_M_Reports;
                     break;
@@ -242,7 +242,7 @@ namespace ShepherdsStaffCentral
 
                 #region TOOLS
 
-                case (int)eMembershipTab.Tools:
+                case (int)EnumData.MembershipTabPages.Tools:
                     blnIsReportForm = true;
                     lngHelpID = SS_Help.WebHelpID_M_ToolsTab;
                     break;
@@ -512,7 +512,7 @@ namespace ShepherdsStaffCentral
                         tabPeople.SelectedTab.Refresh();
                         switch (tabPeople.SelectedIndex)
                         {
-                            case (int)eMemberPeopleGridTabs.Individuals:
+                            case (int)EnumData.MembershipFocusTabPage.Individuals:
                                 // A grid whose data source refresh is suspended is skipped. This
                                 // avoids a reload while that grid is already being changed, for
                                 // example by a tab change.
@@ -533,7 +533,7 @@ namespace ShepherdsStaffCentral
                                 Cursor.Current = Cursors.Default;
                                 break;
 
-                            case (int)eMemberPeopleGridTabs.Households:
+                            case (int)EnumData.MembershipFocusTabPage.Households:
                                 if (grdHouseholds.SuspendDataSourceRefresh)
                                 {
                                     break;
@@ -544,7 +544,7 @@ namespace ShepherdsStaffCentral
                                 Cursor.Current = Cursors.Default;
                                 break;
 
-                            case (int)eMemberPeopleGridTabs.NonHouseholds:
+                            case (int)EnumData.MembershipFocusTabPage.NonHouseholds:
                                 // The NonHouseholds case tests the households grid's suspend flag,
                                 // not grdNonHouseholds.
                                 if (grdHouseholds.SuspendDataSourceRefresh)
@@ -562,7 +562,7 @@ namespace ShepherdsStaffCentral
                                 Cursor.Current = Cursors.Default;
                                 break;
 
-                            case (int)eMemberPeopleGridTabs.Lists:
+                            case (int)EnumData.MembershipFocusTabPage.Lists:
                                 if (grdLists.SuspendDataSourceRefresh)
                                 {
                                     break;
@@ -573,7 +573,7 @@ namespace ShepherdsStaffCentral
                                 Cursor.Current = Cursors.Default;
                                 break;
 
-                            case (int)eMemberPeopleGridTabs.Anniversaries:
+                            case (int)EnumData.MembershipFocusTabPage.Anniversaries:
                                 if (grdAnniversaries.SuspendDataSourceRefresh)
                                 {
                                     break;
@@ -584,7 +584,7 @@ namespace ShepherdsStaffCentral
                                 Cursor.Current = Cursors.Default;
                                 break;
 
-                            case (int)eMemberPeopleGridTabs.Volunteers:
+                            case (int)EnumData.MembershipFocusTabPage.VolunteerPositions:
                                 if (grdVolunteerPositions.SuspendDataSourceRefresh)
                                 {
                                     break;
@@ -595,7 +595,7 @@ namespace ShepherdsStaffCentral
                                 Cursor.Current = Cursors.Default;
                                 break;
 
-                            case (int)eMemberPeopleGridTabs.Parents:
+                            case (int)EnumData.MembershipFocusTabPage.Parents:
                                 if (!grdParents.SuspendDataSourceRefresh)
                                 {
                                     Cursor.Current = Cursors.WaitCursor;
@@ -828,7 +828,7 @@ namespace ShepherdsStaffCentral
                 // The search runs again only while the inactivity tab is showing, its grid is not
                 // suspended, and no favorite is being loaded. A favorite sets several combos in a
                 // row, and each would otherwise start its own search.
-                if (tabMinistry.SelectedIndex == (int)eMemberMinistryTabs.Inactivity && !grdInactivity.SuspendDataSourceRefresh && !mbIsFavoriteLoading)
+                if (tabMinistry.SelectedIndex == (int)EnumData.MinistryFocusTabPage.Inactivity && !grdInactivity.SuspendDataSourceRefresh && !mbIsFavoriteLoading)
                 {
                     btnInactivity_Find.PerformClick();
                 }
@@ -881,7 +881,7 @@ namespace ShepherdsStaffCentral
 
                     switch (favctl.FavoriteType)
                     {
-                        case (int)SS_Reporting.eFavoriteType.eView:
+                        case (int)SS_Favorites.geFavoriteType.Views:
                             {
                                 var view = (SS_Favorites.Cls_UserView)favctl.ListBoxControl.SelectedItem;
                                 view.ViewName = strNewName;
@@ -897,7 +897,7 @@ namespace ShepherdsStaffCentral
                                 break;
                             }
 
-                        case (int)SS_Reporting.eFavoriteType.eAction:
+                        case (int)SS_Favorites.geFavoriteType.Actions:
                             {
                                 var fav = (SS_Favorites.Cls_UserAction)favctl.ListBoxControl.SelectedItem;
                                 fav.ActionName = strNewName;
@@ -911,7 +911,7 @@ namespace ShepherdsStaffCentral
                                 break;
                             }
 
-                        case (int)SS_Reporting.eFavoriteType.eReport:
+                        case (int)SS_Favorites.geFavoriteType.Reports:
                             {
                                 var fav = (SS_Favorites.Cls_UserReport)favctl.ListBoxControl.SelectedItem;
                                 fav.ReportName = strNewName;
@@ -952,7 +952,7 @@ namespace ShepherdsStaffCentral
                 {
                     switch (favctl.FavoriteType)
                     {
-                        case (int)SS_Reporting.eFavoriteType.eAction:
+                        case (int)SS_Favorites.geFavoriteType.Actions:
                             {
                                 using (var cn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
                                 {
@@ -969,7 +969,7 @@ namespace ShepherdsStaffCentral
                                 break;
                             }
 
-                        case (int)SS_Reporting.eFavoriteType.eView:
+                        case (int)SS_Favorites.geFavoriteType.Views:
                             {
                                 using (var cn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
                                 {
@@ -986,7 +986,7 @@ namespace ShepherdsStaffCentral
                                 break;
                             }
 
-                        case (int)SS_Reporting.eFavoriteType.eReport:
+                        case (int)SS_Favorites.geFavoriteType.Reports:
                             {
                                 using (var cn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
                                 {
@@ -1030,13 +1030,13 @@ namespace ShepherdsStaffCentral
                     cn.Open();
                     switch (favctl.FavoriteType)
                     {
-                        case (int)SS_Reporting.eFavoriteType.eAction:
+                        case (int)SS_Favorites.geFavoriteType.Actions:
                             SS_Reporting.LoadListbox_UserActions(cn, ref favctl, SS_UserInfo.Cls_UserDetail.UserID, mbytThisModuleID, true);
                             break;
-                        case (int)SS_Reporting.eFavoriteType.eView:
+                        case (int)SS_Favorites.geFavoriteType.Views:
                             SS_Reporting.LoadListbox_UserViews(cn, ref favctl, SS_UserInfo.Cls_UserDetail.UserID, mbytThisModuleID, true);
                             break;
-                        case (int)SS_Reporting.eFavoriteType.eReport:
+                        case (int)SS_Favorites.geFavoriteType.Reports:
                             SS_Reporting.LoadListbox_UserReports(cn, ref favctl, SS_UserInfo.Cls_UserDetail.UserID, mbytThisModuleID, true);
                             break;
                     }

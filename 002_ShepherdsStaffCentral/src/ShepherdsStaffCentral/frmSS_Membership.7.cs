@@ -662,65 +662,65 @@ namespace ShepherdsStaffCentral
 
             switch (((SS_KeyValuePair)cboWhoHH.SelectedItem).Key)
             {
-                case (int)EnumData.HouseholdGroupings.All:
+                case (int)SS_Reporting.geDataFilterTypeHH.AllHouseholds:
                     strbSubtitle.Append("(all households)");
                     break;
-                case (int)EnumData.HouseholdGroupings.BySubgroup:
+                case (int)SS_Reporting.geDataFilterTypeHH.WithAPersonInASubgroup:
                     strbSubtitle.Append("(Subgroup: " + lblReportWhoHHDisplayText.Text + ")");
                     break;
-                case (int)EnumData.HouseholdGroupings.ByList:
+                case (int)SS_Reporting.geDataFilterTypeHH.WithAPersonInAList:
                     strbSubtitle.Append("(List: " + lblReportWhoHHDisplayText.Text + ")");
                     break;
-                case (int)EnumData.HouseholdGroupings.Household_Current:
+                case (int)SS_Reporting.geDataFilterTypeHH.OneHousehold:
                     strbSubtitle.Append("(One household: " + lblReportWhoHHDisplayText.Text + ")");
                     break;
-                case (int)EnumData.HouseholdGroupings.AllNonHouseholds:
+                case (int)SS_Reporting.geDataFilterTypeHH.NonHouseholds:
                     strbSubtitle.Append("(all non-households)");
                     break;
-                case (int)EnumData.HouseholdGroupings.ByCurrentMember:
+                case (int)SS_Reporting.geDataFilterTypeHH.WithACurrentMember:
                     strbSubtitle.Append("(households with a current member)");
                     break;
-                case (int)EnumData.HouseholdGroupings.ByChurchDefined1:
+                case (int)SS_Reporting.geDataFilterTypeHH.WithAConfirmedMember:
                     // The label for church-defined 1 is configured per church and is lower-cased
                     // to fit the sentence. For example, "Deacon" gives "(households with a deacon
                     // member)".
                     strbSubtitle.Append("(households with a " + SS_Project.Cls_Project.UDF_ChurchDefined1.ToLower() + " member)");
                     break;
-                case (int)EnumData.HouseholdGroupings.ByAnyMember:
+                case (int)SS_Reporting.geDataFilterTypeHH.WithAnyMember:
                     strbSubtitle.Append("(households with any member)");
                     break;
-                case (int)EnumData.HouseholdGroupings.ByVisitor:
+                case (int)SS_Reporting.geDataFilterTypeHH.WithAVisitor:
                     strbSubtitle.Append("(households with a visitor)");
                     break;
-                case (int)EnumData.HouseholdGroupings.ByNonRemoved:
+                case (int)SS_Reporting.geDataFilterTypeHH.WithANonRemovedPerson:
                     strbSubtitle.Append("(households with a non-removed person)");
                     break;
-                case (int)EnumData.HouseholdGroupings.ByNonRemovedMember:
+                case (int)SS_Reporting.geDataFilterTypeHH.WithANonRemovedMember:
                     strbSubtitle.Append("(households with a non-removed member)");
                     break;
-                case (int)EnumData.HouseholdGroupings.ByInactiveMember:
+                case (int)SS_Reporting.geDataFilterTypeHH.WithAnInactiveMember:
                     strbSubtitle.Append("(households with an inactive member)");
                     break;
-                case (int)EnumData.HouseholdGroupings.ByCurrentMemberWhoWasRemoved:
+                case (int)SS_Reporting.geDataFilterTypeHH.WithARemovedMember:
                     strbSubtitle.Append("(households with a removed member)");
                     break;
-                case (int)EnumData.HouseholdGroupings.ByNonMember:
+                case (int)SS_Reporting.geDataFilterTypeHH.WithANonMember:
                     strbSubtitle.Append("(households with a non-member)");
                     break;
-                case (int)EnumData.HouseholdGroupings.ByChurchSchool:
+                case (int)SS_Reporting.geDataFilterTypeHH.WithSomeoneInChurchSchool:
                     // The church-school label is used as configured, without changing its case.
                     strbSubtitle.Append("(households with someone in " + SS_Project.Cls_Project.UDF_ChurchSchool + ")");
                     break;
-                case (int)EnumData.HouseholdGroupings.ByContributor:
+                case (int)SS_Reporting.geDataFilterTypeHH.WithAContributor:
                     strbSubtitle.Append("(households with a contributor.)");
                     break;
-                case (int)EnumData.HouseholdGroupings.ByHasPrinted:
+                case (int)SS_Reporting.geDataFilterTypeHH.NewsletterPrint:
                     strbSubtitle.Append("(households receiving a printed newsletter)");
                     break;
-                case (int)EnumData.HouseholdGroupings.ByHasDigital:
+                case (int)SS_Reporting.geDataFilterTypeHH.NewsletterDigital:
                     strbSubtitle.Append("(households receiving a digital newsletter)");
                     break;
-                case (int)EnumData.HouseholdGroupings.ByHasAnyNewsletter:
+                case (int)SS_Reporting.geDataFilterTypeHH.NewsLetterAny:
                     strbSubtitle.Append("(households receiving any newsletter)");
                     break;
                 default:

@@ -487,18 +487,18 @@ namespace ShepherdsStaffCentral
         Cls_DataFilterDefinition oWhoFilter = (Cls_DataFilterDefinition)cboWho.SelectedItem;
         switch (oWhoFilter.FilterType)
         {
-          case (byte)SS_Reporting.DataFilterRecordType.SubgroupMember:
+          case (byte)SS_Reporting.geDataFilterType.Subgroup:
             oWhoFilter.RecordID = grdWhich.SelectedSubgroupID;
             break;
-          case (byte)SS_Reporting.DataFilterRecordType.List:
+          case (byte)SS_Reporting.geDataFilterType.List:
             oWhoFilter.ListType = grdWhich.SelectedListType;
             oWhoFilter.ListName = grdWhich.SelectedListName;
             oWhoFilter.ListCategory = grdWhich.SelectedListCategory;
             break;
-          case (byte)SS_Reporting.DataFilterRecordType.Person:
+          case (byte)SS_Reporting.geDataFilterType.OnePerson:
             oWhoFilter.RecordID = grdWhich.SelectedPersonID;
             break;
-          case (byte)SS_Reporting.DataFilterRecordType.Household:
+          case (byte)SS_Reporting.geDataFilterType.OneHousehold:
             oWhoFilter.RecordID = grdWhich.SelectedHouseID;
             break;
         }
@@ -536,36 +536,36 @@ namespace ShepherdsStaffCentral
         Cls_DataFilterDefinition oWhoFilter = (Cls_DataFilterDefinition)cboWho.SelectedItem;
         switch (oWhoFilter.FilterType)
         {
-          case (byte)SS_Reporting.DataFilterRecordType.SubgroupMember:
+          case (byte)SS_Reporting.geDataFilterType.Subgroup:
             // The match is on DataGridID, so a grid must carry one of these three IDs to have its
             // stored subgroup written into the filter.
             switch (grdWhich.DataGridID)
             {
-              case (int)SS_Settings.SS_FormTables.Enum.Ministry_Inactivity:
+              case (int)SS_Reporting.geGrids_Membership.Inactivity:
                 oWhoFilter.RecordID = mintInactivity_SubgroupID;
                 break;
-              case (int)SS_Settings.SS_FormTables.Enum.Ministry_FollowUp:
+              case (int)SS_Reporting.geGrids_Membership.FollowUp:
                 oWhoFilter.RecordID = mintFollowUp_SubgroupID;
                 break;
-              case (int)SS_Settings.SS_FormTables.Enum.Ministry_Activity:
+              case (int)SS_Reporting.geGrids_Membership.Activity:
                 oWhoFilter.RecordID = mintActivity_SubgroupID;
                 break;
             }
             break;
-          case (byte)SS_Reporting.DataFilterRecordType.List:
+          case (byte)SS_Reporting.geDataFilterType.List:
             switch (grdWhich.DataGridID)
             {
-              case (int)SS_Settings.SS_FormTables.Enum.Ministry_Inactivity:
+              case (int)SS_Reporting.geGrids_Membership.Inactivity:
                 oWhoFilter.ListType = mbytInactivity_ListType;
                 oWhoFilter.ListName = mstrInactivity_ListName;
                 oWhoFilter.ListCategory = mstrInactivity_ListCategory;
                 break;
-              case (int)SS_Settings.SS_FormTables.Enum.Ministry_FollowUp:
+              case (int)SS_Reporting.geGrids_Membership.FollowUp:
                 oWhoFilter.ListType = mbytFollowUp_ListType;
                 oWhoFilter.ListName = mstrFollowUp_ListName;
                 oWhoFilter.ListCategory = mstrFollowUp_ListCategory;
                 break;
-              case (int)SS_Settings.SS_FormTables.Enum.Ministry_Activity:
+              case (int)SS_Reporting.geGrids_Membership.Activity:
                 oWhoFilter.ListType = mbytActivity_ListType;
                 oWhoFilter.ListName = mstrActivity_ListName;
                 oWhoFilter.ListCategory = mstrActivity_ListCategory;

@@ -470,7 +470,7 @@ namespace ShepherdsStaffCentral
                                     }
                                     // The <b> tags are stored in the field, so the report control
                                     // must render this field as formatted text.
-                                    if (intWhichReport != (int)SS_Enums.ReportsList.ChurchFamilyDirectory)
+                                    if (intWhichReport != (int)ReportsList.ChurchDirectory)
                                     {
                                         sbInfo.Append("<b>" + drWork.ConvertNullToString("PersonName") + "</b>");
                                     }
@@ -785,7 +785,7 @@ namespace ShepherdsStaffCentral
                                                 // The family directory prints home numbers and home
                                                 // e-mail without the "h:" prefix. Other reports keep
                                                 // it.
-                                                if (intWhichReport != (int)SS_Enums.ReportsList.ChurchFamilyDirectory)
+                                                if (intWhichReport != (int)ReportsList.ChurchDirectory)
                                                 {
                                                     sbPhonePreferred.Append("h: ");
                                                 }
@@ -811,7 +811,7 @@ namespace ShepherdsStaffCentral
                                             {
                                                 sbPhonePreferred.Append("; ");
                                             }
-                                            if (intWhichReport != (int)SS_Enums.ReportsList.ChurchFamilyDirectory)
+                                            if (intWhichReport != (int)ReportsList.ChurchDirectory)
                                             {
                                                 sbPhonePreferred.Append("h: ");
                                             }
@@ -1025,7 +1025,7 @@ namespace ShepherdsStaffCentral
                                                     {
                                                         sbEmail.Append("; ");
                                                     }
-                                                    if (intWhichReport != (int)SS_Enums.ReportsList.ChurchFamilyDirectory)
+                                                    if (intWhichReport != (int)ReportsList.ChurchDirectory)
                                                     {
                                                         sbEmail.Append("h: ");
                                                     }

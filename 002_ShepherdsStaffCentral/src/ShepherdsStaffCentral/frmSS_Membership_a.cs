@@ -46,7 +46,7 @@ namespace ShepherdsStaffCentral
                     this.RefreshActivityWhoSource(intFilterType);
                     StringBuilder sbdelInClauseTemp = new StringBuilder();
 
-                    string strWhoFilter = Cls_Reporting.BuildSQL_WhoFilter(intFilterType, ref mstrActivity_SubgroupTempTable, mbytActivity_ListType,
+                    string strWhoFilter = SS_Reporting.BuildSQL_WhoFilter(intFilterType, ref mstrActivity_SubgroupTempTable, mbytActivity_ListType,
                         ref mstrActivity_ListName, ref mstrActivity_ListCategory, ref mstrVisitorDefINClause, 0, 0, in sbdelInClauseTemp);
                     StringBuilder sbWhere = new StringBuilder(strWhoFilter);
                     // The Who filter may be empty, so the joining AND is only added when there is
@@ -261,7 +261,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception exc)
             {
-                Cls_ErrorHandling.ProcessError(this, exc, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name,
+                SS_ErrorHandling.ProcessError(this, exc, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name,
                     MethodBase.GetCurrentMethod().Name);
                 return false;
             }
@@ -312,7 +312,7 @@ namespace ShepherdsStaffCentral
                     this.RefreshFollowUpWhoSource(intFilterType);
                     StringBuilder sbdelInClauseTemp = new StringBuilder();
 
-                    string strWhoFilter = Cls_Reporting.BuildSQL_WhoFilter(intFilterType, ref mstrFollowUp_SubgroupTempTable, mbytFollowUp_ListType,
+                    string strWhoFilter = SS_Reporting.BuildSQL_WhoFilter(intFilterType, ref mstrFollowUp_SubgroupTempTable, mbytFollowUp_ListType,
                         ref mstrFollowUp_ListName, ref mstrFollowUp_ListCategory, ref mstrVisitorDefINClause, 0, 0, in sbdelInClauseTemp);
                     StringBuilder sbWhere = new StringBuilder(strWhoFilter);
                     if (chkFollowUpExcludePlannedTouchpoint.Checked)
@@ -471,7 +471,7 @@ namespace ShepherdsStaffCentral
                         // deleted too. For example, a count of 2 keeps only people who attended
                         // once or twice.
                         sbSQL.Append("DELETE * FROM " + strWorkTableName + " WHERE PersonID NOT IN (SELECT a.PersonID FROM AttendanceDetail AS a IN " +
-                            SS_DB.QuoteIt(Cls_System.GetDatabasePathAndName(ref strDatabasePath)) + " WHERE (a.[Date] >= CDATE('" + dtmFrom.ToShortDateString() + "')) ");
+                            SS_DB.QuoteIt(SS_System.GetDatabasePathAndName(ref strDatabasePath)) + " WHERE (a.[Date] >= CDATE('" + dtmFrom.ToShortDateString() + "')) ");
                         
                         // Attendance type 0 means any type. Otherwise only rows flagged with the
                         // chosen TypeN column are counted.
@@ -490,7 +490,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception exc)
             {
-                Cls_ErrorHandling.ProcessError(this, exc, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name,
+                SS_ErrorHandling.ProcessError(this, exc, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name,
                     MethodBase.GetCurrentMethod().Name);
                 return false;
             }
@@ -525,7 +525,7 @@ namespace ShepherdsStaffCentral
                     this.RefreshInactivityWhoSource(intFilterType);
                     StringBuilder sbdelInClauseTemp = new StringBuilder();
 
-                    string strWhoFilter = Cls_Reporting.BuildSQL_WhoFilter(intFilterType, ref mstrInactivity_SubgroupTempTable, mbytInactivity_ListType,
+                    string strWhoFilter = SS_Reporting.BuildSQL_WhoFilter(intFilterType, ref mstrInactivity_SubgroupTempTable, mbytInactivity_ListType,
                         ref mstrInactivity_ListName, ref mstrInactivity_ListCategory, ref mstrVisitorDefINClause, 0, 0, in sbdelInClauseTemp);
                     StringBuilder sbWhere = new StringBuilder(strWhoFilter);
                     if (strWhoFilter.Length > 0)
@@ -741,7 +741,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception exc)
             {
-                Cls_ErrorHandling.ProcessError(this, exc, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name,
+                SS_ErrorHandling.ProcessError(this, exc, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name,
                     MethodBase.GetCurrentMethod().Name);
                 return false;
             }
@@ -789,7 +789,7 @@ namespace ShepherdsStaffCentral
                         StringBuilder sbdelInClauseTemp = new StringBuilder();
                         // The person and household IDs are passed only here, so this filter can
                         // narrow the export to a single person or household.
-                        string strWhoFilter = Cls_Reporting.BuildSQL_WhoFilter(intFilterType, ref mstrReport_SubgroupTempTable, mbytReport_ListType,
+                        string strWhoFilter = SS_Reporting.BuildSQL_WhoFilter(intFilterType, ref mstrReport_SubgroupTempTable, mbytReport_ListType,
                             ref mstrReport_ListName, ref mstrReport_ListCategory, ref mstrVisitorDefINClause, this.mintReport_PersonID, this.mintReport_HouseholdID, in sbdelInClauseTemp);
                         if (strWhoFilter.Length > 0)
                         {
@@ -830,7 +830,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception exc)
             {
-                Cls_ErrorHandling.ProcessError(this, exc, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name,
+                SS_ErrorHandling.ProcessError(this, exc, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name,
                     MethodBase.GetCurrentMethod().Name);
                 return false;
             }
@@ -859,7 +859,7 @@ namespace ShepherdsStaffCentral
                     this.RefreshParentsWhoSource(intFilterType);
                     StringBuilder sbdelInClauseTemp = new StringBuilder();
 
-                    string strWhoFilter = Cls_Reporting.BuildSQL_WhoFilter(intFilterType, ref mstrParents_SubgroupTempTable, mbytParents_ListType,
+                    string strWhoFilter = SS_Reporting.BuildSQL_WhoFilter(intFilterType, ref mstrParents_SubgroupTempTable, mbytParents_ListType,
                         ref mstrParents_ListName, ref mstrParents_ListCategory, ref mstrVisitorDefINClause, 0, 0, in sbdelInClauseTemp);
                     StringBuilder sbWhere = new StringBuilder(strWhoFilter);
                     // The guard tests strWhoFilter instead of sbWhere. This is the same here,
@@ -998,7 +998,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception exc)
             {
-                Cls_ErrorHandling.ProcessError(this, exc, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name,
+                SS_ErrorHandling.ProcessError(this, exc, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name,
                     MethodBase.GetCurrentMethod().Name);
                 return false;
             }
