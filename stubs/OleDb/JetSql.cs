@@ -124,6 +124,18 @@ namespace System.Data.OleDb
                     case "AUTOINCREMENT":
                         if (create) t[i].Text = ColumnHasKey(t, i) ? "INTEGER" : "INTEGER PRIMARY KEY";
                         break;
+                    case "CHAR":
+                    case "VARCHAR":
+                    case "TEXT":
+                    case "MEMO":
+                        // Jet compares text without regard to case: a text column made here does the same.
+                        int p = i - 1;
+                        while (p >= 0 && t[p].Kind == K.Space) p--;
+                        if (!create || p < 0 || (t[p].Kind != K.Word && t[p].Kind != K.Ident)) break;
+                        int e = i;
+                        if (next != null && next.Text == "(") while (e < t.Count - 1 && t[e].Text != ")") e++;
+                        t[e].Text += " COLLATE NOCASE";
+                        break;
                     default:
                         if (next != null && next.Text == "(" && Functions.Contains(t[i].Up)) t[i].Text = "JET_" + t[i].Up;
                         break;

@@ -49,7 +49,9 @@ namespace System.Data.OleDb
 
         Type DeclaredType(int i) { return JetType(rdr.GetDataTypeName(i)); }
 
-        public override object GetValue(int ordinal) { return Jet(rdr.IsDBNull(ordinal) ? null : rdr.GetValue(ordinal), DeclaredType(ordinal)); }
+        public override object GetValue(int ordinal) { return Jet(rdr.IsDBNull(ordinal) ? null : Raw(ordinal), DeclaredType(ordinal)); }
+        // A date column may hold a date written as text in another form than SQLite's, as Jet takes it: read the text.
+        object Raw(int i) { try { return rdr.GetValue(i); } catch (FormatException) { return rdr.GetString(i); } }
         public override Type GetFieldType(int ordinal) { return DeclaredType(ordinal) ?? (rdr.GetFieldType(ordinal) == typeof(long) ? typeof(int) : rdr.GetFieldType(ordinal)); }
         public override string GetDataTypeName(int ordinal) { return rdr.GetDataTypeName(ordinal); }
         public override int FieldCount { get { return rdr == null ? 0 : rdr.FieldCount; } }

@@ -203,6 +203,10 @@ namespace ShepherdsStaffCentral
             var mnuFile = new ToolStripMenuItem("&File");
             mnuFile.DropDownItems.Add("E&xit", null, (s, e) => Close());
             menuMain.Items.Add(mnuFile);
+            var mnuUtilities = new ToolStripMenuItem("&Utilities");
+            menuMain.Items.Add(mnuUtilities);
+            AddScreen(mnuUtilities, "&Backup and Restore Database", () => new frmU_BackupRestore(0, 1));
+            AddScreen(mnuUtilities, "Backup and Restore &Photos", () => new frmU_BackupRestore(0, 2));
         }
 
         private void AddScreen(ToolStripMenuItem mnu, string strText, Func<Form> createForm)

@@ -11,6 +11,7 @@ using System.Net.Mail;
 using Ionic;
 using Ionic.Zip;
 using System.Reflection;
+using static ShepherdsStaffCentral.SS_Email;
 
 namespace ShepherdsStaffCentral
 {
@@ -154,7 +155,7 @@ namespace ShepherdsStaffCentral
                 }
                 // clsOldCTS is only created in modes 1 and 2. It is needed for the contract check
                 // and the table-existence check below.
-                CTS_OldExtensionsClass clsOldCTS = new CTS_OldExtensionsClass();
+                WELVANIX_OldExtensionsClass clsOldCTS = new WELVANIX_OldExtensionsClass();
 
                 // The database folder and file name are split out of the full path returned above.
                 // Later restore and verification paths are built from SSDatabasePath.

@@ -15,6 +15,7 @@ using CrystalDecisions.CrystalReports.Engine;
 using Ionic.Zip;
 using System.Security.AccessControl;
 using System.Xml.Serialization;
+using MivaVan;
 
 namespace ShepherdsStaffCentral
 {
