@@ -207,6 +207,10 @@ namespace ShepherdsStaffCentral
             mnuFile.DropDownItems.Add("E&xit", null, (s, e) => Close());
             menuMain.Items.Add(mnuFile);
 
+            var mnuContributions = new ToolStripMenuItem("&Contributions");
+            AddScreen(mnuContributions, "&Contributions", () => new frmSS_Contributions(HeightAdjustment));
+            menuMain.Items.Add(mnuContributions);
+
             var mnuUtilities = new ToolStripMenuItem("&Utilities");
             AddScreen(mnuUtilities, "Program settings", () => new frmU_ProgramSettings(0));
             AddScreen(mnuUtilities, "Member caller lists", () => new frmU_MemberCallerLists());
