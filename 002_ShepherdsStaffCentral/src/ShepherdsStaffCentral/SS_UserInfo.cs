@@ -56,6 +56,8 @@ namespace ShepherdsStaffCentral
             public static bool HasSchedInventoryAccess => Has(AccessScheduler, 5);
             public static bool HasSchedContactAccess => Has(AccessScheduler, 9);
             public static bool HasSchedRouteAccess => Has(AccessScheduler, 17);
+            public static bool HasSchedEventAccess => Has(AccessScheduler, 33);
+            public static bool HasSchedRepeatEventAccess => Has(AccessScheduler, 97);
 
             /// <summary>True when the user lacks one of Membership, Attendance, Contributions or Touchpoints.</summary>
             public static bool HasM_A_C_T_Restriction => !(HasMembAccess && HasAttAccess && HasContribAccess && HasTouchpointsAccess);

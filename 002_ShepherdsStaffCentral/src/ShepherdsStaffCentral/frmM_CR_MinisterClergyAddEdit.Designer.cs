@@ -1,7 +1,6 @@
 using static ShepherdsStaffCentral.SS_DB;
 using static ShepherdsStaffCentral.SS_UI;
 using static ShepherdsStaffCentral.SS_Project;
-using static ShepherdsStaffCentral.CtlSSTextBox;
 
 namespace ShepherdsStaffCentral {
     partial class frmM_CR_MinisterClergyAddEdit {

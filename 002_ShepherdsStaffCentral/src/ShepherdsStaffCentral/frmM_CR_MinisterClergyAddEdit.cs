@@ -11,7 +11,6 @@ using System.Xml.Serialization;
 using static ShepherdsStaffCentral.SS_DB;
 using static ShepherdsStaffCentral.SS_UI;
 using static ShepherdsStaffCentral.SS_Project;
-using static ShepherdsStaffCentral.CtlSSTextBox;
 
 namespace ShepherdsStaffCentral {
     public partial class frmM_CR_MinisterClergyAddEdit : Form {

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using static ShepherdsStaffCentral.CtlSSTextBox;
 
 #pragma warning disable IDE1006 // Naming Styles
 

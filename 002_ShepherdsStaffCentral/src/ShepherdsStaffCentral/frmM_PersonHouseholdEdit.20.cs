@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using ShepherdsStaffCentral.Properties;
-using static ShepherdsStaffCentral.CtlSSTextBox;
 using System.Drawing;
 using System.ServiceModel;
 using Button = System.Windows.Forms.Button;

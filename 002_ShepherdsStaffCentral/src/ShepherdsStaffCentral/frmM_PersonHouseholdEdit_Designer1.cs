@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using static ShepherdsStaffCentral.CtlSSTextBox;
 using Microsoft.Win32;
 using ShepherdsStaffCentral.Properties;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using static ShepherdsStaffCentral.CtlSSDataGrid;
 using static ShepherdsStaffCentral.SS_UI_DataGrid;
 using static ShepherdsStaffCentral.SS_Reporting;
 using static ShepherdsStaffCentral.SS_UserInfo;
@@ -18,7 +17,7 @@ namespace ShepherdsStaffCentral
         /// reports and a Type filter built from the event types stored in the database. It returns
         /// false after logging the error if any step throws, including the database query.
         /// </summary>
-        private bool InitGrid_Events(OleDbConnection cnn, bool bForceDefaults, ref CtlSSDataGrid.CtlSSDataGrid grd)
+        private bool InitGrid_Events(OleDbConnection cnn, bool bForceDefaults, ref CtlSSDataGrid grd)
         {
             try
             {
@@ -187,7 +186,7 @@ namespace ShepherdsStaffCentral
         /// with the item types stored in the database. It returns false after logging the error if
         /// any step throws.
         /// </summary>
-        private bool InitGrid_Inventory(OleDbConnection cnn, bool bForceDefaults, ref CtlSSDataGrid.CtlSSDataGrid grd)
+        private bool InitGrid_Inventory(OleDbConnection cnn, bool bForceDefaults, ref CtlSSDataGrid grd)
         {
             try
             {
@@ -304,7 +303,7 @@ namespace ShepherdsStaffCentral
         /// database, and the grid has no reports. It returns false after logging the error if any
         /// step throws.
         /// </summary>
-        private bool InitGrid_Keys(OleDbConnection cnn, bool bForceDefaults, ref CtlSSDataGrid.CtlSSDataGrid grd)
+        private bool InitGrid_Keys(OleDbConnection cnn, bool bForceDefaults, ref CtlSSDataGrid grd)
         {
             try
             {

@@ -195,5 +195,8 @@ namespace ShepherdsStaffCentral.Properties {
         internal static System.Drawing.Bitmap Window_HideOnStart => ((System.Drawing.Bitmap)(ResourceManager.GetObject("Window_HideOnStart", resourceCulture)));
         internal static System.Drawing.Bitmap Window_ShowOnStart => ((System.Drawing.Bitmap)(ResourceManager.GetObject("Window_ShowOnStart", resourceCulture)));
         internal static System.Drawing.Bitmap certificate_16x => ((System.Drawing.Bitmap)(ResourceManager.GetObject("certificate_16x", resourceCulture)));
+        internal static System.Drawing.Bitmap Graph_16x => ((System.Drawing.Bitmap)(ResourceManager.GetObject("Graph_16x", resourceCulture)));
+        internal static System.Drawing.Icon Module_Attendance => ((System.Drawing.Icon)(ResourceManager.GetObject("Module_Attendance", resourceCulture)));
+        internal static System.Drawing.Icon Module_Scheduler => ((System.Drawing.Icon)(ResourceManager.GetObject("Module_Scheduler", resourceCulture)));
     }
 }
