@@ -380,6 +380,27 @@ namespace ShepherdsStaffCentral
             FindKeyInKeyValuePairComboBox(ref cbo, Math.Min(intSelectDay, intDays));
         }
 
+        /// <summary>
+        /// Fills a combo with keyed records of one kind (20: the attendance events, by name), after
+        /// an "(all)" item keyed 0 when asked, and selects intSelectKey.
+        /// </summary>
+        public static void LoadCombo_WithRecords(in OleDbConnection cnn, ref ComboBox cbo, int intListID, bool bIncludeAll = true, int intSelectKey = 0)
+        {
+            cbo.Items.Clear();
+            cbo.DisplayMember = "Value";
+            if (bIncludeAll) cbo.Items.Add(new SS_KeyValuePair(0, Combo_AllItems));
+            if (intListID == 20)
+            {
+                using (var cmd = new OleDbCommand("SELECT EventID, EventName FROM " + SS_DB.T_AttendanceEvent + " ORDER BY EventName", cnn))
+                using (var rdr = cmd.ExecuteReader())
+                {
+                    while (rdr.Read())
+                        cbo.Items.Add(new SS_KeyValuePair(Convert.ToInt32(rdr["EventID"]), rdr["EventName"].ToString()));
+                }
+            }
+            if (intSelectKey > 0) FindKeyInKeyValuePairComboBox(ref cbo, intSelectKey);
+        }
+
         /// <summary>Fills a combo with the distinct values entered in one column of a table.</summary>
         public static void LoadComboWithItems(ref ComboBox cbo, string strTable, string strColumn, bool bIncludeBlank = false, bool bSort = true)
         {
