@@ -23,7 +23,7 @@ namespace ShepherdsStaffCentral
 
         private ComboBox cboSetting_FieldNames;
 
-        private SS_UI.CtlSSButton btnInactivity_Find;
+        private CtlSSButton btnInactivity_Find;
 
         private Panel pnlReportType;
 
@@ -33,15 +33,15 @@ namespace ShepherdsStaffCentral
 
         private ComboBox cboReportWhoHH;
 
-        private SS_UI.CtlSSButton btnFollowUp_Find;
+        private CtlSSButton btnFollowUp_Find;
 
-        private SS_UI.CtlSSButton btnParents_Find;
+        private CtlSSButton btnParents_Find;
 
-        private SS_UI.CtlSSButton btnReportType_Select;
+        private CtlSSButton btnReportType_Select;
 
         private SS_UI_DataGrid.CtlSSDataGrid grdActivity;
 
-        private SS_UI.CtlSSButton btnActivity_Find;
+        private CtlSSButton btnActivity_Find;
         private string mstrTempTable_Grid_Activity;
         private void LoadCombo_InactivityDays(ref ComboBox cboForPast, ref ComboBox cboTPDays)
         {

@@ -316,32 +316,33 @@ namespace ShepherdsStaffCentral
         }
 
         /// <summary>Moves the selected items of one list box to the other.</summary>
-        public static void MoveItemsFromOneListBoxToAnother(ref ListBox lboFrom, ref ListBox lboTo)
+        public static void MoveItemsFromOneListBoxToAnother(ref CtlSSListBox lboFrom, ref CtlSSListBox lboTo)
         {
             var lstItems = new List<object>();
-            foreach (object obj in lboFrom.SelectedItems) lstItems.Add(obj);
+            foreach (object obj in lboFrom.ListBoxControl.SelectedItems) lstItems.Add(obj);
             foreach (object obj in lstItems)
             {
-                lboTo.Items.Add(obj);
-                lboFrom.Items.Remove(obj);
+                lboTo.ListBoxControl.Items.Add(obj);
+                lboFrom.ListBoxControl.Items.Remove(obj);
             }
         }
 
-        /// <summary>The keys of the checked SS_KeyValuePair items.</summary>
-        public static List<int> CheckListBox_GetCheckedItems(ref CheckedListBox lbo)
+        /// <summary>The keys of the checked SS_KeyValuePair items, comma separated ("1,3,5"), as a saved report keeps them.</summary>
+        public static string CheckListBox_GetCheckedItems(ref CheckedListBox lbo)
         {
-            var lst = new List<int>();
+            var lst = new List<string>();
             foreach (object obj in lbo.CheckedItems)
-                if (obj is SS_KeyValuePair kvp) lst.Add(kvp.Key);
-            return lst;
+                if (obj is SS_KeyValuePair kvp) lst.Add(kvp.Key.ToString());
+            return string.Join(",", lst);
         }
 
-        /// <summary>Checks the items whose keys are in the list; with bClearFirst, unchecks the rest.</summary>
-        public static void CheckListBox_SetCheckedItems(ref CheckedListBox lbo, List<int> lstKeys, bool bClearFirst = true)
+        /// <summary>Checks the items whose keys are in the comma-separated list; with bClearFirst, unchecks the rest.</summary>
+        public static void CheckListBox_SetCheckedItems(ref CheckedListBox lbo, string strKeys, bool bClearFirst = true)
         {
+            var lstKeys = new List<string>((strKeys ?? string.Empty).Split(','));
             for (int i = 0; i < lbo.Items.Count; i++)
             {
-                bool bInList = lstKeys != null && lbo.Items[i] is SS_KeyValuePair kvp && lstKeys.Contains(kvp.Key);
+                bool bInList = lbo.Items[i] is SS_KeyValuePair kvp && lstKeys.Contains(kvp.Key.ToString());
                 if (bInList) lbo.SetItemChecked(i, true);
                 else if (bClearFirst) lbo.SetItemChecked(i, false);
             }

@@ -8,7 +8,6 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using ShepherdsStaffCentral.Properties;
-using ScrollToPanel = ShepherdsStaffCentral.SS_UI.ExtensionMethods;
 using InAndOutType = System.Int16;
 using static ShepherdsStaffCentral.SS_Project;
 

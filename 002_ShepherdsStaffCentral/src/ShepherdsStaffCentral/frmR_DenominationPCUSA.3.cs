@@ -506,15 +506,11 @@ namespace ShepherdsStaffCentral
 
         public partial class CustomQuestionControlsClass
         {
-            public string sTextInitialValue;
-            public bool bSuffixVisible;
-            public byte bytAddYearTosText;
             /// <summary>
             /// Maps a question id to its report issue texts. It starts as null, so it must be set
             /// before it is used.
             /// </summary>
             public Dictionary<int, List<string>> dctPCA_USA_RptIssues;
-            public Font fnt4sHeader;
         }
     }
 }

@@ -20,7 +20,7 @@ namespace ShepherdsStaffCentral
         /// help, info, text, prefix and value all visible, value right-aligned, value colour light
         /// blue, suffix hidden.
         /// </summary>
-        public class CustomQuestionControlsClass
+        public partial class CustomQuestionControlsClass
         {
             public string sText = "";
             public string sTextInitialValue;
