@@ -19,7 +19,7 @@ namespace ShepherdsStaffCentral
         /// reports and a Type filter built from the event types stored in the database. It returns
         /// false after logging the error if any step throws, including the database query.
         /// </summary>
-        private bool InitGrid_Events(OleDbConnection cnn, bool bForceDefaults, ref CtlSSDataGrid.CtlSSDataGrid grd)
+        private bool InitGrid_Events(OleDbConnection cnn, bool bForceDefaults, ref CtlSSDataGrid grd)
         {
             try
             {
@@ -188,7 +188,7 @@ namespace ShepherdsStaffCentral
         /// with the item types stored in the database. It returns false after logging the error if
         /// any step throws.
         /// </summary>
-        private bool InitGrid_Inventory(OleDbConnection cnn, bool bForceDefaults, ref CtlSSDataGrid.CtlSSDataGrid grd)
+        private bool InitGrid_Inventory(OleDbConnection cnn, bool bForceDefaults, ref CtlSSDataGrid grd)
         {
             try
             {
@@ -305,7 +305,7 @@ namespace ShepherdsStaffCentral
         /// database, and the grid has no reports. It returns false after logging the error if any
         /// step throws.
         /// </summary>
-        private bool InitGrid_Keys(OleDbConnection cnn, bool bForceDefaults, ref CtlSSDataGrid.CtlSSDataGrid grd)
+        private bool InitGrid_Keys(OleDbConnection cnn, bool bForceDefaults, ref CtlSSDataGrid grd)
         {
             try
             {
