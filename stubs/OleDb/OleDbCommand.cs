@@ -40,7 +40,8 @@ namespace System.Data.OleDb
             if (connection == null || connection.State != ConnectionState.Open) throw new InvalidOperationException("ExecuteReader requires an open and available Connection.");
             if (count > parameters.Count) throw new InvalidOperationException("No value given for one or more required parameters.");
             SqliteCommand cmd = new SqliteCommand(sql, connection.Sqlite);
-            if (transaction != null) cmd.Transaction = transaction.Sqlite;
+            // A committed or rolled-back transaction is ignored, as OleDbCommand drops a completed one.
+            if (transaction != null && transaction.Sqlite.Connection != null) cmd.Transaction = transaction.Sqlite;
             for (int i = 0; i < count; i++) cmd.Parameters.AddWithValue("@p" + i, Store(parameters[i].Value));
             return cmd;
         }

@@ -555,7 +555,7 @@ namespace ShepherdsStaffCentral
 
         private void dgv_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            if (InactiveRecordColumnName.Length == 0 || e.RowIndex < 0 || !dgv.Columns.Contains(InactiveRecordColumnName)) return;
+            if (string.IsNullOrEmpty(InactiveRecordColumnName) || e.RowIndex < 0 || !dgv.Columns.Contains(InactiveRecordColumnName)) return;
             object val = dgv.Rows[e.RowIndex].Cells[InactiveRecordColumnName].Value;
             if (val != null && val != DBNull.Value && Convert.ToBoolean(val) == InactiveRecordColumnValue)
             {

@@ -215,6 +215,7 @@ namespace ShepherdsStaffCentral
             AddScreen(mnuUtilities, "&Backup and Restore Database", () => new frmU_BackupRestore(0, 1));
             AddScreen(mnuUtilities, "Backup and Restore &Photos", () => new frmU_BackupRestore(0, 2));
             AddScreen(mnuUtilities, "&E-mail", () => new frmU_Email_Main());
+            AddScreen(mnuUtilities, "&Task Manager", () => new frmTaskManager());
             menuMain.Items.Add(mnuUtilities);
         }
 
