@@ -332,7 +332,7 @@ namespace ShepherdsStaffCentral
         {
             var lst = new List<string>();
             foreach (object obj in lbo.CheckedItems)
-                if (obj is SS_KeyValuePair kvp) lst.Add(kvp.Key);
+                if (obj is SS_KeyValuePair kvp) lst.Add(kvp.Key.ToString());
             return lst.Count == 0 ? string.Empty : "|" + string.Join("|", lst) + "|";
         }
 
