@@ -364,7 +364,7 @@ namespace ShepherdsStaffCentral
         /// nothing; a list left empty hides its box.
         /// </summary>
         public void LoadGridFilters(List<SS_Reporting.Cls_DataFilterDefinition> lstFilter1, List<SS_Reporting.Cls_DataFilterDefinition> lstFilter2,
-            string strFilter1Label, string strFilter1Default, string strFilter2Label, string strFilter2Default = "")
+            string strFilter1Label = "", string strFilter1Default = "", string strFilter2Label = "", string strFilter2Default = "")
         {
             bool bSuspended = SuspendDataSourceRefresh;
             SuspendDataSourceRefresh = true;

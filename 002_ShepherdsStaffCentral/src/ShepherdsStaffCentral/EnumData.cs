@@ -33,4 +33,35 @@ namespace ShepherdsStaffCentral
         /// <summary>HouseID is the households grid's first column.</summary>
         public enum enumHouseholdDataGridColumn { HouseID = 0 }
     }
+
+    /// <summary>
+    /// The keys under which the Membership screen saves each grid's column layout in its form
+    /// settings (the same numbers its grid set-up reads back with GetDataGridSetting).
+    /// </summary>
+    public static class SS_Form
+    {
+        public enum eDataGridNameForSettings { People = 0, Households = 1, NonHouseholds = 2, Lists = 3, TouchpointsPlanned = 5, TouchpointsCompleted = 6, TabDeaths = 8, Anniversaries = 121 }
+    }
+
+    /// <summary>cboReportSortBy keys of the directory and phone book reports (LoadCombo_ReportSortBy).</summary>
+    public static class SS_Enums
+    {
+        public enum ReportGroups { HouseholdNm = 1, MinistryGrp = 10, PersonAsgnd = 11, Grade = 15, PreferredType = 20 }
+    }
+
+    /// <summary>The directory's symbol kinds, in the order of its Symbols list (lboReportSymbols keys 1 to 4).</summary>
+    public static class Cls_Symbols
+    {
+        public enum Symbol { LTR = 1, PREF = 2, SUFF = 3, NOTE = 4 }
+    }
+
+    /// <summary>
+    /// cboReportSortBy keys by kind: sorted by household (1) or person (2), or grouped by
+    /// ministry group (10) or person assigned (11).
+    /// </summary>
+    public static class Cls_Hierarchy_Attributes
+    {
+        public enum eSortRelationship { FamilyHousehold = 1, Name = 2, Family = 3 }
+        public enum eSortMinTeamOrPaidStaffYN { MinistryGroup = 10, PaidAssignedPastoral = 11 }
+    }
 }

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace ShepherdsStaffCentral
 {
-    public static class SS_DB
+    public static partial class SS_DB
     {
         /// <summary>
         /// Returns an empty string when the database path is 7 characters or shorter, so callers

@@ -179,6 +179,7 @@ namespace ShepherdsStaffCentral
             /// </summary>
             public string Version = "1.0";
             public Cls_DataFilterDefinition() { }
+            public Cls_DataFilterDefinition(SS_Reporting.geDataFilterType eFilterType, string strFilterName) : this(eFilterType, strFilterName, string.Empty) { }
             public Cls_DataFilterDefinition(SS_Reporting.geDataFilterType eFilterType, string strFilterName, string strFilterSQL)
             { FilterType = (byte)eFilterType; FilterName = strFilterName; SQL = strFilterSQL; }
             public Cls_DataFilterDefinition(SS_Reporting.geDataFilterType eFilterType, string strFilterName, string strFilterSQL, byte bytAction)

@@ -327,21 +327,22 @@ namespace ShepherdsStaffCentral
             }
         }
 
-        /// <summary>The keys of the checked SS_KeyValuePair items.</summary>
-        public static List<int> CheckListBox_GetCheckedItems(ref CheckedListBox lbo)
+        /// <summary>The keys of the checked SS_KeyValuePair items, as the favorites store them: one string, the keys separated by a bar.</summary>
+        public static string CheckListBox_GetCheckedItems(ref CheckedListBox lbo)
         {
-            var lst = new List<int>();
+            var lst = new List<string>();
             foreach (object obj in lbo.CheckedItems)
-                if (obj is SS_KeyValuePair kvp) lst.Add(kvp.Key);
-            return lst;
+                if (obj is SS_KeyValuePair kvp) lst.Add(kvp.Key.ToString());
+            return string.Join("|", lst);
         }
 
-        /// <summary>Checks the items whose keys are in the list; with bClearFirst, unchecks the rest.</summary>
-        public static void CheckListBox_SetCheckedItems(ref CheckedListBox lbo, List<int> lstKeys, bool bClearFirst = true)
+        /// <summary>Checks the items whose keys are in the string (separated by a bar, else by commas); with bClearFirst, unchecks the rest.</summary>
+        public static void CheckListBox_SetCheckedItems(ref CheckedListBox lbo, string strKeys, bool bClearFirst = true, bool bAllSpacedByBar = true)
         {
+            var lstKeys = new List<string>((strKeys ?? string.Empty).Split(bAllSpacedByBar ? '|' : ','));
             for (int i = 0; i < lbo.Items.Count; i++)
             {
-                bool bInList = lstKeys != null && lbo.Items[i] is SS_KeyValuePair kvp && lstKeys.Contains(kvp.Key);
+                bool bInList = lbo.Items[i] is SS_KeyValuePair kvp && lstKeys.Contains(kvp.Key.ToString());
                 if (bInList) lbo.SetItemChecked(i, true);
                 else if (bClearFirst) lbo.SetItemChecked(i, false);
             }

@@ -540,7 +540,7 @@ namespace ShepherdsStaffCentral
 
                 // Apply any user settings, if present. (Must do this BEFORE initialing the column list)
                 string strUserSetting;
-                strUserSetting = mclsFormSettings.GetDataGridSetting(iSettingType: 0);
+                strUserSetting = mclsFormSettings.GetDataGridSetting(0);
                 // The saved layout is used only when defaults aren't forced and the stored setting
                 // is longer than 10 characters. An empty or very short setting is skipped, so the
                 // built-in widths, order and sorting above stay in effect.
@@ -552,7 +552,7 @@ namespace ShepherdsStaffCentral
                 // The grid is built from the definitions only here. Any change to the column list
                 // after this call does not reach the grid, so every definition and the user
                 // settings must already be in the list.
-                grd.InitDataGrid(ref columnDefinitions, bUseTransactionLogging: false);
+                grd.InitDataGrid(ref columnDefinitions);
 
                 // The name column is used as the display text for a row. It must match the Name of
                 // a column defined above, or the lookup has nothing to read.
@@ -597,7 +597,7 @@ namespace ShepherdsStaffCentral
                 // Fills the audience list with everyone, adults and children. The visitor
                 // definition clause is passed by reference, so it may be updated for the form as
                 // part of building this list.
-                SS_UI_DataGrid.LoadWhoFilterList(ref DFList_Who, ref mstrVisitorDefINClause, bEveryone: true, bAdults: true, bChildren: true);
+                SS_UI_DataGrid.LoadWhoFilterList(ref DFList_Who, ref mstrVisitorDefINClause, true, true, true);
 
                 List<SS_Reporting.Cls_DataFilterDefinition> DFList_Filter = new List<SS_Reporting.Cls_DataFilterDefinition>();
                 // These filter expressions refer to database field names such as IsBaptized and
@@ -617,7 +617,7 @@ namespace ShepherdsStaffCentral
 
                 // The "Who" list and the "Filter" list are loaded together. The default texts are
                 // what the user sees when no choice is made in each list.
-                grd.LoadGridFilters(DFList_Who, DFList_Filter, strWhoListType: "Who", strWhoDefaultText: "(everyone)", strFilterListType: "Filter", strFilterDefaultText: "(no filter)");
+                grd.LoadGridFilters(DFList_Who, DFList_Filter, "Who", "(everyone)", "Filter", "(no filter)");
 
                 return true;
             }

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
+using Cursor = System.Windows.Forms.Cursor;
 using System.Windows.Forms.DataVisualization.Charting;
 
 using CrystalDecisions.CrystalReports.Engine;

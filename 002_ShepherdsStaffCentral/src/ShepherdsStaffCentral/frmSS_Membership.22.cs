@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
+using Cursor = System.Windows.Forms.Cursor;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace ShepherdsStaffCentral

@@ -576,7 +576,7 @@ namespace ShepherdsStaffCentral
             this.dteActivityDateTo.AllowSpecialDateFormatting = false;
             this.dteActivityDateTo.BackColor = System.Drawing.Color.Transparent;
             this.dteActivityDateTo.DateBoxText = "";
-            this.dteActivityDateTo.DateToggleState = SubgurimNET.DateToggleState.ActualDate;
+            this.dteActivityDateTo.DateToggleState = CtlSSDateBox.DateControlStates.eText;
             this.dteActivityDateTo.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dteActivityDateTo.Location = new System.Drawing.Point(573, 21);
             this.dteActivityDateTo.Margin = new System.Windows.Forms.Padding(4);
@@ -591,7 +591,7 @@ namespace ShepherdsStaffCentral
             this.dteActivityDateFrom.AllowSpecialDateFormatting = false;
             this.dteActivityDateFrom.BackColor = System.Drawing.Color.Transparent;
             this.dteActivityDateFrom.DateBoxText = "";
-            this.dteActivityDateFrom.DateToggleState = SubgurimNET.DateToggleState.ActualDate;
+            this.dteActivityDateFrom.DateToggleState = CtlSSDateBox.DateControlStates.eText;
             this.dteActivityDateFrom.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dteActivityDateFrom.Location = new System.Drawing.Point(408, 22);
             this.dteActivityDateFrom.Margin = new System.Windows.Forms.Padding(4);

@@ -181,7 +181,7 @@ namespace ShepherdsStaffCentral
                             // The tree view is not rebuilt for this navigation.
                             RefreshTreeView = false;
 
-                            this.GotoPersonOrHouseholdRecord(this, new EventArgs());
+                            GotoPersonOrHouseholdRecord(this, new EventArgs());
                         }
 
                         break;

@@ -178,7 +178,7 @@ namespace ShepherdsStaffCentral
         {
             this.Icon = ShepherdsStaffCentral.Properties.Resources.Module_Membersship;
 
-            if (IsBlankEmptyOrWhiteSpace(SS_Project.Cls_Project.ReportDbLocation))
+            if (SS_Project.Cls_Project.ReportDbLocation.IsBlankEmptyOrWhiteSpace())
             {
                 DisplayMsg("The local work database could not be set up.  Some features of the program may not work correctly.",
                             "A problem occurred...");

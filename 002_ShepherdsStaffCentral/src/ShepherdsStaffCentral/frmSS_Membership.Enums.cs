@@ -27,6 +27,24 @@ namespace ShepherdsStaffCentral
 
         /// <summary>lstShowPersonFields keys (LoadList_PersonAddFieldsToShow).</summary>
         private enum eChkLstPersonFormFields { PreferredName = 1, NameSuffix = 2, BirthDate = 3, Baptized = 4, ChurchDefined1 = 5 }
+        /// <summary>cboReportType keys of the denomination-specific statistics (one report form each).</summary>
+        private enum geDenominations
+        {
+            Lutheran_VELNOTRA = 1, Lutheran_WELS = 2, Lutheran_ELCA = 3, Presbyterian_PCA = 4, Presbyterian_PCUSA = 5,
+            SouthernBaptistConvention = 6, UMC = 7, AssemblyOfGod = 8
+        }
+
+        /// <summary>People.HouseholdPosition of someone not placed in the household (1 is the head).</summary>
+        private enum geMembershipHouseholdPositions { Unassigned = 0 }
+
+        /// <summary>The Lists grid's survey report keys (PrintReport_Lists: 112 activities, 113 skills and gifts).</summary>
+        private enum enSS_MembershipReports { enSki_Information = 112, enSGift_Assessment = 113 }
+
+        /// <summary>cboInactivityWithNo key with no time period: present participation in an activity.</summary>
+        private enum eNumberOfTPs { None = 4 }
+
+        /// <summary>cboDefaultNewsletterMethod position of "(Both)".</summary>
+        private enum eNewsletterMethodCode { Internet_Print = 2 }
     }
 
     /// <summary>Report layouts the Membership reports print.</summary>
