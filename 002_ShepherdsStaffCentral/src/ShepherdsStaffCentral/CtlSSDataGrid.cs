@@ -67,8 +67,9 @@ namespace ShepherdsStaffCentral
         private DataView mdvSource = new DataView();
         private string mstrProgrammaticRowFilter = string.Empty;
         private int mintFilter1PreviousIndex = 0;
-        private bool mbShowCommandButtonBar = true, mbShowSearchBar = true, mbShowLimitPanel = false, mbShowRowCount = true, mbShowExport = true;
+        private bool mbShowCommandButtonBar = true, mbShowSearchBar = true, mbShowLimitPanel = false, mbShowRowCount = true;
         private readonly Dictionary<Button, Image> mdicCompletedImages = new Dictionary<Button, Image>();
+        private readonly HashSet<Button> mhsHiddenButtons = new HashSet<Button>();
 
         public CtlSSDataGrid()
         {
@@ -259,20 +260,28 @@ namespace ShepherdsStaffCentral
         public bool ShowSearchBar { get { return mbShowSearchBar; } set { mbShowSearchBar = value; UpdateSearchBar(); } }
         public bool ShowLimitPanel { get { return mbShowLimitPanel; } set { mbShowLimitPanel = value; UpdateSearchBar(); } }
         public bool ShowRowCount { get { return mbShowRowCount; } set { mbShowRowCount = value; UpdateSearchBar(); } }
-        public bool ShowAddButton { get { return btnAdd.Visible; } set { btnAdd.Visible = value; } }
-        public bool ShowEditButton { get { return btnEdit.Visible; } set { btnEdit.Visible = value; } }
-        public bool ShowCopyButton { get { return btnCopy.Visible; } set { btnCopy.Visible = value; } }
-        public bool ShowDeleteButton { get { return btnDelete.Visible; } set { btnDelete.Visible = value; } }
-        public bool ShowCustom1Button { get { return btnCustom1.Visible; } set { btnCustom1.Visible = value; } }
-        public bool ShowCustom2Button { get { return btnCustom2.Visible; } set { btnCustom2.Visible = value; } }
-        public bool ShowCustom3Button { get { return btnCustom3.Visible; } set { btnCustom3.Visible = value; } }
-        public bool ShowCustom4Button { get { return btnCustom4.Visible; } set { btnCustom4.Visible = value; } }
-        public bool ShowSubgroupButton { get { return btnSubgroup.Visible; } set { btnSubgroup.Visible = value; } }
-        public bool ShowPrintButton { get { return btnReports.Visible; } set { btnReports.Visible = value; } }
-        public bool ShowAddToFavoritesButton { get { return btnFavorites.Visible; } set { btnFavorites.Visible = value; } }
-        public bool ShowCloseButton { get { return btnClose.Visible; } set { btnClose.Visible = value; } }
+        public bool ShowAddButton { get { return IsShown(btnAdd); } set { SetShown(btnAdd, value); } }
+        public bool ShowEditButton { get { return IsShown(btnEdit); } set { SetShown(btnEdit, value); } }
+        public bool ShowCopyButton { get { return IsShown(btnCopy); } set { SetShown(btnCopy, value); } }
+        public bool ShowDeleteButton { get { return IsShown(btnDelete); } set { SetShown(btnDelete, value); } }
+        public bool ShowCustom1Button { get { return IsShown(btnCustom1); } set { SetShown(btnCustom1, value); } }
+        public bool ShowCustom2Button { get { return IsShown(btnCustom2); } set { SetShown(btnCustom2, value); } }
+        public bool ShowCustom3Button { get { return IsShown(btnCustom3); } set { SetShown(btnCustom3, value); } }
+        public bool ShowCustom4Button { get { return IsShown(btnCustom4); } set { SetShown(btnCustom4, value); } }
+        public bool ShowSubgroupButton { get { return IsShown(btnSubgroup); } set { SetShown(btnSubgroup, value); } }
+        public bool ShowPrintButton { get { return IsShown(btnReports); } set { SetShown(btnReports, value); } }
+        public bool ShowAddToFavoritesButton { get { return IsShown(btnFavorites); } set { SetShown(btnFavorites, value); } }
+        public bool ShowCloseButton { get { return IsShown(btnClose); } set { SetShown(btnClose, value); } }
 
-        // Visible reads back false while the control is not shown, so the switches keep their own value.
+        // A button's Visible reads back false while the grid is not on screen, so the switches are kept apart.
+        private bool IsShown(Button btn) { return !mhsHiddenButtons.Contains(btn); }
+
+        private void SetShown(Button btn, bool bShow)
+        {
+            if (bShow) mhsHiddenButtons.Remove(btn); else mhsHiddenButtons.Add(btn);
+            btn.Visible = bShow;
+        }
+
         private void UpdateSearchBar()
         {
             pnlSearchBar.Visible = mbShowSearchBar || mbShowLimitPanel || mbShowRowCount;
@@ -341,7 +350,7 @@ namespace ShepherdsStaffCentral
             btnEdit.Text = strText;
             btnEdit.Image = img;
             tip.SetToolTip(btnEdit, strToolTip);
-            btnEdit.Visible = true;
+            SetShown(btnEdit, true);
         }
 
         public void SetupCustomButton(Button btn, string strText, Image img, string strToolTip = "", Image imgCompleted = null)
@@ -350,28 +359,28 @@ namespace ShepherdsStaffCentral
             btn.Image = img;
             tip.SetToolTip(btn, strToolTip);
             mdicCompletedImages[btn] = imgCompleted;
-            btn.Visible = true;
+            SetShown(btn, true);
         }
 
         public void HideExportButton()
         {
-            mbShowExport = false;
-            btnExport.Visible = false;
+            SetShown(btnExport, false);
         }
 
         /// <summary>
-        /// Loads the two filter lists. A non-empty default text adds a first entry that filters
-        /// nothing; a list left empty hides its box.
+        /// Loads the two filter lists and selects the given entry of each. A non-empty default
+        /// text adds a first entry that filters nothing; a list left empty hides its box.
         /// </summary>
         public void LoadGridFilters(List<SS_Reporting.Cls_DataFilterDefinition> lstFilter1, List<SS_Reporting.Cls_DataFilterDefinition> lstFilter2,
-            string strFilter1Label = "", string strFilter1Default = "", string strFilter2Label = "", string strFilter2Default = "")
+            string strFilter1Label = "", string strFilter1Default = "", string strFilter2Label = "", string strFilter2Default = "",
+            int intFilter1SelectedIndex = 0, int intFilter2SelectedIndex = 0)
         {
             bool bSuspended = SuspendDataSourceRefresh;
             SuspendDataSourceRefresh = true;
             try
             {
-                FillFilterBox(cboFilter1, lblFilter1, lstFilter1, strFilter1Label, strFilter1Default);
-                FillFilterBox(cboFilter2, lblFilter2, lstFilter2, strFilter2Label, strFilter2Default);
+                FillFilterBox(cboFilter1, lblFilter1, lstFilter1, strFilter1Label, strFilter1Default, intFilter1SelectedIndex);
+                FillFilterBox(cboFilter2, lblFilter2, lstFilter2, strFilter2Label, strFilter2Default, intFilter2SelectedIndex);
                 mintFilter1PreviousIndex = cboFilter1.SelectedIndex;
                 UpdateSearchBar();
             }
@@ -381,7 +390,7 @@ namespace ShepherdsStaffCentral
             }
         }
 
-        private static void FillFilterBox(ComboBox cbo, Label lbl, List<SS_Reporting.Cls_DataFilterDefinition> lst, string strLabel, string strDefault)
+        private static void FillFilterBox(ComboBox cbo, Label lbl, List<SS_Reporting.Cls_DataFilterDefinition> lst, string strLabel, string strDefault, int intSelectedIndex)
         {
             cbo.Items.Clear();
             lbl.Text = strLabel;
@@ -398,7 +407,7 @@ namespace ShepherdsStaffCentral
             }
             if (cbo.Items.Count > 0)
             {
-                cbo.SelectedIndex = 0;
+                cbo.SelectedIndex = intSelectedIndex < cbo.Items.Count ? intSelectedIndex : 0;
             }
         }
 
@@ -411,7 +420,7 @@ namespace ShepherdsStaffCentral
             ContextMenuStrip mnu = new ContextMenuStrip();
             foreach (Button btn in pnlCommandBar.Controls.OfType<Button>())
             {
-                bool bShown = mbShowCommandButtonBar && (btn == btnExport ? mbShowExport : btn.Visible) && btn != btnClose;
+                bool bShown = mbShowCommandButtonBar && IsShown(btn) && btn != btnClose;
                 if (bShown || (bIncludeExport && btn == btnExport))
                 {
                     Button b = btn;
@@ -432,9 +441,9 @@ namespace ShepherdsStaffCentral
         /// <summary>
         /// Shows the table's rows through its DefaultView, with the current search and filters,
         /// and selects the row whose record ID (first column) is intKeyToFind, shown
-        /// intDisplayedRowPosition rows below the top.
+        /// intDisplayedRowPosition rows below the top. The view keeps its sort unless bClearSort is set.
         /// </summary>
-        public void SetGridDataSource(ref DataTable dt, int intKeyToFind = 0, int intDisplayedRowPosition = 0, bool bClearSort = true)
+        public void SetGridDataSource(ref DataTable dt, int intKeyToFind = 0, int intDisplayedRowPosition = 0, bool bClearSort = false)
         {
             try
             {
@@ -447,6 +456,7 @@ namespace ShepherdsStaffCentral
                 ApplyRowFilter();
                 dgv.DataSource = mdvSource;
                 IsGridViewSourceRefreshRequired = false;
+                FindRowInGrid(intKeyToFind, intDisplayedRowPosition);
             }
             catch (Exception ex)
             {
@@ -456,7 +466,6 @@ namespace ShepherdsStaffCentral
             {
                 DataGridIsLoading = false;
             }
-            FindRowInGrid(intKeyToFind, intDisplayedRowPosition);
             UpdateRowCount();
         }
 

@@ -327,25 +327,21 @@ namespace ShepherdsStaffCentral
             }
         }
 
-        /// <summary>The keys of the checked SS_KeyValuePair items, as the favorites store them: one string, the keys separated by a bar.</summary>
+        /// <summary>The keys of the checked SS_KeyValuePair items as the saved favorites hold them: "|1|5|".</summary>
         public static string CheckListBox_GetCheckedItems(ref CheckedListBox lbo)
         {
-            var lst = new List<string>();
+            var lst = new List<int>();
             foreach (object obj in lbo.CheckedItems)
-                if (obj is SS_KeyValuePair kvp) lst.Add(kvp.Key.ToString());
-            return string.Join("|", lst);
+                if (obj is SS_KeyValuePair kvp) lst.Add(kvp.Key);
+            return lst.Count == 0 ? string.Empty : "|" + string.Join("|", lst) + "|";
         }
 
-        /// <summary>Checks the items whose keys are in the string (separated by a bar, else by commas); with bClearFirst, unchecks the rest.</summary>
-        public static void CheckListBox_SetCheckedItems(ref CheckedListBox lbo, string strKeys, bool bClearFirst = true, bool bAllSpacedByBar = true)
+        /// <summary>Checks the items whose keys the saved string holds (bar or comma separated) and unchecks the rest.</summary>
+        public static void CheckListBox_SetCheckedItems(ref CheckedListBox lbo, string strKeys, bool bAllSpacedByBar = false)
         {
-            var lstKeys = new List<string>((strKeys ?? string.Empty).Split(bAllSpacedByBar ? '|' : ','));
+            var lstKeys = new List<string>((strKeys ?? string.Empty).Split(new[] { '|', ',' }, StringSplitOptions.RemoveEmptyEntries));
             for (int i = 0; i < lbo.Items.Count; i++)
-            {
-                bool bInList = lbo.Items[i] is SS_KeyValuePair kvp && lstKeys.Contains(kvp.Key.ToString());
-                if (bInList) lbo.SetItemChecked(i, true);
-                else if (bClearFirst) lbo.SetItemChecked(i, false);
-            }
+                lbo.SetItemChecked(i, lbo.Items[i] is SS_KeyValuePair kvp && lstKeys.Contains(kvp.Key.ToString()));
         }
 
         public static void CheckedListBox_ClearCheckmarks(ref CheckedListBox lbo)
@@ -431,15 +427,15 @@ namespace ShepherdsStaffCentral
                 return bDone;
             }
 
-            /// <summary>The column widths and order of data grid 1 to 20 of the form.</summary>
+            /// <summary>The column widths and order of the form's data grid 0 to 19 (DataGrid1 to DataGrid20).</summary>
             public string GetDataGridSetting(int intGrid)
             {
-                return (string)typeof(Cls_FormPositionAndSettings).GetProperty("DataGrid" + intGrid).GetValue(this) ?? string.Empty;
+                return (string)typeof(Cls_FormPositionAndSettings).GetProperty("DataGrid" + (intGrid + 1)).GetValue(this) ?? string.Empty;
             }
 
             public void SetDataGridSetting(int intGrid, string strSetting)
             {
-                typeof(Cls_FormPositionAndSettings).GetProperty("DataGrid" + intGrid).SetValue(this, strSetting);
+                typeof(Cls_FormPositionAndSettings).GetProperty("DataGrid" + (intGrid + 1)).SetValue(this, strSetting);
             }
         }
     }
