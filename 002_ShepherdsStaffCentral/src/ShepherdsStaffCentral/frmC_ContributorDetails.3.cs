@@ -15,6 +15,7 @@ using System.Web.Security;
 using System.Windows.Forms;
 using System.Xml;
 
+using static ShepherdsStaffCentral.CtlSSDataGrid;
 using static ShepherdsStaffCentral.SS_Data;
 
 using static ShepherdsStaffCentral.SS_DB;

@@ -8,7 +8,6 @@ using System.Data.OleDb;
 using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
-using static ShepherdsStaffCentral.Properties.Resources;
 
 namespace ShepherdsStaffCentral
 {
