@@ -65,6 +65,34 @@ namespace Tests
         }
 
         [Fact]
+        public void PledgesTab_AddedPledgeIsSavedAndListed()
+        {
+            using (var frm = new frmSS_Contributions(0))
+            using (var tmrDialog = new Timer { Interval = 100 })
+            {
+                frm.Show();
+                Find<TabControl>(frm, "tabGiving").SelectedIndex = 3;
+                Application.DoEvents();
+                // The pledge is entered in the pledge dialog as a user would: envelope 101, General Fund, 300.
+                tmrDialog.Tick += delegate
+                {
+                    Form frmPledge = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is frmC_PledgeAddEdit);
+                    if (frmPledge == null) return;
+                    tmrDialog.Stop();
+                    foreach (ComboBox cbo in frmPledge.Controls.OfType<ComboBox>()) cbo.SelectedIndex = 0;
+                    frmPledge.Controls.OfType<TextBox>().First().Text = "300";
+                    frmPledge.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                };
+                tmrDialog.Start();
+                var grdPledges = Find<CtlSSDataGrid>(frm, "grdPledges");
+                grdPledges.Button_Add.PerformClick();
+
+                Assert.Equal(1, grdPledges.DataGridViewControl.Rows.Count);
+                Assert.Equal("Ruth Anderson", grdPledges.DataGridViewControl.Rows[0].Cells["EnvelopeName"].Value.ToString());
+            }
+        }
+
+        [Fact]
         public void OfferingBatch_EnteredOfferingIsTotalledAndSaved()
         {
             Sql("INSERT INTO ContribBatchHeader (BatchID, BatchNumber, BatchDate) VALUES (7, 'B-7', #12/13/2026#)");
