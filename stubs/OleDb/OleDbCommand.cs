@@ -53,7 +53,17 @@ namespace System.Data.OleDb
             if (v is DateTime) return ((DateTime)v).ToString(JetSql.DateFormat, CultureInfo.InvariantCulture);
             if (v is decimal) return (double)(decimal)v;
             if (v is Enum) return Convert.ToInt32(v);
+            // Jet reads text such as "3/11/2019" (ToShortDateString) as the date where it meets a date column.
+            if (v is string && ((string)v).IndexOf('/') > 0) return JetSql.DateLiteral((string)v) ?? v;
             return v;
+        }
+
+        JetSql.Result Translate()
+        {
+            JetSql.Result r = JetSql.Translate(CommandText);
+            if (connection != null && connection.State == ConnectionState.Open)
+                foreach (string path in r.Databases) r.Sql = r.Sql.Replace("[" + path + "].", connection.Attach(path) + ".");
+            return r;
         }
 
         public new OleDbDataReader ExecuteReader() { return ExecuteReader(CommandBehavior.Default); }
@@ -61,15 +71,16 @@ namespace System.Data.OleDb
 
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
-            JetSql.Result r = JetSql.Translate(CommandText);
+            JetSql.Result r = Translate();
             if (r.IntoTable != null) { MakeTable(r); return new OleDbDataReader(null, null); }
-            SqliteCommand cmd = Sqlite(r.Sql, r.ParamCount);
-            return new OleDbDataReader(cmd.ExecuteReader(), cmd);
+            using (SqliteCommand cmd = Sqlite(r.Sql, r.ParamCount))
+            using (SqliteDataReader rows = cmd.ExecuteReader())
+                return new OleDbDataReader(new SqliteRows(rows, (behavior & CommandBehavior.SingleRow) != 0), r.Types);
         }
 
         public override int ExecuteNonQuery()
         {
-            JetSql.Result r = JetSql.Translate(CommandText);
+            JetSql.Result r = Translate();
             if (r.IntoTable != null) return MakeTable(r);
             using (SqliteCommand cmd = Sqlite(r.Sql, r.ParamCount))
                 return cmd.ExecuteNonQuery();
@@ -77,7 +88,7 @@ namespace System.Data.OleDb
 
         public override object ExecuteScalar()
         {
-            using (OleDbDataReader rdr = ExecuteReader())
+            using (OleDbDataReader rdr = ExecuteReader(CommandBehavior.SingleRow))
                 return rdr.Read() ? rdr.GetValue(0) : null;
         }
 

@@ -1,9 +1,7 @@
 using System;
 using static ShepherdsStaffCentral.SS_Data;
-using static SS_Data.Cls_Data;
-using static SS_Data.SS_KeyValuePair;
-using static SS_Communications.Cls_Communications;
-using static SS_Communications.Cls_Communications_TextMessages;
+using static ShepherdsStaffCentral.SS_Data;
+using static ShepherdsStaffCentral.SS_Data.SS_KeyValuePair;
 using static ShepherdsStaffCentral.SS_ErrorHandling;
 using static ShepherdsStaffCentral.SS_Favorites;
 using static ShepherdsStaffCentral.SS_Messaging;
@@ -11,21 +9,21 @@ using static ShepherdsStaffCentral.SS_Project;
 using static ShepherdsStaffCentral.SS_Reporting;
 using static ShepherdsStaffCentral.SS_Security;
 using static ShepherdsStaffCentral.SS_UserInfo;
-using static SS_UI.CheckBoxesExtensions;
-using static SS_UI.ComboBoxesExtensions;
-using static SS_UI.ControlExtensions;
-using static SS_UI.ListBoxesExtensions;
-using static SS_UI.NumericUpDown_Extensions;
-using static SS_UI.TextBoxesExtensions;
+using static ShepherdsStaffCentral.SS_UI;
+using static ShepherdsStaffCentral.SS_UI;
+using static ShepherdsStaffCentral.SS_UI;
+using static ShepherdsStaffCentral.SS_UI;
+using static ShepherdsStaffCentral.SS_UI;
+using static ShepherdsStaffCentral.SS_UI;
 using System.Data.OleDb;
 using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
-using static SS_UserInfo.Cls_Login;
+using static ShepherdsStaffCentral.SS_UserInfo.Cls_Login;
 using static ShepherdsStaffCentral.SS_UI;
 
 
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     public partial class frmSS_Membership
     {
@@ -82,12 +80,12 @@ namespace MivaVan
                     // once.
                     oUserView.UserViewID = oUserView.DB_Insert(conn);
 
-                    Cls_Reporting.LoadListbox_UserViews(conn, ref lboMyViews, Cls_UserInfo.Cls_UserDetail.UserID, mbytThisModuleID, false);
+                    SS_Reporting.LoadListbox_UserViews(conn, ref lboMyViews, SS_UserInfo.Cls_UserDetail.UserID, mbytThisModuleID, false);
                 }
             }
             catch (Exception ex)
             {
-                Cls_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, string.Empty);
+                SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, string.Empty);
             }
         }
         /// <summary>
@@ -128,12 +126,12 @@ namespace MivaVan
                     conn.Open();
                     oUserView.UserViewID = oUserView.DB_Insert(conn);
 
-                    Cls_Reporting.LoadListbox_UserViews(conn, ref lboMyViews, Cls_UserInfo.Cls_UserDetail.UserID, mbytThisModuleID, false);
+                    SS_Reporting.LoadListbox_UserViews(conn, ref lboMyViews, SS_UserInfo.Cls_UserDetail.UserID, mbytThisModuleID, false);
                 }
             }
             catch (Exception ex)
             {
-                Cls_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, string.Empty);
+                SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, string.Empty);
             }
         }
 
@@ -155,7 +153,7 @@ namespace MivaVan
                     // UserReportID set, DB_InsertOrUpdate is expected to insert.
                     if (mintUserReportID > 0)
                     {
-                        if (Cls_Messaging.DisplayYesNoMessage("Do you want to overwrite the existing report favorite?", "Overwrite favorite...?", MessageBoxDefaultButton.Button1))
+                        if (SS_Messaging.DisplayYesNoMessage("Do you want to overwrite the existing report favorite?", "Overwrite favorite...?", MessageBoxDefaultButton.Button1))
                         {
                             oUserReport.UserReportID = mintUserReportID;
                             bolOverwrite = true;
@@ -295,7 +293,7 @@ namespace MivaVan
 
                         // The reports list is reloaded on the same connection before the new item
                         // is selected.
-                        Cls_Reporting.LoadListbox_UserReports(conn, ref lboMyReports, Cls_UserInfo.Cls_UserDetail.UserID, mbytThisModuleID, true);
+                        SS_Reporting.LoadListbox_UserReports(conn, ref lboMyReports, SS_UserInfo.Cls_UserDetail.UserID, mbytThisModuleID, true);
                     }
 
                     // After an insert, the code selects index 0 and starts a rename. This relies
@@ -314,7 +312,7 @@ namespace MivaVan
             }
             catch (Exception ex)
             {
-                Cls_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, string.Empty);
+                SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, string.Empty);
             }
         }
         /// <summary>
@@ -388,7 +386,7 @@ namespace MivaVan
 
                 switch (oGrid.DataGridID)
                 {
-                    case (short)SS_Reporting.geGrids_Membership.Person:
+                    case (short)SS_Reporting.geGrids_Membership.People:
                         {
                             // The first constructor argument is 0 for a person and 1 for a
                             // household. The third argument is true only for the non-household
@@ -459,7 +457,7 @@ namespace MivaVan
                         }
                         break;
 
-                    case (short)SS_Reporting.geGrids_Membership.Household:
+                    case (short)SS_Reporting.geGrids_Membership.Households:
                         {
                             using (frmM_PersonHouseholdAdd frm = new frmM_PersonHouseholdAdd(1, -1, false, true, true))
                             {
@@ -596,7 +594,7 @@ namespace MivaVan
                                 switch (intAssignType)
                                 {
                                     case 10: // Assigned
-                                        using (frmM_ASTAddEdit frm = new frmM_ASTAddEdit((byte)geMinistryAssignListType.Assigned, 0, -1, -1))
+                                        using (frmM_ASTAddEdit frm = new frmM_ASTAddEdit((byte)SS_UI_DataGrid.geListTypes.Activity, 0, -1, -1))
                                         {
                                             frm.ShowDialog();
                                             bolRecordChanged = frm.DataChangesMade;
@@ -604,7 +602,7 @@ namespace MivaVan
                                         }
                                         break;
                                     case 11: // Confirmed
-                                        using (frmM_ASTAddEdit frm = new frmM_ASTAddEdit((byte)geMinistryAssignListType.Confirmed, 0, -1, -1))
+                                        using (frmM_ASTAddEdit frm = new frmM_ASTAddEdit((byte)SS_UI_DataGrid.geListTypes.Skill, 0, -1, -1))
                                         {
                                             frm.ShowDialog();
                                             bolRecordChanged = frm.DataChangesMade;
@@ -612,7 +610,7 @@ namespace MivaVan
                                         }
                                         break;
                                     case 12: // Enrolled
-                                        using (frmM_ASTAddEdit frm = new frmM_ASTAddEdit((byte)geMinistryAssignListType.Enrolled, 0, -1, -1))
+                                        using (frmM_ASTAddEdit frm = new frmM_ASTAddEdit((byte)SS_UI_DataGrid.geListTypes.Training, 0, -1, -1))
                                         {
                                             frm.ShowDialog();
                                             bolRecordChanged = frm.DataChangesMade;
@@ -696,7 +694,7 @@ namespace MivaVan
                         }
                         else
                         {
-                            Cls_Messaging.DisplayInfoMsg("You do not have sufficient rights to add a touchpoint!", Cls_Messaging.Msg_CannotContinue);
+                            SS_Messaging.DisplayInfoMsg("You do not have sufficient rights to add a touchpoint!", SS_Messaging.Msg_CannotContinue);
                         }
                         break;
 
@@ -729,7 +727,7 @@ namespace MivaVan
                         }
                         else
                         {
-                            Cls_Messaging.DisplayInfoMsg("You do not have sufficient rights to add a touchpoint!", Cls_Messaging.Msg_CannotContinue);
+                            SS_Messaging.DisplayInfoMsg("You do not have sufficient rights to add a touchpoint!", SS_Messaging.Msg_CannotContinue);
                         }
                         break;
 
@@ -877,7 +875,7 @@ namespace MivaVan
                         }
                         break;
 
-                    case (short)geGrids_Membership.VolunteerPosition:
+                    case (short)geGrids_Membership.VolunteerPositions:
                         using (frmM_VolunteerManagerAddEdit frm = new frmM_VolunteerManagerAddEdit(0, -1))
                         {
                             frm.ShowDialog();
@@ -894,7 +892,7 @@ namespace MivaVan
             }
             catch (Exception ex)
             {
-                Cls_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, string.Empty);
+                SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, string.Empty);
             }
             finally
             {
@@ -964,7 +962,7 @@ namespace MivaVan
                             if (intID > 0)
                             {
                                 oUserView.UserViewID = intID;
-                                Cls_Reporting.LoadListbox_UserViews(conn, ref this.lboMyViews, Cls_UserInfo.Cls_UserDetail.UserID, mbytThisModuleID, false);
+                                SS_Reporting.LoadListbox_UserViews(conn, ref this.lboMyViews, SS_UserInfo.Cls_UserDetail.UserID, mbytThisModuleID, false);
                                 // Selecting the new favorite makes the rename below act on it and
                                 // not on an older item.
                                 lboMyViews.FindFavorite(oUserView.UserViewID);
@@ -984,7 +982,7 @@ namespace MivaVan
             }
             catch (Exception ex)
             {
-                Cls_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, string.Empty);
+                SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, string.Empty);
             }
             finally
             {

@@ -81,6 +81,9 @@ namespace ShepherdsStaffCentral
                     return;
                 }
                 SS_Project.Cls_Project.DbConnString = strConnection;
+                // Reports read the per-user work database, a fresh copy of the blank master each start.
+                SS_Project.Cls_Project.ReportDbLocation = SS_Reporting.SetUpWorkDatabase(true);
+                SS_Project.Cls_Project.ReportDbConnString = SS_Data.BuildAccessMDBConnectionString(SS_Project.Cls_Project.ReportDbLocation);
 
                 using (OleDbConnection cnn = new OleDbConnection(strConnection))
                 {
@@ -207,6 +210,18 @@ namespace ShepherdsStaffCentral
             var mnuContributions = new ToolStripMenuItem("&Contributions");
             AddScreen(mnuContributions, "&Contributions", () => new frmSS_Contributions(HeightAdjustment));
             menuMain.Items.Add(mnuContributions);
+
+            var mnuUtilities = new ToolStripMenuItem("&Utilities");
+            AddScreen(mnuUtilities, "Program settings", () => new frmU_ProgramSettings(0));
+            AddScreen(mnuUtilities, "Member caller lists", () => new frmU_MemberCallerLists());
+            AddScreen(mnuUtilities, "Postal import/export", () => new frmU_PostalImportExport());
+            AddScreen(mnuUtilities, "Unite sync", () => new frmU_UniteSync());
+            AddScreen(mnuUtilities, "Upper case names and addresses", () => new frmU_UpperCase());
+            AddScreen(mnuUtilities, "&WebTools", () => new frmWebToolsManager());
+            AddScreen(mnuUtilities, "&Backup and Restore Database", () => new frmU_BackupRestore(0, 1));
+            AddScreen(mnuUtilities, "Backup and Restore &Photos", () => new frmU_BackupRestore(0, 2));
+            AddScreen(mnuUtilities, "&E-mail", () => new frmU_Email_Main());
+            menuMain.Items.Add(mnuUtilities);
         }
 
         private void AddScreen(ToolStripMenuItem mnu, string strText, Func<Form> createForm)

@@ -1,17 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using static SS_BusinessRules.Cls_BusinessRules;
-using static SS_DB.Cls_Database;
-using static SS_Project.Cls_Project;
-using static SS_Reporting.Cls_Reporting;
-using static SS_System.Cls_System;
-using static SS_UI.Cls_UIPublic;
-using static SS_UI.Cls_UIPublicControls;
-using static SS_Data.Cls_DataControls;
-using static SS_UI.Cls_UIPrinting;
-using static SS_Data.Cls_DataPublic;
-using static SS_ErrorHandling.Cls_ErrorHandling;
+using static ShepherdsStaffCentral.SS_DB;
+using static ShepherdsStaffCentral.SS_Project.Cls_Project;
+using static ShepherdsStaffCentral.SS_Reporting;
+using static ShepherdsStaffCentral.SS_System;
+using static ShepherdsStaffCentral.SS_UI;
+using static ShepherdsStaffCentral.SS_UI;
+using static ShepherdsStaffCentral.SS_Data;
+using static ShepherdsStaffCentral.SS_UI;
+using static ShepherdsStaffCentral.SS_Data;
+using static ShepherdsStaffCentral.SS_ErrorHandling;
 using System.Data.OleDb;
 using System.Reflection;
 
@@ -525,19 +524,19 @@ namespace ShepherdsStaffCentral
                 // values must fit in a byte.
                 switch (bytWhichReport)
                 {
-                    case (int)FollowUp.PrintDetails:                                                // Print Follow-up Details
+                    case (int)SS_Enum.enumDetailFormID.MEMB_FOLLOW:                                                // Print Follow-up Details
                         strReportTitle = "Follow-up by Person";
                         strReportFileName = "M-FollowUpByPerson.rpt";
                         PrintReportForGrid(ref grdFollowUp, 0, strReportTitle, strReportFileName, string.Empty, in ParameterList, in PrimarySortField, true, strReportDescription, strReportDescription2);
                         break;
 
-                    case (int)FollowUp.PrintDetailsByHousehold:                                                // Print Follow-up Details
+                    case (int)SS_Enum.enumDetailFormID.MEMB_FOLLOW_HOUSEHOLD:                                                // Print Follow-up Details
                         strReportTitle = "Follow-up by Household";
                         strReportFileName = "M-FollowUpByHousehold.rpt";
                         PrintReportForGrid(ref grdFollowUp, 0, strReportTitle, strReportFileName, string.Empty, in ParameterList, in PrimarySortField, true, strReportDescription, strReportDescription2);
                         break;
 
-                    case (int)FollowUp.PrintDetailsByMinistryGroup:                            // Print Follow-up Details grouped by Ministry Group
+                    case (int)SS_Enum.enumDetailFormID.MEMB_FOLLOW_MINGROUP:                            // Print Follow-up Details grouped by Ministry Group
                         strReportTitle = "Follow-up by Ministry Group";
                         strReportFileName = "M-FollowUpByGroup.rpt";
                         // Both grouped layouts use the same .rpt file. GroupByFlag "MG" or "PA"
@@ -547,14 +546,14 @@ namespace ShepherdsStaffCentral
                         PrintReportForGrid(ref grdFollowUp, 0, strReportTitle, strReportFileName, string.Empty, in ParameterList, in PrimarySortField, true, strReportDescription, strReportDescription2);
                         break;
 
-                    case (int)FollowUp.PrintDetailsByPersonAssigned:                           // Print Follow-up Details grouped by Person Assigned
+                    case (int)SS_Enum.enumDetailFormID.MEMB_FOLLOW_PERSASSIGN:                           // Print Follow-up Details grouped by Person Assigned
                         strReportTitle = "Follow-up by Person Assigned";
                         strReportFileName = "M-FollowUpByGroup.rpt";
                         ParameterList.Add(new Cls_CrystalReportsParameter("GroupByFlag", typeof(string), "PA"));
                         PrintReportForGrid(ref grdFollowUp, 0, strReportTitle, strReportFileName, string.Empty, in ParameterList, in PrimarySortField, true, strReportDescription, strReportDescription2);
                         break;
 
-                    case (int)FollowUp.PrintLabels:                                                 // Print Labels
+                    case (int)SS_Enum.enumDetailFormID.HOUSE:                                                 // Print Labels
                         string strReportTitle1 = "Print labels for Follow-up";
                         // Labels are produced one per PersonID, with "P" as the type code. The
                         // report description and parameter list are not used here.

@@ -14,48 +14,21 @@ using System.Collections.Generic;
 using System.Windows;
 using CrystalDecisions.CrystalReports.Engine;
 using static ShepherdsStaffCentral.frmSS_Membership;
-using System.Windows.Forms.DataVisualization.Charting.Utilities;
-using static SS_UI;
-using static SS_DB;
-using static SS_Messaging;
-using static SS_TypeManagement;
-using static SS_Reporting;
-using static SS_FileOp;
-using static TypeExtensions;
-using static SS_Secure;
-using static SS_ErrorHandling;
-using static SS_StaffPack_Services;
-using static SS_FormProperties;
-using static SS_Sanctuary_Services;
-using static SS_Labels;
-using static SS_GraphingStats;
-using static SS_Export;
-using static SS_Project;
-using static SS_Analytics;
-using static SS_Data;
+using static ShepherdsStaffCentral.SS_UI;
+using static ShepherdsStaffCentral.SS_DB;
+using static ShepherdsStaffCentral.SS_Messaging;
+using static ShepherdsStaffCentral.SS_Reporting;
+using static ShepherdsStaffCentral.TypeExtensions;
+using static ShepherdsStaffCentral.SS_ErrorHandling;
+using static ShepherdsStaffCentral.SS_Project;
+using static ShepherdsStaffCentral.SS_Data;
 using System.ServiceModel;
 using System.ComponentModel.Design;
-using static SSDAProvider_Services;
-using static SS_Dashboard_Services;
-using static SS_ChartReports;
-using static SS_BackupRestoreServices;
-using static SS_MinistryReports;
-using static SS_KPICalculations;
 using System.ComponentModel.Design.Serialization;
 using System.Windows.Controls;
-using static SS_WizardService;
 using System.Management;
-using static SS_Learn;
-using static SS_StaffPackSettingsImport_Services;
 using System.ServiceModel.Channels;
 using System.Web;
-using static SS_RegisterReports;
-using static SS_CrystalReports_Services;
-using static SS_Befrienders;
-using static SS_BackgroundWprk_Services;
-using static SS_HealthCheck_Services;
-using static SS_ConnectionSettings_Services;
-using static SS_VolunteerManagement_Services;
 using System.ComponentModel.DataAnnotations;
 using Point = System.Drawing.Point;
 
@@ -689,65 +662,65 @@ namespace ShepherdsStaffCentral
 
             switch (((SS_KeyValuePair)cboWhoHH.SelectedItem).Key)
             {
-                case (int)EnumData.HouseholdGroupings.All:
+                case (int)SS_Reporting.geDataFilterTypeHH.AllHouseholds:
                     strbSubtitle.Append("(all households)");
                     break;
-                case (int)EnumData.HouseholdGroupings.BySubgroup:
+                case (int)SS_Reporting.geDataFilterTypeHH.WithAPersonInASubgroup:
                     strbSubtitle.Append("(Subgroup: " + lblReportWhoHHDisplayText.Text + ")");
                     break;
-                case (int)EnumData.HouseholdGroupings.ByList:
+                case (int)SS_Reporting.geDataFilterTypeHH.WithAPersonInAList:
                     strbSubtitle.Append("(List: " + lblReportWhoHHDisplayText.Text + ")");
                     break;
-                case (int)EnumData.HouseholdGroupings.Household_Current:
+                case (int)SS_Reporting.geDataFilterTypeHH.OneHousehold:
                     strbSubtitle.Append("(One household: " + lblReportWhoHHDisplayText.Text + ")");
                     break;
-                case (int)EnumData.HouseholdGroupings.AllNonHouseholds:
+                case (int)SS_Reporting.geDataFilterTypeHH.NonHouseholds:
                     strbSubtitle.Append("(all non-households)");
                     break;
-                case (int)EnumData.HouseholdGroupings.ByCurrentMember:
+                case (int)SS_Reporting.geDataFilterTypeHH.WithACurrentMember:
                     strbSubtitle.Append("(households with a current member)");
                     break;
-                case (int)EnumData.HouseholdGroupings.ByChurchDefined1:
+                case (int)SS_Reporting.geDataFilterTypeHH.WithAConfirmedMember:
                     // The label for church-defined 1 is configured per church and is lower-cased
                     // to fit the sentence. For example, "Deacon" gives "(households with a deacon
                     // member)".
                     strbSubtitle.Append("(households with a " + SS_Project.Cls_Project.UDF_ChurchDefined1.ToLower() + " member)");
                     break;
-                case (int)EnumData.HouseholdGroupings.ByAnyMember:
+                case (int)SS_Reporting.geDataFilterTypeHH.WithAnyMember:
                     strbSubtitle.Append("(households with any member)");
                     break;
-                case (int)EnumData.HouseholdGroupings.ByVisitor:
+                case (int)SS_Reporting.geDataFilterTypeHH.WithAVisitor:
                     strbSubtitle.Append("(households with a visitor)");
                     break;
-                case (int)EnumData.HouseholdGroupings.ByNonRemoved:
+                case (int)SS_Reporting.geDataFilterTypeHH.WithANonRemovedPerson:
                     strbSubtitle.Append("(households with a non-removed person)");
                     break;
-                case (int)EnumData.HouseholdGroupings.ByNonRemovedMember:
+                case (int)SS_Reporting.geDataFilterTypeHH.WithANonRemovedMember:
                     strbSubtitle.Append("(households with a non-removed member)");
                     break;
-                case (int)EnumData.HouseholdGroupings.ByInactiveMember:
+                case (int)SS_Reporting.geDataFilterTypeHH.WithAnInactiveMember:
                     strbSubtitle.Append("(households with an inactive member)");
                     break;
-                case (int)EnumData.HouseholdGroupings.ByCurrentMemberWhoWasRemoved:
+                case (int)SS_Reporting.geDataFilterTypeHH.WithARemovedMember:
                     strbSubtitle.Append("(households with a removed member)");
                     break;
-                case (int)EnumData.HouseholdGroupings.ByNonMember:
+                case (int)SS_Reporting.geDataFilterTypeHH.WithANonMember:
                     strbSubtitle.Append("(households with a non-member)");
                     break;
-                case (int)EnumData.HouseholdGroupings.ByChurchSchool:
+                case (int)SS_Reporting.geDataFilterTypeHH.WithSomeoneInChurchSchool:
                     // The church-school label is used as configured, without changing its case.
                     strbSubtitle.Append("(households with someone in " + SS_Project.Cls_Project.UDF_ChurchSchool + ")");
                     break;
-                case (int)EnumData.HouseholdGroupings.ByContributor:
+                case (int)SS_Reporting.geDataFilterTypeHH.WithAContributor:
                     strbSubtitle.Append("(households with a contributor.)");
                     break;
-                case (int)EnumData.HouseholdGroupings.ByHasPrinted:
+                case (int)SS_Reporting.geDataFilterTypeHH.NewsletterPrint:
                     strbSubtitle.Append("(households receiving a printed newsletter)");
                     break;
-                case (int)EnumData.HouseholdGroupings.ByHasDigital:
+                case (int)SS_Reporting.geDataFilterTypeHH.NewsletterDigital:
                     strbSubtitle.Append("(households receiving a digital newsletter)");
                     break;
-                case (int)EnumData.HouseholdGroupings.ByHasAnyNewsletter:
+                case (int)SS_Reporting.geDataFilterTypeHH.NewsLetterAny:
                     strbSubtitle.Append("(households receiving any newsletter)");
                     break;
                 default:
