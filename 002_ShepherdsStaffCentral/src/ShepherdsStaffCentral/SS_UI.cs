@@ -427,7 +427,7 @@ namespace ShepherdsStaffCentral
                 return bDone;
             }
 
-            /// <summary>The column widths and order of the form's data grid 0 to 19 (DataGrid1 to DataGrid20).</summary>
+            /// <summary>The column widths and order of the form's data grid 0 to 19 (columns DataGrid1 to DataGrid20).</summary>
             public string GetDataGridSetting(int intGrid)
             {
                 return (string)typeof(Cls_FormPositionAndSettings).GetProperty("DataGrid" + (intGrid + 1)).GetValue(this) ?? string.Empty;

@@ -1,56 +1,70 @@
 using System;
 using System.Data.OleDb;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace ShepherdsStaffCentral
 {
     /// <summary>
-    /// Attendance clean-up tool: counts the attendance records left behind by deleted people
-    /// (not visitors) or deleted events, and deletes them when the user asks.
+    /// Cleans up the attendance data of the database the connection string names: removes the
+    /// attendance records whose person or event no longer exists, then runs the program's
+    /// attendance repairs (event summary dates, last attended dates, year totals).
     /// </summary>
     public class frmA_CleanUpAttendanceDetailRecords : Form
     {
-        private readonly string mstrConnection;
-        private readonly Label lblCount = new Label { Bounds = new Rectangle(12, 12, 400, 60) };
-        private readonly Button btnDelete = new Button { Text = "Delete them", Bounds = new Rectangle(226, 80, 95, 28) };
-        private readonly string mstrWhere = " FROM " + SS_DB.T_AttendanceDetail + " WHERE (PersonID > 0 AND PersonID NOT IN (SELECT PersonID FROM " + SS_DB.T_People + ")) " +
-                                            "OR EventID NOT IN (SELECT EventID FROM " + SS_DB.T_AttendanceEvent + ")";
+        private readonly string mstrConnString;
+        private readonly Label lblResult = new Label { AutoSize = false };
+        private readonly CtlSSButton btnCleanUp = new CtlSSButton { Text = "Clean up" };
+        private readonly CtlSSButton btnClose = new CtlSSButton { Text = "Close", DialogResult = DialogResult.Cancel };
 
-        public frmA_CleanUpAttendanceDetailRecords(string strConnection)
+        public frmA_CleanUpAttendanceDetailRecords(string strConnString)
         {
-            mstrConnection = strConnection;
-            Text = "Clean up attendance records";
+            mstrConnString = strConnString;
+            Text = "Clean up your attendance data";
             FormBorderStyle = FormBorderStyle.FixedDialog;
-            MinimizeBox = MaximizeBox = false;
-            ClientSize = new Size(424, 120);
-            var btnClose = new Button { Text = "Close", DialogResult = DialogResult.Cancel, Bounds = new Rectangle(327, 80, 85, 28) };
-            Controls.AddRange(new Control[] { lblCount, btnDelete, btnClose });
+            MaximizeBox = MinimizeBox = false;
+            ClientSize = new Size(420, 170);
+            Controls.Add(new Label
+            {
+                Text = "Removes attendance records whose person or event has been deleted, then recalculates the event, person and year summaries.",
+                Bounds = new Rectangle(12, 12, 396, 50)
+            });
+            lblResult.Bounds = new Rectangle(12, 70, 396, 50);
+            btnCleanUp.SetBounds(230, 130, 85, 28);
+            btnClose.SetBounds(323, 130, 85, 28);
+            Controls.AddRange(new Control[] { lblResult, btnCleanUp, btnClose });
             CancelButton = btnClose;
-            Load += (s, e) => CountRecords();
-            btnDelete.Click += (s, e) =>
-            {
-                if (!SS_Messaging.DisplayYesNoMessage("Delete these attendance records?", SS_Messaging.Msg_AreYouSure, MessageBoxDefaultButton.Button2)) return;
-                Execute("DELETE" + mstrWhere);
-                CountRecords();
-            };
+            btnCleanUp.Click += btnCleanUp_Click;
         }
 
-        private int Execute(string strSQL)
+        private void btnCleanUp_Click(object sender, EventArgs e)
         {
-            using (var cnn = new OleDbConnection(mstrConnection))
-            using (var cmd = new OleDbCommand(strSQL, cnn))
+            try
             {
-                cnn.Open();
-                return strSQL.StartsWith("SELECT") ? Convert.ToInt32(cmd.ExecuteScalar()) : cmd.ExecuteNonQuery();
+                Cursor.Current = Cursors.WaitCursor;
+                using (var cnn = new OleDbConnection(mstrConnString))
+                {
+                    cnn.Open();
+                    var cmd = new OleDbCommand("DELETE FROM " + SS_DB.T_AttendanceDetail + " WHERE PersonID NOT IN (SELECT PersonID FROM " + SS_DB.T_People +
+                        ") OR EventID NOT IN (SELECT EventID FROM " + SS_DB.T_AttendanceEvent + ")", cnn);
+                    int intRemoved = cmd.ExecuteNonQuery();
+                    bool bRepaired = SS_Data.RepairData_BadEventSummaryDateBug(in cnn)
+                        && SS_Data.RepairData_AttendanceSummaryLastAttendedDates(in cnn)
+                        && SS_Data.RepairData_RecalculateAttendanceYearSummaries(in cnn);
+                    SS_Security.InsertAuditLogEntry(in cnn, SS_Security.gAuditLog_Attendance, "Cleaned up the attendance data (" + intRemoved.ToString() + " records removed)", MethodBase.GetCurrentMethod().Name);
+                    lblResult.Text = intRemoved.ToString("N0") + " attendance record(s) removed. " + (bRepaired ? "The summaries were recalculated." : "The summaries could not all be recalculated.");
+                }
+                btnCleanUp.Enabled = false;
             }
-        }
-
-        private void CountRecords()
-        {
-            int intCount = Execute("SELECT COUNT(*)" + mstrWhere);
-            lblCount.Text = intCount == 0 ? "No attendance record belongs to a deleted person or event." : intCount + " attendance record(s) belong to a deleted person or event.";
-            btnDelete.Enabled = intCount > 0;
+            catch (Exception ex)
+            {
+                SS_ErrorHandling.ProcessError(this, ex, "0", MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
+            }
         }
     }
 }

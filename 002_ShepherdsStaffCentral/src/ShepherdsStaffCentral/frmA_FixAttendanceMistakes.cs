@@ -1,54 +1,96 @@
 using System;
 using System.Data.OleDb;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
+using static ShepherdsStaffCentral.SS_Data;
 
 namespace ShepherdsStaffCentral
 {
     /// <summary>
-    /// Attendance repair tool: moves an event's attendance records entered under a wrong date to
-    /// the right date.
+    /// Fixes an attendance posting made by mistake: for the chosen event and date it shows how
+    /// many attendance records were posted and, when asked, removes them with the event's summary
+    /// for that date, then recalculates the last attended dates and the year totals.
     /// </summary>
     public class frmA_FixAttendanceMistakes : Form
     {
-        private readonly string mstrConnection;
+        private readonly string mstrConnString;
         private ComboBox cboEvent = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
-        private readonly CtlSSDateBox dteWrong = new CtlSSDateBox();
-        private readonly CtlSSDateBox dteRight = new CtlSSDateBox();
+        private readonly DateTimePicker dtpDate = new DateTimePicker { Format = DateTimePickerFormat.Short };
+        private readonly Label lblCount = new Label { AutoSize = false };
+        private readonly CtlSSButton btnRemove = new CtlSSButton { Text = "Remove" };
+        private readonly CtlSSButton btnClose = new CtlSSButton { Text = "Close", DialogResult = DialogResult.Cancel };
 
-        public frmA_FixAttendanceMistakes(string strConnection)
+        public frmA_FixAttendanceMistakes(string strConnString)
         {
-            mstrConnection = strConnection;
-            Text = "Fix attendance entered on the wrong date";
-            frmC_DialogLayout.BuildFields(this, new[] { "Event:", "Wrong date:", "Right date:" }, new Control[] { cboEvent, dteWrong, dteRight }, MoveRecords);
+            mstrConnString = strConnString;
+            Text = "Fix attendance posting mistakes";
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = MinimizeBox = false;
+            ClientSize = new Size(420, 170);
+            Controls.Add(new Label { Text = "Event", Location = new Point(12, 15), AutoSize = true });
+            cboEvent.SetBounds(80, 12, 328, 22);
+            Controls.Add(new Label { Text = "Date", Location = new Point(12, 47), AutoSize = true });
+            dtpDate.SetBounds(80, 44, 130, 22);
+            lblCount.Bounds = new Rectangle(12, 80, 396, 40);
+            btnRemove.SetBounds(230, 130, 85, 28);
+            btnClose.SetBounds(323, 130, 85, 28);
+            Controls.AddRange(new Control[] { cboEvent, dtpDate, lblCount, btnRemove, btnClose });
+            CancelButton = btnClose;
             Load += (s, e) =>
             {
-                using (var cnn = new OleDbConnection(mstrConnection))
+                using (var cnn = new OleDbConnection(mstrConnString))
                 {
                     cnn.Open();
-                    frmC_DialogLayout.LoadCombo(cnn, cboEvent, "SELECT EventID, EventName FROM " + SS_DB.T_AttendanceEvent + " ORDER BY EventName");
+                    SS_UI.LoadCombo_WithRecords(in cnn, ref cboEvent, (byte)SS_UI.CBOlist.AttendanceEvent);
                 }
+                ShowCount();
             };
+            cboEvent.SelectedIndexChanged += (s, e) => ShowCount();
+            dtpDate.ValueChanged += (s, e) => ShowCount();
+            btnRemove.Click += btnRemove_Click;
         }
 
-        private bool MoveRecords()
+        private OleDbCommand PostingCommand(OleDbConnection cnn, string strSQL)
         {
-            if (!(cboEvent.SelectedItem is SS_Data.SS_KeyValuePair kvpEvent) || !dteWrong.GetDate().HasValue || !dteRight.GetDate().HasValue)
-            {
-                SS_Messaging.DisplayInfoMsg("Please choose the event and enter both dates.", SS_Messaging.Msg_CannotContinue);
-                return false;
-            }
-            using (var cnn = new OleDbConnection(mstrConnection))
-            using (var cmd = new OleDbCommand("UPDATE " + SS_DB.T_AttendanceDetail + " SET [Date] = ?, RevisionDateTime = ? WHERE EventID = ? AND [Date] = ?", cnn))
+            var cmd = new OleDbCommand(strSQL + " WHERE EventID = ? AND [Date] = ?", cnn);
+            cmd.Parameters.AddWithValue("@EventID", (cboEvent.SelectedItem as SS_KeyValuePair)?.Key ?? 0);
+            cmd.Parameters.AddWithValue("@Date", dtpDate.Value.Date);
+            return cmd;
+        }
+
+        private void ShowCount()
+        {
+            using (var cnn = new OleDbConnection(mstrConnString))
             {
                 cnn.Open();
-                cmd.Parameters.AddWithValue("@Right", dteRight.GetDate().Value);
-                cmd.Parameters.AddWithValue("@Revision", DateTime.Now);
-                cmd.Parameters.AddWithValue("@EventID", kvpEvent.Key);
-                cmd.Parameters.AddWithValue("@Wrong", dteWrong.GetDate().Value);
-                SS_Messaging.DisplayInfoMsg(cmd.ExecuteNonQuery() + " attendance record(s) moved.", Text);
+                int intCount = Convert.ToInt32(PostingCommand(cnn, "SELECT COUNT(*) FROM " + SS_DB.T_AttendanceDetail).ExecuteScalar());
+                lblCount.Text = intCount.ToString("N0") + " attendance record(s) posted for this event on this date.";
+                btnRemove.Enabled = intCount > 0;
             }
-            return true;
+        }
+
+        private void btnRemove_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!SS_Messaging.DisplaySanityCheckMsg("Remove the attendance posted for " + cboEvent.Text + " on " + dtpDate.Value.ToShortDateString() + "?"))
+                    return;
+                using (var cnn = new OleDbConnection(mstrConnString))
+                {
+                    cnn.Open();
+                    int intRemoved = PostingCommand(cnn, "DELETE FROM " + SS_DB.T_AttendanceDetail).ExecuteNonQuery();
+                    PostingCommand(cnn, "DELETE FROM " + SS_DB.T_AttEventSummaryByDate).ExecuteNonQuery();
+                    SS_Data.RepairData_AttendanceSummaryLastAttendedDates(in cnn);
+                    SS_Data.RepairData_RecalculateAttendanceYearSummaries(in cnn);
+                    SS_Security.InsertAuditLogEntry(in cnn, SS_Security.gAuditLog_Attendance, "Removed " + intRemoved.ToString() + " attendance records posted for " + SS_DB.QuoteIt(cboEvent.Text) + " (" + dtpDate.Value.ToShortDateString() + ")", MethodBase.GetCurrentMethod().Name);
+                }
+                ShowCount();
+            }
+            catch (Exception ex)
+            {
+                SS_ErrorHandling.ProcessError(this, ex, "0", MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
+            }
         }
     }
 }
