@@ -42,6 +42,7 @@ namespace System.Data.OleDb
             ColumnTypes(t, r);
             Words(t);
             Delete(t);
+            Index(t);
             if (First(t, 0) != null && First(t, t.IndexOf(First(t, 0)) + 1)?.Up != "TABLE") Arithmetic(t);     // not in DDL: DEFAULT -1
             Top(t);
             Concatenation(t);
@@ -249,6 +250,22 @@ namespace System.Data.OleDb
                 else if (t[i].Text == ")" && --depth == 0) break;
                 else if (t[i].Text == "," && depth == 1) commas.Add(i);
             return commas;
+        }
+
+        // CREATE [UNIQUE] INDEX i ON t (...) [WITH PRIMARY] and DROP INDEX i ON t: a Jet index name is the table's
+        // own, a SQLite one the database's, so the index is named t_i.
+        static void Index(List<T> t)
+        {
+            int c = Next(t, 0), k = Next(t, c + 1);
+            if (c >= t.Count || t[c].Up != "CREATE" && t[c].Up != "DROP") return;
+            if (k < t.Count && t[k].Up == "UNIQUE") k = Next(t, k + 1);
+            if (k >= t.Count || t[k].Up != "INDEX") return;
+            int name = Next(t, k + 1), on = Next(t, name + 1), table = Next(t, on + 1);
+            if (table >= t.Count || t[on].Up != "ON") return;
+            t[name].Text = "[" + t[table].Text.Trim('[', ']') + "_" + t[name].Text.Trim('[', ']') + "]";
+            if (t[c].Up == "DROP") t[on].Text = t[table].Text = "";
+            int with = t.FindIndex(x => x.Up == "WITH");
+            if (with > 0 && Next(t, with + 1) < t.Count && t[Next(t, with + 1)].Up == "PRIMARY") t[with].Text = t[Next(t, with + 1)].Text = "";
         }
 
         // DELETE * FROM t [AS x] and DELETE t.* FROM t: SQLite names no columns.
