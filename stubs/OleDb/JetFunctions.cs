@@ -83,11 +83,18 @@ namespace System.Data.OleDb
             return double.TryParse(Str(o), NumberStyles.Float, CultureInfo.InvariantCulture, out d) ? (object)d : null;
         }
 
+        // A date as JetSql, the parameters and these functions store it (text, yyyy-MM-dd HH:mm:ss); else null.
+        static DateTime? Stored(object o)
+        {
+            DateTime d;
+            return o is string && DateTime.TryParseExact((string)o, new[] { JetSql.DateFormat, "yyyy-MM-dd" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out d) ? d : (DateTime?)null;
+        }
+
         // Jet's + and -: text + text joins; a date and a number count days; date - date is the days between.
         static object Add(object a, object b, int sign)
         {
             if (sign > 0 && a is string && b is string) return (string)a + (string)b;
-            DateTime? da = a is string ? ToDate(a) : null, db = b is string ? ToDate(b) : null;
+            DateTime? da = Stored(a), db = Stored(b);
             if (da != null && db != null && sign < 0) return (da.Value - db.Value).TotalDays;
             object x = da != null ? b : Number(a), y = db != null ? a : Number(b);
             if (x == null || y == null) return sign > 0 ? Str(a) + Str(b) : null;
