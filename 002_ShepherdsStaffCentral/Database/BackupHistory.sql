@@ -1,4 +1,4 @@
--- One row a backup (frmU_BackupRestore writes it, and makes the table when missing; frmU_UpperCase reads the newest).
+-- One row a backup (frmU_BackupRestore writes it, and makes the table when missing; frmU_UpperCase reads the newest). BackupType is compared as Jet does, without case.
 CREATE TABLE [BackupHistory] (
   [BackupID] INTEGER PRIMARY KEY,
   [BackupDTG] DATETIME,
@@ -6,7 +6,7 @@ CREATE TABLE [BackupHistory] (
   [BackupDestination] TEXT(255),
   [BackupFileName] TEXT(70),
   [BackupURI] TEXT(255),
-  [BackupType] TEXT(10),
+  [BackupType] TEXT(10) COLLATE NOCASE,
   [IsEncrypted] YESNO,
   [IsVerified] YESNO,
   [DatabaseHash] TEXT(32),
