@@ -1,4 +1,4 @@
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     public class frmU_VisitorQuickAdd: System.Windows.Forms.Form
     {
@@ -34,9 +34,9 @@ namespace MivaVan
 
         #region UI Declarations
 
-        private MivaVan.CtlSSButton btnHelp;
-        private MivaVan.CtlSSButton btnCancel;
-        private MivaVan.CtlSSButton btnSave;
+        private CtlSSButton btnHelp;
+        private CtlSSButton btnCancel;
+        private CtlSSButton btnSave;
         private System.Windows.Forms.Panel pnlChildren;
 
         #region Children Panels and Controls

@@ -21,6 +21,7 @@ namespace ShepherdsStaffCentral
         public string SendNewsletter { get; set; }
         public string NewsletterMethod { get; set; }
         public string HouseholdType { get; set; }
+        public byte IDType { get; set; }
         public string ContactMethod { get; set; }
         public bool EmailAddressIsPrivate { get; set; }
         public string AddresseeStyle1 { get; set; }

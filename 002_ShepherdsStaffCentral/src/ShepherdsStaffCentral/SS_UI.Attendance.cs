@@ -4,7 +4,7 @@ using static ShepherdsStaffCentral.SS_Data;
 
 namespace ShepherdsStaffCentral
 {
-    // SS_UI members that the attendance screens call (see SS_UI.cs for the rest).
+    // SS_UI members that the attendance screens (and the static subgroup editor) call (see SS_UI.cs for the rest).
     public static partial class SS_UI
     {
         /// <summary>What LoadCombo_WithRecords lists: people, or attendance events (20).</summary>
@@ -31,6 +31,14 @@ namespace ShepherdsStaffCentral
                     cbo.Items.Add(new SS_KeyValuePair(rdr.GetInt32(0), rdr.IsDBNull(1) ? string.Empty : rdr.GetString(1)));
             }
             if (intSelectID > 0) FindKeyInKeyValuePairComboBox(ref cbo, intSelectID);
+        }
+
+        /// <summary>Moves the selected items of one captioned list to the other and updates both item counts.</summary>
+        public static void MoveItemsFromOneListBoxToAnother(ref CtlSSListBox lboFrom, ref CtlSSListBox lboTo)
+        {
+            MoveItemsFromOneListBoxToAnother(ref lboFrom.lboItems, ref lboTo.lboItems);
+            lboFrom.UpdateListCaption();
+            lboTo.UpdateListCaption();
         }
 
         /// <summary>Selects the Cls_DataFilterDefinition item whose filter type is intKey.</summary>

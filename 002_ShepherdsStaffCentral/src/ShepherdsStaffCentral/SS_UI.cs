@@ -427,15 +427,15 @@ namespace ShepherdsStaffCentral
                 return bDone;
             }
 
-            /// <summary>The column widths and order of data grid 1 to 20 of the form.</summary>
+            /// <summary>The column widths and order of the form's data grid 0 to 19 (columns DataGrid1 to DataGrid20).</summary>
             public string GetDataGridSetting(int intGrid)
             {
-                return (string)typeof(Cls_FormPositionAndSettings).GetProperty("DataGrid" + intGrid).GetValue(this) ?? string.Empty;
+                return (string)typeof(Cls_FormPositionAndSettings).GetProperty("DataGrid" + (intGrid + 1)).GetValue(this) ?? string.Empty;
             }
 
             public void SetDataGridSetting(int intGrid, string strSetting)
             {
-                typeof(Cls_FormPositionAndSettings).GetProperty("DataGrid" + intGrid).SetValue(this, strSetting);
+                typeof(Cls_FormPositionAndSettings).GetProperty("DataGrid" + (intGrid + 1)).SetValue(this, strSetting);
             }
         }
     }

@@ -207,6 +207,10 @@ namespace ShepherdsStaffCentral
             mnuFile.DropDownItems.Add("E&xit", null, (s, e) => Close());
             menuMain.Items.Add(mnuFile);
 
+            var mnuAttendance = new ToolStripMenuItem("&Attendance");
+            AddScreen(mnuAttendance, "&Attendance", () => new frmSS_Attendance(HeightAdjustment));
+            menuMain.Items.Add(mnuAttendance);
+
             var mnuUtilities = new ToolStripMenuItem("&Utilities");
             AddScreen(mnuUtilities, "Program settings", () => new frmU_ProgramSettings(0));
             AddScreen(mnuUtilities, "Unite sync", () => new frmU_UniteSync());

@@ -336,7 +336,7 @@ namespace ShepherdsStaffCentral
             this.cboSubgroupCategory.BackColor = System.Drawing.Color.Transparent;
             this.cboSubgroupCategory.ComboBoxText = "";
             this.cboSubgroupCategory.ComboID = 0;
-            this.cboSubgroupCategory.ComboState = ShepherdsStaffCentral.SS_Combo.CtlSS_ComboStates.One;
+            this.cboSubgroupCategory.ComboState = 0;
             this.cboSubgroupCategory.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboSubgroupCategory.IsDropDownList = false;
             this.cboSubgroupCategory.LoadingCommandForOtherTable = "";
