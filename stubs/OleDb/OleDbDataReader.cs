@@ -79,7 +79,17 @@ namespace System.Data.OleDb
         public override string GetName(int ordinal) { return rdr.GetName(ordinal); }
         public override int GetOrdinal(string name) { return rdr.GetOrdinal(name); }
         public override bool IsDBNull(int ordinal) { return GetValue(ordinal) is DBNull; }
-        public override DataTable GetSchemaTable() { return rdr.GetSchemaTable(); }
+        /// <summary>
+        /// As Jet's provider reports them without CommandBehavior.KeyInfo: no column is a key or
+        /// unique and every column may be null (SQLite would mark a joined table's key column as
+        /// unique, which DataTable.Load then enforces on the joined rows).
+        /// </summary>
+        public override DataTable GetSchemaTable()
+        {
+            DataTable dt = rdr.GetSchemaTable();
+            foreach (DataRow row in dt.Rows) { row["IsKey"] = false; row["IsUnique"] = false; row["AllowDBNull"] = true; }
+            return dt;
+        }
         public override IEnumerator GetEnumerator() { return new DbEnumerator(this); }
 
         public override int GetValues(object[] values)
