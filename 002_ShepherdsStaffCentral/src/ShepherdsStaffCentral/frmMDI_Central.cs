@@ -207,6 +207,10 @@ namespace ShepherdsStaffCentral
             mnuFile.DropDownItems.Add("E&xit", null, (s, e) => Close());
             menuMain.Items.Add(mnuFile);
 
+            var mnuAttendance = new ToolStripMenuItem("&Attendance");
+            AddScreen(mnuAttendance, "&Attendance", () => new frmSS_Attendance(HeightAdjustment));
+            menuMain.Items.Add(mnuAttendance);
+
             var mnuContributions = new ToolStripMenuItem("&Contributions");
             AddScreen(mnuContributions, "&Contributions", () => new frmSS_Contributions(HeightAdjustment));
             menuMain.Items.Add(mnuContributions);
