@@ -31,7 +31,7 @@ namespace ShepherdsStaffCentral
         public bool RetrieveIDs { get; set; }
         /// <summary>A SELECT whose first column gives the options, in place of the ComboOption table.</summary>
         public string LoadingCommandForOtherTable { get; set; } = string.Empty;
-        public byte ComboState { get; set; }
+        public SS_Combo.CtlSS_ComboStates ComboState { get; set; }
         /// <summary>The highest CodeNumber among the loaded options.</summary>
         public int HighestCodeNumber { get; set; }
 

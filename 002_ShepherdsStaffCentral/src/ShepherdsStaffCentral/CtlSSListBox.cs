@@ -13,6 +13,8 @@ namespace ShepherdsStaffCentral
 
         public Label lblListCaption = new Label();
         public ListBox lboItems = new ListBox();
+        /// <summary>Typing here selects the first item that starts with the text.</summary>
+        public TextBox txtSearch = new TextBox();
         private string mstrListCaption = string.Empty;
 
         public CtlSSListBox()
@@ -22,7 +24,10 @@ namespace ShepherdsStaffCentral
             lblListCaption.Height = 20;
             lboItems.Dock = DockStyle.Fill;
             lboItems.IntegralHeight = false;
+            txtSearch.Dock = DockStyle.Bottom;
+            txtSearch.TextChanged += (s, e) => { ListBox lbo = lboItems; if (txtSearch.Text.Length > 0) SS_UI.FindTextInListBox(ref lbo, txtSearch.Text, false); };
             Controls.Add(lboItems);
+            Controls.Add(txtSearch);
             Controls.Add(lblListCaption);
             lboItems.SelectedIndexChanged += (s, e) => ListBox_SelectedIndexChanged?.Invoke(this, e);
             lboItems.DoubleClick += (s, e) => ListBox_DoubleClick?.Invoke(this, e);

@@ -11,6 +11,8 @@ namespace ShepherdsStaffCentral
     /// </summary>
     public class SS_Combo
     {
+        /// <summary>The state a designer gives a CtlSSComboList (ComboState); nothing reads it.</summary>
+        public enum CtlSS_ComboStates : byte { None = 0, One = 1 }
         /// <summary>
         /// Special IDs for person
         /// </summary>

@@ -225,7 +225,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                _ = SS_ErrorHandling.ProcessError(ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
+                SS_ErrorHandling.ProcessError(ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
                 return false;
             }
         }
@@ -315,7 +315,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                _ = SS_ErrorHandling.ProcessError(ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
+                SS_ErrorHandling.ProcessError(ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
                 return "ERROR";
             }
         }

@@ -231,6 +231,9 @@ namespace ShepherdsStaffCentral
         public static string gucDateCalc6MthsAgoDisplay = "6 Mths. Ago";
         public static string gucDateCalc1YrAgo = "1 YR. AGO";
         public static string gucDateCalc1YrAgoDisplay = "1 Yr. Ago";
+        /// <summary>The shortcut numbers held in the Tag of the dynamic subgroup editor's date buttons.</summary>
+        public const byte gDateCalc_Today = 0, gDateCalc_FirstOfMonth = 1, gDateCalc_LastOfMonth = 2, gDateCalc_FirstOfYear = 3,
+            gDateCalc_LastOfYear = 4, gDateCalc_3MthsAgo = 5, gDateCalc_6MthsAgo = 6, gDateCalc_1YrAgo = 7;
 
         #endregion
 
@@ -325,7 +328,7 @@ namespace ShepherdsStaffCentral
         /// <returns>Boolean.</returns>
         public static bool LoadCombo_Subgroups(ref ComboBox cbo, string strUserID, bool bIsSysAdmin,
             bool bIsMembershipSuper, bool bIsAttendanceSuper, bool bIsContributionsSuper,
-            string strSubgroupType, string strSubgroupCategory, bool bExtendedName)
+            string strSubgroupType, string strSubgroupCategory = "", bool bExtendedName = false)
         {
             // Returns false after the error has been reported. In that case the combo box may
             // already be cleared or partly filled.
@@ -1045,7 +1048,7 @@ namespace ShepherdsStaffCentral
         /// UserID.</param>
         public static bool CreateAndFillSubgroupTempTable(int intSubgroupID, ref string strSubgroupType, 
             ref string strSubgroupName, ref string strTempTableName, bool bIncludeSecondContributor,
-                bool bUpdateDateLastUsed)
+                bool bUpdateDateLastUsed = true)
         {
             // Returns false after reporting an error. A temp table may already have been created,
             // and its name may already be in strTempTableName, so the caller still owns dropping

@@ -327,6 +327,15 @@ namespace ShepherdsStaffCentral
             }
         }
 
+        /// <summary>Moves the selected items of one CtlSSListBox to the other and updates both captions' counts.</summary>
+        public static void MoveItemsFromOneListBoxToAnother(ref CtlSSListBox ctlFrom, ref CtlSSListBox ctlTo)
+        {
+            ListBox lboFrom = ctlFrom.lboItems, lboTo = ctlTo.lboItems;
+            MoveItemsFromOneListBoxToAnother(ref lboFrom, ref lboTo);
+            ctlFrom.UpdateListCaption();
+            ctlTo.UpdateListCaption();
+        }
+
         /// <summary>The keys of the checked SS_KeyValuePair items as the saved favorites hold them: "|1|5|".</summary>
         public static string CheckListBox_GetCheckedItems(ref CheckedListBox lbo)
         {

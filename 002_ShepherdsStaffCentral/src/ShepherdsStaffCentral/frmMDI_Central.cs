@@ -207,6 +207,10 @@ namespace ShepherdsStaffCentral
             mnuFile.DropDownItems.Add("E&xit", null, (s, e) => Close());
             menuMain.Items.Add(mnuFile);
 
+            var mnuReports = new ToolStripMenuItem("&Reports");
+            AddScreen(mnuReports, "&Subgroups", () => new frmSubgroupsGrid());
+            menuMain.Items.Add(mnuReports);
+
             var mnuUtilities = new ToolStripMenuItem("&Utilities");
             AddScreen(mnuUtilities, "Program settings", () => new frmU_ProgramSettings(0));
             AddScreen(mnuUtilities, "Member caller lists", () => new frmU_MemberCallerLists());

@@ -1467,7 +1467,7 @@ namespace ShepherdsStaffCentral
                             }
 
                             // print a return address on envelopes?
-                            if (intLabelTypeSelection == (int)eBuiltInLabelType.EnvelopeNumber9 || intLabelTypeSelection == (int)eBuiltInLabelType.EnvelopeNumber10)
+                            if (intLabelTypeSelection == (int)SS_Labels.geLabelOrReportType.Envelope_Number9 || intLabelTypeSelection == (int)SS_Labels.geLabelOrReportType.Envelope_Number10)
                             {
                                 // Envelope layouts always receive all three return-address
                                 // parameters. Unchecking the option sends empty strings rather
@@ -1644,13 +1644,13 @@ namespace ShepherdsStaffCentral
                 Cursor.Current = Cursors.WaitCursor;
 
                 // load up various combo boxes
-                SS_Labels.LoadCombo_LabelType(ref cboLabelType, (byte)eLabelType.MailingLabels);
+                SS_Labels.LoadCombo_LabelType(ref cboLabelType, (byte)SS_Labels.geLabelSource.Mailing);
                 // Every combo is loaded before the saved settings are applied, because
                 // FindKeyInKeyValuePairComboBox can only select a key that is already in the list.
                 SS_Labels.LoadCombo_Addressee(ref cboAddressee, mstrContext);
                 // A context of "P" selects the person variant of the sort list, and any other
                 // context, including the default "H", selects the other.
-                SS_Labels.LoadCombo_LabelsSortBy(ref cboSortBy, (byte)eMailingLabelsSortByType.Addressee, mstrContext == "P" ? true : false);
+                SS_Labels.LoadCombo_LabelsSortBy(ref cboSortBy, (byte)SS_Labels.geLabelSource.Mailing, mstrContext == "P" ? true : false);
                 LoadCombo_Fonts();
 
                 // information labels
@@ -1665,7 +1665,7 @@ namespace ShepherdsStaffCentral
                 using (OleDbConnection cnnUser = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
                 {
                     cnnUser.Open();
-                    mclsFormSettings.DB_Read(in cnnUser, 100, SS_UserInfo.Cls_UserDetail.UserID, Name);
+                    mclsFormSettings.DB_Read(cnnUser, 100, SS_UserInfo.Cls_UserDetail.UserID, Name);
 
                     // was a form setting found?
                     if (!mclsFormSettings.IsFormDefNew())
@@ -1881,7 +1881,7 @@ namespace ShepherdsStaffCentral
                 lblLabelType.Text = "Style";
                 lblSortBy.Visible = false;
                 cboSortBy.Visible = false;
-                SS_Labels.LoadCombo_LabelType(ref cboLabelType, (byte)eLabelType.EnvelopeBox);
+                SS_Labels.LoadCombo_LabelType(ref cboLabelType, (byte)SS_Labels.geLabelSource.Envelope);
                 ShowMailingOptions(false);
             }
         }
@@ -1900,8 +1900,8 @@ namespace ShepherdsStaffCentral
                 lblLabelType.Text = "Style";
                 lblSortBy.Visible = true;
                 cboSortBy.Visible = true;
-                SS_Labels.LoadCombo_LabelsSortBy(ref cboSortBy, (byte)eMailingLabelsSortByType.Overview, false);
-                SS_Labels.LoadCombo_LabelType(ref cboLabelType, (byte)eLabelType.EnvelopeBox);
+                SS_Labels.LoadCombo_LabelsSortBy(ref cboSortBy, (byte)SS_Labels.geLabelSource.Info, false);
+                SS_Labels.LoadCombo_LabelType(ref cboLabelType, (byte)SS_Labels.geLabelSource.Envelope);
                 ShowMailingOptions(false);
                 ShowSkipLabels(true);
             }
@@ -1924,11 +1924,11 @@ namespace ShepherdsStaffCentral
                 lblLabelType.Text = "Style";
                 lblSortBy.Visible = true;
                 cboSortBy.Visible = true;
-                SS_Labels.LoadCombo_LabelsSortBy(ref cboSortBy, (byte)eMailingLabelsSortByType.Addressee, true);
+                SS_Labels.LoadCombo_LabelsSortBy(ref cboSortBy, (byte)SS_Labels.geLabelSource.Mailing, true);
 
                 // this one should be set to the defaults because it does not really change its nature between selections
                 // the routine will figure out which laber report types are appropriate without changing the description
-                SS_Labels.LoadCombo_LabelType(ref cboLabelType, (byte)eLabelType.MailingLabels);
+                SS_Labels.LoadCombo_LabelType(ref cboLabelType, (byte)SS_Labels.geLabelSource.Mailing);
                 ShowMailingOptions(true);
                 ShowSkipLabels(true);
             }
@@ -1945,7 +1945,7 @@ namespace ShepherdsStaffCentral
                 lblLabelType.Text = "Report";
                 lblSortBy.Visible = false;
                 cboSortBy.Visible = false;
-                SS_Labels.LoadCombo_LabelType(ref cboLabelType, (byte)eLabelType.MailingLabelsCount);
+                SS_Labels.LoadCombo_LabelType(ref cboLabelType, (byte)SS_Labels.geLabelSource.Counts);
                 ShowMailingOptions(false);
                 ShowSkipLabels(false);
             }
@@ -1956,7 +1956,7 @@ namespace ShepherdsStaffCentral
             int intAddressee = ((SS_KeyValuePair)cboAddressee.SelectedItem).Key;
 
             // turn on or off the custom text box
-            if (intAddressee == (int)eLabelAddressee.HouseholdNameCustomContent || intAddressee == (int)eLabelAddressee.CustomContentMemberNames_tel)
+            if (intAddressee == (int)SS_Labels.geLabelAddressee.HHYourText || intAddressee == (int)SS_Labels.geLabelAddressee.PersonYourTextFirstMILastSuffix)
             {
                 lblYourText.Visible = true;
                 txtYourText.Visible = true;
@@ -1970,20 +1970,20 @@ namespace ShepherdsStaffCentral
             // set sort default based on label style
             switch (intAddressee)
             {
-                case (int)eLabelAddressee.AddresseeStyle1:
-                case (int)eLabelAddressee.AddresseeStyle2:
-                case (int)eLabelAddressee.HouseholdSalutation:
-                case (int)eLabelAddressee.HouseholdNameCustomContent:
+                case (int)SS_Labels.geLabelAddressee.HHAddresseeStyle1:
+                case (int)SS_Labels.geLabelAddressee.HHAddresseeStyle2:
+                case (int)SS_Labels.geLabelAddressee.HHSalutation:
+                case (int)SS_Labels.geLabelAddressee.HHYourText:
                     {
                         // Household addressee styles always load the sort list with false; person
                         // styles follow the context given to the constructor.
-                        SS_Labels.LoadCombo_LabelsSortBy(ref cboSortBy, (byte)eMailingLabelsSortByType.Addressee, false);
+                        SS_Labels.LoadCombo_LabelsSortBy(ref cboSortBy, (byte)SS_Labels.geLabelSource.Mailing, false);
                         // HHStyle1, Style2, HH Salutation, HH/Custom
                         break;
                     }
                 default:
                     {
-                        SS_Labels.LoadCombo_LabelsSortBy(ref cboSortBy, (byte)eMailingLabelsSortByType.Addressee, mstrContext == "P" ? true : false);
+                        SS_Labels.LoadCombo_LabelsSortBy(ref cboSortBy, (byte)SS_Labels.geLabelSource.Mailing, mstrContext == "P" ? true : false);
                         break;
                     }
             }
@@ -1994,7 +1994,7 @@ namespace ShepherdsStaffCentral
             try
             {
                 // show the text box when requested
-                if (((SS_KeyValuePair)((ComboBox)sender).SelectedItem).Key == (int)eLabelInformation.CustomContent)
+                if (((SS_KeyValuePair)((ComboBox)sender).SelectedItem).Key == (int)SS_Labels.geLabelInfo.UserText)
                 {
                     switch ((int)intWhich)
                     {

@@ -412,9 +412,9 @@ namespace ShepherdsStaffCentral
 					// Populate the categories combo
 
 					cboSubgroupCategory.PopulateComboOptions( in odbConn,
-															  popWithIDs: true,
-															  popLimitToUnChangeable: null,
-															  popLimitToChangeable: 0
+															  true,
+															  null,
+															  0
 															);
 				}
 

@@ -221,7 +221,7 @@ namespace ShepherdsStaffCentral
             // The field table is re-read for every new line.
             LoadAllSubgroupFields();
 
-            msiLineAddEditMode = (short)SS_Data.AddEditMode.ADD;
+            msiLineAddEditMode = (short)SS_Data.geDataAddEditMode.Add;
 
             // make sure we're working with a clean slate
             mclsSelectedDetail.InitializeClassMembers();
@@ -246,7 +246,7 @@ namespace ShepherdsStaffCentral
             {
                 LoadAllSubgroupFields();
 
-                msiLineAddEditMode = (short)SS_Data.AddEditMode.EDIT;
+                msiLineAddEditMode = (short)SS_Data.geDataAddEditMode.Edit;
 
                 SS_Subgroups.Cls_SubgroupDynamicDetail clsDetailLine;
 
@@ -455,7 +455,7 @@ namespace ShepherdsStaffCentral
 
                     // "=" and "<>" on text refill the checked list, since a new operator or field
                     // means a different value set.
-                    if ((SubgroupField.DataTypeID == SS_Subgroups.gCol_DataTypeText) && ((OperatorKVP.Key == SS_Subgroups.gOp_EqualTo) || (OperatorKVP.Key == SS_Subgroups.gOp_NotEqualTo)))
+                    if ((SubgroupField.DataTypeID == (byte)SS_Subgroups.geSubgroupDataType.Text) && ((OperatorKVP.Key == (byte)SS_Subgroups.geSubgroupOperator.EqualTo) || (OperatorKVP.Key == (byte)SS_Subgroups.geSubgroupOperator.NotEqualTo)))
                     {
                         LoadFieldValuesIntoCheckedListBox(ref this.lboText1, SubgroupField.ParseFieldName(), SubgroupField.ParseTableName(), SubgroupField.FieldID);
                     }
@@ -885,7 +885,7 @@ namespace ShepherdsStaffCentral
             cboSubgroupCategory.ComboID = SS_Combo.Subgroups_Category;
 
             // A new subgroup starts with empty fields and default data.
-            if (siAddEditMode == (short)SS_Data.AddEditMode.ADD)
+            if (siAddEditMode == (short)SS_Data.geDataAddEditMode.Add)
             {
                 this.Text = "Add a new dynamic subgroup";
                 this.txtSubgroupName.Text = string.Empty;
@@ -893,19 +893,19 @@ namespace ShepherdsStaffCentral
                 this.cboSubgroupCategory.ComboBoxControl.Text = string.Empty;
                 LoadDefaultData();
             }
-            else if (siAddEditMode == (short)SS_Data.AddEditMode.EDIT)
+            else if (siAddEditMode == (short)SS_Data.geDataAddEditMode.Edit)
             {
                 this.Text = "Change a dynamic subgroup";
                 LoadData(mintSubgroupID);
                 this.DisplayData();
             }
-            else if (siAddEditMode == (short)SS_Data.AddEditMode.COPY)
+            else if (siAddEditMode == (short)SS_Data.geDataAddEditMode.Copy)
             {
                 this.Text = "Copy a dynamic subgroup";
                 LoadData(mintSubgroupID);
                 this.DisplayData();
                 mintSubgroupID = 0;
-                msiAddEditMode = (short)SS_Data.AddEditMode.ADD;
+                msiAddEditMode = (short)SS_Data.geDataAddEditMode.Add;
             }
 
             // initialize the data grids
@@ -1045,7 +1045,7 @@ namespace ShepherdsStaffCentral
                     case 0:
                         // Text lines using "=" or "<>" hold a '+'-joined list and go to the
                         // checked list. Other text operators show the raw values in the combos.
-                        if ((clsDetailLine.OperatorID == SS_Subgroups.gOp_EqualTo) || (clsDetailLine.OperatorID == SS_Subgroups.gOp_NotEqualTo))
+                        if ((clsDetailLine.OperatorID == (byte)SS_Subgroups.geSubgroupOperator.EqualTo) || (clsDetailLine.OperatorID == (byte)SS_Subgroups.geSubgroupOperator.NotEqualTo))
                         {
                             ParseSearchValueIntoCheckedListBox(ref clsDetailLine);
                         }
@@ -1252,7 +1252,7 @@ namespace ShepherdsStaffCentral
 
                     // Gender offers the two fixed words. SaveDetailLineToGrid converts them to "F"
                     // and "M" before storing.
-                    if(intFieldID == SS_Subgroups.gFld_Gender)
+                    if(intFieldID == (int)SS_Subgroups.geSubgroupField.Sex)
                     {
                         lbo.Items.Add("Male");
                         lbo.Items.Add("Female");
@@ -1316,14 +1316,14 @@ namespace ShepherdsStaffCentral
                 cbo.DisplayMember = string.Empty;
 
                 // special cases
-                if (clsFld.FieldID == SS_Subgroups.gFld_Gender)
+                if (clsFld.FieldID == (int)SS_Subgroups.geSubgroupField.Sex)
                 {
                     // The same fixed gender words as in the checked list, converted to letters
                     // when the line is saved.
                     cbo.Items.Add("Male");
                     cbo.Items.Add("Female");
                 }
-                else if (clsFld.FieldID == SS_Subgroups.gFld_PeopleRelToHOH)
+                else if (clsFld.FieldID == (int)SS_Subgroups.geSubgroupField.HouseholdPosition)
                 {
                     // this field needs to display the numbers
                     cbo.ValueMember = SS_Data.SS_KeyFieldName;
@@ -1340,7 +1340,7 @@ namespace ShepherdsStaffCentral
                     cbo.SelectedIndex = 0;
                 }
 
-                else if (clsFld.FieldID == SS_Subgroups.gFld_MemberCode)
+                else if (clsFld.FieldID == (int)SS_Subgroups.geSubgroupField.MembershipCode)
                 {
                     // this field needs to display the numbers in the list - a specialized case
                     using (OleDbConnection conn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
@@ -1378,7 +1378,7 @@ namespace ShepherdsStaffCentral
                         cbo.SelectedIndex = 0;
                     }
                 }
-                else if (clsFld.FieldID == SS_Subgroups.gFld_DeliveryMethod)
+                else if (clsFld.FieldID == (int)SS_Subgroups.geSubgroupField.PreferredStatementMethod)
                 {
                     cbo.ValueMember = SS_Data.SS_KeyFieldName;
                     cbo.DisplayMember = SS_Data.SS_ValueFieldName;
@@ -1455,7 +1455,7 @@ namespace ShepherdsStaffCentral
                 bool bIsDate = SS_Subgroups.IsSubgroupDataTypeDate(bytDataTypeID);
 
                 // operators that apply for all data types
-                lboOperator.Items.Add(new SS_Data.SS_KeyValuePair(SS_Subgroups.gOp_EqualTo, SS_Subgroups.gucSubgroupOpTextEqualTo));
+                lboOperator.Items.Add(new SS_Data.SS_KeyValuePair((byte)SS_Subgroups.geSubgroupOperator.EqualTo, SS_Subgroups.gucSubgroupOpTextEqualTo));
 
                 // for data type boolean we only need the "=" operator
                 if (!bIsBool)
@@ -1463,32 +1463,32 @@ namespace ShepherdsStaffCentral
                     // operators just for text, and will apply for all the rest
                     if (bIsText)
                     {
-                        lboOperator.Items.Add(new SS_Data.SS_KeyValuePair(SS_Subgroups.gOp_StartsWith, SS_Subgroups.gucSubgroupOpTextStartingWith));
-                        lboOperator.Items.Add(new SS_Data.SS_KeyValuePair(SS_Subgroups.gOp_EndsWith, SS_Subgroups.gucSubgroupOpTextEndingWith));
-                        lboOperator.Items.Add(new SS_Data.SS_KeyValuePair(SS_Subgroups.gOp_Contains, SS_Subgroups.gucSubgroupOpTextContaining));
+                        lboOperator.Items.Add(new SS_Data.SS_KeyValuePair((byte)SS_Subgroups.geSubgroupOperator.StartingWith, SS_Subgroups.gucSubgroupOpTextStartingWith));
+                        lboOperator.Items.Add(new SS_Data.SS_KeyValuePair((byte)SS_Subgroups.geSubgroupOperator.EndingWith, SS_Subgroups.gucSubgroupOpTextEndingWith));
+                        lboOperator.Items.Add(new SS_Data.SS_KeyValuePair((byte)SS_Subgroups.geSubgroupOperator.Containing, SS_Subgroups.gucSubgroupOpTextContaining));
                     }
 
-                    lboOperator.Items.Add(new SS_Data.SS_KeyValuePair(SS_Subgroups.gOp_GreaterThan, SS_Subgroups.gucSubgroupOpTextGreaterThan));
-                    lboOperator.Items.Add(new SS_Data.SS_KeyValuePair(SS_Subgroups.gOp_LessThan, SS_Subgroups.gucSubgroupOpTextLessThan));
-                    lboOperator.Items.Add(new SS_Data.SS_KeyValuePair(SS_Subgroups.gOp_Between, SS_Subgroups.gucSubgroupOpTextBetween));
+                    lboOperator.Items.Add(new SS_Data.SS_KeyValuePair((byte)SS_Subgroups.geSubgroupOperator.GreaterThan, SS_Subgroups.gucSubgroupOpTextGreaterThan));
+                    lboOperator.Items.Add(new SS_Data.SS_KeyValuePair((byte)SS_Subgroups.geSubgroupOperator.LessThan, SS_Subgroups.gucSubgroupOpTextLessThan));
+                    lboOperator.Items.Add(new SS_Data.SS_KeyValuePair((byte)SS_Subgroups.geSubgroupOperator.Between, SS_Subgroups.gucSubgroupOpTextBetween));
 
-                    lboOperator.Items.Add(new SS_Data.SS_KeyValuePair(SS_Subgroups.gOp_NotEqualTo, SS_Subgroups.gucSubgroupOpTextNotEqualTo));
+                    lboOperator.Items.Add(new SS_Data.SS_KeyValuePair((byte)SS_Subgroups.geSubgroupOperator.NotEqualTo, SS_Subgroups.gucSubgroupOpTextNotEqualTo));
 
                     // more operators just for text
                     if (bIsText)
                     {
-                        lboOperator.Items.Add(new SS_Data.SS_KeyValuePair(SS_Subgroups.gOp_NotStartingWith, SS_Subgroups.gucSubgroupOpTextNotStartingWith));
-                        lboOperator.Items.Add(new SS_Data.SS_KeyValuePair(SS_Subgroups.gOp_NotEndingWith, SS_Subgroups.gucSubgroupOpTextNotEndingWith));
-                        lboOperator.Items.Add(new SS_Data.SS_KeyValuePair(SS_Subgroups.gOp_NotContaining, SS_Subgroups.gucSubgroupOpTextNotContaining));
+                        lboOperator.Items.Add(new SS_Data.SS_KeyValuePair((byte)SS_Subgroups.geSubgroupOperator.NotStartingWith, SS_Subgroups.gucSubgroupOpTextNotStartingWith));
+                        lboOperator.Items.Add(new SS_Data.SS_KeyValuePair((byte)SS_Subgroups.geSubgroupOperator.NotEndingWith, SS_Subgroups.gucSubgroupOpTextNotEndingWith));
+                        lboOperator.Items.Add(new SS_Data.SS_KeyValuePair((byte)SS_Subgroups.geSubgroupOperator.NotContaining, SS_Subgroups.gucSubgroupOpTextNotContaining));
                     }
 
-                    lboOperator.Items.Add(new SS_Data.SS_KeyValuePair(SS_Subgroups.gOp_NotBetween, SS_Subgroups.gucSubgroupOpTextNotBetween));
+                    lboOperator.Items.Add(new SS_Data.SS_KeyValuePair((byte)SS_Subgroups.geSubgroupOperator.NotBetween, SS_Subgroups.gucSubgroupOpTextNotBetween));
 
                     // text and date have is blank and is not blank
                     if (bIsText || bIsDate)
                     {
-                        lboOperator.Items.Add(new SS_Data.SS_KeyValuePair(SS_Subgroups.gOp_IsBlank, SS_Subgroups.gucSubgroupOpTextIsBlank));
-                        lboOperator.Items.Add(new SS_Data.SS_KeyValuePair(SS_Subgroups.gOp_IsNotBlank, SS_Subgroups.gucSubgroupOpTextIsNotBlank));
+                        lboOperator.Items.Add(new SS_Data.SS_KeyValuePair((byte)SS_Subgroups.geSubgroupOperator.IsBlank, SS_Subgroups.gucSubgroupOpTextIsBlank));
+                        lboOperator.Items.Add(new SS_Data.SS_KeyValuePair((byte)SS_Subgroups.geSubgroupOperator.IsNotBlank, SS_Subgroups.gucSubgroupOpTextIsNotBlank));
                     }
                 }
 
@@ -1680,7 +1680,7 @@ namespace ShepherdsStaffCentral
 
                     // Only a new line starts on the first category. When editing,
                     // DisplaySubgroupDetailLine selects the line's own category instead.
-                    if (siLineAddEditMode == (short)SS_Data.AddEditMode.ADD)
+                    if (siLineAddEditMode == (short)SS_Data.geDataAddEditMode.Add)
                     {
                         lboFieldCategory.SelectedIndex = 0;
                     }
@@ -1749,7 +1749,7 @@ namespace ShepherdsStaffCentral
                     foreach (string strItem in strItems)
                     {
                         // check if this is gender because this is the only combo on screen where we substitute the characters for words
-                        if (clsField.FieldID != SS_Subgroups.gFld_Gender)
+                        if (clsField.FieldID != (int)SS_Subgroups.geSubgroupField.Sex)
                         {
                             // find the search value in the list that we are supposed to be selecting
                             i = this.lboText1.FindStringExact(strItem);
@@ -1806,7 +1806,7 @@ namespace ShepherdsStaffCentral
         {
             try
             {
-                if (msiAddEditMode == (short)SS_Data.AddEditMode.ADD)
+                if (msiAddEditMode == (short)SS_Data.geDataAddEditMode.Add)
                 {
                     // A cleared detail starts from blank members before the panel's values are
                     // written.
@@ -1830,7 +1830,7 @@ namespace ShepherdsStaffCentral
                 mclsSelectedDetail.OperatorName = kvpOp.Value;
 
                 // is blank and is not blank don't need values
-                if( (kvpOp.Key == SS_Subgroups.gOp_IsBlank) || (kvpOp.Key == SS_Subgroups.gOp_IsNotBlank))
+                if( (kvpOp.Key == (byte)SS_Subgroups.geSubgroupOperator.IsBlank) || (kvpOp.Key == (byte)SS_Subgroups.geSubgroupOperator.IsNotBlank))
                 {
                     // Both values are emptied so stale text can't survive an operator change.
                     this.mclsSelectedDetail.SearchValue1 = string.Empty;
@@ -1840,7 +1840,7 @@ namespace ShepherdsStaffCentral
                 {
                     switch (clsFld.DataTypeID)
                     {
-                        case SS_Subgroups.gCol_DataTypeText:
+                        case (byte)SS_Subgroups.geSubgroupDataType.Text:
                             // populate dynamic instance based on what's displayed
                             if (this.lboText1.Visible)
                             {
@@ -1854,7 +1854,7 @@ namespace ShepherdsStaffCentral
                             }
 
                             // Note: it would make more sense to convert these words to M/F in the stored procedure, but that would mean editing a nearly 1000-line stored procedure
-                            if(clsFld.FieldID == SS_Subgroups.gFld_Gender)
+                            if(clsFld.FieldID == (int)SS_Subgroups.geSubgroupField.Sex)
                             {
                                 // "Female" must be replaced before "Male" because "Female"
                                 // contains "Male". In order, "Female+Male" becomes "F+Male" and
@@ -1871,22 +1871,22 @@ namespace ShepherdsStaffCentral
                             }
                             break;
 
-                        case SS_Subgroups.gCol_DataTypeDate:
+                        case (byte)SS_Subgroups.geSubgroupDataType.Date:
                             this.mclsSelectedDetail.SearchValue1 = this.txtDate1.DateBoxText;
                             break;
 
-                        case SS_Subgroups.gCol_DataTypeBoolean:
+                        case (byte)SS_Subgroups.geSubgroupDataType.Boolean:
                             // Boolean lines are stored as the words "Yes" and "No".
                             // DisplaySubgroupDetailLine reads them back through IsBooleanTrue and
                             // IsBooleanFalse.
                             this.mclsSelectedDetail.SearchValue1 = (this.rdoBoolYes.Checked) ? "Yes" : "No";
                             break;
 
-                        case SS_Subgroups.gCol_DataTypeDecimal:
+                        case (byte)SS_Subgroups.geSubgroupDataType.Money:
                             this.mclsSelectedDetail.SearchValue1 = this.txtMoney1.Text;
                             break;
 
-                        case SS_Subgroups.gCol_DataTypeInteger:
+                        case (byte)SS_Subgroups.geSubgroupDataType.Numeric:
                             if (clsFld.IsFieldAMonthNumber())
                             {
                                 SS_Data.SS_KeyValuePair kvpMonth1 = (SS_Data.SS_KeyValuePair)this.cboMonth1.SelectedItem;
@@ -1909,15 +1909,15 @@ namespace ShepherdsStaffCentral
 
                     // Only the two range operators keep a second value. Every other operator
                     // clears it.
-                    if ((kvpOp.Key == SS_Subgroups.gOp_Between) || (kvpOp.Key == SS_Subgroups.gOp_NotBetween))
+                    if ((kvpOp.Key == (byte)SS_Subgroups.geSubgroupOperator.Between) || (kvpOp.Key == (byte)SS_Subgroups.geSubgroupOperator.NotBetween))
                     {
                         switch (clsFld.DataTypeID)
                         {
-                            case SS_Subgroups.gCol_DataTypeText:
+                            case (byte)SS_Subgroups.geSubgroupDataType.Text:
                                 // Gender gets the same word-to-letter swap as the first value.
                                 this.mclsSelectedDetail.SearchValue2 = this.cboText2.Text;
 
-                                if (clsFld.FieldID == SS_Subgroups.gFld_Gender)
+                                if (clsFld.FieldID == (int)SS_Subgroups.geSubgroupField.Sex)
                                 {
                                     if (this.mclsSelectedDetail.SearchValue2.Contains("Female"))
                                     {
@@ -1930,15 +1930,15 @@ namespace ShepherdsStaffCentral
                                 }
                                 break;
 
-                            case SS_Subgroups.gCol_DataTypeDate:
+                            case (byte)SS_Subgroups.geSubgroupDataType.Date:
                                 this.mclsSelectedDetail.SearchValue2 = this.txtDate2.DateBoxText;
                                 break;
 
-                            case SS_Subgroups.gCol_DataTypeDecimal:
+                            case (byte)SS_Subgroups.geSubgroupDataType.Money:
                                 this.mclsSelectedDetail.SearchValue2 = this.txtMoney2.Text;
                                 break;
 
-                            case SS_Subgroups.gCol_DataTypeInteger:
+                            case (byte)SS_Subgroups.geSubgroupDataType.Numeric:
                                 if (clsFld.IsFieldAMonthNumber())
                                 {
                                     SS_Data.SS_KeyValuePair kvpMonth2 = (SS_Data.SS_KeyValuePair)this.cboMonth2.SelectedItem;
@@ -1964,7 +1964,7 @@ namespace ShepherdsStaffCentral
                 }
 
                 // add it to the grid
-                if (msiLineAddEditMode == (short)SS_Data.AddEditMode.ADD)
+                if (msiLineAddEditMode == (short)SS_Data.geDataAddEditMode.Add)
                 {
                     // The working instance is copied into a new object before it is added. The
                     // next Add can then reinitialize mclsSelectedDetail without altering a line
@@ -2038,11 +2038,11 @@ namespace ShepherdsStaffCentral
                 conn.Open();
 
                 // Copy mode reaches here as ADD because SetupUI switched it.
-                if (msiAddEditMode == (short)SS_Data.AddEditMode.ADD)
+                if (msiAddEditMode == (short)SS_Data.geDataAddEditMode.Add)
                 {
                     bRetVal = mclsSubgroup.DB_Insert(in conn);
                 }
-                else if (msiAddEditMode == (short)SS_Data.AddEditMode.EDIT)
+                else if (msiAddEditMode == (short)SS_Data.geDataAddEditMode.Edit)
                 {
                     bRetVal = mclsSubgroup.DB_Update(in conn);
                 }
@@ -2198,7 +2198,7 @@ namespace ShepherdsStaffCentral
                 this.pnlSearchForKeyValuePair.Visible = false;
 
                 // The caption switches to "For this range" for the between operators.
-                if ((bytOperatorID == SS_Subgroups.gOp_Between) || (bytOperatorID == SS_Subgroups.gOp_NotBetween))
+                if ((bytOperatorID == (byte)SS_Subgroups.geSubgroupOperator.Between) || (bytOperatorID == (byte)SS_Subgroups.geSubgroupOperator.NotBetween))
                 {
                     this.lblSearchForThisValue.Text = "For this range";
                 }
@@ -2215,15 +2215,15 @@ namespace ShepherdsStaffCentral
                 {
                     pnlSearchForKeyValuePair.Visible = true;
                 }
-                else if(bytOperatorID != SS_Subgroups.gOp_IsBlank && bytOperatorID != SS_Subgroups.gOp_IsNotBlank)
+                else if(bytOperatorID != (byte)SS_Subgroups.geSubgroupOperator.IsBlank && bytOperatorID != (byte)SS_Subgroups.geSubgroupOperator.IsNotBlank)
                 {
 
                     switch (bytDataTypeID)
                     {
-                        case SS_Subgroups.gCol_DataTypeText:
+                        case (byte)SS_Subgroups.geSubgroupDataType.Text:
                             // Text with "=" or "<>" uses the checked list so several values can be
                             // chosen. Other text operators use the free-text combos.
-                            if(bytOperatorID == SS_Subgroups.gOp_EqualTo || bytOperatorID == SS_Subgroups.gOp_NotEqualTo)
+                            if(bytOperatorID == (byte)SS_Subgroups.geSubgroupOperator.EqualTo || bytOperatorID == (byte)SS_Subgroups.geSubgroupOperator.NotEqualTo)
                             {
                                 this.pnlSearchForTextMultiple.Visible = true;
                             }
@@ -2233,19 +2233,19 @@ namespace ShepherdsStaffCentral
                             }
                             break;
 
-                        case SS_Subgroups.gCol_DataTypeInteger:
+                        case (byte)SS_Subgroups.geSubgroupDataType.Numeric:
                             this.pnlSearchForNumber.Visible = true;
                             break;
 
-                        case SS_Subgroups.gCol_DataTypeDecimal:
+                        case (byte)SS_Subgroups.geSubgroupDataType.Money:
                             this.pnlSearchForMoney.Visible = true;
                             break;
 
-                        case SS_Subgroups.gCol_DataTypeDate:
+                        case (byte)SS_Subgroups.geSubgroupDataType.Date:
                             this.pnlSearchForDate.Visible = true;
                             break;
 
-                        case SS_Subgroups.gCol_DataTypeBoolean:
+                        case (byte)SS_Subgroups.geSubgroupDataType.Boolean:
                             this.pnlSearchForBool.Visible = true;
                             break;
                     }
@@ -2258,61 +2258,61 @@ namespace ShepherdsStaffCentral
                 // translate the numeric value of the operator for display
                 switch (bytOperatorID)
                 {
-                    case SS_Subgroups.gOp_EqualTo:
+                    case (byte)SS_Subgroups.geSubgroupOperator.EqualTo:
                         strOperatorText = SS_Subgroups.gucSubgroupOpTextEqualTo;
                         break;
 
-                    case SS_Subgroups.gOp_StartsWith:
+                    case (byte)SS_Subgroups.geSubgroupOperator.StartingWith:
                         strOperatorText = SS_Subgroups.gucSubgroupOpTextStartingWith;
                         break;
 
-                    case SS_Subgroups.gOp_EndsWith:
+                    case (byte)SS_Subgroups.geSubgroupOperator.EndingWith:
                         strOperatorText = SS_Subgroups.gucSubgroupOpTextEndingWith;
                         break;
 
-                    case SS_Subgroups.gOp_Contains:
+                    case (byte)SS_Subgroups.geSubgroupOperator.Containing:
                         strOperatorText = SS_Subgroups.gucSubgroupOpTextContaining;
                         break;
 
-                    case SS_Subgroups.gOp_NotStartingWith:
+                    case (byte)SS_Subgroups.geSubgroupOperator.NotStartingWith:
                         strOperatorText = SS_Subgroups.gucSubgroupOpTextNotStartingWith;
                         break;
 
-                    case SS_Subgroups.gOp_NotEndingWith:
+                    case (byte)SS_Subgroups.geSubgroupOperator.NotEndingWith:
                         strOperatorText = SS_Subgroups.gucSubgroupOpTextNotEndingWith;
                         break;
 
-                    case SS_Subgroups.gOp_NotContaining:
+                    case (byte)SS_Subgroups.geSubgroupOperator.NotContaining:
                         strOperatorText = SS_Subgroups.gucSubgroupOpTextNotContaining;
                         break;
 
-                    case SS_Subgroups.gOp_NotEqualTo:
+                    case (byte)SS_Subgroups.geSubgroupOperator.NotEqualTo:
                         strOperatorText = SS_Subgroups.gucSubgroupOpTextNotEqualTo;
                         break;
 
-                    case SS_Subgroups.gOp_GreaterThan:
+                    case (byte)SS_Subgroups.geSubgroupOperator.GreaterThan:
                         strOperatorText = SS_Subgroups.gucSubgroupOpTextGreaterThan;
                         break;
 
-                    case SS_Subgroups.gOp_LessThan:
+                    case (byte)SS_Subgroups.geSubgroupOperator.LessThan:
                         strOperatorText = SS_Subgroups.gucSubgroupOpTextLessThan;
                         break;
 
-                    case SS_Subgroups.gOp_Between:
+                    case (byte)SS_Subgroups.geSubgroupOperator.Between:
                         strOperatorText = SS_Subgroups.gucSubgroupOpTextBetween;
                         ShowRangeControls(true);
                         break;
 
-                    case SS_Subgroups.gOp_NotBetween:
+                    case (byte)SS_Subgroups.geSubgroupOperator.NotBetween:
                         strOperatorText = SS_Subgroups.gucSubgroupOpTextNotBetween;
                         ShowRangeControls(true);
                         break;
 
-                    case SS_Subgroups.gOp_IsBlank:
+                    case (byte)SS_Subgroups.geSubgroupOperator.IsBlank:
                         strOperatorText = SS_Subgroups.gucSubgroupOpTextIsBlank;
                         break;
 
-                    case SS_Subgroups.gOp_IsNotBlank:
+                    case (byte)SS_Subgroups.geSubgroupOperator.IsNotBlank:
                         strOperatorText = SS_Subgroups.gucSubgroupOpTextIsNotBlank;
                         break;
 
@@ -2361,13 +2361,13 @@ namespace ShepherdsStaffCentral
 
                     // Blank operators need no value, so their lines pass once a field and operator
                     // are chosen.
-                    if ((kvpOp.Key != SS_Subgroups.gOp_IsBlank) && (kvpOp.Key != SS_Subgroups.gOp_IsNotBlank))
+                    if ((kvpOp.Key != (byte)SS_Subgroups.geSubgroupOperator.IsBlank) && (kvpOp.Key != (byte)SS_Subgroups.geSubgroupOperator.IsNotBlank))
                     {
                         SS_Subgroups.Cls_SubgroupField clsFld = (SS_Subgroups.Cls_SubgroupField)this.lboSubgroupFields.SelectedItem;
 
                         switch (clsFld.DataTypeID)
                         {
-                            case SS_Subgroups.gCol_DataTypeText:
+                            case (byte)SS_Subgroups.geSubgroupDataType.Text:
                                 // Visible reads false whenever a parent panel is hidden. This test
                                 // is therefore true only while the multiple-choice panel is the
                                 // one on show.
@@ -2406,7 +2406,7 @@ namespace ShepherdsStaffCentral
                                 }
                                 break;
 
-                            case SS_Subgroups.gCol_DataTypeDate:
+                            case (byte)SS_Subgroups.geSubgroupDataType.Date:
 
                                 // A date passes if it parses as a date or equals one of the
                                 // special date texts or codes.
@@ -2432,7 +2432,7 @@ namespace ShepherdsStaffCentral
                                 }
                                 break;
 
-                            case SS_Subgroups.gCol_DataTypeBoolean:
+                            case (byte)SS_Subgroups.geSubgroupDataType.Boolean:
                                 // A boolean line can't be left unanswered; it defaults to Yes.
                                 if (!this.rdoBoolYes.Checked && !this.rdoBoolNo.Checked)
                                 {
@@ -2440,7 +2440,7 @@ namespace ShepherdsStaffCentral
                                 }
                                 break;
 
-                            case SS_Subgroups.gCol_DataTypeInteger:
+                            case (byte)SS_Subgroups.geSubgroupDataType.Numeric:
                                 if (clsFld.IsFieldAMonthNumber())
                                 {
                                     // Month combos are drop-down lists, so the only missing case
@@ -2512,7 +2512,7 @@ namespace ShepherdsStaffCentral
                                 }
                                 break;
 
-                            case SS_Subgroups.gCol_DataTypeDecimal:
+                            case (byte)SS_Subgroups.geSubgroupDataType.Money:
 
                                 this.txtMoney1.Text = this.txtMoney1.Text.Trim();
                                 this.txtMoney2.Text = this.txtMoney2.Text.Trim();

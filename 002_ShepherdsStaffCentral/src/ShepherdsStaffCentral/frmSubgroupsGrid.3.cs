@@ -177,7 +177,7 @@ namespace ShepherdsStaffCentral
 
             // PART 2:
             sb.Clear();
-            sb.Append("SELECT p.PersonID, p.PersonName FROM " + Cls_DatabaseTableDefinition.V_PersonAndContactSource + " AS p ");
+            sb.Append("SELECT p.PersonID, p.PersonName FROM " + SS_DB.V_PersonAndContactSource + " AS p ");
 
             StringBuilder sbSourceTableJoin = new StringBuilder();
 
@@ -305,7 +305,7 @@ namespace ShepherdsStaffCentral
               // CreateAndFillSubgroupTempTable fills strSubgroupTempTable by ref with the name of
               // the table for this subgroup. The SELECT below depends on that name, so the call
               // has to come first.
-              Cls_Subgroups.CreateAndFillSubgroupTempTable(dbConn, lstSubgroupID[i], strSubgroupType, ref strSubgroupTempTable, true, false);
+              SS_Subgroups.CreateAndFillSubgroupTempTable(dbConn, lstSubgroupID[i], strSubgroupType, ref strSubgroupTempTable, true, false);
 
               // The table name is in brackets because it comes from the helper and is put into the
               // SQL text as it is.
@@ -358,7 +358,7 @@ namespace ShepherdsStaffCentral
           sb.Append("p.ChurchParticipation AS ChurchParticipation, p.VisibleCellPhone AS CellPhoneNumber, p.HouseholdPosition, p.HouseID, ");
           sb.Append("h.HouseholdName AS HouseName FROM Households AS h INNER JOIN (");
           // The inner join on Households drops any person whose HouseID has no household row.
-          sb.Append(Cls_DatabaseTableDefinition.V_PersonAndContactSource + " AS p INNER JOIN " + strSubgroupTempTableName + " AS s ON p.PersonID = s.PersonID) ON h.HouseID = p.HouseID ");
+          sb.Append(SS_DB.V_PersonAndContactSource + " AS p INNER JOIN " + strSubgroupTempTableName + " AS s ON p.PersonID = s.PersonID) ON h.HouseID = p.HouseID ");
           sb.Append("ORDER BY p.PersonID;");
 
           using (OleDbCommand cmd = new OleDbCommand(sb.ToString(), dbConn))
@@ -517,7 +517,7 @@ namespace ShepherdsStaffCentral
                 {
                   // OperatorID and LineNumber are cast to byte, so those columns must come back as
                   // bytes or the cast throws.
-                  string strOperatorText = Cls_Subgroups.GetOperatorDisplayText((byte)reader["OperatorID"]);
+                  string strOperatorText = SS_Subgroups.GetOperatorDisplayText((byte)reader["OperatorID"]);
 
                   rptCmd.Parameters.Clear();
                   rptCmd.Parameters.AddWithValue("@SubgroupID", (int)reader["SubgroupID"]);
@@ -612,7 +612,7 @@ namespace ShepherdsStaffCentral
                       if (intSubgroupID > 0)
                       {
                         lstSubgroupID.Add(intSubgroupID);
-                        lstActionText.Add(Cls_Subgroups.GetCombinedSubgroupActionText((byte)reader["Subgroup" + i.ToString() + "Action"]) + ":");
+                        lstActionText.Add(SS_Subgroups.GetCombinedSubgroupActionText((byte)reader["Subgroup" + i.ToString() + "Action"]) + ":");
                       }
                     }
 

@@ -188,7 +188,7 @@ namespace ShepherdsStaffCentral
                     SS_UI_DataGrid.SetColumnDisplayOrder(ref objGridDefinitionList);
 
                     //READ THE USER'S SETTINGS RECORD FROM THE DATABASE TO LOAD THEIR UI LAYOUT
-                    string strDGSettings = mclsFormSettings.GetDataGridSetting(iDataGridSetting:0);
+                    string strDGSettings = mclsFormSettings.GetDataGridSetting(0);
 
                     //THE WIDTH OF THE COLUMN IS STORED AS THE LEFT AND RIGHT BOUNDS, SEPARATED WITH COLONS.  READ THEM FOR EACH COLUMN.
                     //YOU MUST HAVE A STRING LENGTH GREATER THAN 10 - E.G [0:70], [1:150], [2:130] - TO BE VALID.
@@ -423,7 +423,7 @@ namespace ShepherdsStaffCentral
                     SS_UI_DataGrid.SetColumnDisplayOrder(ref objGridDefinitionList);
 
                     //READ THE USER'S SETTINGS RECORD FROM THE DATABASE TO LOAD THEIR UI LAYOUT
-                    string strDGSettings = mclsFormSettings.GetDataGridSetting(iDataGridSetting:1);
+                    string strDGSettings = mclsFormSettings.GetDataGridSetting(1);
 
                     //THE WIDTH OF THE COLUMN IS STORED AS THE LEFT AND RIGHT BOUNDS, SEPARATED WITH COLONS.  READ THEM FOR EACH COLUMN.
                     //YOU MUST HAVE A STRING LENGTH GREATER THAN 10 - E.G [0:70], [1:150], [2:130] - TO BE VALID.
@@ -730,7 +730,7 @@ namespace ShepherdsStaffCentral
         }
 
         //Reports
-        private bool PrintReportForGrid(ref CtlSSDataGrid grd, string strReportTitle, string strRPTFileName, string strReportLegend)
+        private bool PrintReportForGrid(ref CtlSSDataGrid grd, string strReportTitle, string strRPTFileName, string strReportLegend = "")
         {
             try
             {
@@ -880,8 +880,8 @@ namespace ShepherdsStaffCentral
                     mclsFormSettings.FormWidth = Width;
 
                     //SAVE COLUMN WIDTHS AND ORDER FOR EACH DATAGRID
-                    mclsFormSettings.SetDataGridSetting(iDataGridSetting:0, strDataGridSetting:grdSubgroups.GetGridColumnWidthAndOrder());
-                    mclsFormSettings.SetDataGridSetting(iDataGridSetting:1, strDataGridSetting:grdSubgroupPeople.GetGridColumnWidthAndOrder());
+                    mclsFormSettings.SetDataGridSetting(0, grdSubgroups.GetGridColumnWidthAndOrder());
+                    mclsFormSettings.SetDataGridSetting(1, grdSubgroupPeople.GetGridColumnWidthAndOrder());
 
                     //WRITE OUT THE USER'S CHANGED SETTINGS
                     using (OleDbConnection cn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
@@ -915,7 +915,7 @@ namespace ShepherdsStaffCentral
                 using (OleDbConnection cn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
                 {
                     cn.Open();
-                    mclsFormSettings.DB_Read(in cn, 0, mstrUserID, Name);
+                    mclsFormSettings.DB_Read(cn, 0, mstrUserID, Name);
                 }
 
                 //SET THE UI - IF A NEW USER, THEN SET THE DEFAULT WIDTHS

@@ -1,3 +1,4 @@
+using ShepherdsStaffCentralControls = ShepherdsStaffCentral;
 namespace ShepherdsStaffCentral
 {
 	public partial class frmSubgroupsGrid

@@ -172,7 +172,7 @@ namespace ShepherdsStaffCentral {
         /// </summary>
         private void RefreshReportWhoSource(int intWho) {
             switch (intWho) {
-                case (int)SS_Enums.CriteriaTool_SourceType.SS_Subgroup:
+                case (int)SS_Reporting.geDataFilterType.Subgroup:
                     string strTablename = string.Empty;
                     string strCaption = string.Empty;
                     // Refills mstrReport_SubgroupTempTable as well as returning the table name and
@@ -180,7 +180,7 @@ namespace ShepherdsStaffCentral {
                     SS_Subgroups.CreateAndFillSubgroupTempTable(mintReport_SubgroupID, ref strTablename, ref strCaption, ref mstrReport_SubgroupTempTable, true, true);
                     lblReportWhoDisplayText.Text = strCaption;
                     break;
-                case (int)SS_Enums.CriteriaTool_SourceType.SS_ListType:
+                case (int)SS_Reporting.geDataFilterType.List:
                     lblReportWhoDisplayText.Text = SS_UI.CreateListDisplayCaption(mbytReport_ListType, mstrReport_ListName, mstrReport_ListCategory, true);
                     break;
             }  // end switch
@@ -448,7 +448,7 @@ namespace ShepherdsStaffCentral {
                 // The cast to Int16 assumes every combo key fits in that range. The keys currently
                 // used are 0 to 23.
                 System.Int16 intWho = (System.Int16)((SS_Data.SS_KeyValuePair)cboReportWho.SelectedItem).Key;
-                if (intWho == (int)SS_Enums.CriteriaTool_SourceType.SS_Subgroup) {
+                if (intWho == (int)SS_Reporting.geDataFilterType.Subgroup) {
                     string strSubgroupName = string.Empty;
                     // The form is dimmed while the modal selection window is open and undimmed
                     // whichever way the window closes.
@@ -473,7 +473,7 @@ namespace ShepherdsStaffCentral {
                         }
                     }
                     DimTheForm(false);
-                } else if (intWho == (int)SS_Enums.CriteriaTool_SourceType.SS_ListType) {
+                } else if (intWho == (int)SS_Reporting.geDataFilterType.List) {
                     DimTheForm(true);
                     if (SS_Reporting.ShowListSelectionWindow(this, ref mbytReport_ListType, ref mstrReport_ListName, ref mstrReport_ListCategory)) {
                         mintReport_SubgroupID = 0;
@@ -492,12 +492,12 @@ namespace ShepherdsStaffCentral {
                         }
                     }
                     DimTheForm(false);
-                } else if (intWho == (int)SS_Enums.CriteriaTool_SourceType.SS_Person) {
+                } else if (intWho == (int)SS_Reporting.geDataFilterType.OnePerson) {
                     DimTheForm(true);
                     string strRecordName = string.Empty;
                     // The current ID is passed in as the starting record, so the window opens on
                     // the earlier choice.
-                    if (SS_Reporting.ShowRecordSelectionWindow(this, (int)SS_Enums.Query_TableType.People, ref mintReport_PersonID, ref strRecordName, mintReport_PersonID)) {
+                    if (SS_Reporting.ShowRecordSelectionWindow(this, frmSelectARecord.RecordType_Person, ref mintReport_PersonID, ref strRecordName, mintReport_PersonID)) {
                         mintReport_SubgroupID = 0;
                         mstrReport_SubgroupTempTable = string.Empty;
                         mstrReport_ListName = string.Empty;
@@ -514,10 +514,10 @@ namespace ShepherdsStaffCentral {
                         }
                     }
                     DimTheForm(false);
-                } else if (intWho == (int)SS_Enums.CriteriaTool_SourceType.SS_Household) {
+                } else if (intWho == (int)SS_Reporting.geDataFilterType.OneHousehold) {
                     DimTheForm(true);
                     string strRecordName = string.Empty;
-                    if (SS_Reporting.ShowRecordSelectionWindow(this, (int)SS_Enums.Query_TableType.Households, ref mintReport_HouseholdID, ref strRecordName, mintReport_HouseholdID)) {
+                    if (SS_Reporting.ShowRecordSelectionWindow(this, frmSelectARecord.RecordType_Household, ref mintReport_HouseholdID, ref strRecordName, mintReport_HouseholdID)) {
                         mintReport_SubgroupID = 0;
                         mstrReport_SubgroupTempTable = string.Empty;
                         mstrReport_ListName = string.Empty;
