@@ -112,10 +112,10 @@ namespace ShepherdsStaffCentral
 
         #region Keystrokes
 
-        /// <summary>Swallows a keystroke: used on read-only fields.</summary>
+        /// <summary>Swallows an Enter or Esc keystroke (no beep, no default handling); other keys pass.</summary>
         public static bool IgnoreKeystroke(KeyPressEventArgs e)
         {
-            return !char.IsControl(e.KeyChar);
+            return e.KeyChar == (char)Keys.Return || e.KeyChar == (char)Keys.Escape;
         }
 
         /// <summary>True (handled, so dropped) for any key but a digit or a control key.</summary>

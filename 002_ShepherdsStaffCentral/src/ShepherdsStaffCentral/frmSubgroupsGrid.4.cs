@@ -698,7 +698,7 @@ namespace ShepherdsStaffCentral
 
                     // CREATE THE STRING NEEDED TO RETURN ALL OF THE PEOPLE IN THIS SUBGROUP
                     StringBuilder strSQL = new StringBuilder("SELECT p.PersonID, p.HouseID, p.PersonName, p.IsMember, p.Sex2 AS Sex, p.BirthDate, p.PersonAge, p.ChurchParticipation, ");
-                    strSQL.Append("p.MaritalStatus, p.VisibleCellPhone AS CellPhoneNumber, h.HouseholdName AS HHName, p.PrimaryMinistryGroup AS MinistryGroup, p.PrimaryPersonAssigned AS PersonAssigned, ");
+                    strSQL.Append("p.MaritalStatus, p.VisibleCellPhone AS CellPhoneNumber, p.HouseholdName AS HHName, p.PrimaryMinistryGroup AS MinistryGroup, p.PrimaryPersonAssigned AS PersonAssigned, ");
                     // A blank or all-space personal e-mail falls back to the home e-mail address.
                     strSQL.Append("IIF(TRIM(p.VisiblePersonalEmail) = '', p.VisibleHomeEmail, p.VisiblePersonalEmail) AS EmailAddress, ");
                     strSQL.Append("p.VisibleHomePhone1 AS HomePhoneNumber FROM " + SS_DB.V_PersonAndContactSource + " AS p INNER JOIN " + strMasterTempTable + " AS t ON p.PersonID = t.PersonID;");

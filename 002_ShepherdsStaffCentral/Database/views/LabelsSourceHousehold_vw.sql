@@ -1,0 +1,2 @@
+CREATE VIEW [LabelsSourceHousehold_vw] AS
+SELECT * FROM LabelsSourcePerson_vw;
