@@ -112,10 +112,10 @@ namespace ShepherdsStaffCentral
 
         #region Keystrokes
 
-        /// <summary>Swallows a keystroke: used on read-only fields.</summary>
+        /// <summary>Swallows an Enter or Esc keystroke (no beep, no default handling); other keys pass.</summary>
         public static bool IgnoreKeystroke(KeyPressEventArgs e)
         {
-            return !char.IsControl(e.KeyChar);
+            return e.KeyChar == (char)Keys.Return || e.KeyChar == (char)Keys.Escape;
         }
 
         /// <summary>True (handled, so dropped) for any key but a digit or a control key.</summary>
@@ -315,7 +315,7 @@ namespace ShepherdsStaffCentral
             return false;
         }
 
-        /// <summary>Moves the selected items of one list box to the other.</summary>
+        /// <summary>Moves the selected items of one list box to the other and updates both captions' counts.</summary>
         public static void MoveItemsFromOneListBoxToAnother(ref CtlSSListBox lboFrom, ref CtlSSListBox lboTo)
         {
             var lstItems = new List<object>();
@@ -325,6 +325,8 @@ namespace ShepherdsStaffCentral
                 lboTo.ListBoxControl.Items.Add(obj);
                 lboFrom.ListBoxControl.Items.Remove(obj);
             }
+            lboFrom.UpdateListCaption();
+            lboTo.UpdateListCaption();
         }
 
         /// <summary>The keys of the checked SS_KeyValuePair items as the saved favorites hold them: "|1|5|".</summary>
