@@ -31,6 +31,7 @@ namespace Tests
             SS_UserInfo.Cls_UserDetail.UserID = "SYSADMIN";
             SS_UserInfo.Cls_UserDetail.IsSysAdmin = true;
             SS_Project.Cls_Project.DatabaseGuid = Guid32;
+            SS_Project.Cls_Project.DbConnString = SS_Data.GetSSDatabaseConnectionString();
         }
 
         public object Run(string strSQL, params object[] values)
