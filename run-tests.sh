@@ -8,10 +8,11 @@ export MONO_IOMAP=all
 cmd=(mono "$runner" tests/bin/Release/net48/Tests.dll -noshadow -parallel none)
 if [ -z "${DISPLAY:-}" ]; then cmd=(xvfb-run -a -s "-screen 0 1280x1024x24" "${cmd[@]}"); fi
 set +e
-"${cmd[@]}" | tee /tmp/xunit-out.txt
+out=$(mktemp)
+"${cmd[@]}" | tee "$out"
 rc=${PIPESTATUS[0]}
 set -e
-num() { grep -oE "$1: [0-9]+" /tmp/xunit-out.txt | tail -1 | grep -oE "[0-9]+" || echo 0; }
+num() { grep -oE "$1: [0-9]+" "$out" | tail -1 | grep -oE "[0-9]+" || echo 0; }
 total=$(num Total); errors=$(num Errors); failed=$(num Failed); skipped=$(num Skipped)
 echo "$((total - failed - skipped)) passed, $((failed + errors)) failed, $skipped skipped"
 exit $rc

@@ -58,13 +58,16 @@ namespace System.Data.OleDb
             if (v is string && DateTime.TryParseExact((string)v, "G", CultureInfo.CurrentCulture, DateTimeStyles.None, out d)) return d.ToString(JetSql.DateFormat, CultureInfo.InvariantCulture);
             if (v is decimal) return (double)(decimal)v;
             if (v is Enum) return Convert.ToInt32(v);
+            // Jet reads text such as "3/11/2019" (ToShortDateString) as the date where it meets a date column.
+            if (v is string && ((string)v).IndexOf('/') > 0) return JetSql.DateLiteral((string)v) ?? v;
             return v;
         }
 
         JetSql.Result Translate()
         {
             JetSql.Result r = JetSql.Translate(CommandText);
-            if (connection != null && connection.State == ConnectionState.Open) connection.Attach(r.Databases);
+            if (connection != null && connection.State == ConnectionState.Open)
+                foreach (string path in r.Databases) r.Sql = r.Sql.Replace("[" + path + "].", connection.Attach(path) + ".");
             return r;
         }
 
@@ -74,9 +77,10 @@ namespace System.Data.OleDb
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
             JetSql.Result r = Translate();
-            if (r.IntoTable != null) { MakeTable(r); return new OleDbDataReader(null, null, null); }
-            SqliteCommand cmd = Sqlite(r.Sql, r.ParamCount);
-            return new OleDbDataReader(cmd.ExecuteReader(), cmd, r.Types);
+            if (r.IntoTable != null) { MakeTable(r); return new OleDbDataReader(null, null); }
+            using (SqliteCommand cmd = Sqlite(r.Sql, r.ParamCount))
+            using (SqliteDataReader rows = cmd.ExecuteReader())
+                return new OleDbDataReader(new SqliteRows(rows, (behavior & CommandBehavior.SingleRow) != 0), r.Types);
         }
 
         public override int ExecuteNonQuery()
@@ -89,7 +93,7 @@ namespace System.Data.OleDb
 
         public override object ExecuteScalar()
         {
-            using (OleDbDataReader rdr = ExecuteReader())
+            using (OleDbDataReader rdr = ExecuteReader(CommandBehavior.SingleRow))
                 return rdr.Read() ? rdr.GetValue(0) : null;
         }
 

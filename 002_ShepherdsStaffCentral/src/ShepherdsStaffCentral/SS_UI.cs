@@ -316,23 +316,23 @@ namespace ShepherdsStaffCentral
         }
 
         /// <summary>Moves the selected items of one list box to the other.</summary>
-        public static void MoveItemsFromOneListBoxToAnother(ref ListBox lboFrom, ref ListBox lboTo)
+        public static void MoveItemsFromOneListBoxToAnother(ref CtlSSListBox lboFrom, ref CtlSSListBox lboTo)
         {
             var lstItems = new List<object>();
-            foreach (object obj in lboFrom.SelectedItems) lstItems.Add(obj);
+            foreach (object obj in lboFrom.ListBoxControl.SelectedItems) lstItems.Add(obj);
             foreach (object obj in lstItems)
             {
-                lboTo.Items.Add(obj);
-                lboFrom.Items.Remove(obj);
+                lboTo.ListBoxControl.Items.Add(obj);
+                lboFrom.ListBoxControl.Items.Remove(obj);
             }
         }
 
         /// <summary>The keys of the checked SS_KeyValuePair items as the saved favorites hold them: "|1|5|".</summary>
         public static string CheckListBox_GetCheckedItems(ref CheckedListBox lbo)
         {
-            var lst = new List<int>();
+            var lst = new List<string>();
             foreach (object obj in lbo.CheckedItems)
-                if (obj is SS_KeyValuePair kvp) lst.Add(kvp.Key);
+                if (obj is SS_KeyValuePair kvp) lst.Add(kvp.Key.ToString());
             return lst.Count == 0 ? string.Empty : "|" + string.Join("|", lst) + "|";
         }
 
@@ -375,6 +375,27 @@ namespace ShepherdsStaffCentral
             for (int i = 1; i <= intDays; i++) cbo.Items.Add(new SS_KeyValuePair(i, i.ToString()));
             cbo.DisplayMember = "Value";
             FindKeyInKeyValuePairComboBox(ref cbo, Math.Min(intSelectDay, intDays));
+        }
+
+        /// <summary>
+        /// Fills a combo with keyed records of one kind (20: the attendance events, by name), after
+        /// an "(all)" item keyed 0 when asked, and selects intSelectKey.
+        /// </summary>
+        public static void LoadCombo_WithRecords(in OleDbConnection cnn, ref ComboBox cbo, int intListID, bool bIncludeAll = true, int intSelectKey = 0)
+        {
+            cbo.Items.Clear();
+            cbo.DisplayMember = "Value";
+            if (bIncludeAll) cbo.Items.Add(new SS_KeyValuePair(0, Combo_AllItems));
+            if (intListID == 20)
+            {
+                using (var cmd = new OleDbCommand("SELECT EventID, EventName FROM " + SS_DB.T_AttendanceEvent + " ORDER BY EventName", cnn))
+                using (var rdr = cmd.ExecuteReader())
+                {
+                    while (rdr.Read())
+                        cbo.Items.Add(new SS_KeyValuePair(Convert.ToInt32(rdr["EventID"]), rdr["EventName"].ToString()));
+                }
+            }
+            if (intSelectKey > 0) FindKeyInKeyValuePairComboBox(ref cbo, intSelectKey);
         }
 
         /// <summary>Fills a combo with the distinct values entered in one column of a table.</summary>
@@ -427,15 +448,15 @@ namespace ShepherdsStaffCentral
                 return bDone;
             }
 
-            /// <summary>The column widths and order of data grid 1 to 20 of the form.</summary>
+            /// <summary>The column widths and order of the form's data grid 0 to 19 (DataGrid1 to DataGrid20).</summary>
             public string GetDataGridSetting(int intGrid)
             {
-                return (string)typeof(Cls_FormPositionAndSettings).GetProperty("DataGrid" + intGrid).GetValue(this) ?? string.Empty;
+                return (string)typeof(Cls_FormPositionAndSettings).GetProperty("DataGrid" + (intGrid + 1)).GetValue(this) ?? string.Empty;
             }
 
             public void SetDataGridSetting(int intGrid, string strSetting)
             {
-                typeof(Cls_FormPositionAndSettings).GetProperty("DataGrid" + intGrid).SetValue(this, strSetting);
+                typeof(Cls_FormPositionAndSettings).GetProperty("DataGrid" + (intGrid + 1)).SetValue(this, strSetting);
             }
         }
     }

@@ -207,8 +207,14 @@ namespace ShepherdsStaffCentral
             mnuFile.DropDownItems.Add("E&xit", null, (s, e) => Close());
             menuMain.Items.Add(mnuFile);
 
+            var mnuContributions = new ToolStripMenuItem("&Contributions");
+            AddScreen(mnuContributions, "&Contributions", () => new frmSS_Contributions(HeightAdjustment));
+            menuMain.Items.Add(mnuContributions);
+
             var mnuUtilities = new ToolStripMenuItem("&Utilities");
             AddScreen(mnuUtilities, "Program settings", () => new frmU_ProgramSettings(0));
+            AddScreen(mnuUtilities, "Member caller lists", () => new frmU_MemberCallerLists());
+            AddScreen(mnuUtilities, "Postal import/export", () => new frmU_PostalImportExport());
             AddScreen(mnuUtilities, "Unite sync", () => new frmU_UniteSync());
             AddScreen(mnuUtilities, "Upper case names and addresses", () => new frmU_UpperCase());
             AddScreen(mnuUtilities, "&WebTools", () => new frmWebToolsManager());

@@ -229,7 +229,7 @@ namespace ShepherdsStaffCentral
             try
             {
                 //...dim the form...//
-                this.DimTheForm(true, 0);
+                this.DimTheForm(true);
 
                 // Sender must be a CtlSSDataGrid; any other sender throws InvalidCastException,
                 // which the catch reports.
@@ -377,7 +377,7 @@ namespace ShepherdsStaffCentral
             try
             {
                 //...dim the form...//
-                this.DimTheForm(true, 0);
+                this.DimTheForm(true);
 
                 CtlSSDataGrid dataGrid = (CtlSSDataGrid)sender;
                 // The save runs only when the grid shows the Add to Favorites button, so a grid
@@ -443,7 +443,7 @@ namespace ShepherdsStaffCentral
             try
             {
 	            //...dim the form...//
-		        this.DimTheForm(true, 0);
+		        this.DimTheForm(true);
 
                 CtlSSDataGrid dataGrid = (CtlSSDataGrid)sender;
                 //...get the current RecordID...
@@ -526,7 +526,7 @@ namespace ShepherdsStaffCentral
                         break;
 
                     case 314:
-                        using (var frmOfferingEdit = new frmC_OfferingDetailAddEdit(1, intRecordID, 0))
+                        using (var frmOfferingEdit = new frmC_OfferingDetailAddEdit(0, intRecordID, 1))
                         {
                             //...center form...//
                             Form childForm = frmOfferingEdit;
@@ -542,7 +542,7 @@ namespace ShepherdsStaffCentral
                         }
                         break;
                     case 315:
-                        using (var frmGiftInKindEdit = new frmC_GiftsInKindAddEdit(1, intRecordID, 0))
+                        using (var frmGiftInKindEdit = new frmC_GiftsInKindAddEdit(0, intRecordID, 1))
                         {
                             //...center form...//
                             Form childForm = frmGiftInKindEdit;
@@ -558,7 +558,7 @@ namespace ShepherdsStaffCentral
                         }
                         break;
                     case 316:
-                        using (var frmRecurrentOfferingEdit = new frmC_RecurrentOfferingAddEdit(1, intRecordID, 0))
+                        using (var frmRecurrentOfferingEdit = new frmC_RecurrentOfferingAddEdit(0, intRecordID, 1))
                         {
                             //...center form...//
                             Form childForm = frmRecurrentOfferingEdit;
@@ -591,7 +591,7 @@ namespace ShepherdsStaffCentral
             try
             {
 	            //...dim the form...//
-		        this.DimTheForm(true, 0);
+		        this.DimTheForm(true);
 
                 CtlSSDataGrid dataGrid = (CtlSSDataGrid)sender;
                 //...get the current RecordID...
@@ -615,11 +615,11 @@ namespace ShepherdsStaffCentral
             try
             {
                 //...dim the form...//
-                this.DimTheForm(true, 0);
+                this.DimTheForm(true);
 
                 CtlSSDataGrid dataGrid = (CtlSSDataGrid)sender;
                 //...get the selected rows...
-                string strSelectedRows = dataGrid.GetSelectedRows();
+                var strSelectedRows = dataGrid.GetSelectedRows();
 
                 //...Get user's selected record's ID...//
                 int intRecordID = dataGrid.GetCurrentRowRecordID();
@@ -643,7 +643,7 @@ namespace ShepherdsStaffCentral
             try
             {
                 //...dim the form...//
-                this.DimTheForm(true, 0);
+                this.DimTheForm(true);
 
                 //...Get user's selected record's ID...//
                 CtlSSDataGrid dataGrid = (CtlSSDataGrid)sender;
@@ -665,7 +665,7 @@ namespace ShepherdsStaffCentral
             try
             {
                 //...dim the form...//
-                this.DimTheForm(true, 0);
+                this.DimTheForm(true);
 
                 //...Get user's selected record's ID...//
                 CtlSSDataGrid dataGrid = (CtlSSDataGrid)sender;
@@ -687,7 +687,7 @@ namespace ShepherdsStaffCentral
             try
             {
                 //...dim the form...//
-                this.DimTheForm(true, 0);
+                this.DimTheForm(true);
 
                 //...get the current RecordID...
                 CtlSSDataGrid dataGrid = (CtlSSDataGrid)sender;
@@ -711,7 +711,7 @@ namespace ShepherdsStaffCentral
             try
             {
                 //...dim the form...//
-                this.DimTheForm(true, 0);
+                this.DimTheForm(true);
 
                 //...get the current RecordID...
                 CtlSSDataGrid dataGrid = (CtlSSDataGrid)sender;

@@ -4,15 +4,11 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using static SS_ErrorHandling.cErrorLogHelper;
-using CtlSSDataGrid;
 using static SS_Security.DataGridSecurity;
 using static ShepherdsStaffCentral.SS_UI_DataGrid;
-using static SS_UI_DataGrid.cDataGrid;
-using static SS_Reporting.cDataFilter;
-using static SS_UI.cFormHelper;
 using static ShepherdsStaffCentral.SS_Reporting;
 using static ShepherdsStaffCentral.SS_UserInfo;
-using static SS_UserInfo.Cls_UserDetail;
+using static ShepherdsStaffCentral.SS_UserInfo.Cls_UserDetail;
 
 namespace ShepherdsStaffCentral
 {
@@ -23,7 +19,7 @@ namespace ShepherdsStaffCentral
         /// reports and a Type filter built from the event types stored in the database. It returns
         /// false after logging the error if any step throws, including the database query.
         /// </summary>
-        private bool InitGrid_Events(OleDbConnection cnn, bool bForceDefaults, ref CtlSSDataGrid.CtlSSDataGrid grd)
+        private bool InitGrid_Events(OleDbConnection cnn, bool bForceDefaults, ref CtlSSDataGrid grd)
         {
             try
             {
@@ -192,7 +188,7 @@ namespace ShepherdsStaffCentral
         /// with the item types stored in the database. It returns false after logging the error if
         /// any step throws.
         /// </summary>
-        private bool InitGrid_Inventory(OleDbConnection cnn, bool bForceDefaults, ref CtlSSDataGrid.CtlSSDataGrid grd)
+        private bool InitGrid_Inventory(OleDbConnection cnn, bool bForceDefaults, ref CtlSSDataGrid grd)
         {
             try
             {
@@ -309,7 +305,7 @@ namespace ShepherdsStaffCentral
         /// database, and the grid has no reports. It returns false after logging the error if any
         /// step throws.
         /// </summary>
-        private bool InitGrid_Keys(OleDbConnection cnn, bool bForceDefaults, ref CtlSSDataGrid.CtlSSDataGrid grd)
+        private bool InitGrid_Keys(OleDbConnection cnn, bool bForceDefaults, ref CtlSSDataGrid grd)
         {
             try
             {
