@@ -67,5 +67,29 @@ namespace Tests
             Assert.Equal("P|2|Ann Smith|2024-03-04", Scalar(strDb, "SELECT IDType || '|' || ID || '|' || NameOfDeceased || '|' || substr(DateOfDeath, 1, 10) FROM Death"));
             File.Delete(strDb);
         }
+        [Fact]
+        public void PersonHouseholdAdd_AddsThePersonAsHeadOfANewHousehold()
+        {
+            string strDb = CreateDatabaseWithHousehold();
+            using (var frm = new frmM_PersonHouseholdAdd((int)SS_General.DatabaseHHInd.Person, -1, false, true, false))
+            {
+                frm.Show();
+                Ctl<TextBox>(frm, "txtFirstName").Text = " Ruth ";
+                Ctl<TextBox>(frm, "txtLastName").Text = "Jones";
+                ((Button)frm.AcceptButton ?? FindButton(frm, "Save")).PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                Assert.False(frm.OpenEditWindowAfterCompletion);
+                Assert.Equal("Jones|1|Ruth|Jones", Scalar(strDb, "SELECT h.HouseholdName || '|' || p.HouseholdPosition || '|' || p.FirstName || '|' || p.LastName FROM People p JOIN Households h ON h.HouseID = p.HouseID WHERE p.PersonID = " + frm.PersonID));
+                Assert.Equal(frm.HouseID, Convert.ToInt32(Scalar(strDb, "SELECT HouseID FROM People WHERE PersonID = " + frm.PersonID)));
+            }
+            File.Delete(strDb);
+        }
+
+        private static Button FindButton(Form frm, string strText)
+        {
+            foreach (Control ctl in frm.Controls)
+                if (ctl is Button btn && btn.Text == strText) return btn;
+            return null;
+        }
     }
 }

@@ -64,4 +64,17 @@ namespace ShepherdsStaffCentral
         public enum eSortRelationship { FamilyHousehold = 1, Name = 2, Family = 3 }
         public enum eSortMinTeamOrPaidStaffYN { MinistryGroup = 10, PaidAssignedPastoral = 11 }
     }
+
+    /// <summary>Report layouts the Membership reports print.</summary>
+    public static class Cls_Report
+    {
+        /// <summary>cboReportType keys of the directory and phone book reports.</summary>
+        public enum eRptFormat
+        {
+            ClassicChurchDirectory = 1, StandardChurchDirectory = 2, StandardChurchDirectoryLabels = 3, TwoColumnPictorial = 5,
+            TwoColumnPictorialPhotos = 6, MediumThreeColumnPictorial = 9, MediumThreeColumnPictorialPhotos = 10, LargeThreeColumnPictorial = 11,
+            ChorChurchDirectory7x5 = 15, ChorChurchDirectory6x4 = 16,
+            PhoneBookClassic = 30, PhoneBookWithHighHats = 31, PhoneBook2Column = 32, PhoneBook3Column = 33
+        }
+    }
 }

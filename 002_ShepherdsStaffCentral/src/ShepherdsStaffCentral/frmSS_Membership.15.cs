@@ -284,7 +284,7 @@ namespace ShepherdsStaffCentral {
                 whoFilterList.Add(new SS_Reporting.Cls_DataFilterDefinition(SS_Reporting.geDataFilterType.SQL, "Does not get newsletter", "(SendNewsletter = False)"));
                 // No age filters are given, so only the newsletter choices and "(no filter)" are
                 // offered.
-                grd.LoadGridFilters(ageFilterList, whoFilterList, "", "", "Filter", "(no filter)");
+                grd.LoadGridFilters(ageFilterList, whoFilterList, "", "", "Filter", "(no filter)", 0, 0);
 
 
                 return true;

@@ -363,7 +363,7 @@ namespace ShepherdsStaffCentral
                 filterAvailable2.Add(new SS_Reporting.Cls_DataFilterDefinition(SS_Reporting.geDataFilterType.SQL, "Does not get newsletter", "(SendNewsletter = False)"));
                 // The two 0 arguments are passed alongside the "(no filter)" label. Which choice
                 // each one sets is up to LoadGridFilters.
-                grd.LoadGridFilters(filterSearch2, filterAvailable2, "", "", "Filter", "(no filter)");
+                grd.LoadGridFilters(filterSearch2, filterAvailable2, "", "", "Filter", "(no filter)", 0, 0);
 
                 return true;
             }

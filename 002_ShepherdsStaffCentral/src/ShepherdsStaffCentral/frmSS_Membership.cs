@@ -1,3 +1,5 @@
+using System.Reflection;
+using System.Xml;
 using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
@@ -721,5 +723,323 @@ namespace ShepherdsStaffCentral
     }
 
     #endregion Form, Control & Module Events, and Form Methods
+
+    // The keys of the report list, option lists and combos, as the screen's own loaders give them
+    // (LoadReportsForMembership, LoadListBox_ReportOptions, LoadCombo_ReportType, LoadList_PersonAddFieldsToShow).
+    /// <summary>lboReportsList keys (LoadReportsForMembership).</summary>
+    private enum ReportsList { ChurchDirectory = 100, ExportDatabase = 101, MembershipRoster = 102, ChurchPhoneBook = 103, ChurchStatistics = 130, DenominationStatistics = 131 }
+
+    /// <summary>cboReportType keys of the Church Statistics report.</summary>
+    private enum Report
+    {
+        ChurchDefinition = 200, MembershipStatsSummary = 201, MemberNonmemberByAnalysis = 202, ParticipationByAnalysis = 203,
+        ReceivedByAnalysis = 204, RemovedByAnalysis = 205, PersonsReceived = 206, PersonsRemoved = 207, BaptizedByAnalysis = 208,
+        ConfirmedByAnalysis = 209, FCByAnalysis = 210, GroupingFlagByAnalysis = 211, ZipCodeByAnalysis = 212, CityByAnalysis = 213,
+        StateByAnalysis = 214, CountyByAnalysis = 215, CountryByAnalysis = 216, AgeByAnalysis = 217, AgeByZipAnalysis = 218,
+        EthnicGroupsBackgroundByAnalysis = 219, MaritalByAnalysis = 220, EducationByAnalysis = 221, OccupationByAnalysis = 222,
+        PrevPriorChurchByAnalysis = 223, SundaySchoolByAnalysis = 224, GradeByAnalysis = 225, SchoolByAnalysis = 226
+    }
+
+    /// <summary>lboReportInclude keys of the Church Statistics report (what counts as a member).</summary>
+    private enum ReportField { Baptized = 101, Confirmed = 102, FC = 103, Active = 104, Inactive = 105, Received = 106, Removed = 107 }
+
+    /// <summary>lboReportSymbols keys of the Church Statistics report (its second Include list).</summary>
+    private enum ReportType { ChurchChanges = 1, RemovedByAnalysis = 2, DeceasedByAnalysis = 3 }
+
+    /// <summary>lstShowPersonFields keys (LoadList_PersonAddFieldsToShow).</summary>
+    private enum eChkLstPersonFormFields { PreferredName = 1, NameSuffix = 2, BirthDate = 3, Baptized = 4, ChurchDefined1 = 5 }
+    /// <summary>cboReportType keys of the denomination-specific statistics (one report form each).</summary>
+    private enum geDenominations
+    {
+        Lutheran_VELNOTRA = 1, Lutheran_WELS = 2, Lutheran_ELCA = 3, Presbyterian_PCA = 4, Presbyterian_PCUSA = 5,
+        SouthernBaptistConvention = 6, UMC = 7, AssemblyOfGod = 8
+    }
+
+    /// <summary>People.HouseholdPosition of someone not placed in the household (1 is the head).</summary>
+    private enum geMembershipHouseholdPositions { Unassigned = 0 }
+
+    /// <summary>The Lists grid's survey report keys (PrintReport_Lists: 112 activities, 113 skills and gifts).</summary>
+    private enum enSS_MembershipReports { enSki_Information = 112, enSGift_Assessment = 113 }
+
+    /// <summary>cboInactivityWithNo key with no time period: present participation in an activity.</summary>
+    private enum eNumberOfTPs { None = 4 }
+
+    /// <summary>cboDefaultNewsletterMethod position of "(Both)".</summary>
+    private enum eNewsletterMethodCode { Internet_Print = 2 }
+
+    // Set-up, called from the Load handler, and the members the other parts call.
+    /// <summary>
+    /// Reads this user's form settings and favorites, sets up every grid (columns, buttons,
+    /// filters) and the option lists, then loads the grid of the page that shows first.
+    /// </summary>
+    private void SetupUI()
+    {
+        try
+        {
+            System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
+
+            using (OleDbConnection cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
+            {
+                cnn.Open();
+                mclsFormSettings.DB_Read(cnn, mbytThisModuleID, SS_UserInfo.Cls_UserDetail.UserID, Name);
+                SS_Reporting.LoadListbox_UserActions(cnn, ref lboMyActions, SS_UserInfo.Cls_UserDetail.UserID, mbytThisModuleID, false);
+                SS_Reporting.LoadListbox_UserViews(cnn, ref lboMyViews, SS_UserInfo.Cls_UserDetail.UserID, mbytThisModuleID, false);
+                SS_Reporting.LoadListbox_UserReports(cnn, ref lboMyReports, SS_UserInfo.Cls_UserDetail.UserID, mbytThisModuleID, false);
+            }
+
+            // People
+            InitGrid_People(false, ref grdPeople);
+            InitGrid_Households(false, ref grdHouseholds);
+            InitGrid_NonHouseholds(false, ref grdNonHouseholds);
+            InitGrid_Lists(false, ref grdLists);
+            InitGrid_Anniversaries(false, ref grdAnniversaries, true);
+            InitGrid_VolunteerPositions(false, ref grdVolunteerPositions);
+            InitGrid_VolunteerQualifiedPeople(false, ref grdVolunteerQualifiedPeople);
+            InitGrid_Parents(false, ref grdParents);
+            LoadCombo_ParentsFilter(ref cboParentsMemberFilter);
+            LoadCombo_ParentsHeadOfHHMarital(ref cboParents_HeadOfHHMarital);
+
+            // Ministry
+            InitGrid_Touchpoints(false, ref grdTouchpointsPlanned, true);
+            InitGrid_Touchpoints(false, ref grdTouchpointsCompleted, false);
+            LoadCombo_InactivityDays(ref cboInactivityForThePast, ref cboInactivityCompletedTouchpointDays);
+            LoadCombo_InactivityWithNo(ref cboInactivityWithNo);
+            LoadCombo_InactivityAgeGroup(ref cboInactivityAgeGroup);
+            InitGrid_Inactivity(false, ref grdInactivity);
+            LoadCombo_FollowUpDays(ref cboFollowUpInThePast, ref cboFollowUpCompletedTouchpointDays);
+            LoadCombo_FollowUpWith(ref cboFollowUpWith, ref cboFollowUpAttType);
+            InitGrid_FollowUp(false, ref grdFollowUp);
+            InitGrid_Deaths(false, ref grdDeaths);
+            LoadCombo_ActivityAgeGroup(ref cboActivityAgeGroup);
+            InitGrid_Activity(false, ref grdActivity);
+
+            // Church register
+            InitGrid_CR_Wedding(false, ref grdCR_Weddings);
+            InitGrid_CR_Funeral(false, ref grdCR_Funerals);
+            InitGrid_ChurchRegister(false, ref grdCR_Baptisms, SS_Reporting.geGrids_Membership.CR_Baptism, "Baptisms");
+            InitGrid_ChurchRegister(false, ref grdCR_ChurchDefined1, SS_Reporting.geGrids_Membership.CR_ChurchDef1, SS_Project.Cls_Project.UDF_ChurchDefined1);
+            InitGrid_ChurchRegister(false, ref grdCR_ChurchDefined2, SS_Reporting.geGrids_Membership.CR_ChurchDef2, SS_Project.Cls_Project.UDF_ChurchDefined2);
+            InitGrid_ChurchRegister(false, ref grdCR_ChurchDefined3, SS_Reporting.geGrids_Membership.CR_ChurchDef3, SS_Project.Cls_Project.UDF_ChurchDefined3);
+            InitGrid_CR_OfficersMinisters(false, ref grdCR_MinistersClergy, SS_Reporting.geGrids_Membership.CR_MinistersClergy, "Ministers / clergy");
+            InitGrid_CR_OfficersMinisters(false, ref grdCR_Officers, SS_Reporting.geGrids_Membership.CR_Officers, "Officers");
+            InitGrid_CR_HistoricalEvents(false, ref grdCR_HistoricalEvents);
+
+            // Reports and tools
+            ListBox lboReports = lboReportsList, lboViews = null;
+            LoadReportsForMembership(ref lboReports, ref lboViews);
+            LoadList_PersonAddFieldsToShow();
+            LoadCombo_UserDefinedFields();
+
+            tabPeople_SelectedIndexChanged(tabPeople, EventArgs.Empty);
+        }
+        catch (Exception ex)
+        {
+            SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
+        }
+        finally
+        {
+            System.Windows.Forms.Cursor.Current = Cursors.Default;
+        }
+    }
+
+    /// <summary>
+    /// Brings a grid into view by its ID (SS_Reporting.geGrids_Membership): the inner page is
+    /// chosen before the outer page is shown. Any other ID does nothing.
+    /// </summary>
+    private void SwitchToDataGridView(int intGridID)
+    {
+        try
+        {
+            TabControl tabInner = null;
+            int intInner = 0, intOuter = 0;
+            switch ((SS_Reporting.geGrids_Membership)intGridID)
+            {
+                case SS_Reporting.geGrids_Membership.People: tabInner = tabPeople; intInner = 0; break;
+                case SS_Reporting.geGrids_Membership.Households: tabInner = tabPeople; intInner = 1; break;
+                case SS_Reporting.geGrids_Membership.NonHouseholds: tabInner = tabPeople; intInner = 2; break;
+                case SS_Reporting.geGrids_Membership.Lists: tabInner = tabPeople; intInner = 3; break;
+                case SS_Reporting.geGrids_Membership.Anniversaries: tabInner = tabPeople; intInner = 4; break;
+                case SS_Reporting.geGrids_Membership.VolunteerPositions:
+                case SS_Reporting.geGrids_Membership.VolunteerQualifiedPeople: tabInner = tabPeople; intInner = 5; break;
+                case SS_Reporting.geGrids_Membership.Parents: tabInner = tabPeople; intInner = 6; break;
+                case SS_Reporting.geGrids_Membership.TouchpointsPlanned: tabInner = tabMinistry; intInner = 0; intOuter = 1; break;
+                case SS_Reporting.geGrids_Membership.TouchpointsCompleted: tabInner = tabMinistry; intInner = 1; intOuter = 1; break;
+                case SS_Reporting.geGrids_Membership.Inactivity: tabInner = tabMinistry; intInner = 2; intOuter = 1; break;
+                case SS_Reporting.geGrids_Membership.FollowUp: tabInner = tabMinistry; intInner = 3; intOuter = 1; break;
+                case SS_Reporting.geGrids_Membership.Deaths: tabInner = tabMinistry; intInner = 4; intOuter = 1; break;
+                case SS_Reporting.geGrids_Membership.Activity: tabInner = tabMinistry; intInner = 5; intOuter = 1; break;
+                case SS_Reporting.geGrids_Membership.CR_Wedding: tabInner = tabChurchRegister; intInner = 0; intOuter = 2; break;
+                case SS_Reporting.geGrids_Membership.CR_Funeral: tabInner = tabChurchRegister; intInner = 1; intOuter = 2; break;
+                case SS_Reporting.geGrids_Membership.CR_Baptism: tabInner = tabChurchRegister; intInner = 2; intOuter = 2; break;
+                case SS_Reporting.geGrids_Membership.CR_ChurchDef1: tabInner = tabChurchRegister; intInner = 3; intOuter = 2; break;
+                case SS_Reporting.geGrids_Membership.CR_ChurchDef2: tabInner = tabChurchRegister; intInner = 4; intOuter = 2; break;
+                case SS_Reporting.geGrids_Membership.CR_ChurchDef3: tabInner = tabChurchRegister; intInner = 5; intOuter = 2; break;
+                case SS_Reporting.geGrids_Membership.CR_MinistersClergy: tabInner = tabChurchRegister; intInner = 6; intOuter = 2; break;
+                case SS_Reporting.geGrids_Membership.CR_Officers: tabInner = tabChurchRegister; intInner = 7; intOuter = 2; break;
+                case SS_Reporting.geGrids_Membership.CR_HistoricalEvents: tabInner = tabChurchRegister; intInner = 8; intOuter = 2; break;
+            }
+            if (tabInner == null) return;
+            tabInner.SelectedIndex = intInner;
+            tabSS_Membership.SelectedIndex = intOuter;
+            Application.DoEvents();
+        }
+        catch (Exception ex)
+        {
+            SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
+        }
+    }
+
+    /// <summary>
+    /// Toggles between floating the window outside the main window and docking it back in the
+    /// parent kept when it was floated.
+    /// </summary>
+    public void TurnMDIParentOnOff()
+    {
+        if (MdiParent != null)
+        {
+            mfrmMDIParent = MdiParent;
+            MdiParent = null;
+            btnMDIParentOnOff.Image = Properties.Resources.Float_stop;
+            toolTip1.SetToolTip(btnMDIParentOnOff, SS_Messaging.Tooltip_UnfloatWindow);
+        }
+        else if (mfrmMDIParent != null)
+        {
+            WindowState = FormWindowState.Normal;
+            MdiParent = mfrmMDIParent;
+            mfrmMDIParent = null;
+            btnMDIParentOnOff.Image = Properties.Resources.Float_start;
+            toolTip1.SetToolTip(btnMDIParentOnOff, SS_Messaging.Tooltip_FloatWindow);
+            SS_UI.CenterFormInMDIParent(this);
+        }
+    }
+
+    /// <summary>The church register grids share the add/edit/copy/delete, print and favorites handlers.</summary>
+    private void WireUpChurchRegisterGrid(ref CtlSSDataGrid grd)
+    {
+        grd.GridAdd_ButtonClicked += new EventHandler(DoGridAdd_ButtonClicked);
+        grd.GridEdit_ButtonClicked += new EventHandler(DoGridEdit_ButtonClicked);
+        grd.GridCopy_ButtonClicked += new EventHandler(DoGridCopy_ButtonClicked);
+        grd.GridDelete_ButtonClicked += new EventHandler(DoGridDelete_ButtonClicked);
+        grd.GridCustom1_ButtonClicked += new EventHandler(DoGridCustom1_ButtonClicked);
+        grd.GridCustom2_ButtonClicked += new EventHandler(DoGridCustom2_ButtonClicked);
+        grd.GridCustom3_ButtonClicked += new EventHandler(DoGridCustom3_ButtonClicked);
+        grd.GridCustom4_ButtonClicked += new EventHandler(DoGridCustom4_ButtonClicked);
+        grd.GridSubgroup_ButtonClicked += new EventHandler(DoGridSubgroup_ButtonClicked);
+        grd.GridFilter1_Changed += new EventHandler(DoGridFilter1_Changed);
+        grd.GridReports_ButtonClicked += new EventHandler(DoGridReports_ButtonClicked);
+        grd.GridResetColumns_ButtonClicked += new EventHandler(DoGridColumnReset_ButtonClicked);
+        grd.GridAddToFavorites_ButtonClicked += new EventHandler(DoGridAddToFavorites_ButtonClicked);
+    }
+
+    /// <summary>
+    /// The current year's row of MembershipSummary is worked out again from the People table
+    /// each time the screen closes (a year marked permanent is left as it is): baptized and
+    /// confirmed (church-defined 1) members not removed, those received this year, those of
+    /// them who were members already (received before this year), and those removed this year.
+    /// </summary>
+    private void UpdateMembershipSummary()
+    {
+        using (OleDbConnection cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
+        using (Cls_MembershipSummary cls = new Cls_MembershipSummary())
+        {
+            cnn.Open();
+            int intYear = DateTime.Today.Year;
+            bool bExists = cls.DB_Read(cnn, intYear);
+            if (bExists && cls.IsPermanent) return;
+
+            DateTime dtmStart = new DateTime(intYear, 1, 1), dtmEnd = new DateTime(intYear + 1, 1, 1);
+            int Count(string strFlag, string strWhere, params DateTime[] arrDates)
+            {
+                var cmd = new OleDbCommand("SELECT COUNT(*) FROM " + SS_DB.T_People + " WHERE IsMember = True AND " + strFlag + " = True AND " + strWhere, cnn);
+                foreach (DateTime dtm in arrDates) cmd.Parameters.AddWithValue("@Date", dtm);
+                return Convert.ToInt32(cmd.ExecuteScalar());
+            }
+
+            cls.Year = (short)intYear;
+            cls.BaptizedMemberCount = Count("IsBaptized", "RemovedDate IS NULL");
+            cls.ConfirmedMemberCount = Count("IsChurchDefined1", "RemovedDate IS NULL");
+            cls.BaptizedReceivedCount = Count("IsBaptized", "ReceivedDate >= ? AND ReceivedDate < ?", dtmStart, dtmEnd);
+            cls.ConfirmedReceivedCount = Count("IsChurchDefined1", "ReceivedDate >= ? AND ReceivedDate < ?", dtmStart, dtmEnd);
+            cls.ExistingMembersBaptized = Count("IsBaptized", "ReceivedDate < ? AND RemovedDate IS NULL", dtmStart);
+            cls.ExistingMembersConfirmed = Count("IsChurchDefined1", "ReceivedDate < ? AND RemovedDate IS NULL", dtmStart);
+            cls.BaptizedRemovedCount = Count("IsBaptized", "RemovedDate >= ? AND RemovedDate < ?", dtmStart, dtmEnd);
+            cls.ConfirmedRemovedCount = Count("IsChurchDefined1", "RemovedDate >= ? AND RemovedDate < ?", dtmStart, dtmEnd);
+            cls.RevisionDateTime = DateTime.Now;
+            if (bExists)
+                cls.DB_Update(cnn, intYear);
+            else
+            {
+                cls.CreationDateTime = DateTime.Now;
+                cls.DB_Insert(cnn);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Same restore as the follow-up version, but it writes to the inactivity subgroup and list
+    /// fields.
+    /// </summary>
+    private bool SetWhoFilter_Inactivity(ref ComboBox cboWho, ref Label lblDisplayText, ref string strXML)
+    {
+        try
+        {
+            if (!(strXML.IsBlankEmptyOrWhiteSpace()))
+            {
+                SS_Reporting.Cls_DataFilterDefinition clsFilter = new SS_Reporting.Cls_DataFilterDefinition();
+                using (StringReader sr = new StringReader(strXML))
+                using (XmlReader xr = XmlReader.Create(sr, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null }))
+                {
+                    XmlSerializer deserializer = new XmlSerializer(clsFilter.GetType());
+                    clsFilter = (SS_Reporting.Cls_DataFilterDefinition)deserializer.Deserialize(xr);
+                }
+
+                mintInactivity_SubgroupID = 0;
+                mstrInactivity_SubgroupTempTable = string.Empty;
+                mbytInactivity_ListType = 0;
+                mstrInactivity_ListName = string.Empty;
+                mstrInactivity_ListCategory = string.Empty;
+                lblDisplayText.Text = string.Empty;
+
+                string strDisplayLine1 = string.Empty;
+                string strDisplayLine2 = string.Empty;
+
+                switch (clsFilter.FilterType)
+                {
+                    case 1: // Subgroup, use the Temp Table
+                        mintInactivity_SubgroupID = clsFilter.RecordID;
+                        SS_Subgroups.CreateAndFillSubgroupTempTable(clsFilter.RecordID, ref strDisplayLine1, ref strDisplayLine2, ref mstrInactivity_SubgroupTempTable, true, true);
+                        lblDisplayText.Text = strDisplayLine2;
+                        break;
+                    case 2: // List, simply re-create it
+                        mstrInactivity_ListName = clsFilter.ListName;
+                        mbytInactivity_ListType = clsFilter.ListType;
+                        mstrInactivity_ListCategory = clsFilter.ListName;
+                        lblDisplayText.Text = SS_UI.CreateListDisplayCaption(mbytInactivity_ListType, mstrInactivity_ListName, mstrInactivity_ListCategory, true);
+                        break;
+                }
+
+                if (cboWho.Items.Count > 0)
+                {
+                    int i = 0;
+                    foreach (SS_Reporting.Cls_DataFilterDefinition oItem in cboWho.Items)
+                    {
+                        if (clsFilter.FilterType == 99 ? oItem.FilterName == clsFilter.FilterName : oItem.FilterType == clsFilter.FilterType)
+                        {
+                            cboWho.SelectedIndex = i;
+                            break;
+                        }
+                        i += 1;
+                    }
+                    if (cboWho.SelectedIndex < 0) cboWho.SelectedIndex = 0;
+                }
+            }
+            return true;
+        }
+        catch (Exception ex)
+        {
+            SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
+            return false;
+        }
+    }
   }
 }
