@@ -10,6 +10,8 @@ namespace ShepherdsStaffCentral
     /// </summary>
     public static class SS_ErrorHandling
     {
+        /// <summary>The kind of an error, handed to ProcessError as its trace number.</summary>
+        public enum ErrorType : int { e_Internal = 0 }
         public const int ERRHANDLER_NOTSET = 0; // trace number of a call that gives none
         private static int mintErrorCounter = 0;
         private static string LastErrorMessage { get; set; }

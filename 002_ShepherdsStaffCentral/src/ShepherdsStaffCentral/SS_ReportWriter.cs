@@ -366,6 +366,8 @@ namespace ShepherdsStaffCentral
         {
             const string mucTableName = "LabelLibrary";
             const string mucKeyField = "LayoutID";
+            /// <summary>The label font (FontToUse): 0 Arial, 1 Courier New.</summary>
+            public enum FontType : byte { FONT_SANSSERIF = 0, FONT_MONOSPACED = 1 }
 
             #region Class Properties...
 

@@ -209,6 +209,7 @@ namespace ShepherdsStaffCentral
 
             var mnuReports = new ToolStripMenuItem("&Reports");
             AddScreen(mnuReports, "&Subgroups", () => new frmSubgroupsGrid());
+            AddScreen(mnuReports, "&Labels", () => new frmR_Labels(HeightAdjustment));
             menuMain.Items.Add(mnuReports);
 
             var mnuUtilities = new ToolStripMenuItem("&Utilities");

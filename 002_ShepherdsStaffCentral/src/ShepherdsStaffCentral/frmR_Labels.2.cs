@@ -218,22 +218,22 @@ namespace ShepherdsStaffCentral
                                     // these data-entry orderable by a few of the other fields that are displayed.
                                     switch (intSortByIndex)
                                     {
-                                        case (int)SS_Reporting.enumSortBy.LabelOrder_1_2_3: // "Line 1 > 3 sort"
+                                        case (int)SS_Labels.geLabelSortBy.Line1Then2Then3: // "Line 1 > 3 sort"
                                             cmdDbReport.Parameters["@SortingField1"].Value = drAllRecords["LabelLine1"];
                                             cmdDbReport.Parameters["@SortingField2"].Value = drAllRecords["LabelLine2"];
                                             cmdDbReport.Parameters["@SortingField3"].Value = drAllRecords["LabelLine3"];
                                             break;
-                                        case (int)SS_Reporting.enumSortBy.LabelOrder_2_3_1: // "Line 2 > 1 sort"
+                                        case (int)SS_Labels.geLabelSortBy.Line2Then3Then1: // "Line 2 > 1 sort"
                                             cmdDbReport.Parameters["@SortingField1"].Value = drAllRecords["LabelLine2"];
                                             cmdDbReport.Parameters["@SortingField2"].Value = drAllRecords["LabelLine3"];
                                             cmdDbReport.Parameters["@SortingField3"].Value = drAllRecords["LabelLine1"];
                                             break;
-                                        case (int)SS_Reporting.enumSortBy.LabelOrder_5_1_2: //Line 5 > 1 > 2
+                                        case (int)SS_Labels.geLabelSortBy.Line5Then1Then2: //Line 5 > 1 > 2
                                             cmdDbReport.Parameters["@SortingField1"].Value = drAllRecords["LabelLine5"];
                                             cmdDbReport.Parameters["@SortingField2"].Value = drAllRecords["LabelLine1"];
                                             cmdDbReport.Parameters["@SortingField3"].Value = drAllRecords["LabelLine2"];
                                             break;
-                                        case (int)SS_Reporting.enumSortBy.LabelOrder_5_6_1: // "Line 5 > 6 > 1 sort"
+                                        case (int)SS_Labels.geLabelSortBy.Line5Then6Then1: // "Line 5 > 6 > 1 sort"
                                             cmdDbReport.Parameters["@SortingField1"].Value = drAllRecords["LabelLine5"];
                                             cmdDbReport.Parameters["@SortingField2"].Value = drAllRecords["LabelLine6"];
                                             cmdDbReport.Parameters["@SortingField3"].Value = drAllRecords["LabelLine1"];

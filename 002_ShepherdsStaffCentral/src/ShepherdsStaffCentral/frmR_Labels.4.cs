@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
+using ClsLayout = ShepherdsStaffCentral.SS_ReportWriter.Cls_LabelLibrary;
 
 namespace ShepherdsStaffCentral
 {
@@ -121,26 +122,26 @@ namespace ShepherdsStaffCentral
             cboReportWho.ValueMember = SS_Data.SS_KeyFieldName;
             cboReportWho.DisplayMember = SS_Data.SS_ValueFieldName;
 
-            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)ClsLayout.ReportWhoType.REPORTWHO_EVERYONE, "(everyone)"));
-            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)ClsLayout.ReportWhoType.REPORTWHO_EVERYONEEXCEPTREMOVED, "(everyone except removed)"));
-            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)ClsLayout.ReportWhoType.REPORTWHO_CURRENTMEMBERS, "Current members"));
-            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)ClsLayout.ReportWhoType.REPORTWHO_INACTIVEMEMBERS, "Inactive members"));
-            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)ClsLayout.ReportWhoType.REPORTWHO_REMOVEDMEMBERS, "Removed members"));
-            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)ClsLayout.ReportWhoType.REPORTWHO_ALLMEMBERS, "All members"));
-            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)ClsLayout.ReportWhoType.REPORTWHO_VISITORS, "Visitors"));
-            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)ClsLayout.ReportWhoType.REPORTWHO_VISITORSANDTHECUREMOVED, "All non-members"));
-            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)ClsLayout.ReportWhoType.REPORTWHO_ENROLLEES, "Enrollees"));
+            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)SS_Reporting.geDataFilterType.All, "(everyone)"));
+            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)SS_Reporting.geDataFilterType.AllButRemovedPeople, "(everyone except removed)"));
+            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)SS_Reporting.geDataFilterType.CurrentMembers, "Current members"));
+            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)SS_Reporting.geDataFilterType.InactiveMembers, "Inactive members"));
+            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)SS_Reporting.geDataFilterType.RemovedMembers, "Removed members"));
+            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)SS_Reporting.geDataFilterType.AllMembers, "All members"));
+            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)SS_Reporting.geDataFilterType.Visitors, "Visitors"));
+            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)SS_Reporting.geDataFilterType.NonMembers, "All non-members"));
+            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)SS_Reporting.geDataFilterType.Enrollees, "Enrollees"));
             // Strips "Grade" and "grade" from the school field name so the caption reads "Everyone
             // in ..." without that word.
             string strLabelSuffix = SS_Project.Cls_Project.UDF_ChurchSchool.Replace("Grade", "").Replace("grade", "");
-            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)ClsLayout.ReportWhoType.REPORTWHO_ENROLLED, "Everyone in " + strLabelSuffix));
-            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)ClsLayout.ReportWhoType.REPORTWHO_SUBGROUP, "* For a subgroup"));
-            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)ClsLayout.ReportWhoType.REPORTWHO_LIST, "* For a list or grade"));
-            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)ClsLayout.ReportWhoType.REPORTWHO_HOUSEHOLD, "* For one household"));
-            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)ClsLayout.ReportWhoType.REPORTWHO_PERSON, "* For one person"));
-            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)ClsLayout.ReportWhoType.REPORTWHO_NEWSLETTERANY, "Newsletter (any)"));
-            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)ClsLayout.ReportWhoType.REPORTWHO_NEWSLETTERDIGITAL, "Newsletter (digital)"));
-            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)ClsLayout.ReportWhoType.REPORTWHO_NEWSLETTERPRINT, "Newsletter (print)"));
+            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)SS_Reporting.geDataFilterType.AllInChurchSchool, "Everyone in " + strLabelSuffix));
+            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)SS_Reporting.geDataFilterType.Subgroup, "* For a subgroup"));
+            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)SS_Reporting.geDataFilterType.List, "* For a list or grade"));
+            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)SS_Reporting.geDataFilterType.OneHousehold, "* For one household"));
+            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)SS_Reporting.geDataFilterType.OnePerson, "* For one person"));
+            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)SS_Reporting.geDataFilterType.NewsLetterAny, "Newsletter (any)"));
+            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)SS_Reporting.geDataFilterType.NewsletterDigital, "Newsletter (digital)"));
+            cboReportWho.Items.Add(new SS_Data.SS_KeyValuePair((int)SS_Reporting.geDataFilterType.NewsletterPrint, "Newsletter (print)"));
 
             // Index 2 is the third item added above ("Current members"). Reordering or inserting
             // items before it changes this default.
@@ -265,7 +266,7 @@ namespace ShepherdsStaffCentral
 
                     switch (mclsLayout.ReportWho)  // what are we basing on?
                     {
-                        case (int)ClsLayout.ReportWhoType.REPORTWHO_SUBGROUP:  // subgroup
+                        case (int)SS_Reporting.geDataFilterType.Subgroup:  // subgroup
                             {
                                 mintReport_SubgroupID = mclsLayout.WhoID;
 
@@ -280,21 +281,21 @@ namespace ShepherdsStaffCentral
                                 break;
                             }
 
-                        case (int)ClsLayout.ReportWhoType.REPORTWHO_PERSON:  // a person
+                        case (int)SS_Reporting.geDataFilterType.OnePerson:  // a person
                             {
                                 mintReport_PersonID = mclsLayout.WhoID;
-                                lblReportWhoDisplayText.Text = SS_UI.GetRecordDisplayName((int)SS_Constants.GroupTables.GROUP_PEOPLE, mintReport_PersonID);
+                                lblReportWhoDisplayText.Text = SS_UI.GetRecordDisplayName((int)SS_Reporting.geDataFilterType.OnePerson, mintReport_PersonID);
                                 break;
                             }
 
-                        case (int)ClsLayout.ReportWhoType.REPORTWHO_HOUSEHOLD:  // a household
+                        case (int)SS_Reporting.geDataFilterType.OneHousehold:  // a household
                             {
                                 mintReport_HouseholdID = mclsLayout.WhoID;
-                                lblReportWhoDisplayText.Text = SS_UI.GetRecordDisplayName((int)SS_Constants.GroupTables.GROUP_HOUSEHOLD, mintReport_HouseholdID);
+                                lblReportWhoDisplayText.Text = SS_UI.GetRecordDisplayName((int)SS_Reporting.geDataFilterType.OneHousehold, mintReport_HouseholdID);
                                 break;
                             }
 
-                        case (int)ClsLayout.ReportWhoType.REPORTWHO_LIST: // list
+                        case (int)SS_Reporting.geDataFilterType.List: // list
                             {
                                 mbytReport_ListType = mclsLayout.WhoListType;
                                 mstrReport_ListName = mclsLayout.WhoListName;
@@ -306,15 +307,15 @@ namespace ShepherdsStaffCentral
 
                     chkIncludeLabelForPersonalAltAddr.Checked = mclsLayout.IncludeLabelForPersonAltAddr;
 
-                    if (mclsLayout.ReportType == (int)ClsLayout.ReportType.REPORTTYPE_MAILINGLABELS)  // Mailing labels
+                    if (mclsLayout.ReportType == (int)SS_Labels.geLabelSource.Mailing)  // Mailing labels
                     {
                         rdoWhat_MailingLabels.Checked = true;
                     }
-                    else if (mclsLayout.ReportType == (int)ClsLayout.ReportType.REPORTTYPE_LABELREPORT)  // Label report
+                    else if (mclsLayout.ReportType == (int)SS_Labels.geLabelSource.Counts)  // Label report
                     {
                         rdoWhat_LabelReport.Checked = true;
                     }
-                    else if (mclsLayout.ReportType == (int)ClsLayout.ReportType.REPORTTYPE_INFOLABELS)  // Information labels
+                    else if (mclsLayout.ReportType == (int)SS_Labels.geLabelSource.Info)  // Information labels
                     {
                         rdoWhat_InfoLabels.Checked = true;
                     }
@@ -385,7 +386,7 @@ namespace ShepherdsStaffCentral
             // catch.
             Int32 i = ((SS_Data.SS_KeyValuePair)cboAddressee.SelectedItem).Key;
 
-            if (i == (int)ClsLayout.AddresseeType.ADDRESSEE_SPECIFIED || i == (int)ClsLayout.AddresseeType.ADDRESSEE_SPECIFIEDIFCARE)
+            if (i == (int)SS_Labels.geLabelAddressee.HHYourText || i == (int)SS_Labels.geLabelAddressee.PersonYourTextFirstMILastSuffix)
             {
                 lblYourText.Visible = true;
                 txtYourText.Visible = true;
@@ -421,7 +422,7 @@ namespace ShepherdsStaffCentral
             {
                 Int32 i = ((SS_Data.SS_KeyValuePair)((ComboBox)sender).SelectedItem).Key;
 
-                if (i == (int)ClsLayout.InformationFieldType.INFOFIELD_VALUE)
+                if (i == (int)SS_Labels.geLabelInfo.UserText)
                 {
                     switch (intWhich)
                     {
@@ -488,7 +489,7 @@ namespace ShepherdsStaffCentral
 
                 switch (intWho)
                 {
-                    case (int)ClsLayout.ReportWhoType.REPORTWHO_SUBGROUP:  // subgroup
+                    case (int)SS_Reporting.geDataFilterType.Subgroup:  // subgroup
                         {
                             string strListCaption = String.Empty;
 
@@ -531,7 +532,7 @@ namespace ShepherdsStaffCentral
                             break;
                         }
 
-                    case (int)ClsLayout.ReportWhoType.REPORTWHO_LIST:  // list
+                    case (int)SS_Reporting.geDataFilterType.List:  // list
                         {
                             DimTheForm(true);
 
@@ -564,12 +565,12 @@ namespace ShepherdsStaffCentral
                             break;
                         }
 
-                    case (int)ClsLayout.ReportWhoType.REPORTWHO_PERSON:  // person
+                    case (int)SS_Reporting.geDataFilterType.OnePerson:  // person
                         {
                             DimTheForm(true);
 
                             string strListCaption = String.Empty;
-                            if (SS_Reporting.ShowRecordSelectionWindow(this, (int)SS_Data.SS_SearchTypes.SEARCH_PERSON, ref mintReport_PersonID, ref strListCaption, mintReport_PersonID))
+                            if (SS_Reporting.ShowRecordSelectionWindow(this, frmSelectARecord.RecordType_Person, ref mintReport_PersonID, ref strListCaption, mintReport_PersonID))
                             {
                                 // clear any prior subgroup selection since that is no longer pertinent
                                 mintReport_SubgroupID = 0;
@@ -598,12 +599,12 @@ namespace ShepherdsStaffCentral
                             break;
                         }
 
-                    case (int)ClsLayout.ReportWhoType.REPORTWHO_HOUSEHOLD:  // household
+                    case (int)SS_Reporting.geDataFilterType.OneHousehold:  // household
                         {
                             DimTheForm(true);
 
                             string strListCaption = String.Empty;
-                            if (SS_Reporting.ShowRecordSelectionWindow(this, (int)SS_Data.SS_SearchTypes.SEARCH_HOUSEHOLD, ref mintReport_HouseholdID, ref strListCaption, mintReport_HouseholdID))
+                            if (SS_Reporting.ShowRecordSelectionWindow(this, frmSelectARecord.RecordType_Household, ref mintReport_HouseholdID, ref strListCaption, mintReport_HouseholdID))
                             {
                                 // clear any prior subgroup selection since that is no longer pertinent
                                 mintReport_SubgroupID = 0;
@@ -657,7 +658,7 @@ namespace ShepherdsStaffCentral
 
             switch (intWho)
             {
-                case (int)ClsLayout.ReportWhoType.REPORTWHO_SUBGROUP:  // subgroup
+                case (int)SS_Reporting.geDataFilterType.Subgroup:  // subgroup
                     {
                         string strSQL = string.Empty;
                         string strListCaption = String.Empty;
@@ -670,7 +671,7 @@ namespace ShepherdsStaffCentral
                         break;
                     }
 
-                case (int)ClsLayout.ReportWhoType.REPORTWHO_LIST:  // list
+                case (int)SS_Reporting.geDataFilterType.List:  // list
                     {
                         lblReportWhoDisplayText.Text = SS_UI.CreateListDisplayCaption(mbytReport_ListType, mstrReport_ListName, mstrReport_ListCategory);
                         break;
@@ -928,15 +929,15 @@ namespace ShepherdsStaffCentral
 
                 // WhoID is set only for subgroup, household and person. The list fields below are
                 // stored for every who type.
-                if (mclsLayout.ReportWho == (int)ClsLayout.ReportWhoType.REPORTWHO_SUBGROUP)  // sub group
+                if (mclsLayout.ReportWho == (int)SS_Reporting.geDataFilterType.Subgroup)  // sub group
                 {
                     mclsLayout.WhoID = mintReport_SubgroupID;
                 }
-                else if (mclsLayout.ReportWho == (int)ClsLayout.ReportWhoType.REPORTWHO_HOUSEHOLD)  // single household
+                else if (mclsLayout.ReportWho == (int)SS_Reporting.geDataFilterType.OneHousehold)  // single household
                 {
                     mclsLayout.WhoID = mintReport_HouseholdID;
                 }
-                else if (mclsLayout.ReportWho == (int)ClsLayout.ReportWhoType.REPORTWHO_PERSON)  // single person
+                else if (mclsLayout.ReportWho == (int)SS_Reporting.geDataFilterType.OnePerson)  // single person
                 {
                     mclsLayout.WhoID = mintReport_PersonID;
                 }
@@ -950,15 +951,15 @@ namespace ShepherdsStaffCentral
                 // Output section --
                 if (rdoWhat_MailingLabels.Checked)
                 {
-                    mclsLayout.ReportType = (int)ClsLayout.ReportType.REPORTTYPE_MAILINGLABELS;  // Mailing labels
+                    mclsLayout.ReportType = (int)SS_Labels.geLabelSource.Mailing;  // Mailing labels
                 }
                 else if (rdoWhat_LabelReport.Checked)
                 {
-                    mclsLayout.ReportType = (int)ClsLayout.ReportType.REPORTTYPE_LABELREPORT;  // Label report
+                    mclsLayout.ReportType = (int)SS_Labels.geLabelSource.Counts;  // Label report
                 }
                 else if (rdoWhat_InfoLabels.Checked)
                 {
-                    mclsLayout.ReportType = (int)ClsLayout.ReportType.REPORTTYPE_INFOLABELS;  // Information labels
+                    mclsLayout.ReportType = (int)SS_Labels.geLabelSource.Info;  // Information labels
                 }
 
                 // Convert.ToByte throws on keys outside 0 to 255. The catch then makes this method

@@ -895,7 +895,7 @@ namespace ShepherdsStaffCentral
                 // Each mode reloads cboLabelType with its own item set. A maintainer who changes
                 // these key sets also has to update the switch in btnPreview_Click, which relies
                 // on the key values.
-                SS_Labels.LoadCombo_LabelType(ref this.cboLabelType, (byte)enumWhat.Envelopes);
+                SS_Labels.LoadCombo_LabelType(ref this.cboLabelType, (byte)SS_Labels.geLabelSource.Envelope);
                 
                 this.ShowMailingOptions(false);
             }
@@ -916,9 +916,9 @@ namespace ShepherdsStaffCentral
                 this.lblSortBy.Visible = true;
                 this.cboSortBy.Visible = true;
 
-                SS_Labels.LoadCombo_LabelsSortBy(ref this.cboSortBy, (byte)enumWhat.InformationLabels, false);
+                SS_Labels.LoadCombo_LabelsSortBy(ref this.cboSortBy, (byte)SS_Labels.geLabelSource.Info, false);
 
-                SS_Labels.LoadCombo_LabelType(ref this.cboLabelType, (byte)enumWhat.InformationLabels);
+                SS_Labels.LoadCombo_LabelType(ref this.cboLabelType, (byte)SS_Labels.geLabelSource.Info);
 
                 this.ShowMailingOptions(false);
                 this.ShowSkipLabels(true);
@@ -946,9 +946,9 @@ namespace ShepherdsStaffCentral
                 this.lblSortBy.Visible = true;
                 this.cboSortBy.Visible = true;
 
-                SS_Labels.LoadCombo_LabelsSortBy(ref this.cboSortBy, (byte)enumWhat.MailingLabels, false);
+                SS_Labels.LoadCombo_LabelsSortBy(ref this.cboSortBy, (byte)SS_Labels.geLabelSource.Mailing, false);
 
-                SS_Labels.LoadCombo_LabelType(ref this.cboLabelType, (byte)enumWhat.MailingLabels);
+                SS_Labels.LoadCombo_LabelType(ref this.cboLabelType, (byte)SS_Labels.geLabelSource.Mailing);
                 
                 this.ShowMailingOptions(true);
                 this.ShowSkipLabels(true);                                
@@ -975,7 +975,7 @@ namespace ShepherdsStaffCentral
                 this.lblSortBy.Visible = false;
                 this.cboSortBy.Visible = false;
 
-                SS_Labels.LoadCombo_LabelType(ref this.cboLabelType, (byte)enumWhat.LabelReport);
+                SS_Labels.LoadCombo_LabelType(ref this.cboLabelType, (byte)SS_Labels.geLabelSource.Counts);
 
                 this.ShowMailingOptions(false);
                 this.ShowSkipLabels(false);
