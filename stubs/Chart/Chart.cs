@@ -75,6 +75,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
     public class Legend : ChartNamedElement
     {
         public bool Enabled { get; set; } = true;
+        public Font Font { get; set; }
     }
 
     public class Title : ChartNamedElement
@@ -104,6 +105,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
     {
         public string AxisLabel { get; set; } = string.Empty;
         public double[] YValues { get; set; } = new double[1];
+        public Color Color { get; set; } = Color.Empty;
     }
 
     public class DataPointCollection : Collection<DataPoint>
@@ -165,6 +167,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public ChartNamedElementCollection<Legend> Legends { get; } = new ChartNamedElementCollection<Legend>();
         public TitleCollection Titles { get; } = new TitleCollection();
         public ChartColorPalette Palette { get; set; } = ChartColorPalette.BrightPastel;
+        public Color BorderlineColor { get; set; } = Color.Empty;
 
         public void BeginInit() { }
         public void EndInit() { Invalidate(); }
@@ -228,6 +231,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         protected override void OnPaint(PaintEventArgs e)
         {
             Draw(e.Graphics, ClientRectangle);
+            if (!BorderlineColor.IsEmpty) using (Pen pen = new Pen(BorderlineColor)) e.Graphics.DrawRectangle(pen, 0, 0, Width - 1, Height - 1);
         }
 
         private Color SeriesColor(int i, Series s)
@@ -261,7 +265,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 for (int i = 0; i < names.Length; i++)
                 {
                     using (Brush b = new SolidBrush(SeriesColor(i, bPie ? null : lstSeries[i]))) g.FillRectangle(b, right + 6, top + i * 16 + 3, 10, 10);
-                    g.DrawString(names[i], fnt, Brushes.Black, right + 20, top + i * 16);
+                    g.DrawString(names[i], Legends[0].Font ?? fnt, Brushes.Black, right + 20, top + i * 16);
                 }
             }
             Rectangle plot = Rectangle.FromLTRB(rc.Left + 50, top + 6, right - 6, rc.Bottom - 40);
@@ -343,7 +347,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     if (s.ChartType == SeriesChartType.Column || s.ChartType == SeriesChartType.Bar)
                     {
                         r = bHorizontal ? RectangleF.FromLTRB(Math.Min(v, zero), start, Math.Max(v, zero), start + bar) : RectangleF.FromLTRB(start, Math.Min(v, zero), start + bar, Math.Max(v, zero));
-                        using (Brush b = new SolidBrush(col)) g.FillRectangle(b, r);
+                        using (Brush b = new SolidBrush(p.Color.IsEmpty ? col : p.Color)) g.FillRectangle(b, r);
                     }
                     else
                     {

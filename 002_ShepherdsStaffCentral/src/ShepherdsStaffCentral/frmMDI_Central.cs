@@ -208,6 +208,7 @@ namespace ShepherdsStaffCentral
             menuMain.Items.Add(mnuFile);
 
             var mnuReports = new ToolStripMenuItem("&Reports");
+            AddScreen(mnuReports, "&Dashboard", () => new frmR_Dashboard(HeightAdjustment, false));
             AddScreen(mnuReports, "&Subgroups", () => new frmSubgroupsGrid());
             AddScreen(mnuReports, "&Labels", () => new frmR_Labels(HeightAdjustment));
             menuMain.Items.Add(mnuReports);

@@ -346,37 +346,37 @@ namespace ShepherdsStaffCentral
 
                 switch (intPeriod)
                 {
-                    case (int)EnumM_ChangesBarChartPeriodSelection.Last18Months_BarChart:
+                    case (int)eM_Changes.Last18Months:
                         strFromDate = System.DateTime.Now.AddMonths(-18).ToShortDateString();
                         strToDate = System.DateTime.Now.ToShortDateString();
                         intNumberMonths = 18;
                         break;
-                    case (int)EnumM_ChangesBarChartPeriodSelection.CurrentYear_BarChart:
+                    case (int)eM_Changes.ThisYear:
                         int intYear = System.DateTime.Now.Year;
                         strFromDate = new System.DateTime(intYear, 1, 1).ToShortDateString();
                         strToDate = new System.DateTime(intYear, 12, 31).ToShortDateString();
                         break;
-                    case (int)EnumM_ChangesBarChartPeriodSelection.PreviousYear_BarChart:
+                    case (int)eM_Changes.LastYear:
                         intYear = System.DateTime.Now.Year - 1;
                         strFromDate = new System.DateTime(intYear, 1, 1).ToShortDateString();
                         strToDate = new System.DateTime(intYear, 12, 31).ToShortDateString();
                         break;
-                    case (int)EnumM_ChangesBarChartPeriodSelection.Plus1YearAgo_BarChart:
+                    case (int)eM_Changes.TwoYearsAgo:
                         intYear = System.DateTime.Now.Year - 2;
                         strFromDate = new System.DateTime(intYear, 1, 1).ToShortDateString();
                         strToDate = new System.DateTime(intYear, 12, 31).ToShortDateString();
                         break;
-                    case (int)EnumM_ChangesBarChartPeriodSelection.Plus2YearsAgo_BarChart:
+                    case (int)eM_Changes.ThreeYearsAgo:
                         intYear = System.DateTime.Now.Year - 3;
                         strFromDate = new System.DateTime(intYear, 1, 1).ToShortDateString();
                         strToDate = new System.DateTime(intYear, 12, 31).ToShortDateString();
                         break;
-                    case (int)EnumM_ChangesBarChartPeriodSelection.Plus3YearsAgo_BarChart:
+                    case (int)eM_Changes.FourYearsAgo:
                         intYear = System.DateTime.Now.Year - 4;
                         strFromDate = new System.DateTime(intYear, 1, 1).ToShortDateString();
                         strToDate = new System.DateTime(intYear, 12, 31).ToShortDateString();
                         break;
-                    case (int)EnumM_ChangesBarChartPeriodSelection.Plus4YearsAgo_BarChart:
+                    case (int)eM_Changes.FiveYearsAgo:
                         intYear = System.DateTime.Now.Year - 5;
                         strFromDate = new System.DateTime(intYear, 1, 1).ToShortDateString();
                         strToDate = new System.DateTime(intYear, 12, 31).ToShortDateString();
@@ -614,7 +614,7 @@ namespace ShepherdsStaffCentral
             }
         }
 
-        private bool LoadGrid_M_Stats(int intIDToReturnTo, int intDisplayedRowPosition)
+        private bool LoadGrid_M_Stats(int intIDToReturnTo = 0, int intDisplayedRowPosition = 0)
         {
             try
             {
@@ -641,19 +641,19 @@ namespace ShepherdsStaffCentral
 
         private void LoadTab_Att()
         {
-            if (tabA.SelectedIndex == (int)EnumA_TabPages.Weekly_ByType)
+            if (tabA.SelectedIndex == (int)eAttSubTabs.WeeklyByType)
             {
                 LoadData_A_WeeklyByType();
             }
-            else if (tabA.SelectedIndex == (int)EnumA_TabPages.Weekly_ByEvent)
+            else if (tabA.SelectedIndex == (int)eAttSubTabs.WeeklyByEvent)
             {
                 LoadData_A_WeeklyByEvent();
             }
-            else if (tabA.SelectedIndex == (int)EnumA_TabPages.Monthly_ByType)
+            else if (tabA.SelectedIndex == (int)eAttSubTabs.MonthlyByType)
             {
                 LoadData_A_MonthlyByType();
             }
-            else if (tabA.SelectedIndex == (int)EnumA_TabPages.Monthly_ByEvent)
+            else if (tabA.SelectedIndex == (int)eAttSubTabs.MonthlyByEvent)
             {
                 LoadData_A_MonthlyByEvent();
             }

@@ -13,29 +13,8 @@ namespace ShepherdsStaffCentral
 {
     public partial class frmR_Dashboard : Form
     {
-        private CtlSSDataGrid grdA_MonthlyByType;
-        private Chart chtA_MonthlyByType;
 
-        private ComboBox cboA_MonthlyByType_Years;
-        private RadioButton rdoA_Monthly_Type3;
-        private RadioButton rdoA_Monthly_Type2;
-        private RadioButton rdoA_Monthly_Type1;
-        private RadioButton rdoA_MonthlyByType_Visitors;
-        private RadioButton rdoA_MonthlyByType_NonVisitors;
-        private RadioButton rdoA_MonthlyByType_Everyone;
-        private RadioButton rdoA_MonthlyByEvent_Visitors;
-        private RadioButton rdoA_MonthlyByEvent_NonVisitors;
-        private RadioButton rdoA_MonthlyByEvent_Everyone;
-        private ComboBox cboA_MonthlyByEvent_Years;
-        private CtlSSDataGrid grdA_MonthlyByEvent;
-        private Chart chtA_MonthlyByEvent;
-        private ListBox lstA_MonthlyByEvent;
-        private RadioButton rdoA_Monthly_Type5;
-        private RadioButton rdoA_Monthly_Type4;
 
-        private Font mfntXYLabels;
-        private Font mfntValueLabels;
-        private Font mfntTopTitle;
 
         /// <summary>
         /// Fills the by-event grid and chart for the event selected in the list. Returns false if

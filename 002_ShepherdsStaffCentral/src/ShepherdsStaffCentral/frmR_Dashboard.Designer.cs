@@ -9,30 +9,9 @@ namespace ShepherdsStaffCentral
 {
     public partial class frmR_Dashboard : Form
     {
-        private CtlSSDataGrid grdA_WeeklyByType;
-        private System.Windows.Forms.DataVisualization.Charting.Chart chtA_WeeklyByType;
-        private ComboBox cboA_WeeklyByType_Weeks;
-        private RadioButton rdoA_WeeklyByType_Visitors;
-        private RadioButton rdoA_WeeklyByType_NonVisitors;
-        private RadioButton rdoA_WeeklyByType_Everyone;
-        private RadioButton rdoA_Weekly_Type3;
-        private RadioButton rdoA_Weekly_Type2;
-        private RadioButton rdoA_Weekly_Type1;
-        private CtlSSDataGrid grdA_WeeklyByEvent;
-        private System.Windows.Forms.DataVisualization.Charting.Chart chtA_WeeklyByEvent;
-        private RadioButton rdoA_WeeklyByEvent_Visitors;
-        private RadioButton rdoA_WeeklyByEvent_NonVisitors;
-        private RadioButton rdoA_WeeklyByEvent_Everyone;
-        private ListBox lstA_WeeklyByEvent;
-        private ComboBox cboA_WeeklyByEvent_Weeks;
-        private RadioButton rdoA_Weekly_Type5;
-        private RadioButton rdoA_Weekly_Type4;
 
         #region Fonts
 
-        private Font mfntXYLabels;
-        private Font mfntValueLabels;
-        private Font mfntTopTitle;
 
         #endregion
 

@@ -327,7 +327,7 @@ namespace ShepherdsStaffCentral
             SetupUI();
 
             // Behavior tab
-            LoadData_M_Behavior(initializeAges: true, resizeCharts: true);
+            LoadData_M_Behavior(true, true);
 
             // Counts tab
             LoadData_M_CountsRadioButtonText();  // Do this before LoadData_M_CountsDetails so know whether totals should be updated
@@ -416,7 +416,7 @@ namespace ShepherdsStaffCentral
         #region Membership
         private void cboM_BehaviorMonths_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (!mbIsLoading) { LoadData_M_Behavior(initializeAges: true, resizeCharts: true); }
+            if (!mbIsLoading) { LoadData_M_Behavior(true, true); }
         }
         private void cboM_Changes_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -472,7 +472,7 @@ namespace ShepherdsStaffCentral
                     case 0:
                         // Behavior is loaded again whenever its page is reselected, so it picks up
                         // any data changed since the form opened.
-                        LoadData_M_Behavior(initializeAges: true, resizeCharts: true);
+                        LoadData_M_Behavior(true, true);
                         break;
                     case 3:
                         LoadData_M_ByAge();
@@ -599,31 +599,31 @@ namespace ShepherdsStaffCentral
         /// </summary>
         private void rdoM_Behavior_CurrentMembers_CheckedChanged(object sender, EventArgs e)
         {
-            if (((RadioButton)sender).Checked && !mbIsLoading) { LoadData_M_Behavior(initializeAges: true, resizeCharts: true); }
+            if (((RadioButton)sender).Checked && !mbIsLoading) { LoadData_M_Behavior(true, true); }
         }
         private void rdoM_Behavior_ChurchDef1Members_CheckedChanged(object sender, EventArgs e)
         {
-            if (((RadioButton)sender).Checked && !mbIsLoading) { LoadData_M_Behavior(initializeAges: true, resizeCharts: true); }
+            if (((RadioButton)sender).Checked && !mbIsLoading) { LoadData_M_Behavior(true, true); }
         }
         private void rdoM_Behavior_InactiveMembers_CheckedChanged(object sender, EventArgs e)
         {
-            if (((RadioButton)sender).Checked && !mbIsLoading) { LoadData_M_Behavior(initializeAges: true, resizeCharts: true); }
+            if (((RadioButton)sender).Checked && !mbIsLoading) { LoadData_M_Behavior(true, true); }
         }
         private void rdoM_Behavior_RemovedMembers_CheckedChanged(object sender, EventArgs e)
         {
-            if (((RadioButton)sender).Checked && !mbIsLoading) { LoadData_M_Behavior(initializeAges: true, resizeCharts: true); }
+            if (((RadioButton)sender).Checked && !mbIsLoading) { LoadData_M_Behavior(true, true); }
         }
         private void rdoM_Behavior_AllMembers_CheckedChanged(object sender, EventArgs e)
         {
-            if (((RadioButton)sender).Checked && !mbIsLoading) { LoadData_M_Behavior(initializeAges: true, resizeCharts: true); }
+            if (((RadioButton)sender).Checked && !mbIsLoading) { LoadData_M_Behavior(true, true); }
         }
         private void rdoM_Behavior_Visitors_CheckedChanged(object sender, EventArgs e)
         {
-            if (((RadioButton)sender).Checked && !mbIsLoading) { LoadData_M_Behavior(initializeAges: true, resizeCharts: true); }
+            if (((RadioButton)sender).Checked && !mbIsLoading) { LoadData_M_Behavior(true, true); }
         }
         private void rdoM_Behavior_AllNonMembers_CheckedChanged(object sender, EventArgs e)
         {
-            if (((RadioButton)sender).Checked && !mbIsLoading) { LoadData_M_Behavior(initializeAges: true, resizeCharts: true); }
+            if (((RadioButton)sender).Checked && !mbIsLoading) { LoadData_M_Behavior(true, true); }
         }
         #endregion
 

@@ -22,7 +22,7 @@ namespace ShepherdsStaffCentral
         /// intDisplayedRowPosition are passed to the grid loader so it can restore the selected
         /// record and scroll position. Returns false after reporting an error.
         /// </summary>
-        private bool LoadData_M_BehaviorDetails(ref CtlSSDataGrid grd, int intBehavior, bool bIsInactivity,
+        private bool LoadData_M_BehaviorDetails(ref CtlSSDataGrid grd, int intBehavior, bool bIsInactivity = false,
           int intIDToReturnTo = 0, int intDisplayedRowPosition = 0)
         {
             try
