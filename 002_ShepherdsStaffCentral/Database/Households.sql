@@ -39,5 +39,6 @@ CREATE TABLE [Households] (
   [SecondaryPhoneSourceID] LONG,
   [MailingAddressID] LONG,
   [AlternateAddress1ID] LONG,
-  [AlternateAddress2ID] LONG
+  [AlternateAddress2ID] LONG,
+  [IDType] BYTE DEFAULT 0
 );
