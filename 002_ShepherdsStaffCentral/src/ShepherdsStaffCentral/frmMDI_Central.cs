@@ -216,7 +216,9 @@ namespace ShepherdsStaffCentral
             menuMain.Items.Add(mnuContributions);
 
             var mnuReports = new ToolStripMenuItem("&Reports");
+            AddScreen(mnuReports, "&Dashboard", () => new frmR_Dashboard(HeightAdjustment, false));
             AddScreen(mnuReports, "&Subgroups", () => new frmSubgroupsGrid());
+            AddScreen(mnuReports, "&Labels", () => new frmR_Labels(HeightAdjustment));
             menuMain.Items.Add(mnuReports);
 
             var mnuUtilities = new ToolStripMenuItem("&Utilities");
