@@ -4,4 +4,4 @@
 set -euo pipefail
 [ $# -eq 1 ] || { echo "usage: $0 DBFILE" >&2; exit 2; }
 [ ! -e "$1" ] || { echo "$1 already exists" >&2; exit 1; }
-cat "$(dirname "$0")"/*.sql "$(dirname "$0")"/views/*.sql | sqlite3 "$1"
+cat "$(dirname "$0")"/*.sql "$(dirname "$0")"/views/*.sql | sqlite3 -bail "$1"
