@@ -15,9 +15,8 @@ namespace Tests
         private static T Field<T>(object obj, string strName) =>
             (T)obj.GetType().GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obj);
 
-        // Adding an attendance record through its add/edit form writes the row for the chosen person, event and date.
-        [Fact]
-        public void AddAttendanceRecord_SavesTheRow()
+        // A fresh Staff database made from the schema, with one person and one event, which the program then uses.
+        private static void CreateDatabase()
         {
             string strDb = Path.Combine(Path.GetTempPath(), "att-" + Guid.NewGuid().ToString("N") + ".mdb");
             string strScript = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../002_ShepherdsStaffCentral/Database/create-database.sh");
@@ -27,9 +26,43 @@ namespace Tests
             using (var cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
             {
                 cnn.Open();
-                new OleDbCommand("INSERT INTO People (PersonID, LastName, FirstName) VALUES (7, 'Smith', 'Mary')", cnn).ExecuteNonQuery();
+                new OleDbCommand("INSERT INTO People (PersonID, HouseID, HouseholdPosition, LastName, FirstName) VALUES (7, 1, 1, 'Smith', 'Mary')", cnn).ExecuteNonQuery();
                 new OleDbCommand("INSERT INTO Event (EventID, EventName, IsActive, Type1, Type2, Type3, Type4, Type5) VALUES (3, 'Sunday Worship', True, True, False, False, False, False)", cnn).ExecuteNonQuery();
             }
+        }
+
+        // The attendance screen, opened as the main window opens it, lists the attendance records in its detail grid.
+        [Fact]
+        public void AttendanceScreen_DetailGridShowsTheRecords()
+        {
+            CreateDatabase();
+            using (var cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
+            {
+                cnn.Open();
+                new OleDbCommand("INSERT INTO AttendanceDetail (PersonID, EventID, [Date], Type1) VALUES (7, 3, #3/1/2026#, True)", cnn).ExecuteNonQuery();
+                new OleDbCommand("INSERT INTO AttendanceDetail (PersonID, EventID, [Date], Type1) VALUES (7, 3, #3/8/2026#, True)", cnn).ExecuteNonQuery();
+            }
+            SS_Project.Cls_Project.ReportDbLocation = Path.GetTempPath();
+            SS_Project.Cls_Project.ReportDbConnString = SS_Project.Cls_Project.DbConnString;
+            SS_UserInfo.Cls_UserDetail.UserID = "MARY";
+            SS_UserInfo.Cls_UserDetail.AccessAttendance = SS_UserInfo.Cls_UserDetail.SuperAccess;
+
+            using (var frm = new frmSS_Attendance(0))
+            {
+                frm.Show();
+                Application.DoEvents();
+                Field<TabControl>(frm, "tabAttendance").SelectedIndex = 1;
+                Application.DoEvents();
+                Assert.Equal(2, Field<CtlSSDataGrid>(frm, "grdAttendanceDetail").DataGridViewControl.Rows.Count);
+                frm.Close();
+            }
+        }
+
+        // Adding an attendance record through its add/edit form writes the row for the chosen person, event and date.
+        [Fact]
+        public void AddAttendanceRecord_SavesTheRow()
+        {
+            CreateDatabase();
 
             using (var frm = new frmA_AttendanceDetailAddEditCopy(0, (byte)SS_UI.AddEditMode.Add))
             {
