@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Linq;
 
-namespace MivaVan
+namespace ShepherdsStaffCentral
 {
     public partial class frmS_ContactChoosePerson : Form
     {

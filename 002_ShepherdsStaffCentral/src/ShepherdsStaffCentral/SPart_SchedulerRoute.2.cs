@@ -1,6 +1,5 @@
 using System;
 using System.Data.OleDb;
-using SS = ShepherdsStaffCentral.Global_Variables;
 
 namespace ShepherdsStaffCentral
 {

@@ -7,13 +7,10 @@ using System.Text;
 using System.Windows.Forms;
 
 
-using static SS_UI;
-using static SS_Data;
-using static SS_DB;
+using static ShepherdsStaffCentral.SS_UI;
+using static ShepherdsStaffCentral.SS_Data;
+using static ShepherdsStaffCentral.SS_DB;
 
-using SS_Class = SS_Classes.Cls_SS_Class;
-using MRU_Class = SS_Classes.Cls_MRU;
-using Helper_Class = SS_Classes.Cls_Helpers;
 
 using static ShepherdsStaffCentral.SS_Project;
 

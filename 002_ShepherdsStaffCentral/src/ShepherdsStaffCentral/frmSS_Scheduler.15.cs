@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using System.Drawing.Imaging;
 using System.ServiceModel.Channels;
 using System.Windows.Forms;
-using static ShepherdsStaffCentral.modSettings;
 using static ShepherdsStaffCentral.frmSS_Scheduler;
-using static ShepherdsStaffCentral.modDataAccess;
 
 namespace ShepherdsStaffCentral
 {

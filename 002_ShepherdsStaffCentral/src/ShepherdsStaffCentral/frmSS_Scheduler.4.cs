@@ -9,11 +9,10 @@ using static ShepherdsStaffCentral.SS_DB;
 using static ShepherdsStaffCentral.SS_Project;
 using static ShepherdsStaffCentral.SS_UI;
 using ShepherdsStaffCentral.Properties;
-using static SS_DB.Cls_DB;
-using static SS_ErrorHandling;
-using static SS_Messaging;
-using static SS_Reporting;
-using static SS_Security;
+using static ShepherdsStaffCentral.SS_ErrorHandling;
+using static ShepherdsStaffCentral.SS_Messaging;
+using static ShepherdsStaffCentral.SS_Reporting;
+using static ShepherdsStaffCentral.SS_Security;
 
 namespace ShepherdsStaffCentral
 {

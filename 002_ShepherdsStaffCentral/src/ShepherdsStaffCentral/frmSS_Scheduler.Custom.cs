@@ -3,15 +3,9 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using static SS_ErrorHandling.cErrorLogHelper;
-using static SS_Security.DataGridSecurity;
 using static ShepherdsStaffCentral.SS_UI_DataGrid;
-using static SS_UI_DataGrid.cDataGrid;
-using static SS_Reporting.cDataFilter;
-using static SS_UI.cFormHelper;
 using static ShepherdsStaffCentral.SS_Reporting;
 using static ShepherdsStaffCentral.SS_UserInfo;
-using static SS_UserInfo.Cls_UserDetail;
 
 namespace ShepherdsStaffCentral
 {
@@ -22,7 +16,7 @@ namespace ShepherdsStaffCentral
         /// reports and a Type filter built from the event types stored in the database. It returns
         /// false after logging the error if any step throws, including the database query.
         /// </summary>
-        private bool InitGrid_Events(OleDbConnection cnn, bool bForceDefaults, ref CtlSSDataGrid.CtlSSDataGrid grd)
+        private bool InitGrid_Events(OleDbConnection cnn, bool bForceDefaults, ref CtlSSDataGrid grd)
         {
             try
             {
@@ -191,7 +185,7 @@ namespace ShepherdsStaffCentral
         /// with the item types stored in the database. It returns false after logging the error if
         /// any step throws.
         /// </summary>
-        private bool InitGrid_Inventory(OleDbConnection cnn, bool bForceDefaults, ref CtlSSDataGrid.CtlSSDataGrid grd)
+        private bool InitGrid_Inventory(OleDbConnection cnn, bool bForceDefaults, ref CtlSSDataGrid grd)
         {
             try
             {
@@ -308,7 +302,7 @@ namespace ShepherdsStaffCentral
         /// database, and the grid has no reports. It returns false after logging the error if any
         /// step throws.
         /// </summary>
-        private bool InitGrid_Keys(OleDbConnection cnn, bool bForceDefaults, ref CtlSSDataGrid.CtlSSDataGrid grd)
+        private bool InitGrid_Keys(OleDbConnection cnn, bool bForceDefaults, ref CtlSSDataGrid grd)
         {
             try
             {

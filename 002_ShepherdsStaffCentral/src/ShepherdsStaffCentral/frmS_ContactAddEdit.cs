@@ -6,14 +6,14 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using static ShepherdsStaffCentral.SS_Project;
-using static SS_Data;
-using static SS_DB;
-using static SS_ErrorHandling;
-using static SS_Help;
-using static SS_Messaging;
-using static SS_Security;
-using static SS_System;
-using static SS_UI;
+using static ShepherdsStaffCentral.SS_Data;
+using static ShepherdsStaffCentral.SS_DB;
+using static ShepherdsStaffCentral.SS_ErrorHandling;
+using static ShepherdsStaffCentral.SS_Help;
+using static ShepherdsStaffCentral.SS_Messaging;
+using static ShepherdsStaffCentral.SS_Security;
+using static ShepherdsStaffCentral.SS_System;
+using static ShepherdsStaffCentral.SS_UI;
 
 namespace ShepherdsStaffCentral
 {

@@ -7,10 +7,10 @@ using System.Text;
 using System.Windows.Forms;
 using System.Linq;
 using static ShepherdsStaffCentral.SS_Project;
-using static SS_DB;
-using static SS_ErrorHandling;
-using static SS_Messaging;
-using static SS_UI;
+using static ShepherdsStaffCentral.SS_DB;
+using static ShepherdsStaffCentral.SS_ErrorHandling;
+using static ShepherdsStaffCentral.SS_Messaging;
+using static ShepherdsStaffCentral.SS_UI;
 
 namespace ShepherdsStaffCentral
 {

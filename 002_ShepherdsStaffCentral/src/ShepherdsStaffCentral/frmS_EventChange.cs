@@ -7,11 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 
 // additional
-using SS_DB = SS_Project.Cls_Utility;
 using static ShepherdsStaffCentral.SS_Project;
-using SS_Security = SS_Project.Cls_Security;
-using SS_Messaging = SS_Project.Cls_Message;
-using SS_Help = SS_Project.Cls_Help;
 
 namespace ShepherdsStaffCentral
 {
