@@ -207,9 +207,17 @@ namespace ShepherdsStaffCentral
             mnuFile.DropDownItems.Add("E&xit", null, (s, e) => Close());
             menuMain.Items.Add(mnuFile);
 
+            var mnuAttendance = new ToolStripMenuItem("&Attendance");
+            AddScreen(mnuAttendance, "&Attendance", () => new frmSS_Attendance(HeightAdjustment));
+            menuMain.Items.Add(mnuAttendance);
+
             var mnuContributions = new ToolStripMenuItem("&Contributions");
             AddScreen(mnuContributions, "&Contributions", () => new frmSS_Contributions(HeightAdjustment));
             menuMain.Items.Add(mnuContributions);
+
+            var mnuReports = new ToolStripMenuItem("&Reports");
+            AddScreen(mnuReports, "&Subgroups", () => new frmSubgroupsGrid());
+            menuMain.Items.Add(mnuReports);
 
             var mnuUtilities = new ToolStripMenuItem("&Utilities");
             AddScreen(mnuUtilities, "Program settings", () => new frmU_ProgramSettings(0));
@@ -221,6 +229,7 @@ namespace ShepherdsStaffCentral
             AddScreen(mnuUtilities, "&Backup and Restore Database", () => new frmU_BackupRestore(0, 1));
             AddScreen(mnuUtilities, "Backup and Restore &Photos", () => new frmU_BackupRestore(0, 2));
             AddScreen(mnuUtilities, "&E-mail", () => new frmU_Email_Main());
+            AddScreen(mnuUtilities, "&Task Manager", () => new frmTaskManager());
             menuMain.Items.Add(mnuUtilities);
         }
 
