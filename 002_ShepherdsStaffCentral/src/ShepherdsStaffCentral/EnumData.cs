@@ -40,7 +40,7 @@ namespace ShepherdsStaffCentral
     /// </summary>
     public static class SS_Form
     {
-        public enum eDataGridNameForSettings { People = 0, Households = 1, NonHouseholds = 2, Lists = 3, TouchpointsPlanned = 5, TouchpointsCompleted = 6, TabDeaths = 8, Anniversaries = 121 }
+        public enum eDataGridNameForSettings { People = 0, Households = 1, NonHouseholds = 2, Lists = 3, TouchpointsPlanned = 5, TouchpointsCompleted = 6, TabDeaths = 8, Anniversaries = 4 }
     }
 
     /// <summary>cboReportSortBy keys of the directory and phone book reports (LoadCombo_ReportSortBy).</summary>

@@ -41,8 +41,8 @@ namespace ShepherdsStaffCentral
 
         public enum geDataGridIDs : byte
         {
-            Activity_PersonIDVisibleSearchable = 120,
-            Anniversaries_PersonIDVisibleSearchable = 121
+            Activity_PersonIDVisibleSearchable = (byte)SS_Reporting.geGrids_Membership.Activity,
+            Anniversaries_PersonIDVisibleSearchable = (byte)SS_Reporting.geGrids_Membership.Anniversaries
         }
 
         public static DialogResult DisplayMsg(string strMessage, string strCaption = Msg_Problem)

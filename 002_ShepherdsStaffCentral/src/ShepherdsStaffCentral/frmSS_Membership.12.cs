@@ -721,7 +721,7 @@ namespace ShepherdsStaffCentral
                 SS_UI_DataGrid.SetColumnDisplayOrder(ref listColumns);
 
                 // User preferences
-                strColumnList_User = mclsFormSettings.GetDataGridSetting((int)geDataGridIDs.Anniversaries_PersonIDVisibleSearchable);
+                strColumnList_User = mclsFormSettings.GetDataGridSetting((int)SS_Form.eDataGridNameForSettings.Anniversaries);
                 // A saved setting of 10 characters or fewer is treated as empty or unusable and
                 // the defaults are kept. Saved settings are applied after the display-order sort,
                 // so the user's order replaces the default order.
