@@ -91,7 +91,7 @@ namespace ShepherdsStaffCentral
 
 
                     // Add starts with both checkboxes unchecked, so their combos start disabled.
-                    if (AddEditMode == Globals.udtEditAddModeType.AddMode)
+                    if (AddEditMode == (byte)SS_UI.AddEditMode.Add)
                     {
                         Text = "Add volunteer position";
                         cboSubgroup.Enabled = false;
@@ -100,7 +100,7 @@ namespace ShepherdsStaffCentral
                     }
                     else
                     {
-                        if (AddEditMode == Globals.udtEditAddModeType.EditMode)
+                        if (AddEditMode == (byte)SS_UI.AddEditMode.Edit)
                         {
                             Text = "Edit volunteer position";
                         }

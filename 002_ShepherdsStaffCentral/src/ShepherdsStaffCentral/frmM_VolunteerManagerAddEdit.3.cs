@@ -106,7 +106,7 @@ namespace ShepherdsStaffCentral
             {
                 // Add and Copy both take a new MPID and insert; Edit keeps the MPID read by
                 // DB_Read.
-                if (AddEditMode == Globals.udtEditAddModeType.AddMode || AddEditMode == Globals.udtEditAddModeType.CopyMode)
+                if (AddEditMode == (byte)SS_UI.AddEditMode.Add || AddEditMode == (byte)SS_UI.AddEditMode.Copy)
                     cls.MPID = SS_Data.DB_GetNextPrimaryKey(cnn, SS_DB.T_MinistryPositionManager, "MPID", null);
 
    
@@ -151,7 +151,7 @@ namespace ShepherdsStaffCentral
                 else
                     cls.PersonID = -1;
                 // RecordID takes the value returned by DB_Insert.
-                if (AddEditMode == Globals.udtEditAddModeType.AddMode || AddEditMode == Globals.udtEditAddModeType.CopyMode)
+                if (AddEditMode == (byte)SS_UI.AddEditMode.Add || AddEditMode == (byte)SS_UI.AddEditMode.Copy)
                     RecordID = cls.DB_Insert(cnn);
                 else
                     cls.DB_Update(cnn,RecordID);

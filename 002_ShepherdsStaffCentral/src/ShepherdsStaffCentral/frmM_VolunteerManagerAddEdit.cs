@@ -19,7 +19,7 @@ namespace ShepherdsStaffCentral
 
 
         /// <summary>
-        /// Compared against Globals.udtEditAddModeType; Add and Copy insert a new record, while
+        /// Compared against SS_UI.AddEditMode; Add and Copy insert a new record, while
         /// Edit updates RecordID.
         /// </summary>
         public byte AddEditMode { get; set; }
