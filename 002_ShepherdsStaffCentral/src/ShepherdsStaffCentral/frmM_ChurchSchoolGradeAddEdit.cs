@@ -474,8 +474,8 @@ namespace ShepherdsStaffCentral
                 // With populateWithIDs each item carries an ID key, and SaveData stores that key
                 // as the grade number. Sorting by the ID as integers puts 10 after 9 rather than
                 // after 1.
-                this.cboChurchSchoolGrade.PopulateComboOptions(cnn, populateWithIDs: true, SortByColumn: SS_Combo.SortByColumns.ComboOptionIDAsIntegers);
-                this.cboSchoolGrade.PopulateComboOptions(cnn, populateWithIDs: true, SortByColumn: SS_Combo.SortByColumns.ComboOptionIDAsIntegers);
+                this.cboChurchSchoolGrade.PopulateComboOptions(cnn, bRetrieveIDs: true, intSortOrder: 3);
+                this.cboSchoolGrade.PopulateComboOptions(cnn, bRetrieveIDs: true, intSortOrder: 3);
             }
             catch (Exception ex)
             {
