@@ -45,9 +45,10 @@ namespace ShepherdsStaffCentral
 
         /// <summary>
         /// Loads the options of ComboID, sorted by their text, or by their CodeNumber when
-        /// intSortOrder is 3; the unchangeable options are added when the table lacks them.
+        /// intSortOrder is 3; the unchangeable options are added when the table lacks them. False when
+        /// loading failed (the error is reported).
         /// </summary>
-        public void PopulateComboOptions(in OleDbConnection cnn, bool bRetrieveIDs = false, string[] lstUnChangeable = null, int intSortOrder = 0)
+        public bool PopulateComboOptions(in OleDbConnection cnn, bool bRetrieveIDs = false, string[] lstUnChangeable = null, int intSortOrder = 0)
         {
             try
             {
@@ -98,10 +99,12 @@ namespace ShepherdsStaffCentral
                 cboOptions.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
                 cboOptions.Text = strText;
                 SetupUI();
+                return true;
             }
             catch (Exception ex)
             {
                 SS_ErrorHandling.ProcessError(this, ex, string.Empty, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name, 0, string.Empty);
+                return false;
             }
         }
     }
