@@ -542,7 +542,7 @@ namespace ShepherdsStaffCentral
 
                 // The work table and the fill both key on this proc name. A null table or a failed
                 // fill ends the method with no preview and nothing cleared.
-                DataTable dt = CreateReportWorkTable(strReportProcName);
+                SS_DB.Cls_DatabaseTableDefinition dt = CreateReportWorkTable(strReportProcName);
                 if (dt != null)
                 {
                     if (FillReportWorkTable(strReportProcName))

@@ -395,7 +395,7 @@ namespace ShepherdsStaffCentral
 
 
         public static string ReplaceString(this string strOriginalText, string strOldText, string strNewText,
-            StringComparison CompType)
+            StringComparison CompType = StringComparison.Ordinal)
         {
             try
             {

@@ -211,6 +211,10 @@ namespace ShepherdsStaffCentral
             AddScreen(mnuContributions, "&Contributions", () => new frmSS_Contributions(HeightAdjustment));
             menuMain.Items.Add(mnuContributions);
 
+            var mnuReports = new ToolStripMenuItem("&Reports");
+            AddScreen(mnuReports, "United Methodist report", () => new frmR_DenominationUM());
+            menuMain.Items.Add(mnuReports);
+
             var mnuUtilities = new ToolStripMenuItem("&Utilities");
             AddScreen(mnuUtilities, "Program settings", () => new frmU_ProgramSettings(0));
             AddScreen(mnuUtilities, "Member caller lists", () => new frmU_MemberCallerLists());

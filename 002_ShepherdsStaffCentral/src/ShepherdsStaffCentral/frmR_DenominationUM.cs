@@ -13,11 +13,6 @@ namespace ShepherdsStaffCentral
     public partial class frmR_DenominationUM : Form
     {
         /// <summary>
-        /// This is the marker placed between sections.
-        /// </summary>
-        private const string mucSectionDiv = "$$";
-
-        /// <summary>
         /// This is the name the saved report settings are stored under in the save table. Changing
         /// it would detach previously saved settings from this form.
         /// </summary>
