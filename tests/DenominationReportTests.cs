@@ -51,7 +51,11 @@ namespace Tests
             }
         }
 
-        static string Value(Control frm, string name) => ((CtlSSDenomQuestion)frm.Controls.Find(name, true).Single()).QuestionValue.Text;
+        static string Value(Control frm, string name)
+        {
+            Control ctl = frm.Controls.Find(name, true).Single();
+            return ctl is CtlSSDenomSubQuestion sub ? sub.QuestionValue.Text : ((CtlSSDenomQuestion)ctl).QuestionValue.Text;
+        }
 
         [Fact]
         public void UnitedMethodist_SaveAndCalculate_CountsTheYearsMembersGainsLossesAndBaptisms()
@@ -68,6 +72,22 @@ namespace Tests
                 Assert.Equal("2", Value(frm, "ctlQ01"));   // 3 now + 1 removed - 2 received
                 Assert.Equal("1", Value(frm, "ctlQ08a"));  // Sam, baptized at 5
                 Assert.Equal("2025", Sql("SELECT Setting11 FROM ReportLibrary WHERE FormID = 'frmRptUM20172020'"));
+            }
+        }
+
+        [Fact]
+        public void Wels_SaveAndCalculate_CountsBaptizedMembersAndTheYearsChildBaptisms()
+        {
+            Sql("UPDATE People SET IsBaptized = True");
+            Sql("UPDATE People SET IsMember = True, ReceivedDate = #4/20/2025# WHERE PersonID = 5");
+            using (var frm = new frmR_DenominationWELS())
+            {
+                frm.Show();
+                ((NumericUpDown)frm.Controls.Find("updnReportingYear", true).Single()).Value = 2025;
+                ((Button)frm.Controls.Find("btnSaveAndCalculate", true).Single()).PerformClick();
+
+                Assert.Equal("4", Value(frm, "ctlQBaptizedMembership"));  // John, Grace, Peter, Sam; Ruth died in 2025
+                Assert.Equal("1", Value(frm, "ctlQBaptismsChildren"));    // Sam, baptized at 5
             }
         }
     }

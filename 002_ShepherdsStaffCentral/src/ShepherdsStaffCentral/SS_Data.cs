@@ -10,7 +10,7 @@ using static ShepherdsStaffCentral.SS_Project;
 
 namespace ShepherdsStaffCentral
 {
-    public static class SS_Data
+    public static partial class SS_Data
     {
         // **************************************************************************
         //          Local Variables and Public Member Functions

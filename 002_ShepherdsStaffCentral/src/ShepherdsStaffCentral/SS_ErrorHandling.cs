@@ -35,6 +35,9 @@ namespace ShepherdsStaffCentral
             }
         }
 
+        /// <summary>An error caught in a form's routine (ex.ProcessError(this)), shown as the form's ProcessError shows it.</summary>
+        public static void ProcessError(this Exception ex, Form frmParent = null) => ProcessError(frmParent, ex);
+
         public static void ProcessError(this Form frmParent, Exception ex,
             string strErrorNumber = "", string strRoutineLocation = "", string strRoutineName = "", int intTraceNumber = 0, string strExtraData = "")
         {

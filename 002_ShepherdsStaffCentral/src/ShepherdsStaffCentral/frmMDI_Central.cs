@@ -213,6 +213,7 @@ namespace ShepherdsStaffCentral
 
             var mnuReports = new ToolStripMenuItem("&Reports");
             AddScreen(mnuReports, "United Methodist report", () => new frmR_DenominationUM());
+            AddScreen(mnuReports, "WELS report", () => new frmR_DenominationWELS());
             menuMain.Items.Add(mnuReports);
 
             var mnuUtilities = new ToolStripMenuItem("&Utilities");

@@ -721,7 +721,7 @@ namespace ShepherdsStaffCentral {
             // 
             this.ctlQAttAdultBibleClassList.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.ctlQAttAdultBibleClassList.BackColor = System.Drawing.Color.White;
-            this.ctlQAttAdultBibleClassList.ListContentType = default(ShepherdsStaffCentral.SS_Data.SS_KeyValuePairContents);
+            this.ctlQAttAdultBibleClassList.ListContentType = 0;
             this.ctlQAttAdultBibleClassList.ListItemCaption = null;
             this.ctlQAttAdultBibleClassList.Location = new System.Drawing.Point(360, 407);
             this.ctlQAttAdultBibleClassList.Name = "ctlQAttAdultBibleClassList";
@@ -742,7 +742,7 @@ namespace ShepherdsStaffCentral {
             // 
             this.ctlQAttTeenBibleClassList.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.ctlQAttTeenBibleClassList.BackColor = System.Drawing.Color.White;
-            this.ctlQAttTeenBibleClassList.ListContentType = default(ShepherdsStaffCentral.SS_Data.SS_KeyValuePairContents);
+            this.ctlQAttTeenBibleClassList.ListContentType = 0;
             this.ctlQAttTeenBibleClassList.ListItemCaption = null;
             this.ctlQAttTeenBibleClassList.Location = new System.Drawing.Point(360, 336);
             this.ctlQAttTeenBibleClassList.Name = "ctlQAttTeenBibleClassList";
@@ -763,7 +763,7 @@ namespace ShepherdsStaffCentral {
             // 
             this.ctlQAttSundaySchoolList.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.ctlQAttSundaySchoolList.BackColor = System.Drawing.Color.White;
-            this.ctlQAttSundaySchoolList.ListContentType = default(ShepherdsStaffCentral.SS_Data.SS_KeyValuePairContents);
+            this.ctlQAttSundaySchoolList.ListContentType = 0;
             this.ctlQAttSundaySchoolList.ListItemCaption = null;
             this.ctlQAttSundaySchoolList.Location = new System.Drawing.Point(360, 233);
             this.ctlQAttSundaySchoolList.Name = "ctlQAttSundaySchoolList";
@@ -784,7 +784,7 @@ namespace ShepherdsStaffCentral {
             // 
             this.ctlQVBSAttendanceList.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.ctlQVBSAttendanceList.BackColor = System.Drawing.Color.White;
-            this.ctlQVBSAttendanceList.ListContentType = default(ShepherdsStaffCentral.SS_Data.SS_KeyValuePairContents);
+            this.ctlQVBSAttendanceList.ListContentType = 0;
             this.ctlQVBSAttendanceList.ListItemCaption = null;
             this.ctlQVBSAttendanceList.Location = new System.Drawing.Point(360, 141);
             this.ctlQVBSAttendanceList.Name = "ctlQVBSAttendanceList";
@@ -825,7 +825,7 @@ namespace ShepherdsStaffCentral {
             // 
             this.ctlQAvgWeeklyAttList.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.ctlQAvgWeeklyAttList.BackColor = System.Drawing.Color.White;
-            this.ctlQAvgWeeklyAttList.ListContentType = default(ShepherdsStaffCentral.SS_Data.SS_KeyValuePairContents);
+            this.ctlQAvgWeeklyAttList.ListContentType = 0;
             this.ctlQAvgWeeklyAttList.ListItemCaption = null;
             this.ctlQAvgWeeklyAttList.Location = new System.Drawing.Point(360, 10);
             this.ctlQAvgWeeklyAttList.Name = "ctlQAvgWeeklyAttList";
@@ -929,7 +929,7 @@ namespace ShepherdsStaffCentral {
             // 
             this.ctlQGiving4List.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.ctlQGiving4List.BackColor = System.Drawing.Color.White;
-            this.ctlQGiving4List.ListContentType = default(ShepherdsStaffCentral.SS_Data.SS_KeyValuePairContents);
+            this.ctlQGiving4List.ListContentType = 0;
             this.ctlQGiving4List.ListItemCaption = null;
             this.ctlQGiving4List.Location = new System.Drawing.Point(360, 325);
             this.ctlQGiving4List.Name = "ctlQGiving4List";
@@ -950,7 +950,7 @@ namespace ShepherdsStaffCentral {
             // 
             this.ctlQGiving3List.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.ctlQGiving3List.BackColor = System.Drawing.Color.White;
-            this.ctlQGiving3List.ListContentType = default(ShepherdsStaffCentral.SS_Data.SS_KeyValuePairContents);
+            this.ctlQGiving3List.ListContentType = 0;
             this.ctlQGiving3List.ListItemCaption = null;
             this.ctlQGiving3List.Location = new System.Drawing.Point(360, 220);
             this.ctlQGiving3List.Name = "ctlQGiving3List";
@@ -971,7 +971,7 @@ namespace ShepherdsStaffCentral {
             // 
             this.ctlQGiving2List.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.ctlQGiving2List.BackColor = System.Drawing.Color.White;
-            this.ctlQGiving2List.ListContentType = default(ShepherdsStaffCentral.SS_Data.SS_KeyValuePairContents);
+            this.ctlQGiving2List.ListContentType = 0;
             this.ctlQGiving2List.ListItemCaption = null;
             this.ctlQGiving2List.Location = new System.Drawing.Point(360, 115);
             this.ctlQGiving2List.Name = "ctlQGiving2List";
@@ -992,7 +992,7 @@ namespace ShepherdsStaffCentral {
             // 
             this.ctlQGiving1List.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.ctlQGiving1List.BackColor = System.Drawing.Color.White;
-            this.ctlQGiving1List.ListContentType = default(ShepherdsStaffCentral.SS_Data.SS_KeyValuePairContents);
+            this.ctlQGiving1List.ListContentType = 0;
             this.ctlQGiving1List.ListItemCaption = null;
             this.ctlQGiving1List.Location = new System.Drawing.Point(360, 10);
             this.ctlQGiving1List.Name = "ctlQGiving1List";
