@@ -112,10 +112,10 @@ namespace ShepherdsStaffCentral
 
         #region Keystrokes
 
-        /// <summary>Swallows a keystroke: used on read-only fields.</summary>
+        /// <summary>Swallows an Enter or Esc keystroke (no beep, no default handling); other keys pass.</summary>
         public static bool IgnoreKeystroke(KeyPressEventArgs e)
         {
-            return !char.IsControl(e.KeyChar);
+            return e.KeyChar == (char)Keys.Return || e.KeyChar == (char)Keys.Escape;
         }
 
         /// <summary>True (handled, so dropped) for any key but a digit or a control key.</summary>
@@ -325,6 +325,15 @@ namespace ShepherdsStaffCentral
                 lboTo.Items.Add(obj);
                 lboFrom.Items.Remove(obj);
             }
+        }
+
+        /// <summary>Moves the selected items of one CtlSSListBox to the other and updates both captions' counts.</summary>
+        public static void MoveItemsFromOneListBoxToAnother(ref CtlSSListBox ctlFrom, ref CtlSSListBox ctlTo)
+        {
+            ListBox lboFrom = ctlFrom.lboItems, lboTo = ctlTo.lboItems;
+            MoveItemsFromOneListBoxToAnother(ref lboFrom, ref lboTo);
+            ctlFrom.UpdateListCaption();
+            ctlTo.UpdateListCaption();
         }
 
         /// <summary>The keys of the checked SS_KeyValuePair items as the saved favorites hold them: "|1|5|".</summary>

@@ -212,6 +212,9 @@ namespace ShepherdsStaffCentral
             menuMain.Items.Add(mnuContributions);
 
             var mnuReports = new ToolStripMenuItem("&Reports");
+            AddScreen(mnuReports, "&Dashboard", () => new frmR_Dashboard(HeightAdjustment, false));
+            AddScreen(mnuReports, "&Subgroups", () => new frmSubgroupsGrid());
+            AddScreen(mnuReports, "&Labels", () => new frmR_Labels(HeightAdjustment));
             AddScreen(mnuReports, "United Methodist report", () => new frmR_DenominationUM());
             AddScreen(mnuReports, "WELS report", () => new frmR_DenominationWELS());
             menuMain.Items.Add(mnuReports);
