@@ -17,7 +17,7 @@ namespace Tests
         public readonly string Dir = Path.Combine(Path.GetTempPath(), "staffdb-" + Guid.NewGuid().ToString("N"));
         readonly byte[] oldIni;
 
-        public StaffDatabase()
+        public StaffDatabase(string strMoreIniLines = "")
         {
             Directory.CreateDirectory(Dir);
             string strScript = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../002_ShepherdsStaffCentral/Database/create-database.sh");
@@ -25,7 +25,7 @@ namespace Tests
                 p.WaitForExit();
             Directory.CreateDirectory(Path.GetDirectoryName(Ini));
             oldIni = File.Exists(Ini) ? File.ReadAllBytes(Ini) : null;
-            File.WriteAllText(Ini, "DatabasePath=" + Dir + "\r\nDatabaseName=Staff.mdb\r\n");
+            File.WriteAllText(Ini, "DatabasePath=" + Dir + "\r\nDatabaseName=Staff.mdb\r\n" + strMoreIniLines);
             foreach (string f in new[] { "mstrDatabasePathAndName", "mstrSSDatabaseConnectionString" })
                 typeof(SS_Data).GetField(f, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, string.Empty);
             SS_UserInfo.Cls_UserDetail.UserID = "SYSADMIN";

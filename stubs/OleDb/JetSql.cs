@@ -195,6 +195,7 @@ namespace System.Data.OleDb
                     case "TRUE": t[i].Text = "-1"; break;
                     case "FALSE": t[i].Text = "0"; break;
                     case "DISTINCTROW": t[i].Text = "DISTINCT"; break;
+                    case "MOD": t[i].Text = "%"; break;
                     case "NOW":         // Jet takes Now without brackets
                         if (next == null || next.Text != "(") { t[i].Text = "JET_NOW()"; break; }
                         goto default;

@@ -1,0 +1,75 @@
+extern alias ssc;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using ssc::ShepherdsStaffCentral;
+using Xunit;
+
+namespace Tests
+{
+    public class WebToolsTests
+    {
+        static int FreePort()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        static bool Answers(int intPort)
+        {
+            try { using (new TcpClient("127.0.0.1", intPort)) return true; }
+            catch (SocketException) { return false; }
+        }
+
+        [Fact]
+        public void Register_GivesTheDatabaseItsWebTokens_ThenSyncUploadsThePeopleMarkedForIt()
+        {
+            // The maker's web service as stubs/Servers runs it on this machine, on ports of its own.
+            int intPort = FreePort();
+            string strState = Path.Combine(Path.GetTempPath(), "ssws-" + intPort);
+            var psi = new ProcessStartInfo("/usr/bin/python3", "\"" + Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/Servers/standin.py") + "\" \"" + strState + "\"") { UseShellExecute = false };
+            psi.EnvironmentVariables["SS_STANDIN_HTTP"] = intPort.ToString();
+            psi.EnvironmentVariables["SS_STANDIN_SMTP"] = FreePort().ToString();
+            psi.EnvironmentVariables["SS_STANDIN_FTP"] = FreePort().ToString();
+            using (Process server = Process.Start(psi))
+            using (var db = new StaffDatabase("WebToolsURL=http://127.0.0.1:" + intPort + "/\r\n"))
+            {
+                try
+                {
+                    for (int i = 0; i < 50 && !Answers(intPort); i++) System.Threading.Thread.Sleep(100);
+                    db.Run("UPDATE ParishInfo SET ChurchName = 'Grace Chapel'");
+                    db.Run("INSERT INTO Households (HouseID, HouseholdName) VALUES (1, 'The Smith Family')");
+                    db.Run("INSERT INTO People (PersonID, HouseID, FirstName, LastName, IsWebSyncRequired) VALUES (1, 1, 'Mary', 'Smith', True)");
+                    using (var frm = new frmWebToolsManager())
+                    using (var closer = new Timer { Interval = 100 })
+                    {
+                        closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) if (f.GetType().Name == "MessageBoxForm") f.Close(); };
+                        closer.Start();
+                        frm.Show();
+                        frm.Controls.Find("txtRegisterCustomerNumber", true)[0].Text = "40712553";
+                        frm.Controls.Find("txtRegisterOrderNumber", true)[0].Text = "INV-2291";
+                        frm.GetType().GetMethod("btnRegisterGo_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, System.EventArgs.Empty });
+                        Assert.Equal(32, ((string)db.Run("SELECT DatabaseWebToken FROM ParishInfo")).Length);
+                        Assert.True((bool)frm.GetType().GetMethod("SyncWebToolsData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, null));
+                    }
+                    string strStored = File.ReadAllText(Path.Combine(strState, "ssws.json"));
+                    Assert.True(strStored.Contains(StaffDatabase.Guid32) && strStored.Contains("\"LN\": \"Smith\""), strStored);
+                    Assert.Equal(0, System.Convert.ToInt32(db.Run("SELECT COUNT(*) FROM People WHERE IsWebSyncRequired")));
+                }
+                finally
+                {
+                    server.Kill();
+                    server.WaitForExit();
+                    Directory.Delete(strState, true);
+                }
+            }
+        }
+    }
+}
