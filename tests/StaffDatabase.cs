@@ -9,7 +9,8 @@ using ssc::ShepherdsStaffCentral;
 namespace Tests
 {
     // A fresh Staff database in its own folder, which the INI points at while it lives (the program finds
-    // its database through the INI), signed in as the system administrator.
+    // its database through the INI), signed in as the system administrator. The web service is this
+    // machine's unless a test names its own (nothing answers there: the code's checks fail at once).
     public sealed class StaffDatabase : IDisposable
     {
         const string Ini = "/RENVATRA Shepherds Staff 8/staff8.ini";
@@ -17,7 +18,7 @@ namespace Tests
         public readonly string Dir = Path.Combine(Path.GetTempPath(), "staffdb-" + Guid.NewGuid().ToString("N"));
         readonly byte[] oldIni;
 
-        public StaffDatabase(string strMoreIniLines = "")
+        public StaffDatabase(string strMoreIniLines = "WebToolsURL=http://127.0.0.1:9/\r\n")
         {
             Directory.CreateDirectory(Dir);
             string strScript = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../002_ShepherdsStaffCentral/Database/create-database.sh");
