@@ -900,7 +900,7 @@ namespace ShepherdsStaffCentral
                     // ParishInfo
 
                     var cmdPI = new OleDbCommand(
-                        "UPDATE [ParishInfo] SET ChurchName = @ChurchName, ChurchAddress1 = @ChurchAddress1, ChurchAddress2 = @ChurchAddress2, ChurchCity = @ChurchCity, ChurchState = @ChurchState, ChurchPostal = @ChurchPostal, ChurchCounty = @ChurchCountry, ChurchPhone = @ChurchPhone, ChurchDenomination = @ChurchDenomination, ChurchDenominationID = @ChurchDenominationID, ChurchEmail = @ChurchEmail, ChurchWebsite = @ChurchWebsite;",
+                        "UPDATE [ParishInfo] SET ChurchName = @ChurchName, ChurchAddress1 = @ChurchAddress1, ChurchAddress2 = @ChurchAddress2, ChurchCity = @ChurchCity, ChurchState = @ChurchState, ChurchPostal = @ChurchPostal, ChurchCountry = @ChurchCountry, ChurchPhone = @ChurchPhone, ChurchDenomination = @ChurchDenomination, ChurchDenominationID = @ChurchDenominationID, ChurchEmail = @ChurchEmail, ChurchWebsite = @ChurchWebsite;",
                         cnn);
                     // OleDb binds parameters by position, not by name, so these AddWithValue calls
                     // must stay in the same order as the placeholders in the SQL above.
