@@ -171,8 +171,6 @@ namespace ShepherdsStaffCentral
                                 // the SQL, so its apostrophes reach the database intact.
                                 if (strFieldValue != null)
                                     {
-                                    //----it has comma in Text----
-                                    if (strFieldValue.Contains("'"))
                                         {
                                         cmdTemp.Parameters.Add(new OleDbParameter("@strNewValue", strFieldValue));
                                         cmdTemp.ExecuteNonQuery();
