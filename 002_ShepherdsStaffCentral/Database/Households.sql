@@ -11,6 +11,7 @@ CREATE TABLE [Households] (
   [SendNewsletter] TEXT(255),
   [NewsletterMethod] TEXT(255),
   [HouseholdType] TEXT(255),
+  [IDType] BYTE,
   [ContactMethod] TEXT(255),
   [EmailAddressIsPrivate] YESNO,
   [AddresseeStyle1] TEXT(255),
@@ -39,5 +40,6 @@ CREATE TABLE [Households] (
   [SecondaryPhoneSourceID] LONG,
   [MailingAddressID] LONG,
   [AlternateAddress1ID] LONG,
-  [AlternateAddress2ID] LONG
+  [AlternateAddress2ID] LONG,
+  [IDType] BYTE DEFAULT 0
 );

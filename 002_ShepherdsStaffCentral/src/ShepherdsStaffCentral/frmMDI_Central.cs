@@ -207,9 +207,19 @@ namespace ShepherdsStaffCentral
             mnuFile.DropDownItems.Add("E&xit", null, (s, e) => Close());
             menuMain.Items.Add(mnuFile);
 
+            var mnuAttendance = new ToolStripMenuItem("&Attendance");
+            AddScreen(mnuAttendance, "&Attendance", () => new frmSS_Attendance(HeightAdjustment));
+            menuMain.Items.Add(mnuAttendance);
+
             var mnuContributions = new ToolStripMenuItem("&Contributions");
             AddScreen(mnuContributions, "&Contributions", () => new frmSS_Contributions(HeightAdjustment));
             menuMain.Items.Add(mnuContributions);
+
+            var mnuReports = new ToolStripMenuItem("&Reports");
+            AddScreen(mnuReports, "&Dashboard", () => new frmR_Dashboard(HeightAdjustment, false));
+            AddScreen(mnuReports, "&Subgroups", () => new frmSubgroupsGrid());
+            AddScreen(mnuReports, "&Labels", () => new frmR_Labels(HeightAdjustment));
+            menuMain.Items.Add(mnuReports);
 
             var mnuUtilities = new ToolStripMenuItem("&Utilities");
             AddScreen(mnuUtilities, "Program settings", () => new frmU_ProgramSettings(0));
