@@ -11,7 +11,6 @@ CREATE TABLE [Households] (
   [SendNewsletter] TEXT(255),
   [NewsletterMethod] TEXT(255),
   [HouseholdType] TEXT(255),
-  [IDType] BYTE,
   [ContactMethod] TEXT(255),
   [EmailAddressIsPrivate] YESNO,
   [AddresseeStyle1] TEXT(255),
