@@ -52,10 +52,6 @@ namespace System.Data.OleDb
             if (v == null) return DBNull.Value;
             if (v is bool) return (bool)v ? -1 : 0;
             if (v is DateTime) return ((DateTime)v).ToString(JetSql.DateFormat, CultureInfo.InvariantCulture);
-            // A date handed over as text in the form DateTime.ToString() gives, which Jet compares with a date
-            // column as a date: the text form of dates, so that it compares and sorts with them.
-            DateTime d;
-            if (v is string && DateTime.TryParseExact((string)v, "G", CultureInfo.CurrentCulture, DateTimeStyles.None, out d)) return d.ToString(JetSql.DateFormat, CultureInfo.InvariantCulture);
             if (v is decimal) return (double)(decimal)v;
             if (v is Enum) return Convert.ToInt32(v);
             // Jet reads text such as "3/11/2019" (ToShortDateString) as the date where it meets a date column.
