@@ -11,8 +11,18 @@ namespace Tests
 {
     // The Reports screens the main window opens (Subgroups, Labels, Dashboard), on a fresh database
     // with the Smith household (John and Mary, current members at 12 Elm Street).
-    public class ReportsJobsTests
+    public class ReportsJobsTests : IDisposable
     {
+        // The report database is the program's static setting: the other tests get theirs back.
+        private readonly string mstrReportDbLocation = SS_Project.Cls_Project.ReportDbLocation;
+        private readonly string mstrReportDbConnString = SS_Project.Cls_Project.ReportDbConnString;
+
+        public void Dispose()
+        {
+            SS_Project.Cls_Project.ReportDbLocation = mstrReportDbLocation;
+            SS_Project.Cls_Project.ReportDbConnString = mstrReportDbConnString;
+        }
+
         private static string CreateDatabaseWithMembers()
         {
             string strDb = CreateDatabaseWithHousehold();

@@ -40,7 +40,8 @@ namespace System.Data.OleDb
             if (connection == null || connection.State != ConnectionState.Open) throw new InvalidOperationException("ExecuteReader requires an open and available Connection.");
             if (count > parameters.Count) throw new InvalidOperationException("No value given for one or more required parameters.");
             SqliteCommand cmd = new SqliteCommand(sql, connection.Sqlite);
-            if (transaction != null) cmd.Transaction = transaction.Sqlite;
+            // A committed or rolled-back transaction is ignored, as OleDbCommand drops a completed one.
+            if (transaction != null && transaction.Sqlite.Connection != null) cmd.Transaction = transaction.Sqlite;
             for (int i = 0; i < count; i++) cmd.Parameters.AddWithValue("@p" + i, Store(parameters[i].Value));
             return cmd;
         }
@@ -51,6 +52,10 @@ namespace System.Data.OleDb
             if (v == null) return DBNull.Value;
             if (v is bool) return (bool)v ? -1 : 0;
             if (v is DateTime) return ((DateTime)v).ToString(JetSql.DateFormat, CultureInfo.InvariantCulture);
+            // A date handed over as text in the form DateTime.ToString() gives, which Jet compares with a date
+            // column as a date: the text form of dates, so that it compares and sorts with them.
+            DateTime d;
+            if (v is string && DateTime.TryParseExact((string)v, "G", CultureInfo.CurrentCulture, DateTimeStyles.None, out d)) return d.ToString(JetSql.DateFormat, CultureInfo.InvariantCulture);
             if (v is decimal) return (double)(decimal)v;
             if (v is Enum) return Convert.ToInt32(v);
             // Jet reads text such as "3/11/2019" (ToShortDateString) as the date where it meets a date column.

@@ -13,7 +13,7 @@ namespace ShepherdsStaffCentral
 
         public Label lblListCaption = new Label();
         public ListBox lboItems = new ListBox();
-        /// <summary>Typing here selects the first item that starts with the text.</summary>
+        /// <summary>Typing here selects the first item whose text starts with what is typed.</summary>
         public TextBox txtSearch = new TextBox();
         private string mstrListCaption = string.Empty;
 
@@ -25,7 +25,7 @@ namespace ShepherdsStaffCentral
             lboItems.Dock = DockStyle.Fill;
             lboItems.IntegralHeight = false;
             txtSearch.Dock = DockStyle.Bottom;
-            txtSearch.TextChanged += (s, e) => { ListBox lbo = lboItems; if (txtSearch.Text.Length > 0) SS_UI.FindTextInListBox(ref lbo, txtSearch.Text, false); };
+            txtSearch.TextChanged += (s, e) => lboItems.SelectedIndex = txtSearch.Text.Length == 0 ? -1 : lboItems.FindString(txtSearch.Text);
             Controls.Add(lboItems);
             Controls.Add(txtSearch);
             Controls.Add(lblListCaption);

@@ -4,7 +4,7 @@ using static ShepherdsStaffCentral.SS_Data;
 
 namespace ShepherdsStaffCentral
 {
-    // SS_UI members that the attendance screens call (see SS_UI.cs for the rest).
+    // SS_UI members that the attendance screens (and the static subgroup editor) call (see SS_UI.cs for the rest).
     public static partial class SS_UI
     {
         /// <summary>What LoadCombo_WithRecords lists: people, or attendance events (20).</summary>

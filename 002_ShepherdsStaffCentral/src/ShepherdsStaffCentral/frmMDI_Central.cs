@@ -207,6 +207,14 @@ namespace ShepherdsStaffCentral
             mnuFile.DropDownItems.Add("E&xit", null, (s, e) => Close());
             menuMain.Items.Add(mnuFile);
 
+            var mnuAttendance = new ToolStripMenuItem("&Attendance");
+            AddScreen(mnuAttendance, "&Attendance", () => new frmSS_Attendance(HeightAdjustment));
+            menuMain.Items.Add(mnuAttendance);
+
+            var mnuContributions = new ToolStripMenuItem("&Contributions");
+            AddScreen(mnuContributions, "&Contributions", () => new frmSS_Contributions(HeightAdjustment));
+            menuMain.Items.Add(mnuContributions);
+
             var mnuReports = new ToolStripMenuItem("&Reports");
             AddScreen(mnuReports, "&Dashboard", () => new frmR_Dashboard(HeightAdjustment, false));
             AddScreen(mnuReports, "&Subgroups", () => new frmSubgroupsGrid());
@@ -220,6 +228,10 @@ namespace ShepherdsStaffCentral
             AddScreen(mnuUtilities, "Unite sync", () => new frmU_UniteSync());
             AddScreen(mnuUtilities, "Upper case names and addresses", () => new frmU_UpperCase());
             AddScreen(mnuUtilities, "&WebTools", () => new frmWebToolsManager());
+            AddScreen(mnuUtilities, "&Backup and Restore Database", () => new frmU_BackupRestore(0, 1));
+            AddScreen(mnuUtilities, "Backup and Restore &Photos", () => new frmU_BackupRestore(0, 2));
+            AddScreen(mnuUtilities, "&E-mail", () => new frmU_Email_Main());
+            AddScreen(mnuUtilities, "&Task Manager", () => new frmTaskManager());
             menuMain.Items.Add(mnuUtilities);
         }
 
