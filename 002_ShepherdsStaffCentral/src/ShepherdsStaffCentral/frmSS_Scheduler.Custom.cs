@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using static SS_ErrorHandling.cErrorLogHelper;
-using static SS_Security.DataGridSecurity;
 using static ShepherdsStaffCentral.SS_UI_DataGrid;
 using static ShepherdsStaffCentral.SS_Reporting;
 using static ShepherdsStaffCentral.SS_UserInfo;
