@@ -15,27 +15,20 @@ namespace Tests
         private static T Field<T>(object obj, string strName) =>
             (T)obj.GetType().GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obj);
 
-        // A fresh Staff database made from the schema, with one person and one event, which the program then uses.
-        private static void CreateDatabase()
+        // A fresh Staff database made from the schema (the INI points at it), with one person and one event.
+        private static StaffDatabase CreateDatabase()
         {
-            string strDb = Path.Combine(Path.GetTempPath(), "att-" + Guid.NewGuid().ToString("N") + ".mdb");
-            string strScript = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../002_ShepherdsStaffCentral/Database/create-database.sh");
-            using (Process p = Process.Start(new ProcessStartInfo("bash", "\"" + strScript + "\" \"" + strDb + "\"") { UseShellExecute = false }))
-                p.WaitForExit();
-            SS_Project.Cls_Project.DbConnString = "Data Source=" + strDb;
-            using (var cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
-            {
-                cnn.Open();
-                new OleDbCommand("INSERT INTO People (PersonID, HouseID, HouseholdPosition, LastName, FirstName) VALUES (7, 1, 1, 'Smith', 'Mary')", cnn).ExecuteNonQuery();
-                new OleDbCommand("INSERT INTO Event (EventID, EventName, IsActive, Type1, Type2, Type3, Type4, Type5) VALUES (3, 'Sunday Worship', True, True, False, False, False, False)", cnn).ExecuteNonQuery();
-            }
+            var db = new StaffDatabase();
+            db.Run("INSERT INTO People (PersonID, HouseID, HouseholdPosition, LastName, FirstName) VALUES (7, 1, 1, 'Smith', 'Mary')");
+            db.Run("INSERT INTO Event (EventID, EventName, IsActive, Type1, Type2, Type3, Type4, Type5) VALUES (3, 'Sunday Worship', True, True, False, False, False, False)");
+            return db;
         }
 
         // The attendance screen, opened as the main window opens it, lists the attendance records in its detail grid.
         [Fact]
         public void AttendanceScreen_DetailGridShowsTheRecords()
         {
-            CreateDatabase();
+            using StaffDatabase db = CreateDatabase();
             using (var cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
             {
                 cnn.Open();
@@ -62,7 +55,7 @@ namespace Tests
         [Fact]
         public void AddAttendanceRecord_SavesTheRow()
         {
-            CreateDatabase();
+            using StaffDatabase db = CreateDatabase();
 
             using (var frm = new frmA_AttendanceDetailAddEditCopy(0, (byte)SS_UI.AddEditMode.Add))
             {
