@@ -25,7 +25,8 @@ namespace ShepherdsStaffCentral
         public enum DataGridIDs : short
         {
             AttByBatch = 210, AttByPerson = 211, AttByPersonByEvent = 212, AttByPersonByType = 213, AttByPersonByWeek = 214,
-            AttByPersonByYear = 215, AttByYear = 216, Events = 220, EventByDate = 221, EventByYear = 222, EventEnrollees = 223, Legend = 224
+            AttByPersonByYear = 215, AttByYear = 216, Events = 220, EventByDate = 221, EventByYear = 222, EventEnrollees = 223, Legend = 224,
+            SchedEvents = 410, SchedRooms = 420, SchedContacts = 430, SchedInventory = 440, SchedVehicles = 441, SchedKeys = 442, SchedMaintenance = 443, SchedLoans = 444, SchedRoutes = 450, SchedRouteSummary = 451, SchedRouteContacts = 452, SchedRouteWorkers = 453
         }
 
         #region Events

@@ -27,6 +27,7 @@ namespace ShepherdsStaffCentral
         public class Cls_Project : IDisposable
         {
             public enum ProgramModule : byte { Contribution = 130 } // the module IDs of saved form settings
+            public const byte Mod_Scheduler = 140, PrintReportID_S_EventsGrid_SelectedSortedGrid = 1, PrintReportID_S_EventsGrid_SortedByDate = 2, PrintReportID_S_EventsGrid_SortedByRoom = 3, PrintReportID_S_EventsGrid_SortedByType = 4; // scheduler module ID; events grid reports
             public static string WELVANIXSupportID { get; set; }
             public static string CustomerWebToken { get; set; } = string.Empty;
             public static string DatabaseGuid { get; set; } = string.Empty;

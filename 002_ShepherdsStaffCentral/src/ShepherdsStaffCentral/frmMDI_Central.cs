@@ -215,6 +215,10 @@ namespace ShepherdsStaffCentral
             AddScreen(mnuContributions, "&Contributions", () => new frmSS_Contributions(HeightAdjustment));
             menuMain.Items.Add(mnuContributions);
 
+            var mnuScheduler = new ToolStripMenuItem("&Scheduler");
+            AddScreen(mnuScheduler, "&Scheduler", () => new frmSS_Scheduler(HeightAdjustment));
+            menuMain.Items.Add(mnuScheduler);
+
             var mnuReports = new ToolStripMenuItem("&Reports");
             AddScreen(mnuReports, "&Dashboard", () => new frmR_Dashboard(HeightAdjustment, false));
             AddScreen(mnuReports, "&Subgroups", () => new frmSubgroupsGrid());

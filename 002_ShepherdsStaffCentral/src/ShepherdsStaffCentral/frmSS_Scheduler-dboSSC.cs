@@ -373,28 +373,28 @@ namespace ShepherdsStaffCentral
                         if (bAnniv_Memb_Birthdays)
                         {
                             strAnnivWhereCondition += "(" +
-                                $"AnnivType = {(int)SS_Def.Anniversary_Type.PersonBirthday} AND IsMember = True" +
+                                $"AnnivType = {(int)SS_Messaging.geAnnivType.BirthDate} AND IsMember = True" +
                                 ") ";
                         }
                         if (bAnniv_Other_Birthdays)
                         {
                             if (strAnnivWhereCondition.Length > 0) { strAnnivWhereCondition += "OR "; }
                             strAnnivWhereCondition += "(" +
-                                $"AnnivType = {(int)SS_Def.Anniversary_Type.PersonBirthday} AND IsMember = False" +
+                                $"AnnivType = {(int)SS_Messaging.geAnnivType.BirthDate} AND IsMember = False" +
                                 ") ";
                         }
                         if (bAnniv_Memb_Anniversaries)
                         {
                             if (strAnnivWhereCondition.Length > 0) { strAnnivWhereCondition += "OR "; }
                             strAnnivWhereCondition += "(" +
-                                $"AnnivType = {(int)SS_Def.Anniversary_Type.CoupleWedding} AND IsMember = True" +
+                                $"AnnivType = {(int)SS_Messaging.geAnnivType.WeddingDate} AND IsMember = True" +
                                 ") ";
                         }
                         if (bAnniv_Other_Anniversaries)
                         {
                             if (strAnnivWhereCondition.Length > 0) { strAnnivWhereCondition += "OR "; }
                             strAnnivWhereCondition += "(" +
-                                $"AnnivType = {(int)SS_Def.Anniversary_Type.CoupleWedding} AND IsMember = False" +
+                                $"AnnivType = {(int)SS_Messaging.geAnnivType.WeddingDate} AND IsMember = False" +
                                 ") ";
                         }
                         sbSQLBuilder.Append(strAnnivWhereCondition + ") ");
@@ -423,7 +423,7 @@ namespace ShepherdsStaffCentral
                                             {
                                                 intYearValue += 1;
                                             }
-                                            if (rdr.ConvertToInt32("AnnivType") == (int)SS_Def.Anniversary_Type.PersonBirthday)
+                                            if (rdr.ConvertToInt32("AnnivType") == (int)SS_Messaging.geAnnivType.BirthDate)
                                             {
                                                 sbHoldString.Clear();
                                                 sbHoldString.Append("b. " + rdr.ConvertNullToString("PersonShortNameFL"));
@@ -460,7 +460,7 @@ namespace ShepherdsStaffCentral
                                                     lstCSV.Add(xCSVLine);
                                                 }
                                             }
-                                            if (rdr.ConvertToInt32("AnnivType") == (int)SS_Def.Anniversary_Type.CoupleWedding)
+                                            if (rdr.ConvertToInt32("AnnivType") == (int)SS_Messaging.geAnnivType.WeddingDate)
                                             {
                                                 sbHoldString.Clear();
                                                 // Couple names are shortened so "A and B" prints as

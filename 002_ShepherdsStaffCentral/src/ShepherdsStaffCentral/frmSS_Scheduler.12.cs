@@ -32,7 +32,7 @@ namespace ShepherdsStaffCentral
                 // The blank label form needs no work table or filters. It previews the fixed
                 // report with only the church name and title, then returns before any table is
                 // created.
-                if (iRptType == (int)SSS_SchedulerReportTypes.InventoryLabel)
+                if (iRptType == (int)eReportTypeOrFormat.InventoryBlankForm)
                 {
                     using (Cls_CrystalReportViewerSettings crptInventoryData = new Cls_CrystalReportViewerSettings())
                     {
@@ -45,7 +45,7 @@ namespace ShepherdsStaffCentral
                         crptInventoryData.ShowDrillDown = false;
                         crptInventoryData.ShowTree = true;
 
-                        crptInventoryData.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ChurchName", typeof(System.String), Global_ChurchName));
+                        crptInventoryData.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ChurchName", typeof(System.String), Cls_Project.ChurchName));
                         crptInventoryData.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ReportTitle", typeof(System.String), chkReportNameAsTitle.Checked ? lblReportName.Text : crptInventoryData.ReportDefaultTitle));
 
                         var currScreen = Screen.FromControl(this);
@@ -111,16 +111,16 @@ namespace ShepherdsStaffCentral
                     string strReportFileName = String.Empty;
                     switch (iRptType)
                     {
-                        case (int)SSS_SchedulerReportTypes.InventoryByAlpha:
+                        case (int)eReportTypeOrFormat.InventoryList:
                             strReportFileName = "S-Inventory.rpt";
                             break;
-                        case (int)SSS_SchedulerReportTypes.InventoryByRoom:
+                        case (int)eReportTypeOrFormat.InventoryListByRoom:
                             strReportFileName = "S-InventoryByRoom.rpt";
                             break;
-                        case (int)SSS_SchedulerReportTypes.InventoryByValue:
+                        case (int)eReportTypeOrFormat.InventoryValuation:
                             strReportFileName = "S-InventoryValue.rpt";
                             break;
-                        case (int)SSS_SchedulerReportTypes.InventoryUsage:
+                        case (int)eReportTypeOrFormat.InventoryUsage:
                             strReportFileName = "S-InventoryUsage.rpt";
                             break;
                     }
@@ -137,12 +137,12 @@ namespace ShepherdsStaffCentral
                         crptInventoryData.ShowDrillDown = false;
                         crptInventoryData.ShowTree = true;
 
-                        crptInventoryData.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ChurchName", typeof(System.String), Global_ChurchName));
+                        crptInventoryData.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ChurchName", typeof(System.String), Cls_Project.ChurchName));
                         crptInventoryData.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ReportTitle", typeof(System.String), chkReportNameAsTitle.Checked ? lblReportName.Text : crptInventoryData.ReportDefaultTitle));
 
                         // InventoryLabel returns early at the top of the method, so on this path
                         // this test always passes and the subtitle parameters are always added.
-                        if (iRptType != (int)SSS_SchedulerReportTypes.InventoryLabel)
+                        if (iRptType != (int)eReportTypeOrFormat.InventoryBlankForm)
                         {
                             //Build report subtitle1
                             StringBuilder bldReportSubtitle1 = new StringBuilder();
@@ -235,7 +235,7 @@ namespace ShepherdsStaffCentral
             {
                 // Any exception, including a cast failure when a combo has no selected item, is
                 // routed to the shared error handler. The wait cursor is still reset.
-                Cls_ErrorHandling.ProcessError(this, ex, String.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, String.Empty);
+                SS_ErrorHandling.ProcessError(this, ex, String.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, String.Empty);
             }
             finally
             {
@@ -285,7 +285,7 @@ namespace ShepherdsStaffCentral
                 // matter.
                 foreach (var objItem in lboReportInclude.CheckedItems)
                 {
-                    if (((SS_KeyValuePair)objItem).Key == (int)SSS_SchedulerReportInclude.RoomUsageEventDetails)
+                    if (((SS_KeyValuePair)objItem).Key == (int)eInclude_RoomUsage.EventDate)
                     {
                         chkShowDetail = true;
                     }
@@ -304,7 +304,7 @@ namespace ShepherdsStaffCentral
                         crptEventUsageData.ShowDrillDown = false;
                         crptEventUsageData.ShowTree = true;
 
-                        crptEventUsageData.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ChurchName", typeof(System.String), Global_ChurchName));
+                        crptEventUsageData.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ChurchName", typeof(System.String), Cls_Project.ChurchName));
                         crptEventUsageData.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ReportTitle", typeof(System.String), chkReportNameAsTitle.Checked ? lblReportName.Text : crptEventUsageData.ReportDefaultTitle));
 
                         //Build report subtitle
@@ -352,7 +352,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                Cls_ErrorHandling.ProcessError(this, ex, String.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, String.Empty);
+                SS_ErrorHandling.ProcessError(this, ex, String.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, String.Empty);
             }
             finally
             {
@@ -383,15 +383,15 @@ namespace ShepherdsStaffCentral
                 int iRptType = ((SS_KeyValuePair)cboReportType.SelectedItem).Key;
                 // A report type that is not one of the three route types leaves the file name
                 // empty.
-                if (iRptType == (int)SSS_SchedulerReportTypes.Routes)
+                if (iRptType == (int)eReportTypeOrFormat.RouteDetails)
                 {
                     strReportFileName = "S-Routes.rpt";
                 }
-                else if (iRptType == (int)SSS_SchedulerReportTypes.RoutesCheckListB)
+                else if (iRptType == (int)eReportTypeOrFormat.RouteGenericChecklist)
                 {
                     strReportFileName = "S-RouteChecklistB.rpt";
                 }
-                else if (iRptType == (int)SSS_SchedulerReportTypes.RoutesCheckListA)
+                else if (iRptType == (int)eReportTypeOrFormat.RouteContactChecklist)
                 {
                     strReportFileName = "S-RouteChecklistA.rpt";
                 }
@@ -409,7 +409,7 @@ namespace ShepherdsStaffCentral
                         crptRouteData.ShowDrillDown = false;
                         crptRouteData.ShowTree = true;
 
-                        crptRouteData.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ChurchName", typeof(System.String), Global_ChurchName));
+                        crptRouteData.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ChurchName", typeof(System.String), Cls_Project.ChurchName));
                         crptRouteData.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ReportTitle", typeof(System.String), chkReportNameAsTitle.Checked ? lblReportName.Text : crptRouteData.ReportDefaultTitle));
                         // The route reports get an explicitly empty first subtitle, so the
                         // parameter always exists for the report file.
@@ -436,7 +436,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                Cls_ErrorHandling.ProcessError(this, ex, String.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, String.Empty);
+                SS_ErrorHandling.ProcessError(this, ex, String.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, String.Empty);
             }
             finally
             {
@@ -457,7 +457,7 @@ namespace ShepherdsStaffCentral
                 
                 // The blank maintenance form needs no data. It is previewed with only the church
                 // name and title, then the method returns.
-                if(iRptType == (int)SSS_SchedulerReportTypes.VehicleFormMaintenance)
+                if(iRptType == (int)eReportTypeOrFormat.VehicleMaintenanceForm)
                 {
                     using (Cls_CrystalReportViewerSettings crptVehicleFormData = new Cls_CrystalReportViewerSettings())
                     {
@@ -470,7 +470,7 @@ namespace ShepherdsStaffCentral
                         crptVehicleFormData.ShowDrillDown = false;
                         crptVehicleFormData.ShowTree = true;
 
-                        crptVehicleFormData.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ChurchName", typeof(System.String), Global_ChurchName));
+                        crptVehicleFormData.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ChurchName", typeof(System.String), Cls_Project.ChurchName));
                         crptVehicleFormData.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ReportTitle", typeof(System.String), chkReportNameAsTitle.Checked ? lblReportName.Text : crptVehicleFormData.ReportDefaultTitle));
 
                         var currScreen = Screen.FromControl(this);
@@ -530,7 +530,7 @@ namespace ShepherdsStaffCentral
                         crptVehicleData.ShowDrillDown = false;
                         crptVehicleData.ShowTree = true;
 
-                        crptVehicleData.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ChurchName", typeof(System.String), Global_ChurchName));
+                        crptVehicleData.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ChurchName", typeof(System.String), Cls_Project.ChurchName));
                         crptVehicleData.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ReportTitle", typeof(System.String), chkReportNameAsTitle.Checked ? lblReportName.Text : crptVehicleData.ReportDefaultTitle));
 
                         //Build report subtitle
@@ -574,7 +574,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                Cls_ErrorHandling.ProcessError(this, ex, String.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, String.Empty);
+                SS_ErrorHandling.ProcessError(this, ex, String.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, String.Empty);
             }
             finally
             {
@@ -594,7 +594,7 @@ namespace ShepherdsStaffCentral
             {
                 if (grd.DataGridViewControl.Rows.Count == 0)
                 {
-                    Cls_Messaging.DisplayInfoMsg("There is no data in the grid.", "Nothing to print...");
+                    SS_Messaging.DisplayInfoMsg("There is no data in the grid.", "Nothing to print...");
                     return false;
                 }
 
@@ -602,7 +602,7 @@ namespace ShepherdsStaffCentral
                 // pressing Enter cancels.
                 if (grd.DataGridViewControl.Rows.Count > 5000)
                 {
-                    if (!Cls_Messaging.DisplaySanityCheckMsg("You are about to print over 5000 rows of information.  Continue?", "Are you sure...?", MessageBoxDefaultButton.Button2))
+                    if (!SS_Messaging.DisplaySanityCheckMsg("You are about to print over 5000 rows of information.  Continue?", "Are you sure...?", MessageBoxDefaultButton.Button2))
                     {
                         return false;
                     }
@@ -647,7 +647,7 @@ namespace ShepherdsStaffCentral
                             crptData.CrystalSortFieldsList = lstSortFields;
 
                             // Crystal parameters
-                            crptData.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ChurchName", typeof(System.String), Global_ChurchName));
+                            crptData.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ChurchName", typeof(System.String), Cls_Project.ChurchName));
                             crptData.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ReportTitle", typeof(System.String), strReportTitle));
                             crptData.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ReportSubtitle1", typeof(System.String), strReportSubtitle1));
                             crptData.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ReportSubtitle2", typeof(System.String), strReportSubtitle2));
@@ -704,7 +704,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                Cls_ErrorHandling.ProcessError(this, ex, String.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, String.Empty);
+                SS_ErrorHandling.ProcessError(this, ex, String.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, String.Empty);
                 return false;
             }
             finally
@@ -726,7 +726,7 @@ namespace ShepherdsStaffCentral
             {
                 if (grd.DataGridViewControl.Rows.Count == 0)
                 {
-                    Cls_Messaging.DisplayInfoMsg("There is no data in the grid.", "Nothing to print...");
+                    SS_Messaging.DisplayInfoMsg("There is no data in the grid.", "Nothing to print...");
                     return false;
                 }
 
@@ -765,7 +765,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                Cls_ErrorHandling.ProcessError(this, ex, String.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, String.Empty);
+                SS_ErrorHandling.ProcessError(this, ex, String.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, String.Empty);
                 return false;
             }
             finally

@@ -235,7 +235,7 @@ namespace ShepherdsStaffCentral
         private void cboReportSortBy_SelectedIndexChanged(object sender, EventArgs e)
 		{
             SS_KeyValuePair kvp = (SS_KeyValuePair)lboReportsList.SelectedItem;
-            string code = kvp.Key;
+            string code = kvp.Key.ToString();
         }
         #endregion
 

@@ -34,10 +34,10 @@ namespace ShepherdsStaffCentral
         switch (Grid.DataGridID)
         {
           // *** CONTACTS
-          case SS_DataGrid.Grid_SchedulerContacts:
+          case (short)CtlSSDataGrid.DataGridIDs.SchedContacts:
             // A form shown with ShowDialog is not disposed when it closes. The using block
             // disposes it after its RecordID and DialogResult have been read.
-            using (frmS_ContactAddEdit ContactForm = new frmS_ContactAddEdit(NS_Global.cAddEdit_Edit, RecordID))
+            using (frmS_ContactAddEdit ContactForm = new frmS_ContactAddEdit((byte)SS_UI.AddEditMode.Edit, RecordID))
             {
               MsgForm = ContactForm;
               Parent = this;
@@ -57,8 +57,8 @@ namespace ShepherdsStaffCentral
             break;
 
           // *** EVENTS
-          case SS_DataGrid.Grid_SchedulerEvents:
-            using (frmS_EventAddEdit EventForm = new frmS_EventAddEdit(NS_Global.cAddEdit_Edit, RecordID))
+          case (short)CtlSSDataGrid.DataGridIDs.SchedEvents:
+            using (frmS_EventAddEdit EventForm = new frmS_EventAddEdit((byte)SS_UI.AddEditMode.Edit, RecordID))
             {
               MsgForm = EventForm;
               Parent = this;
@@ -84,9 +84,9 @@ namespace ShepherdsStaffCentral
             break;
 
           // *** ROOMS
-          case SS_DataGrid.Grid_SchedulerRooms:
+          case (short)CtlSSDataGrid.DataGridIDs.SchedRooms:
             // The room form's third argument is false in both the edit and the copy cases.
-            using (frmS_RoomAddEdit RoomForm = new frmS_RoomAddEdit(NS_Global.cAddEdit_Edit, RecordID, false))
+            using (frmS_RoomAddEdit RoomForm = new frmS_RoomAddEdit((byte)SS_UI.AddEditMode.Edit, RecordID, false))
             {
               MsgForm = RoomForm;
               Parent = this;
@@ -104,8 +104,8 @@ namespace ShepherdsStaffCentral
             break;
 
           // *** INVETORY
-          case SS_DataGrid.Grid_SchedulerInventory:
-            using (frmS_InventoryAddEdit InvForm = new frmS_InventoryAddEdit(NS_Global.cAddEdit_Edit, RecordID))
+          case (short)CtlSSDataGrid.DataGridIDs.SchedInventory:
+            using (frmS_InventoryAddEdit InvForm = new frmS_InventoryAddEdit((byte)SS_UI.AddEditMode.Edit, RecordID))
             {
               MsgForm = InvForm;
               Parent = this;
@@ -123,8 +123,8 @@ namespace ShepherdsStaffCentral
             break;
 
           // *** VEHICLES
-          case SS_DataGrid.Grid_SchedulerVehicles:
-            using (frmS_VehicleAddEdit VehForm = new frmS_VehicleAddEdit(NS_Global.cAddEdit_Edit, RecordID))
+          case (short)CtlSSDataGrid.DataGridIDs.SchedVehicles:
+            using (frmS_VehicleAddEdit VehForm = new frmS_VehicleAddEdit((byte)SS_UI.AddEditMode.Edit, RecordID))
             {
               MsgForm = VehForm;
               Parent = this;
@@ -142,8 +142,8 @@ namespace ShepherdsStaffCentral
             break;
 
           // *** KEYS
-          case SS_DataGrid.Grid_SchedulerKeys:
-            using (frmS_KeyAddEdit KeyForm = new frmS_KeyAddEdit(NS_Global.cAddEdit_Edit, RecordID))
+          case (short)CtlSSDataGrid.DataGridIDs.SchedKeys:
+            using (frmS_KeyAddEdit KeyForm = new frmS_KeyAddEdit((byte)SS_UI.AddEditMode.Edit, RecordID))
             {
               MsgForm = KeyForm;
               Parent = this;
@@ -162,8 +162,8 @@ namespace ShepherdsStaffCentral
             break;
 
           // *** LOANS
-          case SS_DataGrid.Grid_SchedulerLoans:
-            using (frmS_LoanAddEdit LoanForm = new frmS_LoanAddEdit(NS_Global.cAddEdit_Edit, RecordID))
+          case (short)CtlSSDataGrid.DataGridIDs.SchedLoans:
+            using (frmS_LoanAddEdit LoanForm = new frmS_LoanAddEdit((byte)SS_UI.AddEditMode.Edit, RecordID))
             {
               MsgForm = LoanForm;
               Parent = this;
@@ -180,10 +180,10 @@ namespace ShepherdsStaffCentral
             break;
 
           // *** MAINTENANCE
-          case SS_DataGrid.Grid_SchedulerMaintenance:
+          case (short)CtlSSDataGrid.DataGridIDs.SchedMaintenance:
             // The maintenance form is opened with false and 0 as its extra arguments, the same in
             // both edit and copy.
-            using (frmS_MaintenanceAddEdit MaintForm = new frmS_MaintenanceAddEdit(NS_Global.cAddEdit_Edit, RecordID, false, 0))
+            using (frmS_MaintenanceAddEdit MaintForm = new frmS_MaintenanceAddEdit((byte)SS_UI.AddEditMode.Edit, RecordID, false, 0))
             {
               MsgForm = MaintForm;
               Parent = this;
@@ -200,8 +200,8 @@ namespace ShepherdsStaffCentral
             break;
 
           // *** ROUTES
-          case SS_DataGrid.Grid_SchedulerRoutes:
-            using (frmS_RouteAddEdit RouteForm = new frmS_RouteAddEdit(NS_Global.cAddEdit_Edit, RecordID,
+          case (short)CtlSSDataGrid.DataGridIDs.SchedRoutes:
+            using (frmS_RouteAddEdit RouteForm = new frmS_RouteAddEdit((byte)SS_UI.AddEditMode.Edit, RecordID,
                                                                         false, false, 0))
             {
               MsgForm = RouteForm;
@@ -220,8 +220,8 @@ namespace ShepherdsStaffCentral
             break;
 
           // *** ROUTE SUMMARY
-          case SS_DataGrid.Grid_SchedulerRouteSummary:
-            using (frmS_RouteSummaryAddEdit RoutesumForm = new frmS_RouteSummaryAddEdit(NS_Global.cAddEdit_Edit, RecordID))
+          case (short)CtlSSDataGrid.DataGridIDs.SchedRouteSummary:
+            using (frmS_RouteSummaryAddEdit RoutesumForm = new frmS_RouteSummaryAddEdit((byte)SS_UI.AddEditMode.Edit, RecordID))
             {
               MsgForm = RoutesumForm;
               Parent = this;
@@ -238,7 +238,7 @@ namespace ShepherdsStaffCentral
             break;
 
           // *** ROUTE RIDER XREF
-          case SS_DataGrid.Grid_SchedulerRouteRiderXRef:
+          case (short)CtlSSDataGrid.DataGridIDs.SchedRouteContacts:
             // In the rider and worker link grids, the row's record ID is the link row, not the
             // route. The route to open is read from the RouteID cell instead. An empty cell makes
             // int.Parse throw, and the catch below reports it.
@@ -246,7 +246,7 @@ namespace ShepherdsStaffCentral
             // The rider and worker cases open the same route form with the two flags swapped and
             // the link row ID as the last argument. The plain Routes case passes false, false and
             // 0.
-            using (frmS_RouteAddEdit RouteForm = new frmS_RouteAddEdit(NS_Global.cAddEdit_Edit, RouteCurrentID,
+            using (frmS_RouteAddEdit RouteForm = new frmS_RouteAddEdit((byte)SS_UI.AddEditMode.Edit, RouteCurrentID,
                                                                         false, true, RecordID))
             {
               MsgForm = RouteForm;
@@ -265,11 +265,11 @@ namespace ShepherdsStaffCentral
             break;
 
           // *** ROUTE WORKER XREF
-          case SS_DataGrid.Grid_SchedulerRouteWorkerXRef:
+          case (short)CtlSSDataGrid.DataGridIDs.SchedRouteWorkers:
             // RouteCurrentID was declared in the rider case. All sections of a switch share one
             // scope, so it is only assigned here, and declaring it again would not compile.
             RouteCurrentID = int.Parse(Grid.DataGridViewControl.CurrentRow.Cells["RouteID"].Value.ToString());
-            using (frmS_RouteAddEdit RouteForm = new frmS_RouteAddEdit(NS_Global.cAddEdit_Edit, RouteCurrentID,
+            using (frmS_RouteAddEdit RouteForm = new frmS_RouteAddEdit((byte)SS_UI.AddEditMode.Edit, RouteCurrentID,
                                                                         true, false, RecordID))
             {
               MsgForm = RouteForm;
@@ -327,10 +327,10 @@ namespace ShepherdsStaffCentral
         switch (Grid.DataGridID)
         {
           // *** EVENTS
-          case SS_DataGrid.Grid_SchedulerEvents:
+          case (short)CtlSSDataGrid.DataGridIDs.SchedEvents:
             // In copy mode the dialog saves a new record. The reload selects the new record by its
             // ID from the dialog, at the display position of the row it was copied from.
-            using (frmS_EventAddEdit EventForm = new frmS_EventAddEdit(NS_Global.cAddEdit_Copy, RecordID))
+            using (frmS_EventAddEdit EventForm = new frmS_EventAddEdit((byte)SS_UI.AddEditMode.Copy, RecordID))
             {
               MsgForm = EventForm;
               Parent = this;
@@ -351,8 +351,8 @@ namespace ShepherdsStaffCentral
             break;
 
           // *** CONTACTS
-          case SS_DataGrid.Grid_SchedulerContacts:
-            using (frmS_ContactAddEdit ContactForm = new frmS_ContactAddEdit(NS_Global.cAddEdit_Copy, RecordID))
+          case (short)CtlSSDataGrid.DataGridIDs.SchedContacts:
+            using (frmS_ContactAddEdit ContactForm = new frmS_ContactAddEdit((byte)SS_UI.AddEditMode.Copy, RecordID))
             {
               MsgForm = ContactForm;
               Parent = this;
@@ -369,8 +369,8 @@ namespace ShepherdsStaffCentral
             break;
 
           // *** INVENTORY
-          case SS_DataGrid.Grid_SchedulerInventory:
-            using (frmS_InventoryAddEdit InvForm = new frmS_InventoryAddEdit(NS_Global.cAddEdit_Copy, RecordID))
+          case (short)CtlSSDataGrid.DataGridIDs.SchedInventory:
+            using (frmS_InventoryAddEdit InvForm = new frmS_InventoryAddEdit((byte)SS_UI.AddEditMode.Copy, RecordID))
             {
               MsgForm = InvForm;
               Parent = this;
@@ -387,8 +387,8 @@ namespace ShepherdsStaffCentral
             break;
 
           // *** VEHICLES
-          case SS_DataGrid.Grid_SchedulerVehicles:
-            using (frmS_VehicleAddEdit VehForm = new frmS_VehicleAddEdit(NS_Global.cAddEdit_Copy, RecordID))
+          case (short)CtlSSDataGrid.DataGridIDs.SchedVehicles:
+            using (frmS_VehicleAddEdit VehForm = new frmS_VehicleAddEdit((byte)SS_UI.AddEditMode.Copy, RecordID))
             {
               MsgForm = VehForm;
               Parent = this;
@@ -405,8 +405,8 @@ namespace ShepherdsStaffCentral
             break;
 
           // *** ROOMS
-          case SS_DataGrid.Grid_SchedulerRooms:
-            using (frmS_RoomAddEdit RoomForm = new frmS_RoomAddEdit(NS_Global.cAddEdit_Copy, RecordID, false))
+          case (short)CtlSSDataGrid.DataGridIDs.SchedRooms:
+            using (frmS_RoomAddEdit RoomForm = new frmS_RoomAddEdit((byte)SS_UI.AddEditMode.Copy, RecordID, false))
             {
               MsgForm = RoomForm;
               Parent = this;
@@ -423,8 +423,8 @@ namespace ShepherdsStaffCentral
             break;
 
           // *** LOANS
-          case SS_DataGrid.Grid_SchedulerLoans:
-            using (frmS_LoanAddEdit LoanForm = new frmS_LoanAddEdit(NS_Global.cAddEdit_Copy, RecordID))
+          case (short)CtlSSDataGrid.DataGridIDs.SchedLoans:
+            using (frmS_LoanAddEdit LoanForm = new frmS_LoanAddEdit((byte)SS_UI.AddEditMode.Copy, RecordID))
             {
               MsgForm = LoanForm;
               Parent = this;
@@ -441,8 +441,8 @@ namespace ShepherdsStaffCentral
             break;
 
           // *** KEYS
-          case SS_DataGrid.Grid_SchedulerKeys:
-            using (frmS_KeyAddEdit KeyForm = new frmS_KeyAddEdit(NS_Global.cAddEdit_Copy, RecordID))
+          case (short)CtlSSDataGrid.DataGridIDs.SchedKeys:
+            using (frmS_KeyAddEdit KeyForm = new frmS_KeyAddEdit((byte)SS_UI.AddEditMode.Copy, RecordID))
             {
               MsgForm = KeyForm;
               Parent = this;
@@ -459,8 +459,8 @@ namespace ShepherdsStaffCentral
             break;
 
           // *** MAINTENANCE
-          case SS_DataGrid.Grid_SchedulerMaintenance:
-            using (frmS_MaintenanceAddEdit MaintForm = new frmS_MaintenanceAddEdit(NS_Global.cAddEdit_Copy, RecordID, false, 0))
+          case (short)CtlSSDataGrid.DataGridIDs.SchedMaintenance:
+            using (frmS_MaintenanceAddEdit MaintForm = new frmS_MaintenanceAddEdit((byte)SS_UI.AddEditMode.Copy, RecordID, false, 0))
             {
               MsgForm = MaintForm;
               Parent = this;
@@ -477,8 +477,8 @@ namespace ShepherdsStaffCentral
             break;
 
           // *** ROUTE SUMMARY
-          case SS_DataGrid.Grid_SchedulerRouteSummary:
-            using (frmS_RouteSummaryAddEdit RoutesumForm = new frmS_RouteSummaryAddEdit(NS_Global.cAddEdit_Copy, RecordID))
+          case (short)CtlSSDataGrid.DataGridIDs.SchedRouteSummary:
+            using (frmS_RouteSummaryAddEdit RoutesumForm = new frmS_RouteSummaryAddEdit((byte)SS_UI.AddEditMode.Copy, RecordID))
             {
               MsgForm = RoutesumForm;
               Parent = this;
@@ -495,8 +495,8 @@ namespace ShepherdsStaffCentral
             break;
 
           // *** ROUTES
-          case SS_DataGrid.Grid_SchedulerRoutes:
-            using (frmS_RouteAddEdit RouteForm = new frmS_RouteAddEdit(NS_Global.cAddEdit_Copy, RecordID,
+          case (short)CtlSSDataGrid.DataGridIDs.SchedRoutes:
+            using (frmS_RouteAddEdit RouteForm = new frmS_RouteAddEdit((byte)SS_UI.AddEditMode.Copy, RecordID,
                                                                         false, false, 0))
             {
               MsgForm = RouteForm;
@@ -558,7 +558,7 @@ namespace ShepherdsStaffCentral
         switch (Grid.DataGridID)
         {
           // *** EVENTS
-          case SS_DataGrid.Grid_SchedulerEvents:
+          case (short)CtlSSDataGrid.DataGridIDs.SchedEvents:
             // Only the events grid deletes every selected row. A count of 0 skips the prompt and
             // does nothing.
             RowsCount = SelectedRows.Count;
@@ -637,7 +637,7 @@ namespace ShepherdsStaffCentral
             break;
 
           // *** CONTACTS
-          case SS_DataGrid.Grid_SchedulerContacts:
+          case (short)CtlSSDataGrid.DataGridIDs.SchedContacts:
             // A RecordID of 0 or less means there is no current record, so there is nothing to
             // delete.
             if (RecordID > 0)
@@ -687,7 +687,7 @@ namespace ShepherdsStaffCentral
             break;
 
           // *** ROOMS
-          case SS_DataGrid.Grid_SchedulerRooms:
+          case (short)CtlSSDataGrid.DataGridIDs.SchedRooms:
             // Rooms follow the same pattern as contacts: the room row, then its contact and
             // inventory links, then the audit entry, all in one transaction.
             if (RecordID > 0)
@@ -730,7 +730,7 @@ namespace ShepherdsStaffCentral
             break;
 
           // *** INVENTORY
-          case SS_DataGrid.Grid_SchedulerInventory:
+          case (short)CtlSSDataGrid.DataGridIDs.SchedInventory:
             if (RecordID > 0)
             {
               Cls_SchedulerInventory SchedInv = new Cls_SchedulerInventory();
@@ -759,7 +759,7 @@ namespace ShepherdsStaffCentral
             break;
 
           // *** VEHICLES
-          case SS_DataGrid.Grid_SchedulerVehicles:
+          case (short)CtlSSDataGrid.DataGridIDs.SchedVehicles:
             if (RecordID > 0)
             {
               // Vehicles are deleted through the inventory class, and their name comes from the
@@ -788,7 +788,7 @@ namespace ShepherdsStaffCentral
             break;
 
           // *** MAINTENANCE
-          case SS_DataGrid.Grid_SchedulerMaintenance:
+          case (short)CtlSSDataGrid.DataGridIDs.SchedMaintenance:
             if (RecordID > 0)
             {
               Cls_SchedulerMaintenance SchedMaint = new Cls_SchedulerMaintenance();
@@ -817,7 +817,7 @@ namespace ShepherdsStaffCentral
             break;
 
           // *** KEYS
-          case SS_DataGrid.Grid_SchedulerKeys:
+          case (short)CtlSSDataGrid.DataGridIDs.SchedKeys:
             if (RecordID > 0)
             {
               Cls_SchedulerChurchKey SchedKey = new Cls_SchedulerChurchKey();
@@ -845,7 +845,7 @@ namespace ShepherdsStaffCentral
             break;
 
           // *** LOANS
-          case SS_DataGrid.Grid_SchedulerLoans:
+          case (short)CtlSSDataGrid.DataGridIDs.SchedLoans:
             if (RecordID > 0)
             {
               Cls_SchedulerLoan SchedLoan = new Cls_SchedulerLoan();
@@ -874,7 +874,7 @@ namespace ShepherdsStaffCentral
             break;
 
           // *** ROUTES
-          case SS_DataGrid.Grid_SchedulerRoutes:
+          case (short)CtlSSDataGrid.DataGridIDs.SchedRoutes:
             if (RecordID > 0)
             {
               Cls_SchedulerRoute SchedRoute = new Cls_SchedulerRoute();
@@ -922,7 +922,7 @@ namespace ShepherdsStaffCentral
             break;
 
           // *** ROUTE SUMMARIES
-          case SS_DataGrid.Grid_SchedulerRouteSummary:
+          case (short)CtlSSDataGrid.DataGridIDs.SchedRouteSummary:
             if (RecordID > 0)
             {
               Cls_SchedulerRouteSummary SchedRoute = new Cls_SchedulerRouteSummary();
@@ -953,7 +953,7 @@ namespace ShepherdsStaffCentral
             break;
 
           // *** ROUTE RIDER XREF
-          case SS_DataGrid.Grid_SchedulerRouteRiderXRef:
+          case (short)CtlSSDataGrid.DataGridIDs.SchedRouteContacts:
             if (RecordID > 0)
             {
               // This deletes only the rider link row, whose ID is the grid's record ID. The
@@ -984,7 +984,7 @@ namespace ShepherdsStaffCentral
             break;
 
           // *** ROUTE WORKER XREF
-          case SS_DataGrid.Grid_SchedulerRouteWorkerXRef:
+          case (short)CtlSSDataGrid.DataGridIDs.SchedRouteWorkers:
             if (RecordID > 0)
             {
               // This deletes only the worker link row. The contact and the route remain.

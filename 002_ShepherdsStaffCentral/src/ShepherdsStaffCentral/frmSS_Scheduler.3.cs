@@ -213,7 +213,7 @@ namespace ShepherdsStaffCentral
             DataRow drwRec;
             try
             {
-                DimTheForm();
+                DimTheForm(true);
                 // Get The Grid
                 CtlSSDataGrid grdCustomActiveGrid = (CtlSSDataGrid)sender;
                 // Get The Selected Record
@@ -229,7 +229,7 @@ namespace ShepherdsStaffCentral
                 switch (grdCustomActiveGrid.DataGridID)
                 {
                     // Events
-                    case SS_Project.Cls_Project.DataGrid_S_Events:
+                    case (short)CtlSSDataGrid.DataGridIDs.SchedEvents:
                         {
                             // Check To Make Sure The Event Date Is Not Over Two Weeks Ago
                             if ((DateTime.Parse(grdCustomActiveGrid.DataGridViewControl.CurrentRow.Cells["EventDate"].Value.ToString()) > DateTime.Now.AddDays(-14)))
@@ -295,7 +295,7 @@ namespace ShepherdsStaffCentral
             DataRow drwRec;
             try
             {
-                DimTheForm();
+                DimTheForm(true);
                 // Get The Grid
                 CtlSSDataGrid grdCustomActiveGrid = (CtlSSDataGrid)sender;
                 // Get The Selected Record
@@ -309,7 +309,7 @@ namespace ShepherdsStaffCentral
                 switch (grdCustomActiveGrid.DataGridID)
                 {
                     // Events
-                    case SS_Project.Cls_Project.DataGrid_S_Events:
+                    case (short)CtlSSDataGrid.DataGridIDs.SchedEvents:
                         {
                             using var frm = new frmS_EventChange(grdCustomActiveGrid.GetCurrentRowRecordID());
                             var tempForm = (Form)frm;
@@ -354,7 +354,7 @@ namespace ShepherdsStaffCentral
         {
             try
             {
-                DimTheForm();
+                DimTheForm(true);
                 // Get The Grid
                 CtlSSDataGrid grdCustomActiveGrid = (CtlSSDataGrid)sender;
                 // Get The Selected Record
@@ -390,7 +390,7 @@ namespace ShepherdsStaffCentral
         {
             try
             {
-                DimTheForm();
+                DimTheForm(true);
                 // Get The Grid
                 CtlSSDataGrid grdCustomActiveGrid = (CtlSSDataGrid)sender;
                 // Get The Selected Record
@@ -440,13 +440,13 @@ namespace ShepherdsStaffCentral
             {
                 // Set The Cursor
                 Cursor.Current = Cursors.WaitCursor;
-                DimTheForm();
+                DimTheForm(true);
                 // Get The Grid
                 CtlSSDataGrid grdCustomActiveGrid = (CtlSSDataGrid)sender;
                 switch (grdCustomActiveGrid.DataGridID)
                 {
                     // Events
-                    case SS_Project.Cls_Project.DataGrid_S_Events:
+                    case (short)CtlSSDataGrid.DataGridIDs.SchedEvents:
                         {
                             // The selected print option is converted to a byte to match the report
                             // ID constants. If the option matches none of the four cases, nothing
@@ -486,7 +486,7 @@ namespace ShepherdsStaffCentral
                         }
 
                     // Rooms
-                    case SS_Project.Cls_Project.DataGrid_S_Rooms:
+                    case (short)CtlSSDataGrid.DataGridIDs.SchedRooms:
                         {
                             // Print The Rooms Grid
                             PrintReportForGrid(ref grdCustomActiveGrid, 0, "Rooms", "S-Grid-Rooms.rpt", string.Empty, lstCLS_CrystalReportsParameter, lstCLS_CrystalReportsSortField, false, "", "");
@@ -494,7 +494,7 @@ namespace ShepherdsStaffCentral
                         }
 
                     // Contacts
-                    case SS_Project.Cls_Project.DataGrid_S_Contacts:
+                    case (short)CtlSSDataGrid.DataGridIDs.SchedContacts:
                         {
                             // Print The Contacts Grid
                             PrintReportForGrid(ref grdCustomActiveGrid, 0, "Contacts", "S-Grid-Contacts.rpt", string.Empty, lstCLS_CrystalReportsParameter, lstCLS_CrystalReportsSortField, false, "", "");
@@ -502,7 +502,7 @@ namespace ShepherdsStaffCentral
                         }
 
                     // Inventory
-                    case SS_Project.Cls_Project.DataGrid_S_Inventory:
+                    case (short)CtlSSDataGrid.DataGridIDs.SchedInventory:
                         {
                             // Print The Inventory Grid
                             PrintReportForGrid(ref grdCustomActiveGrid, 0, "Inventory", "S-Grid-Inventory.rpt", string.Empty, lstCLS_CrystalReportsParameter, lstCLS_CrystalReportsSortField, false, "", "");
@@ -510,7 +510,7 @@ namespace ShepherdsStaffCentral
                         }
 
                     // Vehicles
-                    case SS_Project.Cls_Project.DataGrid_S_Vehicles:
+                    case (short)CtlSSDataGrid.DataGridIDs.SchedVehicles:
                         {
                             // Print The Vehicles Grid
                             PrintReportForGrid(ref grdCustomActiveGrid, 0, "Vehicles", "S-Grid-Vehicles.rpt", string.Empty, lstCLS_CrystalReportsParameter, lstCLS_CrystalReportsSortField, false, "", "");
@@ -518,7 +518,7 @@ namespace ShepherdsStaffCentral
                         }
 
                     // Keys
-                    case SS_Project.Cls_Project.DataGrid_S_Keys:
+                    case (short)CtlSSDataGrid.DataGridIDs.SchedKeys:
                         {
                             // Print The Keys Grid
                             PrintReportForGrid(ref grdCustomActiveGrid, 1, "Keys", "S-Grid-Keys.rpt", string.Empty, lstCLS_CrystalReportsParameter, lstCLS_CrystalReportsSortField, false, "", "");
@@ -526,7 +526,7 @@ namespace ShepherdsStaffCentral
                         }
 
                     // Maintenance
-                    case SS_Project.Cls_Project.DataGrid_S_Maintenance:
+                    case (short)CtlSSDataGrid.DataGridIDs.SchedMaintenance:
                         {
                             // Print The Maintenance Grid
                             PrintReportForGrid(ref grdCustomActiveGrid, 0, "Maintenance", "S-Grid-Maintenance.rpt", string.Empty, lstCLS_CrystalReportsParameter, lstCLS_CrystalReportsSortField, false, "", "");
@@ -534,7 +534,7 @@ namespace ShepherdsStaffCentral
                         }
 
                     // Loans
-                    case SS_Project.Cls_Project.DataGrid_S_Loans:
+                    case (short)CtlSSDataGrid.DataGridIDs.SchedLoans:
                         {
                             // Print The Loans Grid
                             PrintReportForGrid(ref grdCustomActiveGrid, 0, "Loans", "S-Grid-Loans.rpt", string.Empty, lstCLS_CrystalReportsParameter, lstCLS_CrystalReportsSortField, false, "", "");
@@ -542,7 +542,7 @@ namespace ShepherdsStaffCentral
                         }
 
                     // Routes
-                    case SS_Project.Cls_Project.DataGrid_S_Routes:
+                    case (short)CtlSSDataGrid.DataGridIDs.SchedRoutes:
                         {
                             // Print The Routes Grid
                             PrintReportForGrid(ref grdCustomActiveGrid, 0, "Routes", "S-Grid-Routes.rpt", string.Empty, lstCLS_CrystalReportsParameter, lstCLS_CrystalReportsSortField, false, "", "");
@@ -550,7 +550,7 @@ namespace ShepherdsStaffCentral
                         }
 
                     // Route Summary
-                    case SS_Project.Cls_Project.DataGrid_S_RouteSummary:
+                    case (short)CtlSSDataGrid.DataGridIDs.SchedRouteSummary:
                         {
                             // Set The User Footer Information
                             lstCLS_CrystalReportsParameter.Add(new Cls_CrystalReportsParameter("UserTotal1Caption", typeof(string), SS_Project.Cls_Project.UDF_RouteSummaryTotal1));
@@ -562,7 +562,7 @@ namespace ShepherdsStaffCentral
                         }
 
                     // Route Contacts
-                    case SS_Project.Cls_Project.DataGrid_S_RouteContacts:
+                    case (short)CtlSSDataGrid.DataGridIDs.SchedRouteContacts:
                         {
                             // Set The User Footer Information
                             lstCLS_CrystalReportsParameter.Add(new Cls_CrystalReportsParameter("SortOrder", typeof(string), "1"));
@@ -572,7 +572,7 @@ namespace ShepherdsStaffCentral
                         }
 
                     // Route Workers
-                    case SS_Project.Cls_Project.DataGrid_S_RouteWorkers:
+                    case (short)CtlSSDataGrid.DataGridIDs.SchedRouteWorkers:
                         {
                             // Print The Route Workers Grid
                             PrintReportForGrid(ref grdCustomActiveGrid, 0, "Route Workers", "S-Grid-RouteWorkers.rpt", string.Empty, lstCLS_CrystalReportsParameter, lstCLS_CrystalReportsSortField, false, "", "");
@@ -620,53 +620,53 @@ namespace ShepherdsStaffCentral
                     switch (grdCustomActiveGrid.DataGridID)
                     {
                         // Events
-                        case SS_Project.Cls_Project.DataGrid_S_Events:
+                        case (short)CtlSSDataGrid.DataGridIDs.SchedEvents:
                             {
                                 InitGrid_Events(cnn, bResetColumns, ref grdCustomActiveGrid);
                                 break;
                             }
 
                         // Contacts
-                        case SS_Project.Cls_Project.DataGrid_S_Contacts:
+                        case (short)CtlSSDataGrid.DataGridIDs.SchedContacts:
                             {
                                 InitGrid_Contacts(cnn, bResetColumns, ref grdCustomActiveGrid);
                                 break;
                             }
                         // Rooms
-                        case SS_Project.Cls_Project.DataGrid_S_Rooms:
+                        case (short)CtlSSDataGrid.DataGridIDs.SchedRooms:
                             {
                                 InitGrid_Rooms(cnn, bResetColumns, ref grdCustomActiveGrid);
                                 break;
                             }
 
                         // Inventory
-                        case SS_Project.Cls_Project.DataGrid_S_Inventory:
+                        case (short)CtlSSDataGrid.DataGridIDs.SchedInventory:
                             {
                                 InitGrid_Inventory(cnn, bResetColumns, ref grdCustomActiveGrid);
                                 break;
                             }
 
                         // Vehicles
-                        case SS_Project.Cls_Project.DataGrid_S_Vehicles:
+                        case (short)CtlSSDataGrid.DataGridIDs.SchedVehicles:
                             {
                                 InitGrid_Vehicles(cnn, bResetColumns, ref grdCustomActiveGrid);
                                 break;
                             }
 
                         // Keys
-                        case SS_Project.Cls_Project.DataGrid_S_Keys:
+                        case (short)CtlSSDataGrid.DataGridIDs.SchedKeys:
                             {
                                 InitGrid_Keys(cnn, bResetColumns, ref grdCustomActiveGrid);
                                 break;
                             }
                         // Maintenance
-                        case SS_Project.Cls_Project.DataGrid_S_Maintenance:
+                        case (short)CtlSSDataGrid.DataGridIDs.SchedMaintenance:
                             {
                                 InitGrid_Maintenance(cnn, bResetColumns, ref grdCustomActiveGrid);
                                 break;
                             }
                         // Loans
-                        case SS_Project.Cls_Project.DataGrid_S_Loans:
+                        case (short)CtlSSDataGrid.DataGridIDs.SchedLoans:
                             {
                                 // Loans is the only init call that takes no connection, even
                                 // though one is open here.
@@ -674,25 +674,25 @@ namespace ShepherdsStaffCentral
                                 break;
                             }
                         // Routes
-                        case SS_Project.Cls_Project.DataGrid_S_Routes:
+                        case (short)CtlSSDataGrid.DataGridIDs.SchedRoutes:
                             {
                                 InitGrid_Routes(cnn, bResetColumns, ref grdCustomActiveGrid);
                                 break;
                             }
                         // Route Summary
-                        case SS_Project.Cls_Project.DataGrid_S_RouteSummary:
+                        case (short)CtlSSDataGrid.DataGridIDs.SchedRouteSummary:
                             {
                                 InitGrid_RouteSummary(cnn, bResetColumns, ref grdCustomActiveGrid);
                                 break;
                             }
                         // Route Contacts
-                        case SS_Project.Cls_Project.DataGrid_S_RouteContacts:
+                        case (short)CtlSSDataGrid.DataGridIDs.SchedRouteContacts:
                             {
                                 InitGrid_RouteContacts(cnn, bResetColumns, ref grdCustomActiveGrid);
                                 break;
                             }
                         // Route Workers
-                        case SS_Project.Cls_Project.DataGrid_S_RouteWorkers:
+                        case (short)CtlSSDataGrid.DataGridIDs.SchedRouteWorkers:
                             {
                                 InitGrid_RouteWorkers(cnn, bResetColumns, ref grdCustomActiveGrid);
                                 break;
@@ -761,7 +761,7 @@ namespace ShepherdsStaffCentral
             {
                 // Set The Cursor
                 Cursor.Current = Cursors.WaitCursor;
-                DimTheForm();
+                DimTheForm(true);
                 // Get The Grid
                 CtlSSDataGrid grdCustomActiveGrid = (CtlSSDataGrid)sender;
                 // Get unique PersonID values
@@ -841,20 +841,20 @@ namespace ShepherdsStaffCentral
                 {
                     switch (ctlSSFavoritesListActiveFavoritesList.FavoriteType)
                     {
-                        case SS_Favorites.Cls_Favorites.FavoriteType_Actions:
+                        case (byte)CtlSSFavoritesList.FavoriteTypeEnum.Action:
                             {
                                 // Go to Action
                                 GotoUserAction(((Cls_UserAction)ctlSSFavoritesListActiveFavoritesList.ListBoxControl.SelectedItem).ActionID);
                                 break;
                             }
-                        case SS_Favorites.Cls_Favorites.FavoriteType_Views:
+                        case (byte)CtlSSFavoritesList.FavoriteTypeEnum.View:
                             {
                                 // Go to View
                                 GotoUserView((Cls_UserView)ctlSSFavoritesListActiveFavoritesList.ListBoxControl.SelectedItem, false);
                                 break;
                             }
 
-                        case SS_Favorites.Cls_Favorites.FavoriteType_Reports:
+                        case (byte)CtlSSFavoritesList.FavoriteTypeEnum.Report:
                             {
                                 // Go to Report
                                 GotoUserReport((Cls_UserReport)ctlSSFavoritesListActiveFavoritesList.ListBoxControl.SelectedItem, false);
@@ -895,14 +895,14 @@ namespace ShepherdsStaffCentral
                 CtlSSFavoritesList ctlSSFavoritesListActiveFavoritesList = (CtlSSFavoritesList)sender;
                 if (ctlSSFavoritesListActiveFavoritesList.ListBoxControl.SelectedIndex >= 0)
                 {
-                    if (SS_Messaging.DisplayYesNoMessage("Do you wish to delete the " + ctlSSFavoritesListActiveFavoritesList.FavoriteTypeDisplayText + " favorite " + ctlSSFavoritesListActiveFavoritesList.ListBoxControl.Text.QuoteIt() + "?", SS_Messaging.Msg_AreYouSure, MessageBoxDefaultButton.Button2))
+                    if (SS_Messaging.DisplayYesNoMessage("Do you wish to delete the " + ctlSSFavoritesListActiveFavoritesList.FavoriteTypeDisplayText + " favorite " + SS_DB.QuoteIt(ctlSSFavoritesListActiveFavoritesList.ListBoxControl.Text) + "?", SS_Messaging.Msg_AreYouSure, MessageBoxDefaultButton.Button2))
                     {
                         using var cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString);
                         cnn.Open();
                         // Remember The Name Of The Favorite Being Deleted
                         string strDeletedFavoriteName = ctlSSFavoritesListActiveFavoritesList.ListBoxControl.Text;
                         // Determine The Favorite Type
-                        if (ctlSSFavoritesListActiveFavoritesList.FavoriteType == SS_Favorites.Cls_Favorites.FavoriteType_Actions)
+                        if (ctlSSFavoritesListActiveFavoritesList.FavoriteType == (byte)CtlSSFavoritesList.FavoriteTypeEnum.Action)
                         {
                             // Delete The Action
                             ((Cls_UserAction)ctlSSFavoritesListActiveFavoritesList.ListBoxControl.SelectedItem).DB_Delete(cnn);
@@ -918,7 +918,7 @@ namespace ShepherdsStaffCentral
                                 ctlSSFavoritesListActiveFavoritesList.ListBoxControl.SelectedIndex = intSelectedFavoriteIndex;
                             }
                         }
-                        else if (ctlSSFavoritesListActiveFavoritesList.FavoriteType == SS_Favorites.Cls_Favorites.FavoriteType_Views)
+                        else if (ctlSSFavoritesListActiveFavoritesList.FavoriteType == (byte)CtlSSFavoritesList.FavoriteTypeEnum.View)
                         {
                             // Delete ThSelectedView
                             ((Cls_UserView)ctlSSFavoritesListActiveFavoritesList.ListBoxControl.SelectedItem).DB_Delete(cnn);
@@ -932,7 +932,7 @@ namespace ShepherdsStaffCentral
                             }
                         }
                         // Determine The Favorite Type
-                        else if (ctlSSFavoritesListActiveFavoritesList.FavoriteType == SS_Favorites.Cls_Favorites.FavoriteType_Reports)
+                        else if (ctlSSFavoritesListActiveFavoritesList.FavoriteType == (byte)CtlSSFavoritesList.FavoriteTypeEnum.Report)
                         {
                             // Delete The Report
                             Cls_UserReport clsSelectedReport = (Cls_UserReport)ctlSSFavoritesListActiveFavoritesList.ListBoxControl.SelectedItem;
@@ -955,7 +955,7 @@ namespace ShepherdsStaffCentral
                         }
 
                         // Log The Entry
-                        SS_Security.InsertAuditLogEntry(cnn, SS_Security.gAuditLog_Scheduler, "Deleted the " + ctlSSFavoritesListActiveFavoritesList.FavoriteTypeDisplayText + " " + strDeletedFavoriteName.QuoteIt(), MethodBase.GetCurrentMethod().Name);
+                        SS_Security.InsertAuditLogEntry(cnn, SS_Security.gAuditLog_Scheduler, "Deleted the " + ctlSSFavoritesListActiveFavoritesList.FavoriteTypeDisplayText + " " + SS_DB.QuoteIt(strDeletedFavoriteName), MethodBase.GetCurrentMethod().Name);
                     }
                 }
                 else
@@ -988,25 +988,25 @@ namespace ShepherdsStaffCentral
                 {
                     if (SS_Messaging.DisplayYesNoMessage("Do you wish to delete ALL of your favorite " + ctlSSFavoritesListActiveFavoritesList.FavoriteTypeDisplayText + "s?", SS_Messaging.Msg_AreYouSure, MessageBoxDefaultButton.Button2))
                     {
-                        DimTheForm();
+                        DimTheForm(true);
                         Cursor.Current = Cursors.WaitCursor;
                         using var cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString);
                         cnn.Open();
                         // Determine The Favorite Type
-                        if (ctlSSFavoritesListActiveFavoritesList.FavoriteType == SS_Favorites.Cls_Favorites.FavoriteType_Actions)
+                        if (ctlSSFavoritesListActiveFavoritesList.FavoriteType == (byte)CtlSSFavoritesList.FavoriteTypeEnum.Action)
                         {
                             // Ste Through The Actions And Delete Them
                             foreach (Cls_UserAction clsUserAction in ctlSSFavoritesListActiveFavoritesList.ListBoxControl.Items)
                                 clsUserAction.DB_Delete(cnn);
                         }
-                        else if (ctlSSFavoritesListActiveFavoritesList.FavoriteType == SS_Favorites.Cls_Favorites.FavoriteType_Views)
+                        else if (ctlSSFavoritesListActiveFavoritesList.FavoriteType == (byte)CtlSSFavoritesList.FavoriteTypeEnum.View)
                         {
                             // Ste Through The Views And Delete Them
                             foreach (Cls_UserView clsUserView in ctlSSFavoritesListActiveFavoritesList.ListBoxControl.Items)
                                 clsUserView.DB_Delete(cnn);
                         }
                         // Determine The Favorite Type
-                        else if (ctlSSFavoritesListActiveFavoritesList.FavoriteType == SS_Favorites.Cls_Favorites.FavoriteType_Reports)
+                        else if (ctlSSFavoritesListActiveFavoritesList.FavoriteType == (byte)CtlSSFavoritesList.FavoriteTypeEnum.Report)
                         {
                             // Loop throug the reports and delete them all
                             foreach (Cls_UserReport clsUserReport in ctlSSFavoritesListActiveFavoritesList.ListBoxControl.Items)
@@ -1051,12 +1051,12 @@ namespace ShepherdsStaffCentral
                 Cursor.Current = Cursors.WaitCursor;
                 CtlSSFavoritesList ctlSSFavoritesListActiveFavoritesList = (CtlSSFavoritesList)sender;
                 // Determine The Favorite Type
-                if (ctlSSFavoritesListActiveFavoritesList.FavoriteType == SS_Favorites.Cls_Favorites.FavoriteType_Views)
+                if (ctlSSFavoritesListActiveFavoritesList.FavoriteType == (byte)CtlSSFavoritesList.FavoriteTypeEnum.View)
                 {
                     // Go to View
                     GotoUserView((Cls_UserView)ctlSSFavoritesListActiveFavoritesList.ListBoxControl.SelectedItem, true);
                 }
-                else if (ctlSSFavoritesListActiveFavoritesList.FavoriteType == SS_Favorites.Cls_Favorites.FavoriteType_Reports)
+                else if (ctlSSFavoritesListActiveFavoritesList.FavoriteType == (byte)CtlSSFavoritesList.FavoriteTypeEnum.Report)
                 {
                     // Go to Report
                     GotoUserReport((Cls_UserReport)ctlSSFavoritesListActiveFavoritesList.ListBoxControl.SelectedItem, true);
@@ -1094,7 +1094,7 @@ namespace ShepherdsStaffCentral
                     if (strNewName.Trim().Length > 0)
                     {
                         // Determine The Favorite Type
-                        if (ctlSSFavoritesListActiveFavoritesList.FavoriteType == SS_Favorites.Cls_Favorites.FavoriteType_Views)
+                        if (ctlSSFavoritesListActiveFavoritesList.FavoriteType == (byte)CtlSSFavoritesList.FavoriteTypeEnum.View)
                         {
                             // Update The View Name
                             Cls_UserView clsSelectedView = (Cls_UserView)ctlSSFavoritesListActiveFavoritesList.ListBoxControl.SelectedItem;
@@ -1109,7 +1109,7 @@ namespace ShepherdsStaffCentral
                             SS_Reporting.LoadListbox_UserViews(cnn, ref ctlSSFavoritesListActiveFavoritesList, SS_UserInfo.Cls_UserDetail.UserID, mbytThisModuleID, true);
                         }
                         // Determine The Favorite Type
-                        else if (ctlSSFavoritesListActiveFavoritesList.FavoriteType == SS_Favorites.Cls_Favorites.FavoriteType_Actions)
+                        else if (ctlSSFavoritesListActiveFavoritesList.FavoriteType == (byte)CtlSSFavoritesList.FavoriteTypeEnum.Action)
                         {
                             // Update The Action Name
                             Cls_UserAction clsSelectedAction = (Cls_UserAction)ctlSSFavoritesListActiveFavoritesList.ListBoxControl.SelectedItem;
@@ -1122,7 +1122,7 @@ namespace ShepherdsStaffCentral
                             SS_Reporting.LoadListbox_UserActions(cnn, ref ctlSSFavoritesListActiveFavoritesList, SS_UserInfo.Cls_UserDetail.UserID, mbytThisModuleID, true);
                         }
                         // Determine The Favorite Type
-                        else if (ctlSSFavoritesListActiveFavoritesList.FavoriteType == SS_Favorites.Cls_Favorites.FavoriteType_Reports)
+                        else if (ctlSSFavoritesListActiveFavoritesList.FavoriteType == (byte)CtlSSFavoritesList.FavoriteTypeEnum.Report)
                         {
                             // Update The Report Name
                             Cls_UserReport clsSelectedReport = (Cls_UserReport)ctlSSFavoritesListActiveFavoritesList.ListBoxControl.SelectedItem;
@@ -1173,7 +1173,7 @@ namespace ShepherdsStaffCentral
                 if (ctlSSFavoritesListActiveFavoritesList.ListBoxControl.SelectedIndex >= 0)
                 {
                     // Determine The Favorite Type
-                    if (ctlSSFavoritesListActiveFavoritesList.FavoriteType == SS_Favorites.Cls_Favorites.FavoriteType_Actions)
+                    if (ctlSSFavoritesListActiveFavoritesList.FavoriteType == (byte)CtlSSFavoritesList.FavoriteTypeEnum.Action)
                     {
                         // Save The Actions In The Order In Which They Appear
                         using var cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString);
@@ -1186,7 +1186,7 @@ namespace ShepherdsStaffCentral
                             clsUserAction.DB_InsertOrUpdate(cnn);
                         }
                     }
-                    else if (ctlSSFavoritesListActiveFavoritesList.FavoriteType == SS_Favorites.Cls_Favorites.FavoriteType_Views)
+                    else if (ctlSSFavoritesListActiveFavoritesList.FavoriteType == (byte)CtlSSFavoritesList.FavoriteTypeEnum.View)
                     {
                         // Save The Views In The Order In Which They Appear
                         using var cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString);
@@ -1200,7 +1200,7 @@ namespace ShepherdsStaffCentral
                         }
                     }
                     // Determine The Favorite Type
-                    else if (ctlSSFavoritesListActiveFavoritesList.FavoriteType == SS_Favorites.Cls_Favorites.FavoriteType_Reports)
+                    else if (ctlSSFavoritesListActiveFavoritesList.FavoriteType == (byte)CtlSSFavoritesList.FavoriteTypeEnum.Report)
                     {
                         // Save The Reports In The Order In Which They Appear
                         using var cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString);
@@ -1244,19 +1244,19 @@ namespace ShepherdsStaffCentral
                 cnn.Open();
                 switch (ctlSSFavoritesListActiveFavoritesList.FavoriteType)
                 {
-                    case SS_Favorites.Cls_Favorites.FavoriteType_Actions:
+                    case (byte)CtlSSFavoritesList.FavoriteTypeEnum.Action:
                         {
                             SS_Reporting.LoadListbox_UserActions(cnn, ref ctlSSFavoritesListActiveFavoritesList, SS_UserInfo.Cls_UserDetail.UserID, mbytThisModuleID, true);
                             break;
                         }
 
-                    case SS_Favorites.Cls_Favorites.FavoriteType_Views:
+                    case (byte)CtlSSFavoritesList.FavoriteTypeEnum.View:
                         {
                             SS_Reporting.LoadListbox_UserViews(cnn, ref ctlSSFavoritesListActiveFavoritesList, SS_UserInfo.Cls_UserDetail.UserID, mbytThisModuleID, true);
                             break;
                         }
 
-                    case SS_Favorites.Cls_Favorites.FavoriteType_Reports:
+                    case (byte)CtlSSFavoritesList.FavoriteTypeEnum.Report:
                         {
                             SS_Reporting.LoadListbox_UserReports(cnn, ref ctlSSFavoritesListActiveFavoritesList, SS_UserInfo.Cls_UserDetail.UserID, mbytThisModuleID, true);
                             break;

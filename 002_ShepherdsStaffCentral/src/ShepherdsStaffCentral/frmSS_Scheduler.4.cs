@@ -41,13 +41,13 @@ namespace ShepherdsStaffCentral
                     Cls_UserDefinedField UserDef = (Cls_UserDefinedField)cboSetting_FieldNames.SelectedItem;
                     UserDef.DisplayText = txtSetting_NewFieldName.Text.Trim();
                     UserDef.DB_Update(DbConn, UserDef.FieldID);
-                    _ = InsertAuditLogEntry(in DbConn, gAuditLog_Scheduler, $"Changed the name for user-defined field {lblSetting_FieldNamePermanentName.Text} to {txtSetting_NewFieldName.Text}", MethodBase.GetCurrentMethod().Name);
+                    InsertAuditLogEntry(in DbConn, gAuditLog_Scheduler, $"Changed the name for user-defined field {lblSetting_FieldNamePermanentName.Text} to {txtSetting_NewFieldName.Text}", MethodBase.GetCurrentMethod().Name);
                     LoadCombo_UserDefinedFields();
                     _ = DisplayInfoMsg("Your change will be applied the next time you open Shepherd's Staff.", "Please exit and re-open Shepherd's Staff...");
                 }
             }
             catch (Exception Ex)
-            { _ = ProcessError(this, Ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name); }
+            { SS_ErrorHandling.ProcessError(this, Ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name); }
             finally
             {
                 Cursor.Current = Cursors.Default;
@@ -104,7 +104,7 @@ namespace ShepherdsStaffCentral
                 }
             }
             catch (Exception Ex)
-            { _ = ProcessError(this, Ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name); }
+            { SS_ErrorHandling.ProcessError(this, Ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name); }
             finally
             {
                 ResetProgressBar();
@@ -154,7 +154,7 @@ namespace ShepherdsStaffCentral
                 lblSetting_FieldNamePermanentName.Text = UserDef.FieldName;
             }
             catch (Exception Ex)
-            { _ = ProcessError(this, Ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name); }
+            { SS_ErrorHandling.ProcessError(this, Ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name); }
         }
 
         private void cboReportType_SelectedIndexChanged(object sender, EventArgs e)
@@ -175,7 +175,7 @@ namespace ShepherdsStaffCentral
         {
             try { FormHasClosed?.Invoke(this, new EventArgs()); }
             catch (Exception Ex)
-            { _ = ProcessError(this, Ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name); }
+            { SS_ErrorHandling.ProcessError(this, Ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name); }
         }
 
         private void frmSS_Scheduler_FormClosing(object sender, FormClosingEventArgs e)
@@ -187,7 +187,7 @@ namespace ShepherdsStaffCentral
                 mclsFormSettings.Dispose();
             }
             catch (Exception Ex)
-            { _ = ProcessError(this, Ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name); }
+            { SS_ErrorHandling.ProcessError(this, Ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name); }
         }
 
         private void frmSS_Scheduler_KeyDown(object sender, KeyEventArgs e)
@@ -287,9 +287,9 @@ namespace ShepherdsStaffCentral
         {
             switch (tabSS_Scheduler.SelectedIndex)
             {
-                case (int)TabIndexes.Events: { LoadEventsTabGrids(); break; }
-                case (int)TabIndexes.Inventory: { LoadInventoryTabGrids(); break; }
-                case (int)TabIndexes.Routes: { LoadRoutesTabGrids(); break; }
+                case (int)eSS_Tabs.Events: { LoadEventsTabGrids(); break; }
+                case (int)eSS_Tabs.Inventory: { LoadInventoryTabGrids(); break; }
+                case (int)eSS_Tabs.Routes: { LoadRoutesTabGrids(); break; }
             }
         }
 
@@ -326,7 +326,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception Ex)
             {
-                _ = ProcessError(this, Ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
+                SS_ErrorHandling.ProcessError(this, Ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
                 return null;
             }
         }
@@ -379,7 +379,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception Ex)
             {
-                _ = ProcessError(this, Ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
+                SS_ErrorHandling.ProcessError(this, Ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
                 return null;
             }
         }
@@ -420,7 +420,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception Ex)
             {
-                _ = ProcessError(this, Ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
+                SS_ErrorHandling.ProcessError(this, Ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
                 return null;
             }
         }
@@ -530,7 +530,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception Ex)
             {
-                _ = ProcessError(this, Ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
+                SS_ErrorHandling.ProcessError(this, Ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
                 return null;
             }
         }
@@ -568,7 +568,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception Ex)
             {
-                _ = ProcessError(this, Ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
+                SS_ErrorHandling.ProcessError(this, Ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
                 return null;
             }
         }
@@ -603,7 +603,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception Ex)
             {
-                _ = ProcessError(this, Ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
+                SS_ErrorHandling.ProcessError(this, Ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
                 return null;
             }
         }
@@ -653,7 +653,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception Ex)
             {
-                _ = ProcessError(this, Ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
+                SS_ErrorHandling.ProcessError(this, Ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
                 return null;
             }
         }
@@ -733,7 +733,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception Ex)
             {
-                _ = ProcessError(this, Ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
+                SS_ErrorHandling.ProcessError(this, Ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
                 return null;
             }
         }
@@ -789,7 +789,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception Ex)
             {
-                _ = ProcessError(this, Ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
+                SS_ErrorHandling.ProcessError(this, Ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
                 return null;
             }
         }

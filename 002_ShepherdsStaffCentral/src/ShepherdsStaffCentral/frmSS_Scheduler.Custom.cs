@@ -21,7 +21,7 @@ namespace ShepherdsStaffCentral
         {
             try
             {
-                grd.DataGridID = modDataGridIsActive.ge_SS_DataGridIDList.Scheduler_Events;
+                grd.DataGridID = (short)CtlSSDataGrid.DataGridIDs.SchedEvents;
                 grd.GridDisplayName = "Events";
 
                 List<Cls_DataGridViewColumnDefinition> lstColDef = new List<Cls_DataGridViewColumnDefinition>();
@@ -33,7 +33,7 @@ namespace ShepherdsStaffCentral
                 lstColDef.Add(colDef);
                 // The date format follows the Windows short date pattern, so the way dates appear
                 // depends on the regional settings of each PC.
-                colDef = new Cls_DataGridViewColumnDefinition() { Name = "EventDate", HeaderText = "Date", Width = 95, DatabaseFieldName = "EventDate", DataType = typeof(DateTime), IsFilterable = true, Formatting = GetWindowsShortDatePattern() };
+                colDef = new Cls_DataGridViewColumnDefinition() { Name = "EventDate", HeaderText = "Date", Width = 95, DatabaseFieldName = "EventDate", DataType = typeof(DateTime), IsFilterable = true, Formatting = SS_UI.GetWindowsShortDatePattern() };
                 lstColDef.Add(colDef);
                 // The "t" format shows only the short time of day, so the date part of this
                 // DateTime value is not displayed.
@@ -80,7 +80,7 @@ namespace ShepherdsStaffCentral
                 SetColumnDisplayOrder(ref lstColDef);
                 // Each grid reads its own saved layout key (Main, Inventory or Keys), so changing
                 // one grid's layout never affects the other two.
-                string sGridSettings = mclsFormSettings.GetDataGridSetting(modProgram_Settings.geDataGridColumnWidthSettings.GridSetting_Main);
+                string sGridSettings = mclsFormSettings.GetDataGridSetting(0);
                 // A saved layout is only applied when it is longer than 10 characters. An empty or
                 // very short string falls back to the column defaults, and bForceDefaults skips
                 // saved settings completely.
@@ -137,10 +137,10 @@ namespace ShepherdsStaffCentral
                 grd.ReportsList.Clear();
                 // Each report is keyed by its report-type enum written as a decimal number by the
                 // "D" format, with the menu label as its value.
-                grd.ReportsList.Add(modReportDefinitions.geReportType.Scheduler_Events_ByNameList.ToString("D"), "By event");
-                grd.ReportsList.Add(modReportDefinitions.geReportType.Scheduler_Events_ByDateList.ToString("D"), "By event date");
-                grd.ReportsList.Add(modReportDefinitions.geReportType.Scheduler_Events_ByRoom.ToString("D"), "By room(s)");
-                grd.ReportsList.Add(modReportDefinitions.geReportType.Scheduler_Events_ByEventType.ToString("D"), "By type of event");
+                grd.ReportsList.Add(SS_Project.Cls_Project.PrintReportID_S_EventsGrid_SelectedSortedGrid.ToString(), "By event");
+                grd.ReportsList.Add(SS_Project.Cls_Project.PrintReportID_S_EventsGrid_SortedByDate.ToString(), "By event date");
+                grd.ReportsList.Add(SS_Project.Cls_Project.PrintReportID_S_EventsGrid_SortedByRoom.ToString(), "By room(s)");
+                grd.ReportsList.Add(SS_Project.Cls_Project.PrintReportID_S_EventsGrid_SortedByType.ToString(), "By type of event");
 
                 // Grid filter(s)
                 // List data sources for each combo box. Only one combo box here.
@@ -176,7 +176,7 @@ namespace ShepherdsStaffCentral
             {
                 // The error is logged under this form's class name and method name, and false
                 // tells the caller that the grid was not set up.
-                ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
+                SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
                 return false;
             }
         }
@@ -190,7 +190,7 @@ namespace ShepherdsStaffCentral
         {
             try
             {
-                grd.DataGridID = modDataGridIsActive.ge_SS_DataGridIDList.Scheduler_Inventory;
+                grd.DataGridID = (short)CtlSSDataGrid.DataGridIDs.SchedInventory;
                 grd.GridDisplayName = "Inventory";
 
                 List<Cls_DataGridViewColumnDefinition> lstColDef = new List<Cls_DataGridViewColumnDefinition>();
@@ -228,7 +228,7 @@ namespace ShepherdsStaffCentral
                 // Use defaults if we don't have a setting for column width(s), or if default are being forced, which happens on very first load.
                 // Update the column display order for the list.
                 SetColumnDisplayOrder(ref lstColDef);
-                string sGridSettings = mclsFormSettings.GetDataGridSetting(modProgram_Settings.geDataGridColumnWidthSettings.GridSetting_Inventory);
+                string sGridSettings = mclsFormSettings.GetDataGridSetting(3);
                 if (!bForceDefaults && sGridSettings.Length > 10)
                 {
                     // We have grid settings, use them. The string is empty if no settings saved.
@@ -293,7 +293,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
+                SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
                 return false;
             }
         }
@@ -307,7 +307,7 @@ namespace ShepherdsStaffCentral
         {
             try
             {
-                grd.DataGridID = modDataGridIsActive.ge_SS_DataGridIDList.Scheduler_Keys;
+                grd.DataGridID = (short)CtlSSDataGrid.DataGridIDs.SchedKeys;
                 grd.GridDisplayName = "Keys";
 
                 List<Cls_DataGridViewColumnDefinition> lstColDef = new List<Cls_DataGridViewColumnDefinition>();
@@ -354,7 +354,7 @@ namespace ShepherdsStaffCentral
                 // Use defaults if we don't have a setting for column width(s), or if default are being forced, which happens on very first load.
                 // Update the column display order for the list.
                 SetColumnDisplayOrder(ref lstColDef);
-                string sGridSettings = mclsFormSettings.GetDataGridSetting(modProgram_Settings.geDataGridColumnWidthSettings.GridSetting_Keys);
+                string sGridSettings = mclsFormSettings.GetDataGridSetting(5);
                 if (!bForceDefaults && sGridSettings.Length > 10)
                 {
                     // We have grid settings, use them. The string is empty if no settings saved.
@@ -415,7 +415,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
+                SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
                 return false;
             }
         }

@@ -401,7 +401,7 @@ namespace ShepherdsStaffCentral
                     // produce the same name.
                     sbfileame.Append("Calendar-" + iyear.ToString("0000") + "-" + imonth.ToString("00") + "-" + DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss") + ".csv");
 
-                    string fileNameWithPath = SysLocationUserLocalSSAppData + sbfileame.ToString();
+                    string fileNameWithPath = SS_System.SysLocationUserLocalSSAppData + sbfileame.ToString();
                     // WriteAllText replaces any existing file of that name. Encoding.UTF8 writes a
                     // byte-order mark at the start.
                     File.WriteAllText(fileNameWithPath, sbCSV.ToString(), Encoding.UTF8);
@@ -428,16 +428,16 @@ namespace ShepherdsStaffCentral
                         // file name empty.
                         switch (inttypeofreport)
                         {
-                            case (int)EnumCalendarReportNames.Month:
+                            case (int)eReportTypeOrFormat.CalendarFixed:
                                 rptfilename = isTwoPage ? "S-Calendar-Fixed2.rpt" : "S-Calendar-Fixed.rpt";
                                 break;
-                            case (int)EnumCalendarReportNames.Month_Legal:
+                            case (int)eReportTypeOrFormat.CalendarFixedLegal:
                                 rptfilename = isTwoPage ? "S-Calendar-Fixed2-legal.rpt" : "S-Calendar-Fixed-legal.rpt";
                                 break;
-                            case (int)EnumCalendarReportNames.Variable:
+                            case (int)eReportTypeOrFormat.CalendarVariable:
                                 rptfilename = isTwoPage ? "S-Calendar-Variable2.rpt" : "S-Calendar-Variable.rpt";
                                 break;
-                            case (int)EnumCalendarReportNames.Blank:
+                            case (int)eReportTypeOrFormat.CalendarBlank:
                                 rptfilename = isTwoPage ? "S-Calendar-Blank2.rpt" : "S-Calendar-Blank.rpt";
                                 break;
                         }
@@ -450,7 +450,7 @@ namespace ShepherdsStaffCentral
                         CRViewerSettings.ShowDrillDown = false;
                         CRViewerSettings.ShowTree = showTree;
 
-                        CRViewerSettings.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ChurchName", typeof(string), Global_ChurchName));
+                        CRViewerSettings.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ChurchName", typeof(string), Cls_Project.ChurchName));
                         CRViewerSettings.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ReportTitle", typeof(string), chkReportNameAsTitle.Checked ? lblReportName.Text : CRViewerSettings.ReportDefaultTitle));
 
                         //Add addres in as parameters
@@ -543,7 +543,7 @@ namespace ShepherdsStaffCentral
 
                 // If either date box does not hold a valid date, the range is reset to today
                 // through 14 days ahead, and the new range is shown to the user.
-                if (!IsDate(txtReportDateRangeFrom.DateBoxText) || !IsDate(txtReportDateRangeTo.DateBoxText))
+                if (!txtReportDateRangeFrom.DateBoxText.IsDate() || !txtReportDateRangeTo.DateBoxText.IsDate())
                 {
                     txtReportDateRangeFrom.DateBoxText = DateTime.Now.ToString().ToShortDate4DigitYear();
                     txtReportDateRangeTo.DateBoxText = DateTime.Now.AddDays(14).ToString().ToShortDate4DigitYear();
@@ -600,7 +600,7 @@ namespace ShepherdsStaffCentral
                         CRViewerSettings.ReportFontScale = Convert.ToSingle(cboReportFontScale.Text);
                         CRViewerSettings.ShowDrillDown = drilldown;
                         CRViewerSettings.ShowTree = false;
-                        CRViewerSettings.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ChurchName", typeof(string), Global_ChurchName));
+                        CRViewerSettings.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ChurchName", typeof(string), Cls_Project.ChurchName));
                         CRViewerSettings.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ReportTitle", typeof(string), chkReportNameAsTitle.Checked ? lblReportName.Text : CRViewerSettings.ReportDefaultTitle));
                         CRViewerSettings.CrystalParameterList.Add(new Cls_CrystalReportsParameter("InventoryCaption", typeof(string), IncludeInventoryConflicts ? "Inventory" : string.Empty));
 

@@ -138,7 +138,7 @@ namespace ShepherdsStaffCentral
 
                     // Any mode other than ADD_MODE, copy mode included, reads the RecordID row
                     // here; the Shown handler adjusts copy mode afterwards.
-                    if (AddEditMode == (byte)CS_AddEditMode.ADD_MODE)
+                    if (AddEditMode == (byte)SS_UI.AddEditMode.Add)
                     {
                         Text = "Add contact";
                     }
@@ -211,13 +211,13 @@ namespace ShepherdsStaffCentral
                         chkHasACommercialDriversLicense.Checked = clsContact.ContactHasCDL;
 
                         //ministry routes status
-                        if (clsContact.MinistryRouteStatus == (byte)Cls_SchedulerContact.emMinistryRouteStatus.ShowInMinistryRoutes)
+                        if (clsContact.MinistryRouteStatus == (byte)SS_Data.geSchedulerContactMinistryRouteStatus.InMinistryRoutes)
                         {
                             // A status other than the two show values leaves both boxes unchecked,
                             // which SaveData writes back as HideFromMinistryRoutes.
                             chkShowInMinistryRoutes.Checked = true;
                         }
-                        else if (clsContact.MinistryRouteStatus == (byte)Cls_SchedulerContact.emMinistryRouteStatus.OnlyShowInMinistryRoutes)
+                        else if (clsContact.MinistryRouteStatus == (byte)SS_Data.geSchedulerContactMinistryRouteStatus.OnlyInMinistryRoutes)
                         {
                             chkOnlyShowInMinistryRoutes.Checked = true;
                         }
@@ -358,15 +358,15 @@ namespace ShepherdsStaffCentral
                 {
                     // Show is tested first, so it wins if both boxes are checked; the
                     // CheckedChanged handlers keep them exclusive.
-                    clsContact.MinistryRouteStatus = (byte)Cls_SchedulerContact.emMinistryRouteStatus.ShowInMinistryRoutes;
+                    clsContact.MinistryRouteStatus = (byte)SS_Data.geSchedulerContactMinistryRouteStatus.InMinistryRoutes;
                 }
                 else if (chkOnlyShowInMinistryRoutes.Checked)
                 {
-                    clsContact.MinistryRouteStatus = (byte)Cls_SchedulerContact.emMinistryRouteStatus.OnlyShowInMinistryRoutes;
+                    clsContact.MinistryRouteStatus = (byte)SS_Data.geSchedulerContactMinistryRouteStatus.OnlyInMinistryRoutes;
                 }
                 else
                 {
-                    clsContact.MinistryRouteStatus = (byte)Cls_SchedulerContact.emMinistryRouteStatus.HideFromMinistryRoutes;
+                    clsContact.MinistryRouteStatus = (byte)SS_Data.geSchedulerContactMinistryRouteStatus.NotInMinistryRoutes;
                 }
 
                 clsContact.ContactAddress1 = txtAddress1.Text.Trim();
@@ -394,7 +394,7 @@ namespace ShepherdsStaffCentral
                 clsContact.UserCheckbox2 = chkPersonOtherYesNo2.Checked;
                 clsContact.UserCheckbox3 = chkPersonOtherYesNo3.Checked;
 
-                if (AddEditMode == (byte)CS_AddEditMode.ADD_MODE)
+                if (AddEditMode == (byte)SS_UI.AddEditMode.Add)
                 {
                     clsContact.DB_Insert(cnn);
                     // Exposes the new row's ID through RecordID for the caller once the dialog
@@ -659,7 +659,7 @@ namespace ShepherdsStaffCentral
             {
                 // Lets the form finish painting before the modal chooser opens on top of it.
                 Application.DoEvents();
-                if (AddEditMode == (byte)CS_AddEditMode.ADD_MODE)
+                if (AddEditMode == (byte)SS_UI.AddEditMode.Add)
                 {
                     using (frmS_ContactChoosePerson frmChoosePerson = new frmS_ContactChoosePerson(0))
                     {
@@ -694,7 +694,7 @@ namespace ShepherdsStaffCentral
                         }
                     }
                 }
-                else if (AddEditMode == (byte)CS_AddEditMode.COPY_MODE)
+                else if (AddEditMode == (byte)SS_UI.AddEditMode.Copy)
                 {
                     // appearance of copied record
                     Text = "Copy contact";
@@ -702,7 +702,7 @@ namespace ShepherdsStaffCentral
                     // switching to ADD_MODE makes SaveData insert a new row instead of updating
                     // the source. The title is set here because Setup_UI has already set "Edit
                     // contact".
-                    AddEditMode = (byte)CS_AddEditMode.ADD_MODE;
+                    AddEditMode = (byte)SS_UI.AddEditMode.Add;
                     // Clearing PersonID detaches the copy from Membership; the person's values
                     // stay in the fields and, once unlocked below, are saved as plain contact
                     // data.

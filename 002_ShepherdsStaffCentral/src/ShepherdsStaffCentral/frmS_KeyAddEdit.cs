@@ -433,7 +433,7 @@ namespace ShepherdsStaffCentral
         }
         private void btnFormPhoto_Click(object sender, EventArgs e)
         {
-            using frmU_PopUpPhotoEditor frmPhoto = new(string.IsNullOrWhiteSpace(txtKeyNumber.Text) ? "Photo for church key" : "Photo for key number '" + txtKeyNumber.Text.Trim() + "'", mclsChurchKey.PhotoFilename, isAllowMultiplePhotos: true, mclsChurchKey.PhotoDate);
+            using frmU_PopUpPhotoEditor frmPhoto = new(string.IsNullOrWhiteSpace(txtKeyNumber.Text) ? "Photo for church key" : "Photo for key number '" + txtKeyNumber.Text.Trim() + "'", mclsChurchKey.PhotoFilename, true, mclsChurchKey.PhotoDate);
             // After the editor closes, an OK with a path takes the new photo. A blank path clears
             // the photo held in mclsChurchKey, whatever the dialog result.
             frmPhoto.ShowDialog();

@@ -220,7 +220,7 @@ namespace ShepherdsStaffCentral
             this.dteDateLoanedOut.AllowSpecialDateFormatting = false;
             this.dteDateLoanedOut.BackColor = System.Drawing.Color.Transparent;
             this.dteDateLoanedOut.DateBoxText = "";
-            this.dteDateLoanedOut.DateToggleState = ShepherdsStaffCentral.CtlSSDateBox.eDateToggleState.Normal;
+            this.dteDateLoanedOut.DateToggleState = ShepherdsStaffCentral.CtlSSDateBox.DateControlStates.eText;
             this.dteDateLoanedOut.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dteDateLoanedOut.Location = new System.Drawing.Point(3, 20);
             this.dteDateLoanedOut.Margin = new System.Windows.Forms.Padding(4);
@@ -319,7 +319,7 @@ namespace ShepherdsStaffCentral
             this.dteDateToBeReturned.AllowSpecialDateFormatting = false;
             this.dteDateToBeReturned.BackColor = System.Drawing.Color.Transparent;
             this.dteDateToBeReturned.DateBoxText = "";
-            this.dteDateToBeReturned.DateToggleState = ShepherdsStaffCentral.CtlSSDateBox.eDateToggleState.Normal;
+            this.dteDateToBeReturned.DateToggleState = ShepherdsStaffCentral.CtlSSDateBox.DateControlStates.eText;
             this.dteDateToBeReturned.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dteDateToBeReturned.Location = new System.Drawing.Point(143, 20);
             this.dteDateToBeReturned.Margin = new System.Windows.Forms.Padding(4);
@@ -344,7 +344,7 @@ namespace ShepherdsStaffCentral
             this.dteDateReturned.AllowSpecialDateFormatting = false;
             this.dteDateReturned.BackColor = System.Drawing.Color.Transparent;
             this.dteDateReturned.DateBoxText = "";
-            this.dteDateReturned.DateToggleState = ShepherdsStaffCentral.CtlSSDateBox.eDateToggleState.Normal;
+            this.dteDateReturned.DateToggleState = ShepherdsStaffCentral.CtlSSDateBox.DateControlStates.eText;
             this.dteDateReturned.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dteDateReturned.Location = new System.Drawing.Point(285, 20);
             this.dteDateReturned.Margin = new System.Windows.Forms.Padding(4);

@@ -225,7 +225,7 @@ namespace ShepherdsStaffCentral
             this.dteConsecutiveDays.AllowSpecialDateFormatting = false;
             this.dteConsecutiveDays.BackColor = System.Drawing.Color.Transparent;
             this.dteConsecutiveDays.DateBoxText = "";
-            this.dteConsecutiveDays.DateToggleState = DateToggleState.ShowAdd;
+            this.dteConsecutiveDays.DateToggleState = 0;
             this.dteConsecutiveDays.Enabled = false;
             this.dteConsecutiveDays.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dteConsecutiveDays.Location = new System.Drawing.Point(231, 87);
@@ -446,7 +446,7 @@ namespace ShepherdsStaffCentral
             this.grdEventsToCreate.SelectedPersonID = 0;
             this.grdEventsToCreate.SelectedPrintOption = "";
             this.grdEventsToCreate.SelectedPrintOptionDisplayText = "";
-            this.grdEventsToCreate.SelectedPrintSubOption = PrintReports.emReportSubOption.NA;
+            this.grdEventsToCreate.SelectedPrintSubOption = 0;
             this.grdEventsToCreate.SelectedSubgroupID = 0;
             this.grdEventsToCreate.SelectedSubgroupTempTable = "";
             this.grdEventsToCreate.ShowAddButton = false;
@@ -632,7 +632,7 @@ namespace ShepherdsStaffCentral
             this.grdConflicts.SelectedPersonID = 0;
             this.grdConflicts.SelectedPrintOption = "";
             this.grdConflicts.SelectedPrintOptionDisplayText = "";
-            this.grdConflicts.SelectedPrintSubOption = PrintReports.emReportSubOption.NA;
+            this.grdConflicts.SelectedPrintSubOption = 0;
             this.grdConflicts.SelectedSubgroupID = 0;
             this.grdConflicts.SelectedSubgroupTempTable = "";
             this.grdConflicts.ShowAddButton = false;

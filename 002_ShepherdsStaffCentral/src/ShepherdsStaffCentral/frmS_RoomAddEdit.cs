@@ -215,7 +215,7 @@ namespace ShepherdsStaffCentral
 
                     // Only Add skips the read, so Copy takes the else branch and loads the source
                     // room's data and assignments.
-                    if (AddEditMode == (byte)SS_System.emAddCopyEditMode.Add)
+                    if (AddEditMode == (byte)SS_UI.AddEditMode.Add)
                     {
                         //...Set the titlebar caption.
                         this.Text = "Add room";
@@ -255,7 +255,7 @@ namespace ShepherdsStaffCentral
 
                                 // In Edit the stored XRefID is kept. In Copy it is 0 because these
                                 // rows do not yet exist for the new room.
-                                if (AddEditMode == (byte)SS_System.emAddCopyEditMode.Edit)
+                                if (AddEditMode == (byte)SS_UI.AddEditMode.Edit)
                                 {
                                     //.Add to the grid.
                                     grdContacts.DataGridViewControl.Rows.Add(new object[]{dr.ConvertToInt32("XRefID"),
@@ -302,7 +302,7 @@ namespace ShepherdsStaffCentral
 
                                 // Same XRefID rule as for contacts: the stored id in Edit, 0 in
                                 // Copy.
-                                if (AddEditMode == (byte)SS_System.emAddCopyEditMode.Edit)
+                                if (AddEditMode == (byte)SS_UI.AddEditMode.Edit)
                                 {
                                     grdInventory.DataGridViewControl.Rows.Add(new object[]{dr.ConvertToInt32("XRefID"),
                                                                                       invRec.InventoryID,
@@ -326,14 +326,14 @@ namespace ShepherdsStaffCentral
                         }
                     }
 
-                    if (AddEditMode == (byte)SS_System.emAddCopyEditMode.Copy)
+                    if (AddEditMode == (byte)SS_UI.AddEditMode.Copy)
                     {
                         //...Set the titlebar caption.
                         this.Text = "Copy room";
                         // A copy is read and loaded like an edit and then switched to Add, so the
                         // save inserts a new room rather than updating the source. Its grid rows
                         // were already given XRefID 0 above.
-                        AddEditMode = (byte)SS_System.emAddCopyEditMode.Add;
+                        AddEditMode = (byte)SS_UI.AddEditMode.Add;
 
                         // Index 0 is emImageIndicies.Save. A copy therefore starts out flagged as
                         // unsaved, and closing it without saving asks whether to discard.
@@ -499,7 +499,7 @@ namespace ShepherdsStaffCentral
                 cmdTemp.ExecuteNonQuery();
 
                 //...Call the corresponding db class's Insert or Update methods.
-                if (AddEditMode == (byte)SS_System.emAddCopyEditMode.Add)
+                if (AddEditMode == (byte)SS_UI.AddEditMode.Add)
                 {
                     clsRoom.DB_Insert(cnn, false, trx);
                     // RecordID must take the new room's id before the cross-reference inserts
@@ -607,7 +607,7 @@ namespace ShepherdsStaffCentral
                         // never asks, because the room's own record would match its own name. Only
                         // Add, which copies have become, prompts, and the default button is the
                         // second one.
-                        if (!bNameExists || AddEditMode == (byte)SS_System.emAddCopyEditMode.Edit || SS_Messaging.DisplaySanityCheckMsg("There is already a room with the name " + SS_DB.QuoteIt(this.txtRoomName.Text.Trim()) + "! Are you sure you want to add a room with the same name?", "Are you sure...?", MessageBoxDefaultButton.Button2) == true)
+                        if (!bNameExists || AddEditMode == (byte)SS_UI.AddEditMode.Edit || SS_Messaging.DisplaySanityCheckMsg("There is already a room with the name " + SS_DB.QuoteIt(this.txtRoomName.Text.Trim()) + "! Are you sure you want to add a room with the same name?", "Are you sure...?", MessageBoxDefaultButton.Button2) == true)
                         {
                             if (SaveData(cnn, trx))
                             {
@@ -787,7 +787,7 @@ namespace ShepherdsStaffCentral
         {
             try
             {
-                using (var frm = new frmS_ContactAddEdit((byte)SS_System.emAddCopyEditMode.Add))
+                using (var frm = new frmS_ContactAddEdit((byte)SS_UI.AddEditMode.Add))
                 {
                     frm.ShowDialog();
 
@@ -837,7 +837,7 @@ namespace ShepherdsStaffCentral
         {
             try
             {
-                using (var frm = new frmS_InventoryAddEdit((byte)SS_System.emAddCopyEditMode.Add))
+                using (var frm = new frmS_InventoryAddEdit((byte)SS_UI.AddEditMode.Add))
                 {
                     frm.ShowDialog();
 

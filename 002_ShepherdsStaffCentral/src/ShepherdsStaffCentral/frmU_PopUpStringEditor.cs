@@ -12,7 +12,7 @@ namespace ShepherdsStaffCentral
         private readonly string mstrOriginal;
         private readonly TextBox txtText = new TextBox { Multiline = true, ScrollBars = ScrollBars.Vertical, Dock = DockStyle.Fill, AcceptsReturn = true };
 
-        public frmU_PopUpStringEditor(string strText, string strCaption, int intMaxLength)
+        public frmU_PopUpStringEditor(string strText, string strCaption, int intMaxLength = 32767)
         {
             mstrOriginal = strText;
             Text = strCaption;

@@ -1,0 +1,134 @@
+// Written for this build: the inventory add/edit dialog that the scheduler screens open (no file held it).
+// A code-only form over Cls_SchedulerInventory with the fields the scheduler's grids and reports show.
+using System;
+using System.Data.OleDb;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ShepherdsStaffCentral
+{
+    public class frmS_InventoryAddEdit : Form
+    {
+        public byte AddEditMode { get; set; }
+        public int RecordID { get; set; }
+        public bool DataChangesMade { get; set; }
+        protected readonly Cls_SchedulerInventory mclsInventory = new Cls_SchedulerInventory();
+        protected readonly TableLayoutPanel pnlFields = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, Padding = new Padding(6) };
+        protected readonly TextBox txtName = new TextBox { Width = 260 }, txtType = new TextBox { Width = 260 }, txtLocation = new TextBox { Width = 260 }, txtNotes = new TextBox { Width = 260 };
+        protected readonly NumericUpDown numQuantity = new NumericUpDown { Maximum = 1000000, Value = 1 };
+
+        public frmS_InventoryAddEdit(byte bytAddEditMode, int intRecordID = -1)
+        {
+            AddEditMode = bytAddEditMode;
+            RecordID = intRecordID;
+            Text = (AddEditMode == (byte)SS_UI.AddEditMode.Edit ? "Edit " : "Add ") + ItemCaption;
+            ClientSize = new Size(400, 260);
+            MinimizeBox = MaximizeBox = false;
+            ShowInTaskbar = false;
+            StartPosition = FormStartPosition.CenterParent;
+            AddField("Name", txtName); AddField("Type", txtType); AddField("Quantity", numQuantity); AddField("Location", txtLocation); AddField("Notes", txtNotes);
+            FlowLayoutPanel pnlButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 34 };
+            Button btnCancel = new Button { Name = "btnCancel", Text = "Cancel", DialogResult = DialogResult.Cancel };
+            Button btnSave = new Button { Name = "btnSave", Text = "Save" };
+            btnSave.Click += btnSave_Click;
+            pnlButtons.Controls.AddRange(new Control[] { btnCancel, btnSave });
+            Controls.Add(pnlFields);
+            Controls.Add(pnlButtons);
+            CancelButton = btnCancel;
+            Load += (s, e) => LoadData();
+        }
+
+        protected virtual string ItemCaption => "inventory item";
+
+        protected void AddField(string strLabel, Control ctl)
+        {
+            pnlFields.Controls.Add(new Label { Text = strLabel, AutoSize = true, Anchor = AnchorStyles.Left });
+            pnlFields.Controls.Add(ctl);
+        }
+
+        private void LoadData()
+        {
+            if (AddEditMode == (byte)SS_UI.AddEditMode.Add || RecordID <= 0) return;
+            using (OleDbConnection cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
+            {
+                cnn.Open();
+                mclsInventory.DB_Read(cnn, RecordID);
+            }
+            ShowData();
+            if (AddEditMode == (byte)SS_UI.AddEditMode.Copy) txtName.Text = "Copy of " + txtName.Text;
+        }
+
+        protected virtual void ShowData()
+        {
+            txtName.Text = mclsInventory.InventoryName;
+            txtType.Text = mclsInventory.InventoryType;
+            numQuantity.Value = Math.Max(0, mclsInventory.InventoryQuantity);
+            txtLocation.Text = mclsInventory.InventoryLocation;
+            txtNotes.Text = mclsInventory.InventoryNotes;
+        }
+
+        protected virtual void TakeData()
+        {
+            mclsInventory.InventoryName = txtName.Text.Trim();
+            mclsInventory.InventoryType = txtType.Text.Trim();
+            mclsInventory.InventoryQuantity = (int)numQuantity.Value;
+            mclsInventory.InventoryLocation = txtLocation.Text.Trim();
+            mclsInventory.InventoryNotes = txtNotes.Text.Trim();
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            if (txtName.Text.Trim().Length == 0)
+            {
+                SS_Messaging.DisplayInfoMsg("Please enter a name.", SS_Messaging.Msg_CannotContinue);
+                return;
+            }
+            TakeData();
+            using (OleDbConnection cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
+            {
+                cnn.Open();
+                if (AddEditMode == (byte)SS_UI.AddEditMode.Edit)
+                    mclsInventory.DB_Update(cnn, RecordID);
+                else
+                {
+                    mclsInventory.DB_Insert(cnn);
+                    RecordID = mclsInventory.InventoryID;
+                }
+            }
+            DataChangesMade = true;
+            DialogResult = DialogResult.OK;
+        }
+    }
+
+    /// <summary>Written for this build: the vehicle dialog; a vehicle is an inventory row with IsVehicle set.</summary>
+    public class frmS_VehicleAddEdit : frmS_InventoryAddEdit
+    {
+        private readonly TextBox txtBusNumber = new TextBox { Width = 260 }, txtLicensePlate = new TextBox { Width = 260 };
+        private readonly NumericUpDown numMaxOccupancy = new NumericUpDown { Maximum = 1000 };
+
+        public frmS_VehicleAddEdit(byte bytAddEditMode, int intRecordID = -1) : base(bytAddEditMode, intRecordID)
+        {
+            AddField("Bus number", txtBusNumber); AddField("License plate", txtLicensePlate); AddField("Max occupancy", numMaxOccupancy);
+            ClientSize = new Size(400, 340);
+        }
+
+        protected override string ItemCaption => "vehicle";
+
+        protected override void ShowData()
+        {
+            base.ShowData();
+            txtBusNumber.Text = mclsInventory.VehicleBusNumber;
+            txtLicensePlate.Text = mclsInventory.VehicleLicensePlate;
+            numMaxOccupancy.Value = Math.Max(0, mclsInventory.VehicleMaxOccupancy);
+        }
+
+        protected override void TakeData()
+        {
+            base.TakeData();
+            mclsInventory.IsVehicle = true;
+            mclsInventory.VehicleBusNumber = txtBusNumber.Text.Trim();
+            mclsInventory.VehicleLicensePlate = txtLicensePlate.Text.Trim();
+            mclsInventory.VehicleMaxOccupancy = (int)numMaxOccupancy.Value;
+        }
+    }
+}
