@@ -168,7 +168,7 @@ namespace ShepherdsStaffCentral
                 }
                 // Only the Type combo is filled. lstFilter_Items stays empty and the two empty
                 // strings mean no extra settings are passed in for it.
-                grd.LoadGridFilters(lstFilter_Items, lstFilter_Type, "", "", "Type");
+                grd.LoadGridFilters(lstFilter_Items, lstFilter_Type, "", "", "Type", SS_UI.Combo_AllItems);
 
                 return true;
             }
@@ -287,7 +287,7 @@ namespace ShepherdsStaffCentral
                         }
                     }
                 }
-                grd.LoadGridFilters(lstFilter_Items, lstFilter_Type, "", "", "Type");
+                grd.LoadGridFilters(lstFilter_Items, lstFilter_Type, "", "", "Type", SS_UI.Combo_AllItems);
 
                 return true;
             }
@@ -409,7 +409,7 @@ namespace ShepherdsStaffCentral
                         }
                     }
                 }
-                grd.LoadGridFilters(lstFilter_Items, lstFilter_Type, "", "", "Type");
+                grd.LoadGridFilters(lstFilter_Items, lstFilter_Type, "", "", "Type", SS_UI.Combo_AllItems);
 
                 return true;
             }

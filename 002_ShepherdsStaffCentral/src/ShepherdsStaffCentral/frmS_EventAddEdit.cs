@@ -1662,6 +1662,9 @@ namespace ShepherdsStaffCentral
 
         private void frmS_EventAddEdit_SizeChanged(object sender, EventArgs e)
         {
+            // Mono sizes the form to its MinimumSize when it creates the window, before Load has added
+            // the grids' columns; the layout waits for them.
+            if (grdRoomsAssigned.DataGridViewControl.Columns.Count == 0) return;
             // 710 is the form's minimum height. Extra height is split evenly across the three list
             // sections. Example: height 860 gives (150 * 0.3333) = 49, so each list and grid
             // becomes 149px tall.
