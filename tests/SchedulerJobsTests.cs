@@ -57,5 +57,43 @@ namespace Tests
                 frm.Close();
             }
         }
+
+        // Adding an event: its room chooser names it and assigns the room, then the date and times are
+        // entered and Save writes the event and its room.
+        [Fact]
+        public void AddEvent_SavesTheEventAndItsRoom()
+        {
+            CreateDatabase();
+            var tmr = new Timer { Interval = 200 };
+            tmr.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (!(f is frmS_EventChooseRooms chooser) || !chooser.Visible) continue;
+                    tmr.Stop();
+                    Field<CtlSSTextBox>(chooser, "txtEventName").Text = "Youth night";
+                    Field<CtlSSButton>(chooser, "btnAssignAllRooms").PerformClick();
+                    Field<CtlSSButton>(chooser, "btnContinue").PerformClick();
+                    return;
+                }
+            };
+            tmr.Start();
+            using (var frm = new frmS_EventAddEdit((byte)SS_UI.AddEditMode.Add))
+            {
+                frm.Show();
+                Application.DoEvents();
+                Field<CtlSSDateBox>(frm, "dteEventDate").DateBoxText = "12/24/2099";
+                Field<CtlSSTextBox>(frm, "txtBeginTime").Text = "6:00 PM";
+                Field<CtlSSTextBox>(frm, "txtEndTime").Text = "8:00 PM";
+                Field<CtlSSButton>(frm, "btnSave").PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            tmr.Dispose();
+            using (var cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
+            {
+                cnn.Open();
+                Assert.Equal(1, Convert.ToInt32(new OleDbCommand("SELECT COUNT(*) FROM SchedulerEvent e INNER JOIN SchedulerEventRoomXRef x ON x.EventID = e.EventID WHERE e.EventName = 'Youth night' AND x.RoomID = 1", cnn).ExecuteScalar()));
+            }
+        }
     }
 }
