@@ -219,6 +219,7 @@ namespace ShepherdsStaffCentral
             AddScreen(mnuReports, "&Dashboard", () => new frmR_Dashboard(HeightAdjustment, false));
             AddScreen(mnuReports, "&Subgroups", () => new frmSubgroupsGrid());
             AddScreen(mnuReports, "&Labels", () => new frmR_Labels(HeightAdjustment));
+            AddScreen(mnuReports, "United Methodist report", () => new frmR_DenominationUM());
             menuMain.Items.Add(mnuReports);
 
             var mnuUtilities = new ToolStripMenuItem("&Utilities");
