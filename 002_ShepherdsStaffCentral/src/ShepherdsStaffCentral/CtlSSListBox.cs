@@ -34,6 +34,8 @@ namespace ShepherdsStaffCentral
         }
 
         public ListBox ListBoxControl { get { return lboItems; } }
+        /// <summary>The strip under the list (the search box).</summary>
+        public TextBox pnlBottom { get { return txtSearch; } }
 
         public string ListCaption
         {

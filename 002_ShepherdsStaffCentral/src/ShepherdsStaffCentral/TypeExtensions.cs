@@ -59,6 +59,9 @@ namespace ShepherdsStaffCentral
             }
         }
 
+        /// <summary>SS_DB.QuoteIt in the extension form some callers use.</summary>
+        public static string QuoteIt(this string strText) => SS_DB.QuoteIt(strText);
+
         public static string TrimSpacesOrNull(this string strText)
         {
             if (string.IsNullOrWhiteSpace(strText))

@@ -35,10 +35,6 @@ namespace ShepherdsStaffCentral
 
         private bool DataLoading { get; set; }
 
-        public static event EventHandler PersonData_HasChanged;
-
-        public static event EventHandler HouseholdData_HasChanged;
-
         private bool HaveChangesBeenMade { get; set; }
 
         private bool RecordHistoryFlag { get; set; }

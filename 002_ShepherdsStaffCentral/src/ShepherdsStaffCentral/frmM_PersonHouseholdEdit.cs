@@ -13,6 +13,10 @@ namespace ShepherdsStaffCentral
 {
     public partial class frmM_PersonHouseholdEdit : Form
     {
+        public static event System.EventHandler PersonData_HasChanged;
+
+        public static event System.EventHandler HouseholdData_HasChanged;
+
 	    /// <summary>
 	    /// Every warning PictureBox field in this class starts with this prefix, from
 	    /// picWarningHeaderPersonChurch to picWarningHHAddressPrimary. A new warning picture needs

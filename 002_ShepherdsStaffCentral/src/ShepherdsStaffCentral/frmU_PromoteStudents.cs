@@ -395,14 +395,14 @@ namespace ShepherdsStaffCentral
                             // the later file replaces the earlier one.
                             string backUpName = string.Format("PromoteStudents_{0:MMddyyyyHHmm}", currentDateAndTime) + ".csv";
 
-                            string stagingFolderPath = SS_Email.CombineOrSplitApartPaths(SS_System.SysLocationUserLocalSSAppData, "PromoteStudents", true);
+                            string stagingFolderPath = SS_Email.CombineOrSplitApartPaths(SS_System.SysLocationUserLocalSSAppData, "PromoteStudents", bolCreateDirectory: true);
 
                             if (!Directory.Exists(stagingFolderPath))
                             {
                                 Directory.CreateDirectory(stagingFolderPath);
                             }
 
-                            backUpName = SS_Email.CombineOrSplitApartPaths(stagingFolderPath, backUpName, true);
+                            backUpName = SS_Email.CombineOrSplitApartPaths(stagingFolderPath, backUpName, bolCreateDirectory: true);
 
                             StreamWriter outfile = new StreamWriter(backUpName);
 
