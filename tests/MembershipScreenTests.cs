@@ -28,5 +28,20 @@ namespace Tests
                 frm.Close();
             }
         }
+
+        // The Membership data cleanup deletes the households no one belongs to and keeps the others.
+        [Fact]
+        public void Cleanup_DeletesOnlyTheEmptyHouseholds()
+        {
+            string strDb = MembershipDialogTests.CreateDatabaseWithHousehold();
+            MembershipDialogTests.Exec(strDb, "INSERT INTO Households (HouseID, HouseholdName) VALUES (9, 'Empty')");
+
+            using (var frm = new frmM_Cleanup())
+            {
+                frm.Show();
+                MembershipDialogTests.Ctl<CtlSSButton>(frm, "btnCleanUp").PerformClick();
+            }
+            Assert.Equal("1", MembershipDialogTests.Scalar(strDb, "SELECT group_concat(HouseID) FROM Households").ToString());
+        }
     }
 }

@@ -45,7 +45,7 @@ namespace ShepherdsStaffCentral
                 using (var cnn = new OleDbConnection(Cls_Project.DbConnString))
                 {
                     cnn.Open();
-                    var cmd = new OleDbCommand("DELETE FROM " + SS_DB.T_Households + " WHERE Nz(IDType, 0) = 0 AND HouseID NOT IN (SELECT Nz(HouseID, 0) FROM " + SS_DB.T_People + ")", cnn);
+                    var cmd = new OleDbCommand("DELETE FROM " + SS_DB.T_Households + " WHERE (IDType = 0 OR IDType IS NULL) AND HouseID NOT IN (SELECT HouseID FROM " + SS_DB.T_People + " WHERE HouseID IS NOT NULL)", cnn);
                     int intHouseholds = cmd.ExecuteNonQuery();
                     cmd.CommandText = "DELETE FROM " + SS_DB.T_Activity + " WHERE PersonID NOT IN (SELECT PersonID FROM " + SS_DB.T_People + ")";
                     int intActivities = cmd.ExecuteNonQuery();
