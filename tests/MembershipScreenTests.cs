@@ -12,6 +12,7 @@ namespace Tests
         [Fact]
         public void Cleanup_DeletesOnlyTheEmptyHouseholds()
         {
+            using var settings = new StaffDatabase();   // the INI and the signed-in user that the audit log entry reads
             string strDb = MembershipDialogTests.CreateDatabaseWithHousehold();
             MembershipDialogTests.Exec(strDb, "INSERT INTO Households (HouseID, HouseholdName) VALUES (9, 'Empty')");
 

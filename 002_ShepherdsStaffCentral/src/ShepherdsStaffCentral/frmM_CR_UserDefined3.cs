@@ -1,64 +1,15 @@
 // frmM_CR_UserDefined3: adds or edits one church-defined register (the third, SS_DB.T_CR_ChurchDef3) record, as the Membership screen's church register grid opens it.
-// No designer file exists for it: a code-only form whose grid edits the record's fields.
-using System;
-using System.Data.OleDb;
-using System.Windows.Forms;
+// No designer file exists for it: frmM_CR_RecordAddEdit over Cls_CR_ChurchDef3.
 using static ShepherdsStaffCentral.SS_Project;
 
 namespace ShepherdsStaffCentral
 {
-    public class frmM_CR_UserDefined3 : Form
+    public class frmM_CR_UserDefined3 : frmM_CR_RecordAddEdit
     {
-        public byte AddEditMode { get; set; }
+        public frmM_CR_UserDefined3(byte bytAddEditMode, int intRecordID = -1) : this(bytAddEditMode, intRecordID, new Cls_CR_ChurchDef3()) { }
 
-        /// <summary>The RegisterID of the record edited, or of the record added once it is saved.</summary>
-        public int RecordID { get; set; }
-
-        private readonly Cls_CR_ChurchDef3 cls = new Cls_CR_ChurchDef3();
-        private readonly PropertyGrid pgRecord = new PropertyGrid { Dock = DockStyle.Fill, ToolbarVisible = false };
-
-        public frmM_CR_UserDefined3(byte bytAddEditMode, int intRecordID = -1)
-        {
-            AddEditMode = bytAddEditMode;
-            RecordID = intRecordID;
-            Text = (AddEditMode == (byte)SS_UI.AddEditMode.Edit ? "Edit " : "Add ") + Cls_Project.UDF_ChurchDefined3 + " record";
-            Size = new System.Drawing.Size(460, 520);
-            StartPosition = FormStartPosition.CenterParent;
-            var btnSave = new Button { Text = "&Save", Dock = DockStyle.Right, Width = 90 };
-            var btnCancel = new Button { Text = "&Cancel", Dock = DockStyle.Right, Width = 90, DialogResult = DialogResult.Cancel };
-            var pnlCommands = new Panel { Dock = DockStyle.Bottom, Height = 32 };
-            pnlCommands.Controls.Add(btnSave);
-            pnlCommands.Controls.Add(btnCancel);
-            Controls.Add(pgRecord);
-            Controls.Add(pnlCommands);
-            CancelButton = btnCancel;
-            btnSave.Click += btnSave_Click;
-            Load += (s, e) =>
-            {
-                cls.InitializeClassMembers();
-                if (AddEditMode != (byte)SS_UI.AddEditMode.Add && RecordID > 0)
-                {
-                    using (OleDbConnection cnn = new OleDbConnection(Cls_Project.DbConnString))
-                    {
-                        cnn.Open();
-                        cls.DB_Read(cnn, RecordID);
-                    }
-                }
-                pgRecord.SelectedObject = cls;
-            };
-        }
-
-        private void btnSave_Click(object sender, EventArgs e)
-        {
-            using (OleDbConnection cnn = new OleDbConnection(Cls_Project.DbConnString))
-            {
-                cnn.Open();
-                if (AddEditMode == (byte)SS_UI.AddEditMode.Edit && RecordID > 0)
-                    cls.DB_Update(cnn, RecordID);
-                else
-                    RecordID = cls.DB_Insert(cnn, true);
-            }
-            DialogResult = DialogResult.OK;
-        }
+        private frmM_CR_UserDefined3(byte bytAddEditMode, int intRecordID, Cls_CR_ChurchDef3 cls)
+            : base(bytAddEditMode, intRecordID, Cls_Project.UDF_ChurchDefined3, cls, () => cls.InitializeClassMembers(),
+                   (cnn, id) => cls.DB_Read(cnn, id), (cnn, id) => cls.DB_Update(cnn, id), cnn => cls.DB_Insert(cnn, true)) { }
     }
 }
