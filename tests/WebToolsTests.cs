@@ -29,7 +29,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Register_GivesTheDatabaseItsWebTokens_ThenSyncUploadsThePeopleMarkedForIt()
+        public void Register_GivesTheDatabaseItsWebTokens_SyncUploadsThePeopleMarkedForIt_ReceiveImportsAWebBatch()
         {
             // The maker's web service as stubs/Servers runs it on this machine, on ports of its own.
             int intPort = FreePort();
@@ -58,6 +58,17 @@ namespace Tests
                         frm.GetType().GetMethod("btnRegisterGo_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, System.EventArgs.Empty });
                         Assert.Equal(32, ((string)db.Run("SELECT DatabaseWebToken FROM ParishInfo")).Length);
                         Assert.True((bool)frm.GetType().GetMethod("SyncWebToolsData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, null));
+                        // An attendance batch entered on the WebTools site comes back through the Attendance screen's receive.
+                        db.Run("INSERT INTO Event (EventID, EventName, Type1, IsActive) VALUES (4, 'Sunday Worship', True, True)");
+                        using (var web = new WebClient())
+                            web.UploadString("http://127.0.0.1:" + intPort + "/webtools/batch", "{\"db\": \"" + SS_Project.Cls_Project.DatabaseWebToken + "\", \"kind\": \"ATT\", \"EID\": 4, \"EName\": \"Sunday Worship\", \"UID\": \"SYSADMIN\", \"Msg\": \"\", \"EDate\": \"12/6/2026\", \"rows\": [{\"PID\": 1, \"T1\": \"true\", \"T2\": \"false\", \"T3\": \"false\", \"T4\": \"false\", \"T5\": \"false\", \"V\": \"false\"}]}");
+                        using (var dlg = new frmWebToolsReceive(SS_Project.Cls_Project.DatabaseWebToken, "ATT", 2, 0, strState))
+                        {
+                            dlg.Show();
+                            dlg.GetType().GetMethod("btnProcessBatchesSelected_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { null, System.EventArgs.Empty });
+                        }
+                        Assert.Equal(1, System.Convert.ToInt32(db.Run("SELECT COUNT(*) FROM Attendance a INNER JOIN AttendanceBatch b ON a.BatchID = b.BatchID WHERE b.EventID = 4 AND a.PersonID = 1 AND a.Type1")));
+                        Assert.True(File.ReadAllText(Path.Combine(strState, "ssws.json")).Contains("\"SDate\""));
                     }
                     string strStored = File.ReadAllText(Path.Combine(strState, "ssws.json"));
                     Assert.True(strStored.Contains(StaffDatabase.Guid32) && strStored.Contains("\"LN\": \"Smith\""), strStored);

@@ -6,6 +6,6 @@ CREATE TABLE [Account] (
   [MajorGroup] TEXT(255),
   [MinorGroup] TEXT(255),
   [Sequence] TEXT(255),
-  [IsBankAccount] YESNO,
-  [IsActive] YESNO
+  [IsBankAccount] YESNO DEFAULT 0,
+  [IsActive] YESNO DEFAULT 0
 );

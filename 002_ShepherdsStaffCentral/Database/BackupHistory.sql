@@ -7,11 +7,11 @@ CREATE TABLE [BackupHistory] (
   [BackupFileName] TEXT(70),
   [BackupURI] TEXT(255),
   [BackupType] TEXT(10) COLLATE NOCASE,
-  [IsEncrypted] YESNO,
-  [IsVerified] YESNO,
+  [IsEncrypted] YESNO DEFAULT 0,
+  [IsVerified] YESNO DEFAULT 0,
   [DatabaseHash] TEXT(32),
   [ZipFileHash] TEXT(32),
-  [IsBackupSuccessful] YESNO,
-  [UploadedToWELVANIX] YESNO,
+  [IsBackupSuccessful] YESNO DEFAULT 0,
+  [UploadedToWELVANIX] YESNO DEFAULT 0,
   [MachineName] TEXT(50)
 );

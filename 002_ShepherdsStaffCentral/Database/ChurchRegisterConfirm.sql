@@ -8,9 +8,9 @@ CREATE TABLE [ChurchRegisterConfirm] (
   [Officiant] TEXT(255),
   [Location] TEXT(255),
   [FatherName] TEXT(255),
-  [FatherIsMember] YESNO,
+  [FatherIsMember] YESNO DEFAULT 0,
   [MotherMaidenName] TEXT(255),
-  [MotherIsMember] YESNO,
+  [MotherIsMember] YESNO DEFAULT 0,
   [EventNotes] TEXT(255),
   [PersonID] LONG
 );

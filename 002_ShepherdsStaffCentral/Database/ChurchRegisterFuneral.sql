@@ -4,7 +4,7 @@ CREATE TABLE [ChurchRegisterFuneral] (
   [PersonRegisterNumber] TEXT(255),
   [PersonBirthDate] DATETIME,
   [PersonBirthPlace] TEXT(255),
-  [PersonIsMember] YESNO,
+  [PersonIsMember] YESNO DEFAULT 0,
   [EventDate] DATETIME,
   [Officiant] TEXT(255),
   [PersonDeathDate] DATETIME,

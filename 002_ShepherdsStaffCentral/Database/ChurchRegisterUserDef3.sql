@@ -4,7 +4,7 @@ CREATE TABLE [ChurchRegisterUserDef3] (
   [PersonRegisterNumber] TEXT(255),
   [PersonBirthDate] DATETIME,
   [PersonBaptismDate] DATETIME,
-  [PersonIsMember] YESNO,
+  [PersonIsMember] YESNO DEFAULT 0,
   [EventDate] DATETIME,
   [Officiant] TEXT(255),
   [Location] TEXT(255),

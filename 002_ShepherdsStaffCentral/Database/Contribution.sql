@@ -12,7 +12,7 @@ CREATE TABLE [Contribution] (
   [BatchID] LONG,
   [BatchEnteredBy] TEXT(255),
   [BatchPostedBy] TEXT(255),
-  [is_eoi_offering] YESNO,
+  [is_eoi_offering] YESNO DEFAULT 0,
   [RecurrentOfferingID] LONG,
   [TransactionRef] LONG,
   [TransactionFundFee] DOUBLE,

@@ -4,14 +4,14 @@ CREATE TABLE [ContributionFund] (
   [Name] TEXT(255),
   [IncomeAccount] LONG,
   [BankAccount] LONG,
-  [IsPledgeRenewed] YESNO,
+  [IsPledgeRenewed] YESNO DEFAULT 0,
   [Posting] CURRENCY,
   [NoteID] LONG,
-  [UseFASB116] YESNO,
+  [UseFASB116] YESNO DEFAULT 0,
   [FASB116AccountID] LONG,
   [PostingPledged] CURRENCY,
-  [IsInactive] YESNO,
-  [IsWebSyncRequired] YESNO,
+  [IsInactive] YESNO DEFAULT 0,
+  [IsWebSyncRequired] YESNO DEFAULT 0,
   [CreationDateTime] DATETIME,
   [RevisionDateTime] DATETIME
 );

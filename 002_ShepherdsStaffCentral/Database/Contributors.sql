@@ -5,7 +5,7 @@ CREATE TABLE [Contributors] (
   [PriorYearEnvNumber] LONG,
   [Person1ID] LONG,
   [Person2ID] LONG,
-  [DoNotRenumber] YESNO,
+  [DoNotRenumber] YESNO DEFAULT 0,
   [EnvelopeName] TEXT(255),
   [StatementNameOverride] TEXT(255),
   [GivingID1] TEXT(50),

@@ -7,7 +7,7 @@ CREATE TABLE [FormPositionAndSettings] (
   [FormLeft] LONG,
   [FormHeight] LONG,
   [FormWidth] LONG,
-  [ShowFavoritesBar] YESNO,
+  [ShowFavoritesBar] YESNO DEFAULT 0,
   [DataGrid1] TEXT(255),
   [DataGrid2] TEXT(255),
   [DataGrid3] TEXT(255),

@@ -1,16 +1,16 @@
 CREATE TABLE [General] (
-  [DefaultWebExportOff] YESNO,
+  [DefaultWebExportOff] YESNO DEFAULT 0,
   [ChurchIDNumber] TEXT(255),
   [SupportID] TEXT(255),
   [FinanceYearBegin] DATETIME,
   [FinanceYearEnd] DATETIME,
-  [DoNotCreateAttBatchFromOffBatch] YESNO,
+  [DoNotCreateAttBatchFromOffBatch] YESNO DEFAULT 0,
   [UniteToken] TEXT(255),
   [UniteSubdomain] TEXT(255),
   [Edition] BYTE,
   [Y2KCutoff] BYTE,
-  [DoNotReqRecdByAndDate] YESNO,
-  [DoNotReqMembCode] YESNO,
+  [DoNotReqRecdByAndDate] YESNO DEFAULT 0,
+  [DoNotReqMembCode] YESNO DEFAULT 0,
   [DefaultNewsletterMethod] SHORT,
   [TaskMonthsAhead] SHORT
 );

@@ -1,6 +1,6 @@
 CREATE TABLE [MembershipSummary] (
   [Year] SHORT,
-  [IsPermanent] YESNO,
+  [IsPermanent] YESNO DEFAULT 0,
   [BaptizedMemberCount] LONG,
   [ConfirmedMemberCount] LONG,
   [BaptizedReceivedCount] LONG,

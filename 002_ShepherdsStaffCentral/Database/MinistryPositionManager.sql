@@ -8,10 +8,10 @@ CREATE TABLE [MinistryPositionManager] (
   [MPCompensation] CURRENCY,
   [MPPayPeriod] TEXT(255),
   [MPLists] TEXT(255),
-  [IsMember] YESNO,
-  [IsNotRemoved] YESNO,
-  [FilterBySubgroup] YESNO,
+  [IsMember] YESNO DEFAULT 0,
+  [IsNotRemoved] YESNO DEFAULT 0,
+  [FilterBySubgroup] YESNO DEFAULT 0,
   [SubgroupID] LONG,
-  [IsFilled] YESNO,
+  [IsFilled] YESNO DEFAULT 0,
   [PersonID] LONG
 );

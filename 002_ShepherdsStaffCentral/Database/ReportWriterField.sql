@@ -8,6 +8,6 @@ CREATE TABLE [ReportWriterField] (
   [CategoryDisplayOrder] SHORT,
   [UserDefinedFieldID] LONG,
   [FieldSuffix] TEXT(255),
-  [ShowEventSelectionWindow] YESNO,
-  [ShowFundSelectionWindow] YESNO
+  [ShowEventSelectionWindow] YESNO DEFAULT 0,
+  [ShowFundSelectionWindow] YESNO DEFAULT 0
 );

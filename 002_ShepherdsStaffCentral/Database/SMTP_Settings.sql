@@ -1,8 +1,8 @@
 CREATE TABLE [SMTP_Settings] (
   [SMTP_ID] INTEGER PRIMARY KEY,
   [SS_UserID] TEXT(255),
-  [DefaultSMTP] YESNO,
-  [EnableSSL] YESNO,
+  [DefaultSMTP] YESNO DEFAULT 0,
+  [EnableSSL] YESNO DEFAULT 0,
   [SMTP_Port] LONG,
   [Notes] MEMO,
   [UserPW] TEXT(255),

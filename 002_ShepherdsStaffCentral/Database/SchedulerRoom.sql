@@ -6,7 +6,7 @@ CREATE TABLE [SchedulerRoom] (
   [RoomMaxOccupancy] LONG,
   [RoomSize] TEXT(255),
   [RoomNotes] TEXT(255),
-  [IsActive] YESNO,
+  [IsActive] YESNO DEFAULT 0,
   [PhotoFilename] TEXT(255),
   [PhotoDate] DATETIME
 );

@@ -14,7 +14,7 @@ CREATE TABLE [SchedulerRouteSummary] (
   [UserCombo2] TEXT(255),
   [UserText1] TEXT(255),
   [UserText2] TEXT(255),
-  [UserCheckbox1] YESNO,
-  [UserCheckbox2] YESNO,
+  [UserCheckbox1] YESNO DEFAULT 0,
+  [UserCheckbox2] YESNO DEFAULT 0,
   [SummaryNotes] TEXT(255)
 );

@@ -4,7 +4,7 @@ CREATE TABLE [SubgroupField] (
   [UserDefinedFieldID] LONG,
   [FieldSuffix] TEXT(255),
   [DataTypeID] BYTE,
-  [IsAggregate] YESNO,
+  [IsAggregate] YESNO DEFAULT 0,
   [FieldSQL] TEXT(255),
   [Category1ID] SHORT,
   [Category1DisplayOrder] SHORT,

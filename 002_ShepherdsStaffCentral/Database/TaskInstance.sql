@@ -12,7 +12,7 @@ CREATE TABLE [TaskInstance] (
   [Responsibility1] TEXT(255),
   [Responsibility2] TEXT(255),
   [Responsibility3] TEXT(255),
-  [IsCompleted] YESNO,
+  [IsCompleted] YESNO DEFAULT 0,
   [DateCompleted] DATETIME,
   [CompletedBy] TEXT(255),
   [DateMarkedCompleted] DATETIME,
@@ -68,7 +68,7 @@ CREATE TABLE [TaskInstance] (
   [Step48] TEXT(255),
   [Step49] TEXT(255),
   [Step50] TEXT(255),
-  [IsPrivate] YESNO,
+  [IsPrivate] YESNO DEFAULT 0,
   [CreationDateTime] DATETIME,
   [RevisionDateTime] DATETIME
 );

@@ -11,7 +11,7 @@ CREATE TABLE [TaskTemplate] (
   [WhenToRepeat] SHORT,
   [RepeatPeriod] SHORT,
   [DateToStopRepeating] DATETIME,
-  [IsInactive] YESNO,
+  [IsInactive] YESNO DEFAULT 0,
   [DateToReactivate] DATETIME,
   [ActionID] LONG,
   [Step1] TEXT(255),

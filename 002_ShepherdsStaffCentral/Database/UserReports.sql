@@ -48,7 +48,7 @@ CREATE TABLE [UserReports] (
   [Setting18] TEXT(255),
   [Setting19] TEXT(255),
   [Setting20] TEXT(255),
-  [UseReportNameAsTitle] YESNO,
+  [UseReportNameAsTitle] YESNO DEFAULT 0,
   [FontName] TEXT(255),
   [FontScale] DOUBLE,
   [CreationDateTime] DATETIME,

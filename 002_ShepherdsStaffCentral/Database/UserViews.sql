@@ -11,7 +11,7 @@ CREATE TABLE [UserViews] (
   [Search2Text] TEXT(255),
   [Filter1] TEXT(255),
   [Filter2] TEXT(255),
-  [LimitIsEnabled] YESNO,
+  [LimitIsEnabled] YESNO DEFAULT 0,
   [SortOrder] TEXT(255),
   [Setting1] TEXT(255),
   [Setting2] TEXT(255),

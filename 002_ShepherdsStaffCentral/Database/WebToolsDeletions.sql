@@ -1,6 +1,6 @@
 CREATE TABLE [WebToolsDeletions] (
   [DeletionID] INTEGER PRIMARY KEY,
-  [IsWebSyncRequired] YESNO,
+  [IsWebSyncRequired] YESNO DEFAULT 0,
   [RecordID] LONG,
   [IDType] TEXT(255)
 );

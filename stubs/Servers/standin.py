@@ -69,6 +69,10 @@ def xml_rows(tag, guid, rows):
     return "".join(out + ["</%s>" % tag])
 
 
+# The record keys of uploads whose first field is not their own ID (frmWebToolsSend's field lists).
+KEYS = {"Person": ["PID"], "AttEventEnrollee": ["EID", "PID"]}
+
+
 # --- SSWS operations: each takes the request's parameters (by name) and returns (result, {ref parameter: value})
 def op_GetCurrentProductVersionAndFeaturePack(db, p):
     return False, {"strLatestProductVersion": "", "strLatestFeaturePackVersion": "", "strError": ""}
@@ -131,7 +135,8 @@ def op_DeactivateDatabase(db, p):
 
 
 def upload(db, p):
-    """Update*: stores each record of the upload under its table, replacing the one with the same first field."""
+    """Update*: stores each record of the upload under its table, replacing the one with the same key (KEYS, else
+    the first field)."""
     tag, guid, rows = records(p["strXML"])
     d = db["databases"].get(guid)
     if d is None:
@@ -140,7 +145,7 @@ def upload(db, p):
         return 7, {"strXML": p["strXML"], "strError": "Database is inactive."}
     table = d["tables"].setdefault(tag, {})
     for row in rows:
-        key = next(iter(row.values()), "")
+        key = "|".join(row.get(k, "") for k in KEYS[tag]) if tag in KEYS else next(iter(row.values()), "")
         table[key] = row
     return SUCCESS, {"strXML": p["strXML"], "strError": ""}
 
@@ -159,16 +164,14 @@ def op_DeleteContributorsForDatabase(db, p):
 
 
 def op_ProcessRecordDeletions(db, p):
-    """Each deletion names a RecordID and an IDType (SS_WebTools' gucWTIDType... codes)."""
+    """Each deletion names a record (RID) and its type (T: SS_WebTools' gucWTIDType... codes)."""
     tag, guid, rows = records(p["strXML"])
     d = db["databases"].get(guid)
     if d is None:
         return DB_NOT_FOUND, {"strXML": p["strXML"], "strError": "Database not found."}
-    tables = {"P": "Person", "CF": "ContributionFund", "AE": "Event", "U": "UserSecurity"}
+    tables = {"P": "Person", "CF": "ContributionFund", "AE": "AttEvent", "U": "UserSecurity"}
     for row in rows:
-        values = list(row.values())
-        table = d["tables"].get(tables.get(row.get("IDType", ""), ""), {})
-        table.pop(row.get("RecordID", values[0] if values else ""), None)
+        d["tables"].get(tables.get(row.get("T", ""), ""), {}).pop(row.get("RID", ""), None)
     return SUCCESS, {"strXML": p["strXML"], "strError": ""}
 
 
@@ -244,7 +247,7 @@ class Handler(BaseHTTPRequestHandler):
         if guid and self.path.endswith("/updated"):
             with lock:
                 people = list(load()["unite"].get(guid, {}).values())
-            return self.reply(200, json.dumps({"people": people}), "application/json")
+            return self.reply(200, json.dumps({"people": people}, separators=(",", ":")), "application/json")
         self.reply(200 if self.path.startswith("/SSWebService.svc") else 404, "")
 
     def do_PUT(self):
