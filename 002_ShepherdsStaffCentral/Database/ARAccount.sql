@@ -1,4 +1,4 @@
 CREATE TABLE [ARAccount] (
   [SS_ID] LONG,
-  [AccountType] TEXT(255)
+  [AccountType] TEXT(255) COLLATE NOCASE
 );

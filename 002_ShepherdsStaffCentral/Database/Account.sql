@@ -1,11 +1,11 @@
 CREATE TABLE [Account] (
   [AccountID] INTEGER PRIMARY KEY,
-  [Name] TEXT(255),
+  [Name] TEXT(255) COLLATE NOCASE,
   [FundNumber] LONG,
-  [AccountType] TEXT(255),
-  [MajorGroup] TEXT(255),
-  [MinorGroup] TEXT(255),
-  [Sequence] TEXT(255),
+  [AccountType] TEXT(255) COLLATE NOCASE,
+  [MajorGroup] TEXT(255) COLLATE NOCASE,
+  [MinorGroup] TEXT(255) COLLATE NOCASE,
+  [Sequence] TEXT(255) COLLATE NOCASE,
   [IsBankAccount] YESNO DEFAULT 0,
   [IsActive] YESNO DEFAULT 0
 );

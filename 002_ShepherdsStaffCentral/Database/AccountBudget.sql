@@ -2,6 +2,6 @@ CREATE TABLE [AccountBudget] (
   [Month] DOUBLE,
   [Year] LONG,
   [AccountID] LONG,
-  [Budget] TEXT(255),
-  [Actual] TEXT(255)
+  [Budget] TEXT(255) COLLATE NOCASE,
+  [Actual] TEXT(255) COLLATE NOCASE
 );

@@ -1,9 +1,9 @@
 CREATE TABLE [Attachment] (
   [AttachmentID] INTEGER PRIMARY KEY,
   [RecordID] LONG,
-  [TableName] TEXT(255),
-  [ModuleID] TEXT(255),
+  [TableName] TEXT(255) COLLATE NOCASE,
+  [ModuleID] TEXT(255) COLLATE NOCASE,
   [DisplayOrder] SHORT,
-  [FileDescription] TEXT(255),
-  [FileName] TEXT(255)
+  [FileDescription] TEXT(255) COLLATE NOCASE,
+  [FileName] TEXT(255) COLLATE NOCASE
 );

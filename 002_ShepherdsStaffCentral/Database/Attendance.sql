@@ -10,7 +10,7 @@ CREATE TABLE [Attendance] (
   [NoteID] LONG,
   [CreationDateTime] DATETIME,
   [RevisionDateTime] DATETIME,
-  [Visitor] TEXT(255),
+  [Visitor] TEXT(255) COLLATE NOCASE,
   [IsCheckedOut] YESNO DEFAULT 0,
   [CheckOutDateTime] DATETIME
 );

@@ -1,9 +1,9 @@
 CREATE TABLE [AttendanceBatch] (
   [BatchID] INTEGER PRIMARY KEY,
-  [UserID] TEXT(255),
+  [UserID] TEXT(255) COLLATE NOCASE,
   [EventID] LONG,
   [EventDate] DATETIME,
-  [IsInUse] TEXT(255),
+  [IsInUse] TEXT(255) COLLATE NOCASE,
   [NoteID] LONG,
   [CreationDateTime] DATETIME,
   [RevisionDateTime] DATETIME,
@@ -19,6 +19,6 @@ CREATE TABLE [AttendanceBatch] (
   [InBatchVCount4] LONG,
   [InBatchVCount5] LONG,
   [SubgroupID] LONG,
-  [InUseByUserID] TEXT(255),
+  [InUseByUserID] TEXT(255) COLLATE NOCASE,
   [DateExported] DATETIME
 );

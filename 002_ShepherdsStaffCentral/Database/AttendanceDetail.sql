@@ -11,8 +11,8 @@ CREATE TABLE [AttendanceDetail] (
   [NoteID] LONG,
   [CreationDateTime] DATETIME,
   [RevisionDateTime] DATETIME,
-  [Visitor] TEXT(255),
+  [Visitor] TEXT(255) COLLATE NOCASE,
   [BatchID] LONG,
-  [BatchEnteredBy] TEXT(255),
-  [BatchPostedBy] TEXT(255)
+  [BatchEnteredBy] TEXT(255) COLLATE NOCASE,
+  [BatchPostedBy] TEXT(255) COLLATE NOCASE
 );

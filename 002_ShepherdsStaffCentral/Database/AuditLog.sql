@@ -1,7 +1,7 @@
 CREATE TABLE [AuditLog] (
   [AuditID] INTEGER PRIMARY KEY,
   [DateTime] DATETIME,
-  [Module] TEXT(255),
-  [UserID] TEXT(255),
-  [Description] TEXT(255)
+  [Module] TEXT(255) COLLATE NOCASE,
+  [UserID] TEXT(255) COLLATE NOCASE,
+  [Description] TEXT(255) COLLATE NOCASE
 );

@@ -2,16 +2,16 @@
 CREATE TABLE [BackupHistory] (
   [BackupID] INTEGER PRIMARY KEY,
   [BackupDTG] DATETIME,
-  [UserID] TEXT(20),
-  [BackupDestination] TEXT(255),
-  [BackupFileName] TEXT(70),
-  [BackupURI] TEXT(255),
+  [UserID] TEXT(20) COLLATE NOCASE,
+  [BackupDestination] TEXT(255) COLLATE NOCASE,
+  [BackupFileName] TEXT(70) COLLATE NOCASE,
+  [BackupURI] TEXT(255) COLLATE NOCASE,
   [BackupType] TEXT(10) COLLATE NOCASE,
   [IsEncrypted] YESNO DEFAULT 0,
   [IsVerified] YESNO DEFAULT 0,
-  [DatabaseHash] TEXT(32),
-  [ZipFileHash] TEXT(32),
+  [DatabaseHash] TEXT(32) COLLATE NOCASE,
+  [ZipFileHash] TEXT(32) COLLATE NOCASE,
   [IsBackupSuccessful] YESNO DEFAULT 0,
   [UploadedToWELVANIX] YESNO DEFAULT 0,
-  [MachineName] TEXT(50)
+  [MachineName] TEXT(50) COLLATE NOCASE
 );

@@ -1,16 +1,16 @@
 CREATE TABLE [ContribBatchHeader] (
   [BatchID] INTEGER PRIMARY KEY,
-  [BatchReference] TEXT(40),
+  [BatchReference] TEXT(40) COLLATE NOCASE,
   [BatchDate] DATETIME,
-  [EnteredByUserID] TEXT(8),
-  [LastUpdateByUserID] TEXT(8),
-  [PostedByUserID] TEXT(8),
+  [EnteredByUserID] TEXT(8) COLLATE NOCASE,
+  [LastUpdateByUserID] TEXT(8) COLLATE NOCASE,
+  [PostedByUserID] TEXT(8) COLLATE NOCASE,
   [PostedDateTime] DATETIME,
-  [BeingEditedByUserID] TEXT(8),
+  [BeingEditedByUserID] TEXT(8) COLLATE NOCASE,
   [SourceType] BYTE,
   [SourceID] LONG,
   [NoteID] LONG,
   [CreationDateTime] DATETIME,
   [RevisionDateTime] DATETIME,
-  [BatchNumber] TEXT(255)
+  [BatchNumber] TEXT(255) COLLATE NOCASE
 );

@@ -1,7 +1,7 @@
 CREATE TABLE [ContribPledgeFrequency] (
   [FrequencyID] LONG PRIMARY KEY,
-  [DisplayText] TEXT(40),
-  [DateMask] TEXT(50),
+  [DisplayText] TEXT(40) COLLATE NOCASE,
+  [DateMask] TEXT(50) COLLATE NOCASE,
   [Multiplier] DOUBLE
 );
 -- the rows the code writes when it makes this table (SS_DbUpdate.CreateTable_ContribPledgeFrequency)

@@ -1,6 +1,6 @@
 CREATE TABLE [ContribROFrequency] (
   [FrequencyID] LONG,
-  [DisplayText] TEXT(40)
+  [DisplayText] TEXT(40) COLLATE NOCASE
 );
 -- the rows the code writes when it makes this table (SS_DbUpdate.CreateTable_ContribROFrequency)
 INSERT INTO [ContribROFrequency] (FrequencyID, DisplayText) VALUES

@@ -1,7 +1,7 @@
 CREATE TABLE [ContributionFund] (
   [FundID] INTEGER PRIMARY KEY,
   [FundNumber] SHORT,
-  [Name] TEXT(255),
+  [Name] TEXT(255) COLLATE NOCASE,
   [IncomeAccount] LONG,
   [BankAccount] LONG,
   [IsPledgeRenewed] YESNO DEFAULT 0,

@@ -1,7 +1,7 @@
 CREATE TABLE [ContributionFunds] (
   [FundID] INTEGER PRIMARY KEY,
   [FundNumber] LONG,
-  [FundName] TEXT(50),
+  [FundName] TEXT(50) COLLATE NOCASE,
   [IncomeAccountID] LONG,
   [BankAccountID] LONG,
   [AllowPledgeRenewal] YESNO DEFAULT 0,

@@ -1,4 +1,4 @@
 CREATE TABLE [HouseholdPosition] (
   [PositionNumber] BYTE,
-  [PositionName] TEXT(255)
+  [PositionName] TEXT(255) COLLATE NOCASE
 );

@@ -1,20 +1,20 @@
 CREATE TABLE [LabelsIMBSettings] (
   [RecordID] INTEGER PRIMARY KEY,
-  [RecordName] TEXT(255),
-  [RecordDescription] TEXT(255),
-  [BarcodeID] TEXT(255),
-  [ServiceTypeID] TEXT(255),
+  [RecordName] TEXT(255) COLLATE NOCASE,
+  [RecordDescription] TEXT(255) COLLATE NOCASE,
+  [BarcodeID] TEXT(255) COLLATE NOCASE,
+  [ServiceTypeID] TEXT(255) COLLATE NOCASE,
   [IsUserDefinedServiceType] YESNO DEFAULT 0,
-  [MailerID] TEXT(255),
+  [MailerID] TEXT(255) COLLATE NOCASE,
   [AutoMaintainSerialNumbers] YESNO DEFAULT 0,
   [IncrementSerialNumberBetweenRuns] YESNO DEFAULT 0,
   [IncrementSerialNumberOnLabels] YESNO DEFAULT 0,
   [LastSerialNumberPrinted] LONG,
   [NextSerialNumberToPrint] LONG,
   [LastPrintingDate] DATETIME,
-  [LastPrintingUserID] TEXT(255),
+  [LastPrintingUserID] TEXT(255) COLLATE NOCASE,
   [CreationDateTime] DATETIME,
-  [CreatedByUserID] TEXT(255),
+  [CreatedByUserID] TEXT(255) COLLATE NOCASE,
   [RevisionDateTime] DATETIME,
-  [RevisedByUserID] TEXT(255)
+  [RevisedByUserID] TEXT(255) COLLATE NOCASE
 );

@@ -1,8 +1,8 @@
 CREATE TABLE [SSUniteImportChanges] (
   [PersonID] LONG,
   [DateOfChange] DATETIME,
-  [UserID] TEXT(255),
-  [FieldName] TEXT(255),
-  [OriginalData] TEXT(255),
-  [NewData] TEXT(255)
+  [UserID] TEXT(255) COLLATE NOCASE,
+  [FieldName] TEXT(255) COLLATE NOCASE,
+  [OriginalData] TEXT(255) COLLATE NOCASE,
+  [NewData] TEXT(255) COLLATE NOCASE
 );

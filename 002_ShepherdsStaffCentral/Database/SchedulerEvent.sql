@@ -3,9 +3,9 @@ CREATE TABLE [SchedulerEvent] (
   [RoomID] LONG,
   [ExpectedAttendance] LONG,
   [source_event_id] LONG,
-  [EventName] TEXT(255),
-  [EventType] TEXT(255),
-  [EventNotes] TEXT(255),
+  [EventName] TEXT(255) COLLATE NOCASE,
+  [EventType] TEXT(255) COLLATE NOCASE,
+  [EventNotes] TEXT(255) COLLATE NOCASE,
   [EventDate] DATETIME,
   [EventBeginTime] DATETIME,
   [EventEndTime] DATETIME

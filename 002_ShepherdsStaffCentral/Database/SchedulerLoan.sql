@@ -6,6 +6,6 @@ CREATE TABLE [SchedulerLoan] (
   [DateToBeReturned] DATETIME,
   [DateReturned] DATETIME,
   [LoanQuantity] LONG,
-  [LoanLocation] TEXT(255),
-  [LoanNotes] TEXT(255)
+  [LoanLocation] TEXT(255) COLLATE NOCASE,
+  [LoanNotes] TEXT(255) COLLATE NOCASE
 );

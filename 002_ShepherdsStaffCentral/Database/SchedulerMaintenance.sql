@@ -1,12 +1,12 @@
 CREATE TABLE [SchedulerMaintenance] (
   [MaintenanceID] LONG PRIMARY KEY,
   [InventoryID] LONG,
-  [MaintenanceType] TEXT(255),
+  [MaintenanceType] TEXT(255) COLLATE NOCASE,
   [MaintenanceDate] DATETIME,
-  [MaintenanceDescription] TEXT(255),
+  [MaintenanceDescription] TEXT(255) COLLATE NOCASE,
   [MaintenanceByID] LONG,
-  [MaintenanceInvoice] TEXT(255),
+  [MaintenanceInvoice] TEXT(255) COLLATE NOCASE,
   [MaintenanceCost] CURRENCY,
   [MaintenanceMileage] LONG,
-  [MaintenanceNotes] TEXT(255)
+  [MaintenanceNotes] TEXT(255) COLLATE NOCASE
 );

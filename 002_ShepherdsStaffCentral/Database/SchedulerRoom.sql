@@ -1,12 +1,12 @@
 CREATE TABLE [SchedulerRoom] (
   [RoomID] LONG PRIMARY KEY,
-  [RoomName] TEXT(255),
-  [RoomType] TEXT(255),
-  [RoomLocation] TEXT(255),
+  [RoomName] TEXT(255) COLLATE NOCASE,
+  [RoomType] TEXT(255) COLLATE NOCASE,
+  [RoomLocation] TEXT(255) COLLATE NOCASE,
   [RoomMaxOccupancy] LONG,
-  [RoomSize] TEXT(255),
-  [RoomNotes] TEXT(255),
+  [RoomSize] TEXT(255) COLLATE NOCASE,
+  [RoomNotes] TEXT(255) COLLATE NOCASE,
   [IsActive] YESNO DEFAULT 0,
-  [PhotoFilename] TEXT(255),
+  [PhotoFilename] TEXT(255) COLLATE NOCASE,
   [PhotoDate] DATETIME
 );

@@ -4,7 +4,7 @@ CREATE TABLE [SchedulerRouteRiderXRef] (
   [ContactID] LONG,
   [RouteOrder1] SHORT,
   [RouteOrder2] SHORT,
-  [RouteTime1] TEXT(255),
-  [RouteTime2] TEXT(255),
-  [Comments] TEXT(255)
+  [RouteTime1] TEXT(255) COLLATE NOCASE,
+  [RouteTime2] TEXT(255) COLLATE NOCASE,
+  [Comments] TEXT(255) COLLATE NOCASE
 );

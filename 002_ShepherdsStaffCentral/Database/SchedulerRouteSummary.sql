@@ -2,7 +2,7 @@ CREATE TABLE [SchedulerRouteSummary] (
   [SummaryID] LONG PRIMARY KEY,
   [RouteID] LONG,
   [SummaryDate] DATETIME,
-  [SummaryType] TEXT(255),
+  [SummaryType] TEXT(255) COLLATE NOCASE,
   [RouteRiderTotal] SHORT,
   [ActualRiderTotal] SHORT,
   [VisitorTotal] SHORT,
@@ -10,11 +10,11 @@ CREATE TABLE [SchedulerRouteSummary] (
   [UserTotal1] SHORT,
   [UserTotal2] SHORT,
   [UserTotal3] SHORT,
-  [UserCombo1] TEXT(255),
-  [UserCombo2] TEXT(255),
-  [UserText1] TEXT(255),
-  [UserText2] TEXT(255),
+  [UserCombo1] TEXT(255) COLLATE NOCASE,
+  [UserCombo2] TEXT(255) COLLATE NOCASE,
+  [UserText1] TEXT(255) COLLATE NOCASE,
+  [UserText2] TEXT(255) COLLATE NOCASE,
   [UserCheckbox1] YESNO DEFAULT 0,
   [UserCheckbox2] YESNO DEFAULT 0,
-  [SummaryNotes] TEXT(255)
+  [SummaryNotes] TEXT(255) COLLATE NOCASE
 );

@@ -2,6 +2,6 @@ CREATE TABLE [SchedulerRouteWorkerXRef] (
   [XRefID] LONG PRIMARY KEY,
   [RouteID] LONG,
   [ContactID] LONG,
-  [WorkerCategory] TEXT(255),
-  [Comments] TEXT(255)
+  [WorkerCategory] TEXT(255) COLLATE NOCASE,
+  [Comments] TEXT(255) COLLATE NOCASE
 );

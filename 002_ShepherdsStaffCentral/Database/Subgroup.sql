@@ -1,16 +1,16 @@
 CREATE TABLE [Subgroup] (
   [SubgroupID] INTEGER PRIMARY KEY,
-  [SubgroupType] TEXT(255),
-  [SubgroupName] TEXT(255),
-  [SubgroupDescription] TEXT(255),
-  [SubgroupCategory] TEXT(255),
+  [SubgroupType] TEXT(255) COLLATE NOCASE,
+  [SubgroupName] TEXT(255) COLLATE NOCASE,
+  [SubgroupDescription] TEXT(255) COLLATE NOCASE,
+  [SubgroupCategory] TEXT(255) COLLATE NOCASE,
   [IsMembership] YESNO DEFAULT 0,
   [IsAttendance] YESNO DEFAULT 0,
   [IsContributions] YESNO DEFAULT 0,
   [IsRestrictedByUserID] YESNO DEFAULT 0,
-  [UserIDs] TEXT(255),
+  [UserIDs] TEXT(255) COLLATE NOCASE,
   [DateLastUsed] DATETIME,
-  [LastUsedBy] TEXT(255),
+  [LastUsedBy] TEXT(255) COLLATE NOCASE,
   [CreationDateTime] DATETIME,
   [RevisionDateTime] DATETIME
 );

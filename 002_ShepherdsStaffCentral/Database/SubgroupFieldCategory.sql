@@ -1,4 +1,4 @@
 CREATE TABLE [SubgroupFieldCategory] (
   [CategoryID] SHORT PRIMARY KEY,
-  [CategoryName] TEXT(255)
+  [CategoryName] TEXT(255) COLLATE NOCASE
 );

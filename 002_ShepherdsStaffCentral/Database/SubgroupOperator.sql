@@ -1,4 +1,4 @@
 CREATE TABLE [SubgroupOperator] (
   [OperatorID] BYTE PRIMARY KEY,
-  [OperatorName] TEXT(255)
+  [OperatorName] TEXT(255) COLLATE NOCASE
 );

@@ -1,6 +1,6 @@
 CREATE TABLE [TaskAction] (
   [ActionID] LONG PRIMARY KEY,
-  [ActionName] TEXT(255)
+  [ActionName] TEXT(255) COLLATE NOCASE
 );
 -- The events a task can repeat on (SS_Data.geTaskActions); the task manager lists them by name.
 INSERT INTO [TaskAction] ([ActionID], [ActionName]) VALUES

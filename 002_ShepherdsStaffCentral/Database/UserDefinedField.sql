@@ -1,7 +1,7 @@
 CREATE TABLE [UserDefinedField] (
   [FieldID] LONG PRIMARY KEY,
-  [DisplayText] TEXT(255),
-  [FieldName] TEXT(255)
+  [DisplayText] TEXT(255) COLLATE NOCASE,
+  [FieldName] TEXT(255) COLLATE NOCASE
 );
 -- The labels of the Membership fields the user can rename (SS_Project reads them by FieldID; the program only updates them).
 INSERT INTO [UserDefinedField] ([FieldID], [DisplayText], [FieldName]) VALUES

@@ -1,6 +1,6 @@
 CREATE TABLE [UserDefinedHolidays] (
   [UserDefinedDateID] INTEGER PRIMARY KEY,
   [UserDefinedDate] DATETIME,
-  [DateDescription] TEXT(255),
+  [DateDescription] TEXT(255) COLLATE NOCASE,
   [HolidayDate] DATETIME
 );

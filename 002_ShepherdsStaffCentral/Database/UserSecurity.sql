@@ -1,11 +1,11 @@
 -- Users who may sign in; Password holds the encoded password.
 CREATE TABLE [UserSecurity] (
-  [UserID] TEXT(20) PRIMARY KEY,
-  [LastName] TEXT(50),
-  [Password] TEXT(20),
+  [UserID] TEXT(20) COLLATE NOCASE PRIMARY KEY,
+  [LastName] TEXT(50) COLLATE NOCASE,
+  [Password] TEXT(20) COLLATE NOCASE,
   [IsActive] YESNO DEFAULT 0,
   [LastLoginDate] DATETIME,
-  [FirstName] TEXT(255),
+  [FirstName] TEXT(255) COLLATE NOCASE,
   [IsWebSyncRequired] YESNO DEFAULT 0,
   [AccessMembership] SHORT,
   [AccessAttendance] SHORT,

@@ -2,5 +2,5 @@ CREATE TABLE [WebToolsDeletions] (
   [DeletionID] INTEGER PRIMARY KEY,
   [IsWebSyncRequired] YESNO DEFAULT 0,
   [RecordID] LONG,
-  [IDType] TEXT(255)
+  [IDType] TEXT(255) COLLATE NOCASE
 );

@@ -27,7 +27,7 @@ CREATE TABLE [recurrent_offering] (
   [fund_amt_9] DOUBLE,
   [fund_id_10] LONG,
   [fund_amt_10] DOUBLE,
-  [ro_notes] TEXT(255),
+  [ro_notes] TEXT(255) COLLATE NOCASE,
   [creation_date_time] DATETIME,
   [revision_date_time] DATETIME
 );
