@@ -8,6 +8,27 @@ namespace Tests
 {
     public class MembershipScreenTests
     {
+        // The Membership screen, opened as the main window's Membership menu opens it, lists the people in its Individuals grid.
+        [Fact]
+        public void MembershipScreen_IndividualsGridShowsThePeople()
+        {
+            MembershipDialogTests.CreateDatabaseWithHousehold();
+            SS_Project.Cls_Project.ReportDbLocation = Path.GetTempPath();
+            SS_Project.Cls_Project.ReportDbConnString = SS_Project.Cls_Project.DbConnString;
+            SS_UserInfo.Cls_UserDetail.UserID = "MARY";
+            SS_UserInfo.Cls_UserDetail.AccessMembership = SS_UserInfo.Cls_UserDetail.SuperAccess;
+
+            using (var frm = new frmSS_Membership(0))
+            {
+                frm.Show();
+                Application.DoEvents();
+                var grid = MembershipDialogTests.Ctl<CtlSSDataGrid>(frm, "grdPeople").DataGridViewControl;
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal("Smith, John", grid.Rows[0].Cells["PersonNameLF"].Value);
+                frm.Close();
+            }
+        }
+
         // The Membership data cleanup deletes the households no one belongs to and keeps the others.
         [Fact]
         public void Cleanup_DeletesOnlyTheEmptyHouseholds()

@@ -17,10 +17,8 @@ namespace ShepherdsStaffCentral
         /// <summary>
         /// Annivesary VELNOTRA calculations
         /// </summary>
-        public class AnnivesaryVELNOTRA
+        public partial class AnnivesaryVELNOTRA
         {
-            public string mucVELNOTRARptIssues;
-            public Dictionary<int, List<string>> dctVELNOTRA_RptIssues;
 
             //Populate Virtual Report Table table with results and then display the report                                                                                  
             public bool CalculateReportVELNOTRA(Form frmCallingForm)

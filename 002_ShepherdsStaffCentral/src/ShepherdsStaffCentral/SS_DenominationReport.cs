@@ -97,16 +97,22 @@ namespace ShepherdsStaffCentral
         {
             private void AddIssue2Dictionary(string strPersonName, int lngQID, string strIssue)
             {
-                if (dctPCAUSA_RptIssues.ContainsKey(lngQID))
-                {
-                    dctPCAUSA_RptIssues[lngQID].Add(strPersonName + "---" + strIssue + "\n");
-                }
-                else
-                {
-                    dctPCAUSA_RptIssues.Add(lngQID, new List<string> { (strPersonName + "---" + strIssue + "\n") });
-                }
+                AddIssue(dctPCAUSA_RptIssues, strPersonName, lngQID, strIssue);
             }
 
+        }
+
+        /// <summary>Adds "person---issue" to the question's list of people behind its figure (the reports' Info lists).</summary>
+        public static void AddIssue(Dictionary<int, List<string>> dctIssues, string strPersonName, int lngQID, string strIssue)
+        {
+            if (dctIssues.ContainsKey(lngQID))
+            {
+                dctIssues[lngQID].Add(strPersonName + "---" + strIssue + "\n");
+            }
+            else
+            {
+                dctIssues.Add(lngQID, new List<string> { (strPersonName + "---" + strIssue + "\n") });
+            }
         }
         #endregion
         #region "Resets"

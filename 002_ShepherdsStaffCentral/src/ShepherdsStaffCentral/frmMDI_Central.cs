@@ -207,6 +207,10 @@ namespace ShepherdsStaffCentral
             mnuFile.DropDownItems.Add("E&xit", null, (s, e) => Close());
             menuMain.Items.Add(mnuFile);
 
+            var mnuMembership = new ToolStripMenuItem("&Membership");
+            AddScreen(mnuMembership, "&Membership", () => new frmSS_Membership(HeightAdjustment));
+            menuMain.Items.Add(mnuMembership);
+
             var mnuAttendance = new ToolStripMenuItem("&Attendance");
             AddScreen(mnuAttendance, "&Attendance", () => new frmSS_Attendance(HeightAdjustment));
             menuMain.Items.Add(mnuAttendance);
