@@ -51,7 +51,7 @@ namespace Tests
             }
         }
 
-        static string Value(Control frm, string name)
+        internal static string Value(Control frm, string name)
         {
             Control ctl = frm.Controls.Find(name, true).Single();
             return ctl is CtlSSDenomSubQuestion sub ? sub.QuestionValue.Text : ((CtlSSDenomQuestion)ctl).QuestionValue.Text;
