@@ -23,7 +23,7 @@ namespace Tests
             SS_Project.Cls_Project.ReportDbConnString = mstrReportDbConnString;
         }
 
-        private static string CreateDatabaseWithMembers()
+        internal static string CreateDatabaseWithMembers()
         {
             string strDb = CreateDatabaseWithHousehold();
             Exec(strDb, "INSERT INTO Addresses (AddressID, SourceHouseID, Line1, City, State, PostalCode) VALUES (1, 1, '12 Elm Street', 'Springfield', 'IL', '62701')");

@@ -827,6 +827,8 @@ namespace ShepherdsStaffCentral
             // Reports and tools
             ListBox lboReports = lboReportsList, lboViews = null;
             LoadReportsForMembership(ref lboReports, ref lboViews);
+            SS_Reporting.LoadCombo_ReportFonts(ref cboReportFont);
+            SS_Reporting.LoadCombo_ReportFontScale(ref cboReportFontScale);
             LoadList_PersonAddFieldsToShow();
             LoadCombo_UserDefinedFields();
 

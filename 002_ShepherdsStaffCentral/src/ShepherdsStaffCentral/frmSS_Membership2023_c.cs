@@ -159,7 +159,7 @@ namespace ShepherdsStaffCentral
                         conn.Open();
                         strBuilder.Clear();
                         #region "Build SQL String"
-                        strBuilder.Append("SELECT * FROM ChurchDirectoryReport_vw ");
+                        strBuilder.Append("SELECT * FROM ChurchDirectoryReport_vw AS h ");
 
                         // This throws if no item is selected in cboReportWhoHH. The catch block
                         // then reports it and the method returns false.
