@@ -14,9 +14,9 @@ namespace Tests
     // (John and Mary, current members at 12 Elm Street).
     public class MembershipJobsTests : System.IDisposable
     {
+        // The INI first: the program's settings read it when first touched.
+        private readonly StaffDatabase mSettings = new StaffDatabase();
         private readonly ReportsJobsTests mReportDbSettings = new ReportsJobsTests();   // gives the report database setting back
-
-        private readonly StaffDatabase mSettings = new StaffDatabase();   // the INI the screen reads
 
         public void Dispose()
         {
@@ -107,6 +107,23 @@ namespace Tests
                 Ctl<CtlSSButton>(frm, "btnParents_Find").PerformClick();
                 DataGridViewRow row = Assert.Single(Ctl<CtlSSDataGrid>(frm, "grdParents").DataGridViewControl.Rows.Cast<DataGridViewRow>());
                 Assert.Equal("Smith, Tim|John Smith|Mary Smith", row.Cells["ChildName"].Value + "|" + row.Cells["Parent1Name"].Value + "|" + row.Cells["Parent2Name"].Value);
+                frm.Close();
+            }
+        }
+
+        // Ministry > Inactivity and Participation: the adult current members with no attendance or gifts are listed.
+        [Theory]
+        [InlineData(2, "grdInactivity")]
+        [InlineData(5, "grdActivity")]
+        public void MinistryGrids_ListTheCurrentMembers(int intPage, string strGrid)
+        {
+            Exec(CreateDatabaseWithMembers(), "UPDATE People SET BirthDate = '1970-01-01 00:00:00'");
+            using (var frm = OpenMembership())
+            {
+                Ctl<CtlSSTabControl>(frm, "tabSS_Membership").SelectedIndex = 1;
+                Ctl<CtlSSTabControl>(frm, "tabMinistry").SelectedIndex = intPage;
+                Application.DoEvents();
+                Assert.Equal(new[] { "Smith, John", "Smith, Mary" }, Ctl<CtlSSDataGrid>(frm, strGrid).DataGridViewControl.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["PersonNameLF"].Value).OrderBy(s => s));
                 frm.Close();
             }
         }
