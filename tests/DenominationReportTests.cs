@@ -14,17 +14,12 @@ namespace Tests
     // by create-database.sh, with members received, removed and baptized in 2025.
     public sealed class DenominationReportTests : IDisposable
     {
-        readonly string db = Path.Combine(Path.GetTempPath(), "denom-" + Guid.NewGuid().ToString("N") + ".mdb");
+        readonly StaffDatabase staff = new StaffDatabase();   // the INI names the database, which the church information reads
         readonly string work = Path.Combine(Path.GetTempPath(), "denomwork-" + Guid.NewGuid().ToString("N") + ".mdb");
 
         public DenominationReportTests()
         {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "002_ShepherdsStaffCentral/Database/create-database.sh"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
-            using (Process p = Process.Start(new ProcessStartInfo("bash", "\"" + Path.Combine(root, "002_ShepherdsStaffCentral/Database/create-database.sh") + "\" \"" + db + "\"") { UseShellExecute = false }))
-                p.WaitForExit();
             File.WriteAllBytes(work, new byte[0]);
-            SS_Project.Cls_Project.DbConnString = "Data Source=" + db;
             SS_Project.Cls_Project.ReportDbLocation = work;
             SS_Project.Cls_Project.ReportDbConnString = "Data Source=" + work;
             Sql("INSERT INTO People (PersonID, FirstName, LastName, HouseholdPosition, IsMember, MembershipCode, Sex, ReceivedDate, ReceivedBy, ChurchDefined1Date, RemovedBy, RemovedDate, BaptismDate, BirthDate) VALUES " +
@@ -37,7 +32,7 @@ namespace Tests
 
         public void Dispose()
         {
-            File.Delete(db);
+            staff.Dispose();
             File.Delete(work);
         }
 

@@ -6,3 +6,8 @@ CREATE TABLE [ComboOption] (
   [CreationDateTime] DATETIME,
   [RevisionDateTime] DATETIME
 );
+-- The options the person editor sets by name when membership changes: participation "Active" for a member,
+-- "Visitor" for a non-member, whose membership code is 4 (Visitor).
+INSERT INTO [ComboOption] ([HelpContextID], [CodeNumber], [DisplayText]) VALUES (2040191, 0, 'Active');
+INSERT INTO [ComboOption] ([HelpContextID], [CodeNumber], [DisplayText]) VALUES (2040192, 0, 'Visitor');
+INSERT INTO [ComboOption] ([HelpContextID], [CodeNumber], [DisplayText]) VALUES (2040193, 4, 'Visitor');

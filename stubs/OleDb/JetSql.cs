@@ -68,7 +68,14 @@ namespace System.Data.OleDb
                     j = Math.Min(j + 1, s.Length);
                     t.Add(new T(K.Str, "'" + v.ToString().Replace("'", "''") + "'"));
                 }
-                else if (c == '[') { j = s.IndexOf(']', i); j = j < 0 ? s.Length : j + 1; t.Add(new T(K.Ident, s.Substring(i, j - i))); }
+                else if (c == '[')
+                {
+                    j = s.IndexOf(']', i); j = j < 0 ? s.Length : j + 1;
+                    // A bracketed name no column can have, such as [NOW()] (SS_Data's UPDATE writes it for RevisionDateTime),
+                    // is a parameter to Jet: it takes its place among the markers, so its value is the next one bound.
+                    string name = s.Substring(i, j - i);
+                    t.Add(new T(name.EndsWith("()]") ? K.Param : K.Ident, name));
+                }
                 else if (c == '#' && s.IndexOf('#', j) > 0 && DateLiteral(s.Substring(j, s.IndexOf('#', j) - j)) != null)
                 {
                     int end = s.IndexOf('#', j);

@@ -1,7 +1,7 @@
 CREATE VIEW [PersonRecordSource_vw] AS
 SELECT p.*,
   ifnull(p.LastName, '') || ', ' || ifnull(p.FirstName, '') || ifnull(iif(trim('' || ifnull(p.MiddleName, '')) = '', '', ' ' || ifnull(substr(p.MiddleName, 1, 1), '') || '.'), '') || ifnull(iif(trim('' || ifnull(p.NameSuffix, '')) = '', '', ', ' || ifnull(p.NameSuffix, '')), '') || ifnull(iif(trim('' || ifnull(p.PreferredName, '')) = '', '', ' (' || ifnull(p.PreferredName, '') || ')'), '') AS PersonName,
-  CASE p.HouseholdPosition WHEN 1 THEN 'Head of Household' WHEN 2 THEN 'Spouse' WHEN 3 THEN 'Child' WHEN 4 THEN 'Other Person' WHEN 5 THEN 'Deceased' ELSE '(unknown)' END AS HouseholdPositionText,
+  (SELECT PositionName FROM HouseholdPosition WHERE PositionNumber = p.HouseholdPosition) AS HouseholdPositionText,
   iif(p.PreferredName IS NULL, p.FirstName, p.PreferredName) AS FirstOrPreferredName,
   (SELECT COUNT(*) FROM Addresses AS x WHERE x.AddressID = h.AlternateAddress1ID AND (x.BeginDate IS NULL OR x.BeginDate <= datetime('now', 'localtime')) AND (x.EndDate IS NULL OR x.EndDate >= date('now', 'localtime'))) * -1 AS HouseAlt1IsActive,
   (SELECT COUNT(*) FROM Addresses AS x WHERE x.AddressID = h.AlternateAddress2ID AND (x.BeginDate IS NULL OR x.BeginDate <= datetime('now', 'localtime')) AND (x.EndDate IS NULL OR x.EndDate >= date('now', 'localtime'))) * -1 AS HouseAlt2IsActive,
@@ -16,5 +16,21 @@ SELECT p.*,
   h.PrimaryPhoneSource AS PrimaryPhoneSource,
   h.PrimaryPhoneSourceID AS PrimaryPhoneSourceID,
   h.SecondaryPhoneSource AS SecondaryPhoneSource,
-  h.SecondaryPhoneSourceID AS SecondaryPhoneSourceID
-FROM People AS p LEFT JOIN Households AS h ON p.HouseID = h.HouseID;
+  h.SecondaryPhoneSourceID AS SecondaryPhoneSourceID,
+  (SELECT DisplayText FROM ComboOption WHERE HelpContextID = 2040193 AND CodeNumber = p.MembershipCode LIMIT 1) AS MembershipCodeText,
+  (SELECT EnvelopeNumber FROM Contributors WHERE Person1ID = p.PersonID OR Person2ID = p.PersonID LIMIT 1) AS EnvelopeNumber,
+  h.EmailAddress AS HomeEmail,
+  h.EmailAddressIsPrivate AS HomeEmailIsPrivate,
+  a.Phone1 AS HomePhone1,
+  a.Phone1IsPrivate AS HomePhone1IsPrivate,
+  a.Phone2 AS HomePhone2,
+  a.Phone2IsPrivate AS HomePhone2IsPrivate,
+  a.MapPage AS PrimaryMapPage,
+  a.MapRow AS PrimaryMapRow,
+  a.MapColumn AS PrimaryMapColumn,
+  p.AlternateAddress1ID AS PersonAlt1AddressID,
+  p.AlternateAddress2ID AS PersonAlt2AddressID,
+  h.MailingAddressID AS MailingAddressID,
+  ifnull(p.PersonAssigned, h.PersonAssigned) AS PrimaryPersonAssigned,
+  ifnull(p.MinistryGroup, h.MinistryGroup) AS PrimaryMinistryGroup
+FROM (People AS p LEFT JOIN Households AS h ON p.HouseID = h.HouseID) LEFT JOIN Addresses AS a ON a.AddressID = h.PrimaryAddressID;

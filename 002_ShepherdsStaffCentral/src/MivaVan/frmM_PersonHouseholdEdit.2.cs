@@ -233,7 +233,7 @@ namespace ShepherdsStaffCentral
 
                 // PreferredMapProvider is compared as an int against the MapProvider enum. A
                 // provider matching neither branch opens nothing.
-                if (SS_UserInfo.Cls_UserDetail.PreferredMapProvider == (int)t_UserInfo.Cls_UserInfo.MapProvider.Google)
+                if (SS_UserInfo.Cls_UserDetail.PreferredMapProvider == (int)SS_WebAndFTP.geMapProviders.GoogleMaps)
                 {
                     // Every part is trimmed and passed through PrepForGoogleMapSearch before it is
                     // added to the URL.
@@ -283,7 +283,7 @@ namespace ShepherdsStaffCentral
                     // The Google URL is opened even when every part is empty.
                     SS_System.OpenFileUsingShell(SS_WebAndFTP.URL_GoogleMaps + sb.ToString(), "");
                 }
-                else if (SS_UserInfo.Cls_UserDetail.PreferredMapProvider == (int)t_UserInfo.Cls_UserInfo.MapProvider.MapQuest)
+                else if (SS_UserInfo.Cls_UserDetail.PreferredMapProvider == (int)SS_WebAndFTP.geMapProviders.MapQuest)
                 {
                     // MapQuest uses only line 1 plus city, state, zip and country. Lines 2 and 3
                     // are ignored, and the parts are not passed through the Google prep routine.
@@ -802,7 +802,7 @@ namespace ShepherdsStaffCentral
         {
             // The clipboard is cleared first, so an exception before SetText leaves it empty
             // rather than holding the previous text.
-            System.Windows.Clipboard.Clear();
+            Clipboard.Clear();
 
             StringBuilder sb = new StringBuilder();
 
@@ -835,7 +835,7 @@ namespace ShepherdsStaffCentral
                               ", " + txtPersonAddressState.Text + "  " + txtPersonAddressZipCode.Text);
             }
 
-            System.Windows.Clipboard.SetText(sb.ToString());
+            Clipboard.SetText(sb.ToString());
         }
 
         /// <summary>
@@ -847,7 +847,7 @@ namespace ShepherdsStaffCentral
         /// <remarks></remarks>
         private void btnHouseholdAddressCopy_Click(object sender, EventArgs e)
         {
-            System.Windows.Clipboard.Clear();
+            Clipboard.Clear();
 
             StringBuilder sb = new StringBuilder();
 
@@ -880,7 +880,7 @@ namespace ShepherdsStaffCentral
                 sb.Append(Environment.NewLine + cboHouseholdAddressCity.ComboBoxText + ", " + txtHouseholdAddressState.Text + "  " + txtHouseholdAddressZipCode.Text);
             }
 
-            System.Windows.Clipboard.SetText(sb.ToString());
+            Clipboard.SetText(sb.ToString());
         }
 
         #endregion

@@ -49,7 +49,7 @@ namespace ShepherdsStaffCentral
                         using (OleDbConnection cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
                         {
                             cnn.Open();
-                            _ = LoadPersonTouchpointsGrid(cnn);
+                            LoadPersonTouchpointsGrid(cnn);
                         }
                     }
                 }
@@ -61,8 +61,8 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: "0", strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
-                    strProcedureName: MethodBase.GetCurrentMethod()!.Name, iHelpContextID: 0, strMessage: "");
+                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(this, ex, "0", MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
+                    MethodBase.GetCurrentMethod()!.Name, 0, "");
             }
         }
 
@@ -91,18 +91,18 @@ namespace ShepherdsStaffCentral
                                 // The touchpoint has to be read before it is deleted, because the
                                 // NoteID of its note is only available from that row.
                                 var clsTouchpoint = new Cls_Touchpoints();
-                                clsTouchpoint.DB_Read(cnn, iRecordID: grdPersonTouchpoints.GetCurrentRowRecordID());
+                                clsTouchpoint.DB_Read(cnn, grdPersonTouchpoints.GetCurrentRowRecordID());
 
                                 var clsNote = new Cls_Note();
                                 // The note is deleted before its touchpoint, so the NoteID is used
                                 // while the row that holds it still exists.
                                 clsNote.DB_Delete(cnn, clsTouchpoint.NoteID);
 
-                                clsTouchpoint.DB_Delete(cnn, iRecordID: grdPersonTouchpoints.GetCurrentRowRecordID());
+                                clsTouchpoint.DB_Delete(cnn, grdPersonTouchpoints.GetCurrentRowRecordID());
 
                                 // The same open connection is reused so the grid is rebuilt
                                 // without the deleted row.
-                                _ = LoadPersonTouchpointsGrid(cnn);
+                                LoadPersonTouchpointsGrid(cnn);
                             }
                         }
                     }
@@ -115,8 +115,8 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: "0", strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
-                    strProcedureName: MethodBase.GetCurrentMethod()!.Name, iHelpContextID: 0, strMessage: "");
+                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(this, ex, "0", MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
+                    MethodBase.GetCurrentMethod()!.Name, 0, "");
             }
         }
 
@@ -172,7 +172,7 @@ namespace ShepherdsStaffCentral
                             using (OleDbConnection cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
                             {
                                 cnn.Open();
-                                _ = LoadHouseholdTouchpointsGrid(cnn);
+                                LoadHouseholdTouchpointsGrid(cnn);
                             }
                         }
                     }
@@ -185,8 +185,8 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: "0", strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
-                    strProcedureName: MethodBase.GetCurrentMethod()!.Name, iHelpContextID: 0, strMessage: "");
+                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(this, ex, "0", MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
+                    MethodBase.GetCurrentMethod()!.Name, 0, "");
             }
         }
 
@@ -222,7 +222,7 @@ namespace ShepherdsStaffCentral
                             using (OleDbConnection cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
                             {
                                 cnn.Open();
-                                _ = LoadHouseholdTouchpointsGrid(cnn);
+                                LoadHouseholdTouchpointsGrid(cnn);
                             }
                         }
                     }
@@ -235,8 +235,8 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: "0", strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
-                    strProcedureName: MethodBase.GetCurrentMethod()!.Name, iHelpContextID: 0, strMessage: "");
+                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(this, ex, "0", MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
+                    MethodBase.GetCurrentMethod()!.Name, 0, "");
             }
         }
 
@@ -270,7 +270,7 @@ namespace ShepherdsStaffCentral
                         using (OleDbConnection cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
                         {
                             cnn.Open();
-                            _ = LoadHouseholdTouchpointsGrid(cnn);
+                            LoadHouseholdTouchpointsGrid(cnn);
                         }
                     }
                 }
@@ -282,8 +282,8 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: "0", strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
-                    strProcedureName: MethodBase.GetCurrentMethod()!.Name, iHelpContextID: 0, strMessage: "");
+                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(this, ex, "0", MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
+                    MethodBase.GetCurrentMethod()!.Name, 0, "");
             }
         }
 
@@ -310,14 +310,14 @@ namespace ShepherdsStaffCentral
                                 // Reading the touchpoint before deleting it is what makes its
                                 // NoteID available.
                                 var clsTouchpoint = new Cls_Touchpoints();
-                                clsTouchpoint.DB_Read(cnn, iRecordID: grdHouseholdTouchpoints.GetCurrentRowRecordID());
+                                clsTouchpoint.DB_Read(cnn, grdHouseholdTouchpoints.GetCurrentRowRecordID());
 
                                 var clsNote = new Cls_Note();
                                 clsNote.DB_Delete(cnn, clsTouchpoint.NoteID);
 
-                                clsTouchpoint.DB_Delete(cnn, iRecordID: grdHouseholdTouchpoints.GetCurrentRowRecordID());
+                                clsTouchpoint.DB_Delete(cnn, grdHouseholdTouchpoints.GetCurrentRowRecordID());
 
-                                _ = LoadHouseholdTouchpointsGrid(cnn);
+                                LoadHouseholdTouchpointsGrid(cnn);
                             }
                         }
                     }
@@ -330,8 +330,8 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: "0", strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
-                    strProcedureName: MethodBase.GetCurrentMethod()!.Name, iHelpContextID: 0, strMessage: "");
+                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(this, ex, "0", MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
+                    MethodBase.GetCurrentMethod()!.Name, 0, "");
             }
         }
 
@@ -366,8 +366,8 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: string.Empty, strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
-                    strProcedureName: MethodBase.GetCurrentMethod()!.Name, iHelpContextID: 0, strMessage: string.Empty);
+                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
+                    MethodBase.GetCurrentMethod()!.Name, 0, string.Empty);
             };
         }
 
@@ -398,8 +398,8 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: string.Empty, strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
-                    strProcedureName: MethodBase.GetCurrentMethod()!.Name, iHelpContextID: 0, strMessage: string.Empty);
+                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
+                    MethodBase.GetCurrentMethod()!.Name, 0, string.Empty);
             }
         }
 
@@ -465,8 +465,8 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: string.Empty, strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
-                    strProcedureName: MethodBase.GetCurrentMethod()!.Name, iHelpContextID: 0, strMessage: string.Empty);
+                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
+                    MethodBase.GetCurrentMethod()!.Name, 0, string.Empty);
             }
         }
 
@@ -528,8 +528,8 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: string.Empty, strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
-                    strProcedureName: MethodBase.GetCurrentMethod()!.Name, iHelpContextID: 0, strMessage: string.Empty);
+                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
+                    MethodBase.GetCurrentMethod()!.Name, 0, string.Empty);
             }
         }
 
@@ -606,8 +606,8 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: "0", strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
-                    strProcedureName: MethodBase.GetCurrentMethod()!.Name, iHelpContextID: 0, strMessage: "");
+                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(this, ex, "0", MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
+                    MethodBase.GetCurrentMethod()!.Name, 0, "");
             }
             finally
             {
@@ -682,8 +682,8 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: "0", strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
-                    strProcedureName: MethodBase.GetCurrentMethod()!.Name, iHelpContextID: 0, strMessage: "");
+                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(this, ex, "0", MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
+                    MethodBase.GetCurrentMethod()!.Name, 0, "");
             }
         }
 
@@ -706,8 +706,8 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: "0", strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
-                    strProcedureName: MethodBase.GetCurrentMethod()!.Name, iHelpContextID: 0, strMessage: "");
+                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(this, ex, "0", MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
+                    MethodBase.GetCurrentMethod()!.Name, 0, "");
             }
             finally
             {
@@ -755,8 +755,8 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: string.Empty, strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
-                    strProcedureName: MethodBase.GetCurrentMethod()!.Name, iHelpContextID: 0, strMessage: string.Empty);
+                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
+                    MethodBase.GetCurrentMethod()!.Name, 0, string.Empty);
             }
         }
 
@@ -841,8 +841,8 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: "0", strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
-                    strProcedureName: MethodBase.GetCurrentMethod()!.Name, iHelpContextID: 0, strMessage: "");
+                ShepherdsStaffCentral.SS_ErrorHandling.ProcessError(this, ex, "0", MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
+                    MethodBase.GetCurrentMethod()!.Name, 0, "");
             }
             finally
             {
@@ -903,8 +903,8 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: "0", strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
-                    strProcedureName: MethodBase.GetCurrentMethod()!.Name, iHelpContextID: iErrPoint, strMessage: "");
+                SS_ErrorHandling.ProcessError(this, ex, "0", MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
+                    MethodBase.GetCurrentMethod()!.Name, iErrPoint, "");
             }
         }
 
@@ -1050,8 +1050,8 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                SS_ErrorHandling.ProcessError(frmOwner: this, ex, strIntendedControl: "0", strModuleName: MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
-                    strProcedureName: MethodBase.GetCurrentMethod()!.Name, iHelpContextID: iErrPoint, strMessage: "");
+                SS_ErrorHandling.ProcessError(this, ex, "0", MethodBase.GetCurrentMethod()!.DeclaringType!.Name,
+                    MethodBase.GetCurrentMethod()!.Name, iErrPoint, "");
             }
         }
 

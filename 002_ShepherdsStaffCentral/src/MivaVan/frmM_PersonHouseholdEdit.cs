@@ -12,7 +12,7 @@ namespace ShepherdsStaffCentral
     {
         //M_PersonHouseholdEdit Form should be used to add/edit either a Person or a Household record
 
-        private void OrderPersonCollapsibleTabs(int intTagToColor)
+        private void OrderPersonCollapsibleTabs(int intTagToColor = -1)
         {
             // Lays out the person sections top to bottom in the order held by PersonPanelOrder.
             // Each entry is a panel tag (0 to 7), and the switch maps that tag to its panel.
@@ -83,7 +83,7 @@ namespace ShepherdsStaffCentral
 
                 // Person and household modes use separate panel sets. Panels of the other mode are
                 // never touched here.
-                if (PersonHouseholdMode == (int)PageMode.Person)
+                if (PersonHouseholdMode == (int)SS_General.DatabaseHHInd.Person)
                 {
                     PanelsToLookThrough.Add(pnlPersonAddress);
                     PanelsToLookThrough.Add(pnlPersonChurch);
@@ -416,7 +416,7 @@ namespace ShepherdsStaffCentral
         {
             try
             {
-                if (PersonHouseholdMode == (int)PageMode.Person)
+                if (PersonHouseholdMode == (int)SS_General.DatabaseHHInd.Person)
                 {
                     pnlPersonChurch.Height = PersonOriginalPanelHeights[0];
                     pnlPersonAddress.Height = PersonOriginalPanelHeights[1];
@@ -463,7 +463,7 @@ namespace ShepherdsStaffCentral
         {
             try
             {
-                if (PersonHouseholdMode == (int)PageMode.Person)
+                if (PersonHouseholdMode == (int)SS_General.DatabaseHHInd.Person)
                 {
 
                     pnlPersonChurch.Height = HeaderLabelHeight;

@@ -9,6 +9,12 @@ namespace ShepherdsStaffCentral
     // NOTE: CLASS REQUIRES PROPERTIES THAT EXACTLY MATCH TABLE FIELD NAMES
     public class Cls_FormPositionAndSettings : IDisposable
     {
+        /// <summary>
+        /// The ModuleID under which the person/household editor keeps its panel order
+        /// (LargeSetting1, LargeSetting2) and its position and size (Setting20 to Setting23).
+        /// </summary>
+        public enum eSizeDimension : byte { Stored_In_Setting_21 = 100 }
+
         // CLASS PROPERTIES
         public byte ModuleID { get; set; }
         /// <summary>

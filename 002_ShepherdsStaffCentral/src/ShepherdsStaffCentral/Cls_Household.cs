@@ -9,6 +9,19 @@ namespace ShepherdsStaffCentral
     /// </summary>
     public class Cls_Household : IDisposable
     {
+        /// <summary>
+        /// The longest text each field's combo takes: the TEXT(255) of its column.
+        /// </summary>
+        public enum LengthRestrictions
+        {
+            HouseholdNameDefined1 = 255,
+            HouseholdNameDefined2 = 255,
+            HouseholdNameDefined3 = 255,
+            HouseholdType = 255,
+            PersonAssigned = 255,
+            MinistryPlacement = 255
+        }
+
         public int HouseID { get; set; }
         public string HouseholdName { get; set; }
         public DateTime? ArchivalDateTime { get; set; }
@@ -18,7 +31,7 @@ namespace ShepherdsStaffCentral
         public string EmailAddress { get; set; }
         public string MinistryGroup { get; set; }
         public string PersonAssigned { get; set; }
-        public string SendNewsletter { get; set; }
+        public bool SendNewsletter { get; set; }
         public string NewsletterMethod { get; set; }
         public string HouseholdType { get; set; }
         public byte IDType { get; set; }
@@ -51,6 +64,7 @@ namespace ShepherdsStaffCentral
         public int MailingAddressID { get; set; }
         public int AlternateAddress1ID { get; set; }
         public int AlternateAddress2ID { get; set; }
+        public int OtherContactInfo { get; set; }
 
         public void InitializeClassMembers()
         {

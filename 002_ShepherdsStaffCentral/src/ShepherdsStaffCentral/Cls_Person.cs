@@ -15,13 +15,46 @@ namespace ShepherdsStaffCentral
         /// These codes are compared directly with the stored HouseholdPosition column in
         /// GetSpouseID, so their numeric values must stay as they are.
         /// </summary>
-        private enum emSequenceChoice
+        internal enum emSequenceChoice
         {
             Head = 1,
             Spouse = 2,
             Child = 3,
             Other = 4,
             Deceased = 5
+        }
+
+        /// <summary>
+        /// The longest text each field's combo takes: the TEXT(255) of its column.
+        /// </summary>
+        public enum LengthRestrictions
+        {
+            Suffix = 255,
+            Title = 255,
+            EthnicOrigin = 255,
+            ReligiousBackground = 255,
+            MaritalStatus = 255,
+            PreferredContactMethod = 255,
+            HouseholdPosition = 255,
+            NameDefined1 = 255,
+            NameDefined2 = 255,
+            NameDefined3 = 255,
+            Occupation = 255,
+            WorkShift = 255,
+            EducationLevel = 255,
+            MilitaryStatus = 255,
+            SchoolName = 255,
+            GradeInSchool = 255,
+            SundaySchoolClass = 255,
+            ChurchParticipation = 255,
+            ChurchSection = 255,
+            MembershipType = 255,
+            ReceivedBy = 255,
+            RemovedBy = 255,
+            PersonAssigned = 255,
+            MinistryPlacement = 255,
+            City = 255,
+            County = 255
         }
 
         // --- Data table fields (properties) ---

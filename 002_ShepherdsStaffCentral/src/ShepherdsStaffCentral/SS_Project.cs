@@ -59,6 +59,11 @@ namespace ShepherdsStaffCentral
             //Software functionality options
             //Global settings
             public static byte SoftwareEdition { get; set; } = (byte)geSoftwareEdition.Standard;
+            /// <summary>
+            /// Edition codes that SoftwareEdition (General.Edition) holds beside geSoftwareEdition's:
+            /// Basic, the edition whose non-members keep their membership code and its fields.
+            /// </summary>
+            public static class SymEditionType { public const byte Basic = 7; }
             public static string CodeBase { get; set; } = string.Empty;
             public static string CodeBaseVersion { get; set; } = string.Empty;
             public static string MemberCallerAccountID { get; set; } = string.Empty;

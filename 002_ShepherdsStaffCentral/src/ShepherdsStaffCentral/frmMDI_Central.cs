@@ -2,6 +2,7 @@ using System;
 using System.Data.OleDb;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -62,6 +63,15 @@ namespace ShepherdsStaffCentral
 
             Load += frmMDI_Central_Load;
             FormClosed += frmMDI_Central_FormClosed;
+            frmSS_Membership.GotoPersonOrHouseholdRecord += GotoPersonOrHouseholdRecord;
+            frmC_ContributorDetails.GotoPersonOrHouseholdRecord += GotoPersonOrHouseholdRecord;
+            frmR_Dashboard.GotoPersonOrHouseholdRecord += GotoPersonOrHouseholdRecord;
+            FormClosed += (s, e) =>
+            {
+                frmSS_Membership.GotoPersonOrHouseholdRecord -= GotoPersonOrHouseholdRecord;
+                frmC_ContributorDetails.GotoPersonOrHouseholdRecord -= GotoPersonOrHouseholdRecord;
+                frmR_Dashboard.GotoPersonOrHouseholdRecord -= GotoPersonOrHouseholdRecord;
+            };
         }
 
         #region Start
@@ -266,6 +276,36 @@ namespace ShepherdsStaffCentral
         private int HeightAdjustment => menuMain.Height + pnlSidebarCommands.Height;
 
         #endregion
+
+        /// <summary>
+        /// Opens the record a screen asks for (Membership, a contributor, the dashboard): the person
+        /// in its SelectedPersonID, else the household in its SelectedHouseID, in the open
+        /// person/household window if there is one.
+        /// </summary>
+        private void GotoPersonOrHouseholdRecord(object sender, EventArgs e)
+        {
+            int intPersonID = sender is frmSS_Membership m ? m.SelectedPersonID : sender is frmC_ContributorDetails c ? c.SelectedPersonID : ((frmR_Dashboard)sender).SelectedPersonID;
+            int intHouseID = sender is frmSS_Membership m2 ? m2.SelectedHouseID : sender is frmC_ContributorDetails c2 ? c2.SelectedHouseID : ((frmR_Dashboard)sender).SelectedHouseID;
+            try
+            {
+                var frm = Application.OpenForms.OfType<frmM_PersonHouseholdEdit>().FirstOrDefault();
+                if (frm == null)
+                {
+                    frm = intPersonID > 0 ? new frmM_PersonHouseholdEdit(0, intPersonID) : new frmM_PersonHouseholdEdit(1, intHouseID);
+                    frm.MdiParent = this;
+                    frm.Show();
+                }
+                else
+                {
+                    if (intPersonID > 0) frm.LoadPerson(intPersonID); else frm.LoadHousehold(intHouseID);
+                    frm.Activate();
+                }
+            }
+            catch (Exception ex)
+            {
+                SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
+            }
+        }
 
         /// <summary>True when a person/household record window is open.</summary>
         public bool CheckIfPersonHouseholdRecordIsOpen()

@@ -274,7 +274,7 @@ namespace ShepherdsStaffCentral
                         {
                             // Add mode passes -1 as the record ID because the record does not
                             // exist yet.
-                            using (frmM_ASTAddEdit form = new frmM_ASTAddEdit((int)emASTModes.Activity, (int)Cls_AddEdit.AddEditFormModes.AddRecord, -1, PersonID))
+                            using (frmM_ASTAddEdit form = new frmM_ASTAddEdit((int)emASTModes.Activity, (int)SS_UI.AddEditMode.Add, -1, PersonID))
                             {
                                 form.ShowDialog();
                                 bDataChangesMade = form.DataChangesMade;
@@ -285,7 +285,7 @@ namespace ShepherdsStaffCentral
                         }
                     case mintLIST_TYPE_SKILL:
                         {
-                            using (frmM_ASTAddEdit form = new frmM_ASTAddEdit((int)emASTModes.Skill, (int)Cls_AddEdit.AddEditFormModes.AddRecord, -1, PersonID))
+                            using (frmM_ASTAddEdit form = new frmM_ASTAddEdit((int)emASTModes.Skill, (int)SS_UI.AddEditMode.Add, -1, PersonID))
                             {
                                 form.ShowDialog();
                                 bDataChangesMade = form.DataChangesMade;
@@ -296,7 +296,7 @@ namespace ShepherdsStaffCentral
                         }
                     case mintLIST_TYPE_TRAINING:
                         {
-                            using (frmM_ASTAddEdit form = new frmM_ASTAddEdit((int)emASTModes.Training, (int)Cls_AddEdit.AddEditFormModes.AddRecord, -1, PersonID))
+                            using (frmM_ASTAddEdit form = new frmM_ASTAddEdit((int)emASTModes.Training, (int)SS_UI.AddEditMode.Add, -1, PersonID))
                             {
                                 form.ShowDialog();
                                 bDataChangesMade = form.DataChangesMade;
@@ -343,7 +343,7 @@ namespace ShepherdsStaffCentral
                     {
                         case mintLIST_TYPE_ACTIVITY:
                             {
-                                using (frmM_ASTAddEdit form = new frmM_ASTAddEdit((int)emASTModes.Activity, (int)Cls_AddEdit.AddEditFormModes.EditRecord, intSelectedRecordID, PersonID))
+                                using (frmM_ASTAddEdit form = new frmM_ASTAddEdit((int)emASTModes.Activity, (int)SS_UI.AddEditMode.Edit, intSelectedRecordID, PersonID))
                                 {
                                     form.ShowDialog();
                                     bDataChangesMade = form.DataChangesMade;
@@ -353,7 +353,7 @@ namespace ShepherdsStaffCentral
                             }
                         case mintLIST_TYPE_SKILL:
                             {
-                                using (frmM_ASTAddEdit form = new frmM_ASTAddEdit((int)emASTModes.Skill, (int)Cls_AddEdit.AddEditFormModes.EditRecord, intSelectedRecordID, PersonID))
+                                using (frmM_ASTAddEdit form = new frmM_ASTAddEdit((int)emASTModes.Skill, (int)SS_UI.AddEditMode.Edit, intSelectedRecordID, PersonID))
                                 {
                                     form.ShowDialog();
                                     bDataChangesMade = form.DataChangesMade;
@@ -363,7 +363,7 @@ namespace ShepherdsStaffCentral
                             }
                         case mintLIST_TYPE_TRAINING:
                             {
-                                using (frmM_ASTAddEdit form = new frmM_ASTAddEdit((int)emASTModes.Training, (int)Cls_AddEdit.AddEditFormModes.EditRecord, intSelectedRecordID, PersonID))
+                                using (frmM_ASTAddEdit form = new frmM_ASTAddEdit((int)emASTModes.Training, (int)SS_UI.AddEditMode.Edit, intSelectedRecordID, PersonID))
                                 {
                                     form.ShowDialog();
                                     bDataChangesMade = form.DataChangesMade;

@@ -93,7 +93,6 @@ namespace ShepherdsStaffCentral
                 clsPerson.HouseholdPosition = (byte)(bNewHousehold ? 1 : 4);
                 clsPerson.FirstName = txtFirstName.Text.Trim();
                 clsPerson.LastName = txtLastName.Text.Trim();
-                clsPerson.CreationDateTime = clsPerson.RevisionDateTime = DateTime.Now;
                 PersonID = clsPerson.DB_Insert(cnn, true);
             }
             return PersonID > 0;
@@ -110,7 +109,6 @@ namespace ShepherdsStaffCentral
             {
                 clsHousehold.InitializeClassMembers();
                 clsHousehold.HouseholdName = strName;
-                clsHousehold.CreationDateTime = clsHousehold.RevisionDateTime = DateTime.Now;
                 HouseID = clsHousehold.DB_Insert(cnn, true);
             }
             return HouseID > 0;

@@ -159,7 +159,7 @@ namespace ShepherdsStaffCentral
                     // The file path is the database folder from the INI key, plus
                     // \SS-Attachments\, plus the file name in column 1. ViewAttachment builds the
                     // same path.
-                    string strFilePath = SS_System.ReadINIKeyAndValue((int)SS_System.SysINIKey_DatabasePath, ref strSystemParam) + @"\SS-Attachments\" + grd.DataGridViewControl.SelectedRows[0].Cells[1].Value.ToString();
+                    string strFilePath = SS_System.ReadINIKeyAndValue(SS_System.SysINIKey_DatabasePath, ref strSystemParam) + @"\SS-Attachments\" + grd.DataGridViewControl.SelectedRows[0].Cells[1].Value.ToString();
                     using (OleDbConnection cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
                     {
                         cnn.Open();
@@ -198,7 +198,7 @@ namespace ShepherdsStaffCentral
                 if (grd.DataGridViewControl.SelectedRows.Count > 0)
                 {
                     string strSystemParam = string.Empty;
-                    string strFilePath = SS_System.ReadINIKeyAndValue((int)SS_System.SysINIKey_DatabasePath, ref strSystemParam) + @"\SS-Attachments\" + grd.DataGridViewControl.SelectedRows[0].Cells[1].Value.ToString();
+                    string strFilePath = SS_System.ReadINIKeyAndValue(SS_System.SysINIKey_DatabasePath, ref strSystemParam) + @"\SS-Attachments\" + grd.DataGridViewControl.SelectedRows[0].Cells[1].Value.ToString();
                     // Process.Start on a file path opens it with the program associated with its
                     // extension.
                     if (File.Exists(strFilePath))

@@ -23,9 +23,9 @@ namespace ShepherdsStaffCentral
             {
                 bool bNoteHasValue = false;
 
-                if (PersonHouseholdMode == (byte)PersonOrHousehold.Person)
+                if (PersonHouseholdMode == (byte)SS_General.DatabaseHHInd.Person)
                 {
-                    clsPerson.NoteID = SS_UI.ShowNoteForm(this, clsPerson.NoteID, ref btnFormNote, ref bNoteHasValue, (byte)PersonOrHousehold.Household, "PersonID", SS_DB.T_People, clsPerson.PersonID, "Notes for " + this.lblFormHeader.Text);
+                    clsPerson.NoteID = SS_UI.ShowNoteForm(this, clsPerson.NoteID, ref btnFormNote, ref bNoteHasValue, (byte)SS_General.DatabaseHHInd.Household, "PersonID", SS_DB.T_People, clsPerson.PersonID, "Notes for " + this.lblFormHeader.Text);
                     btnFormNote.ImageList = image16x16;
                     // The button icon shows whether a note exists. A NoteID of 0 means there is no
                     // note.
@@ -33,7 +33,7 @@ namespace ShepherdsStaffCentral
                 }
                 else
                 {
-                    clsHousehold.NoteID = SS_UI.ShowNoteForm(this, clsHousehold.NoteID, ref btnFormNote, ref bNoteHasValue, (byte)PersonOrHousehold.Household, "HouseID", SS_DB.T_Households, clsHousehold.HouseID, "Notes for " + this.lblFormHeader.Text);
+                    clsHousehold.NoteID = SS_UI.ShowNoteForm(this, clsHousehold.NoteID, ref btnFormNote, ref bNoteHasValue, (byte)SS_General.DatabaseHHInd.Household, "HouseID", SS_DB.T_Households, clsHousehold.HouseID, "Notes for " + this.lblFormHeader.Text);
                     btnFormNote.ImageList = image16x16;
                     btnFormNote.Image = (clsHousehold.NoteID == 0 ? Resources.NoNote_16x : Resources.Note_16x);
                 }
@@ -56,7 +56,7 @@ namespace ShepherdsStaffCentral
         {
             // Labels are not rebuilt while data is loading or saving, or when a household is
             // shown.
-            if (!SuspendDataResourceFlag && PersonHouseholdMode == (byte)PersonOrHousehold.Person)
+            if (!SuspendDataResourceFlag && PersonHouseholdMode == (byte)SS_General.DatabaseHHInd.Person)
             {
                 // The salutation appears in parentheses only when it is non-blank and differs from
                 // the first name, for example "Robert Smith (Bob)".
@@ -119,8 +119,8 @@ namespace ShepherdsStaffCentral
             {
                 Cursor.Current = Cursors.WaitCursor;
                 int nHouseID = 0;
-                nHouseID = (this.PersonHouseholdMode == (byte)PersonOrHousehold.Person ? this.clsPerson.HouseID : this.clsHousehold.HouseID);
-                using (frmM_PersonHouseholdAdd frmForm = new frmM_PersonHouseholdAdd((int)PersonOrHousehold.Person, nHouseID, false, true, true))
+                nHouseID = (this.PersonHouseholdMode == (byte)SS_General.DatabaseHHInd.Person ? this.clsPerson.HouseID : this.clsHousehold.HouseID);
+                using (frmM_PersonHouseholdAdd frmForm = new frmM_PersonHouseholdAdd((int)SS_General.DatabaseHHInd.Person, nHouseID, false, true, true))
                 {
                     Form f = frmForm;
                     Form p = this;
@@ -165,7 +165,7 @@ namespace ShepherdsStaffCentral
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                using (frmM_PersonHouseholdAdd frmForm = new frmM_PersonHouseholdAdd((int)PersonOrHousehold.Household, this.clsHousehold.HouseID, false, true, true))
+                using (frmM_PersonHouseholdAdd frmForm = new frmM_PersonHouseholdAdd((int)SS_General.DatabaseHHInd.Household, this.clsHousehold.HouseID, false, true, true))
                 {
                     Form f = frmForm;
                     Form p = this;
@@ -274,7 +274,7 @@ namespace ShepherdsStaffCentral
         protected void ClickHotlinkedLabel(object sender, EventArgs e)
         {
             Label lbl = (Label)sender;
-            if (this.PersonHouseholdMode == (byte)PersonOrHousehold.Person)
+            if (this.PersonHouseholdMode == (byte)SS_General.DatabaseHHInd.Person)
             {
                 // The label Tag must be a boxed int that matches one of the panel ids. A label
                 // whose Tag is not in the current order does nothing.
@@ -284,28 +284,28 @@ namespace ShepherdsStaffCentral
                     {
                         switch (n)
                         {
-                            case (int)PersonFormPanels.Person_Church:
+                            case (int)PersonPanelIndex.Church:
                                 ScrollToOrExpandPanel(this.btnPersonChurchExpandCollapse, this.pnlScrollingPersonData, this.pnlPersonChurch);
                                 break;
-                            case (int)PersonFormPanels.Person_Address:
+                            case (int)PersonPanelIndex.Address:
                                 ScrollToOrExpandPanel(btnPersonAddressExpandCollapse, pnlScrollingPersonData, pnlPersonAddress);
                                 break;
-                            case (int)PersonFormPanels.Person_PersonalInfo:
+                            case (int)PersonPanelIndex.PersonalInfo:
                                 ScrollToOrExpandPanel(btnPersonPersonalInfoHeaderExpandCollapse, pnlScrollingPersonData, pnlPersonPersonalInfo);
                                 break;
-                            case (int)PersonFormPanels.Person_Family:
+                            case (int)PersonPanelIndex.Family:
                                 ScrollToOrExpandPanel(btnPersonFamilyHeaderExpandCollapse, pnlScrollingPersonData, pnlPersonFamily);
                                 break;
-                            case (int)PersonFormPanels.Person_Contact:
+                            case (int)PersonPanelIndex.Contact:
                                 ScrollToOrExpandPanel(btnPersonContactHeaderExpandCollapse, pnlScrollingPersonData, pnlPersonContact);
                                 break;
-                            case (int)PersonFormPanels.Person_WorkSchool:
+                            case (int)PersonPanelIndex.WorkSchool:
                                 ScrollToOrExpandPanel(btnPersonWorkSchoolHeaderExpandCollapse, pnlScrollingPersonData, pnlPersonWorkSchool);
                                 break;
-                            case (int)PersonFormPanels.Person_Touchpoints:
+                            case (int)PersonPanelIndex.Touchpoints:
                                 ScrollToOrExpandPanel(btnPersonTouchpointsHeaderExpandCollapse, pnlScrollingPersonData, pnlPersonTouchpoints);
                                 break;
-                            case (int)PersonFormPanels.Person_Other:
+                            case (int)PersonPanelIndex.Other:
                                 ScrollToOrExpandPanel(btnPersonOtherHeaderExpandCollapse, pnlScrollingPersonData, pnlPersonOther);
                                 break;
                         }
@@ -320,22 +320,22 @@ namespace ShepherdsStaffCentral
                     {
                         switch (n)
                         {
-                            case (int)HousholdFormPanels.Household_Address:
+                            case (int)HouseholdPanelIndex.Address:
                                 ScrollToOrExpandPanel(btnHouseholdAddressesExpandCollapse, pnlScrollingHouseholdData, pnlHouseholdAddress);
                                 break;
-                            case (int)HousholdFormPanels.Household_Family:
+                            case (int)HouseholdPanelIndex.Family:
                                 ScrollToOrExpandPanel(btnHouseholdFamilyExpandCollapse, pnlScrollingHouseholdData, pnlHouseholdFamily);
                                 break;
-                            case (int)HousholdFormPanels.Household_Household:
+                            case (int)HouseholdPanelIndex.HouseholdInfo:
                                 ScrollToOrExpandPanel(btnHouseholdHouseholdInfoExpandCollapse, pnlScrollingHouseholdData, pnlHouseholdHouseholdInfo);
                                 break;
-                            case (int)HousholdFormPanels.Household_Mailing:
+                            case (int)HouseholdPanelIndex.MailingAddress:
                                 ScrollToOrExpandPanel(btnHouseholdMailingExpandCollapse, pnlScrollingHouseholdData, pnlHouseholdMailing);
                                 break;
-                            case (int)HousholdFormPanels.Household_Other:
+                            case (int)HouseholdPanelIndex.Other:
                                 ScrollToOrExpandPanel(btnHouseholdOtherExpandCollapse, pnlScrollingHouseholdData, pnlHouseholdOther);
                                 break;
-                            case (int)HousholdFormPanels.Household_Contact:
+                            case (int)HouseholdPanelIndex.Contact:
                                 ScrollToOrExpandPanel(btnHouseholdContactExpandCollapse, pnlScrollingHouseholdData, pnlHouseholdContact);
                                 break;
                         }
@@ -477,7 +477,7 @@ namespace ShepherdsStaffCentral
                 {
                     StringBuilder sb = new StringBuilder();
                     sb.Append("You have made changes to ");
-                    if (PersonHouseholdMode == (byte)PersonOrHousehold.Person)
+                    if (PersonHouseholdMode == (byte)SS_General.DatabaseHHInd.Person)
                     {
                         // The possessive takes a bare apostrophe when the last name ends in
                         // lowercase 's' ("Jones'") and "'s" otherwise ("Smith's"). LastName must

@@ -300,7 +300,7 @@ namespace ShepherdsStaffCentral
         /// </summary>
         private void LoadAddressFields(Cls_Addresses clsAddressCurrentlyInUse)
         {
-            if (PersonHouseholdMode != (int)PersonHouseholdModeCandF.ToPerson)
+            if (PersonHouseholdMode != (int)SS_General.DatabaseHHInd.Person)
             {
                 txtHouseholdAddressAddressLine1.Text = clsAddressCurrentlyInUse.Line1;
                 txtHouseholdAddressAddressLine2.Text = clsAddressCurrentlyInUse.Line2;
@@ -322,9 +322,9 @@ namespace ShepherdsStaffCentral
                 btnHouseholdAddressPhoneDescription3.Image = clsAddressCurrentlyInUse.Phone3Description.ToStringOrEmptyStringIfNull().Trim().Length == 0 ? Properties.Resources.NoNote_16x : Properties.Resources.Note_16x;
                 // The private state lives only in the button's ImageIndex. The save methods read
                 // it back by comparing with PrivateChecked.
-                btnHouseholdAddressPhone1IsPrivate.ImageIndex = clsAddressCurrentlyInUse.Phone1IsPrivate ? (int)StaffCentralIconImages.PrivateChecked : (int)StaffCentralIconImages.PrivateUnchecked;
-                btnHouseholdAddressPhone2IsPrivate.ImageIndex = clsAddressCurrentlyInUse.Phone2IsPrivate ? (int)StaffCentralIconImages.PrivateChecked : (int)StaffCentralIconImages.PrivateUnchecked;
-                btnHouseholdAddressPhone3IsPrivate.ImageIndex = clsAddressCurrentlyInUse.Phone3IsPrivate ? (int)StaffCentralIconImages.PrivateChecked : (int)StaffCentralIconImages.PrivateUnchecked;
+                btnHouseholdAddressPhone1IsPrivate.ImageIndex = clsAddressCurrentlyInUse.Phone1IsPrivate ? (int)PictureBoxIcons.Locked : (int)PictureBoxIcons.Unlocked;
+                btnHouseholdAddressPhone2IsPrivate.ImageIndex = clsAddressCurrentlyInUse.Phone2IsPrivate ? (int)PictureBoxIcons.Locked : (int)PictureBoxIcons.Unlocked;
+                btnHouseholdAddressPhone3IsPrivate.ImageIndex = clsAddressCurrentlyInUse.Phone3IsPrivate ? (int)PictureBoxIcons.Locked : (int)PictureBoxIcons.Unlocked;
                 // A NoteID of zero is taken to mean the address has no note.
                 btnHouseholdAddressNote.Image = clsAddressCurrentlyInUse.NoteID == 0 ? Properties.Resources.NoNote_16x : Properties.Resources.Note_16x;
 
@@ -387,9 +387,9 @@ namespace ShepherdsStaffCentral
                 btnPersonAddressPhoneDescription1.Image = clsAddressCurrentlyInUse.Phone1Description.ToStringOrEmptyStringIfNull().Trim().Length == 0 ? Properties.Resources.NoNote_16x : Properties.Resources.Note_16x;
                 btnPersonAddressPhoneDescription2.Image = clsAddressCurrentlyInUse.Phone2Description.ToStringOrEmptyStringIfNull().Trim().Length == 0 ? Properties.Resources.NoNote_16x : Properties.Resources.Note_16x;
                 btnPersonAddressPhoneDescription3.Image = clsAddressCurrentlyInUse.Phone3Description.ToStringOrEmptyStringIfNull().Trim().Length == 0 ? Properties.Resources.NoNote_16x : Properties.Resources.Note_16x;
-                btnPersonAddressPhone1IsPrivate.ImageIndex = clsAddressCurrentlyInUse.Phone1IsPrivate ? (int)StaffCentralIconImages.PrivateChecked : (int)StaffCentralIconImages.PrivateUnchecked;
-                btnPersonAddressPhone2IsPrivate.ImageIndex = clsAddressCurrentlyInUse.Phone2IsPrivate ? (int)StaffCentralIconImages.PrivateChecked : (int)StaffCentralIconImages.PrivateUnchecked;
-                btnPersonAddressPhone3IsPrivate.ImageIndex = clsAddressCurrentlyInUse.Phone3IsPrivate ? (int)StaffCentralIconImages.PrivateChecked : (int)StaffCentralIconImages.PrivateUnchecked;
+                btnPersonAddressPhone1IsPrivate.ImageIndex = clsAddressCurrentlyInUse.Phone1IsPrivate ? (int)PictureBoxIcons.Locked : (int)PictureBoxIcons.Unlocked;
+                btnPersonAddressPhone2IsPrivate.ImageIndex = clsAddressCurrentlyInUse.Phone2IsPrivate ? (int)PictureBoxIcons.Locked : (int)PictureBoxIcons.Unlocked;
+                btnPersonAddressPhone3IsPrivate.ImageIndex = clsAddressCurrentlyInUse.Phone3IsPrivate ? (int)PictureBoxIcons.Locked : (int)PictureBoxIcons.Unlocked;
                 btnPersonAddressNote.Image = clsAddressCurrentlyInUse.NoteID == 0 ? Properties.Resources.NoNote_16x : Properties.Resources.Note_16x;
 
 
@@ -503,9 +503,9 @@ namespace ShepherdsStaffCentral
             clsAddressCurrentlyInUse.Phone1Description = clsAddressCurrentlyInUse.Phone1Description.TrimSpacesOrNull();
             clsAddressCurrentlyInUse.Phone2Description = clsAddressCurrentlyInUse.Phone2Description.TrimSpacesOrNull();
             clsAddressCurrentlyInUse.Phone3Description = clsAddressCurrentlyInUse.Phone3Description.TrimSpacesOrNull();
-            clsAddressCurrentlyInUse.Phone1IsPrivate = btnPersonAddressPhone1IsPrivate.ImageIndex == (int)StaffCentralIconImages.PrivateChecked;
-            clsAddressCurrentlyInUse.Phone2IsPrivate = btnPersonAddressPhone2IsPrivate.ImageIndex == (int)StaffCentralIconImages.PrivateChecked;
-            clsAddressCurrentlyInUse.Phone3IsPrivate = btnPersonAddressPhone3IsPrivate.ImageIndex == (int)StaffCentralIconImages.PrivateChecked;
+            clsAddressCurrentlyInUse.Phone1IsPrivate = btnPersonAddressPhone1IsPrivate.ImageIndex == (int)PictureBoxIcons.Locked;
+            clsAddressCurrentlyInUse.Phone2IsPrivate = btnPersonAddressPhone2IsPrivate.ImageIndex == (int)PictureBoxIcons.Locked;
+            clsAddressCurrentlyInUse.Phone3IsPrivate = btnPersonAddressPhone3IsPrivate.ImageIndex == (int)PictureBoxIcons.Locked;
             clsAddressCurrentlyInUse.NoteID = clsAddressCurrentlyInUse.NoteID;
 
             // Household address or mailing address will never set "in use" dates or repeat annually
@@ -628,9 +628,9 @@ namespace ShepherdsStaffCentral
             clsAddressCurrentlyInUse.Phone1Description = clsAddressCurrentlyInUse.Phone1Description.TrimSpacesOrNull();
             clsAddressCurrentlyInUse.Phone2Description = clsAddressCurrentlyInUse.Phone2Description.TrimSpacesOrNull();
             clsAddressCurrentlyInUse.Phone3Description = clsAddressCurrentlyInUse.Phone3Description.TrimSpacesOrNull();
-            clsAddressCurrentlyInUse.Phone1IsPrivate = btnHouseholdAddressPhone1IsPrivate.ImageIndex == (int)StaffCentralIconImages.PrivateChecked;
-            clsAddressCurrentlyInUse.Phone2IsPrivate = btnHouseholdAddressPhone2IsPrivate.ImageIndex == (int)StaffCentralIconImages.PrivateChecked;
-            clsAddressCurrentlyInUse.Phone3IsPrivate = btnHouseholdAddressPhone3IsPrivate.ImageIndex == (int)StaffCentralIconImages.PrivateChecked;
+            clsAddressCurrentlyInUse.Phone1IsPrivate = btnHouseholdAddressPhone1IsPrivate.ImageIndex == (int)PictureBoxIcons.Locked;
+            clsAddressCurrentlyInUse.Phone2IsPrivate = btnHouseholdAddressPhone2IsPrivate.ImageIndex == (int)PictureBoxIcons.Locked;
+            clsAddressCurrentlyInUse.Phone3IsPrivate = btnHouseholdAddressPhone3IsPrivate.ImageIndex == (int)PictureBoxIcons.Locked;
             clsAddressCurrentlyInUse.NoteID = clsAddressCurrentlyInUse.NoteID;
 
             // Household address or mailing address will never set "in use" dates or repeat annually

@@ -390,7 +390,7 @@ namespace ShepherdsStaffCentral
         {
             // ShowNoteForm returns the note's ID, and 0 means there is no note. That is why the
             // icon below tests for 0.
-            clsHousehold.OtherContactInfo = SS_UI.ShowNoteForm(this, clsHousehold.OtherContactInfo, ref btnHouseholdContactOtherContactInfo, 1, "HouseID", SS_DB.T_Households, clsHousehold.HouseID, "Other contact information", null, false);
+            clsHousehold.OtherContactInfo = SS_UI.ShowNoteForm(this, clsHousehold.OtherContactInfo, ref btnHouseholdContactOtherContactInfo, 1, "HouseID", SS_DB.T_Households, clsHousehold.HouseID, "Other contact information", "OtherContactInfo");
 
             btnHouseholdContactOtherContactInfo.ImageList = image16x16;
             btnHouseholdContactOtherContactInfo.Image = (clsHousehold.OtherContactInfo == 0) ? Resources.NoNote_16x : Resources.Note_16x;

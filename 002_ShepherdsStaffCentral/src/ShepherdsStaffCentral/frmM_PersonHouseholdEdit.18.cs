@@ -581,7 +581,7 @@ namespace ShepherdsStaffCentral
             this.cboHouseholdHouseholdInfoMinistryGroup.BackColor = System.Drawing.Color.Transparent;
             this.cboHouseholdHouseholdInfoMinistryGroup.ComboBoxText = "";
             this.cboHouseholdHouseholdInfoMinistryGroup.ComboID = 0;
-            this.cboHouseholdHouseholdInfoMinistryGroup.ComboState = CtlSSCombo.CtlSSCombo.eComboState.Empty;
+            this.cboHouseholdHouseholdInfoMinistryGroup.ComboState = SS_Combo.CtlSS_ComboStates.None;
             this.cboHouseholdHouseholdInfoMinistryGroup.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboHouseholdHouseholdInfoMinistryGroup.HighestCodeNumber = 0;
             this.cboHouseholdHouseholdInfoMinistryGroup.IsDropDownList = false;
@@ -646,7 +646,7 @@ namespace ShepherdsStaffCentral
             this.cboHouseholdHouseholdInfoType.BackColor = System.Drawing.Color.Transparent;
             this.cboHouseholdHouseholdInfoType.ComboBoxText = "";
             this.cboHouseholdHouseholdInfoType.ComboID = 0;
-            this.cboHouseholdHouseholdInfoType.ComboState = CtlSSCombo.CtlSSCombo.eComboState.Empty;
+            this.cboHouseholdHouseholdInfoType.ComboState = SS_Combo.CtlSS_ComboStates.None;
             this.cboHouseholdHouseholdInfoType.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboHouseholdHouseholdInfoType.HighestCodeNumber = 0;
             this.cboHouseholdHouseholdInfoType.IsDropDownList = false;
@@ -666,7 +666,7 @@ namespace ShepherdsStaffCentral
             this.cboHouseholdHouseholdInfoPersonAssigned.BackColor = System.Drawing.Color.Transparent;
             this.cboHouseholdHouseholdInfoPersonAssigned.ComboBoxText = "";
             this.cboHouseholdHouseholdInfoPersonAssigned.ComboID = 0;
-            this.cboHouseholdHouseholdInfoPersonAssigned.ComboState = CtlSSCombo.CtlSSCombo.eComboState.Empty;
+            this.cboHouseholdHouseholdInfoPersonAssigned.ComboState = SS_Combo.CtlSS_ComboStates.None;
             this.cboHouseholdHouseholdInfoPersonAssigned.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboHouseholdHouseholdInfoPersonAssigned.HighestCodeNumber = 0;
             this.cboHouseholdHouseholdInfoPersonAssigned.IsDropDownList = false;

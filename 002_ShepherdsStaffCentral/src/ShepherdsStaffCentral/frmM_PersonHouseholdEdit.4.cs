@@ -37,6 +37,39 @@ namespace ShepherdsStaffCentral
             Touchpoints = 6,
             Other = 7
         }
+
+        /// <summary>
+        /// The address CurrentAddressDisplayed shows: the current household (or the person's own)
+        /// address, the two alternates, and the mailing address.
+        /// </summary>
+        private enum AddressChoice
+        {
+            HouseholdAddress = 0,
+            Alternate1Address = 1,
+            Alternate2Address = 2,
+            MailingAddress = 3
+        }
+        private const int ADDRESS_PHISICAL_HOUSEHOLD = (int)AddressChoice.HouseholdAddress, ADDRESS_PHISICAL_FAMILY_MEMBER = (int)AddressChoice.HouseholdAddress,
+            ADDRESS_ALTERNATE1 = (int)AddressChoice.Alternate1Address, ADDRESS_ALTERNATE2 = (int)AddressChoice.Alternate2Address, ADDRESS_MAILING = (int)AddressChoice.MailingAddress;
+
+        /// <summary>
+        /// Positions in image16x16 (Lock_16x, Unlock_16x, Save_16x, Checkmark_16x); -1 shows no image.
+        /// A private phone or e-mail shows the lock.
+        /// </summary>
+        private enum PictureBoxIcons
+        {
+            NoSelection = -1,
+            Locked = 8,
+            Unlocked = 9,
+            ChangesMade = 10,
+            Saved = 11
+        }
+
+        /// <summary>The Tag of an address warning picture: 1 an incomplete address, as the validation sets it.</summary>
+        private enum Warnings
+        {
+            IncompleteCurrentAddress = 1
+        }
         #endregion
 
         #region events

@@ -255,7 +255,7 @@ namespace ShepherdsStaffCentral
             // 
             this.cboHouseholdAddressCountyCode.BackColor = System.Drawing.Color.White;
             this.cboHouseholdAddressCountyCode.ComboBoxText = "";
-            this.cboHouseholdAddressCountyCode.ComboID = ((uint)(0u));
+            this.cboHouseholdAddressCountyCode.ComboID = 0;
             this.cboHouseholdAddressCountyCode.ComboState = ((byte)(0));
             this.cboHouseholdAddressCountyCode.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboHouseholdAddressCountyCode.HighestCodeNumber = 0;
@@ -275,7 +275,7 @@ namespace ShepherdsStaffCentral
             // 
             this.cboHouseholdAddressCity.BackColor = System.Drawing.Color.White;
             this.cboHouseholdAddressCity.ComboBoxText = "";
-            this.cboHouseholdAddressCity.ComboID = ((uint)(0u));
+            this.cboHouseholdAddressCity.ComboID = 0;
             this.cboHouseholdAddressCity.ComboState = ((byte)(0));
             this.cboHouseholdAddressCity.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboHouseholdAddressCity.HighestCodeNumber = 0;

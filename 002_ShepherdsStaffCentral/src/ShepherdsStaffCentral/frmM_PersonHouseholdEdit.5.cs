@@ -91,7 +91,7 @@ namespace ShepherdsStaffCentral
 
                         // Marital status is left out for a spouse. The position text already
                         // implies it.
-                        if (!string.IsNullOrWhiteSpace(rd["MaritalStatus"].ToStringOrEmptyStringIfNull()) && rd.ConvertToInt32("HouseholdPosition") != (int)SS_Globals.HouseholdPosition.Spouse)
+                        if (!string.IsNullOrWhiteSpace(rd["MaritalStatus"].ToStringOrEmptyStringIfNull()) && rd.ConvertToInt32("HouseholdPosition") != (int)Cls_Person.emSequenceChoice.Spouse)
                         {
                             if (subTitle.Length > 0)
                             {

@@ -138,7 +138,7 @@ namespace ShepherdsStaffCentral
                             // option list always agree.
                             chkHouseholdHouseholdInfoIsNonHousehold.Checked = myReader2.ConvertToInt32("IDType") == 1;
                             cboHouseholdHouseholdInfoType.ComboBoxText = myReader2["HouseholdType"].ToStringOrEmptyStringIfNull();
-                            ShowPhones(true);
+                            ShowPhones(true, false);
                             // Populate location class members.
                             clsCurrentHHOrPrimaryAddress.InitializeClassMembers();
                             clsAlternate1Address.InitializeClassMembers();

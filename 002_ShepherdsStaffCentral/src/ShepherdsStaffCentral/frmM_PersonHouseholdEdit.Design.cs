@@ -136,16 +136,16 @@ namespace ShepherdsStaffCentral
 					// that its parent grids are stale.
 					if (frmM_MoveUtility2.DialogResult == DialogResult.OK || frmM_MoveUtility2.ParentGridsNeedRefresh)
 					{
-						if (this.HouseholdData_HasChanged != null)
+						if (HouseholdData_HasChanged != null)
 						{
 							// This event is raised with a null sender, unlike
 							// PersonData_HasChanged below, which passes this form.
-							this.HouseholdData_HasChanged(null, EventArgs.Empty);
+							HouseholdData_HasChanged(null, EventArgs.Empty);
 						}
 						// Person listeners are notified only when the move was confirmed.
-						if (frmM_MoveUtility2.DialogResult == DialogResult.OK && this.PersonData_HasChanged != null)
+						if (frmM_MoveUtility2.DialogResult == DialogResult.OK && PersonData_HasChanged != null)
 						{
-							this.PersonData_HasChanged(this, new EventArgs());
+							PersonData_HasChanged(this, new EventArgs());
 						}
 						// A positive PersonID means a person should be shown again. The household
 						// list is rebuilt first so that LoadPerson can select the new household.
@@ -179,7 +179,7 @@ namespace ShepherdsStaffCentral
 								cboPersonPersonalInfoHouseholdNameSelection.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
 								cboPersonPersonalInfoHouseholdNameSelection.AutoCompleteSource = AutoCompleteSource.ListItems;
 							}
-							LoadPerson(frmM_MoveUtility2.PersonID, formHasJustOpened: false);
+							LoadPerson(frmM_MoveUtility2.PersonID, false);
 						}
 						else
 						{
@@ -207,17 +207,17 @@ namespace ShepherdsStaffCentral
 		{
 			if (PersonHouseholdMode == 1)
 			{
-				SS_Help.LaunchHelp(SS_Help.WebHelpID_M_HouseholdEdit, blnIsNonEnglishLanguage: false);
+				SS_Help.LaunchHelp(SS_Help.WebHelpID_M_HouseholdEdit);
 			}
 			else
 			{
-				SS_Help.LaunchHelp(SS_Help.WebHelpID_M_PersonEdit, blnIsNonEnglishLanguage: false);
+				SS_Help.LaunchHelp(SS_Help.WebHelpID_M_PersonEdit);
 			}
 		}
 
 		private void btnPersonAddressMap_Click(object sender, EventArgs e)
 		{
-			MapTheAddress(blnHousehold: false);
+			MapTheAddress(false);
 		}
 
 		/// <summary>
@@ -279,7 +279,7 @@ namespace ShepherdsStaffCentral
 
 		private void btnHouseholdAddressMap_Click(object sender, EventArgs e)
 		{
-			MapTheAddress(blnHousehold: true);
+			MapTheAddress(true);
 		}
 
 		private void lblPersonWorkSchoolMilitaryStatus_Click(object sender, EventArgs e)
@@ -296,7 +296,7 @@ namespace ShepherdsStaffCentral
 		/// </summary>
 		private void btnPersonContactEmergencyPh1Desc_Click(object sender, EventArgs e)
 		{
-			SS_UI.DimAllFormControls(this, dim: true);
+			SS_UI.DimAllFormControls(this, true);
 			string displayStr = "Emergency phone 1 description";
 			string strTheString = clsPerson.EmergencyPhone1Description;
 			bool changesMade = false;
@@ -314,7 +314,7 @@ namespace ShepherdsStaffCentral
 					btnPersonContactEmergencyPh1Desc.Image = ((!TypeExtensions.IsBlankEmptyOrWhiteSpace(clsPerson.EmergencyPhone1Description)) ? Properties.Resources.Note_16x : Properties.Resources.NoNote_16x);
 				}
 			}
-			SS_UI.DimAllFormControls(this, dim: false);
+			SS_UI.DimAllFormControls(this, false);
 			if (changesMade)
 			{
 				ChangesMade(new object(), EventArgs.Empty);
@@ -323,7 +323,7 @@ namespace ShepherdsStaffCentral
 
 		private void btnPersonContactEmergencyPh2Desc_Click(object sender, EventArgs e)
 		{
-			SS_UI.DimAllFormControls(this, dim: true);
+			SS_UI.DimAllFormControls(this, true);
 			string displayStr = "Emergency phone 2 description";
 			string strTheString = clsPerson.EmergencyPhone2Description;
 			bool changesMade = false;
@@ -338,7 +338,7 @@ namespace ShepherdsStaffCentral
 					btnPersonContactEmergencyPh2Desc.Image = ((!TypeExtensions.IsBlankEmptyOrWhiteSpace(clsPerson.EmergencyPhone2Description)) ? Properties.Resources.Note_16x : Properties.Resources.NoNote_16x);
 				}
 			}
-			SS_UI.DimAllFormControls(this, dim: false);
+			SS_UI.DimAllFormControls(this, false);
 			if (changesMade)
 			{
 				ChangesMade(new object(), EventArgs.Empty);
@@ -347,7 +347,7 @@ namespace ShepherdsStaffCentral
 
 		private void btnPersonPersonalInfoBirthPlace_Click(object sender, EventArgs e)
 		{
-			SS_UI.DimAllFormControls(this, dim: true);
+			SS_UI.DimAllFormControls(this, true);
 			string displayStr = "Birth place";
 			string strTheString = clsPerson.Birthplace;
 			bool changesMade = false;
@@ -364,7 +364,7 @@ namespace ShepherdsStaffCentral
 					btnPersonPersonalInfoBirthPlace.Image = ((!TypeExtensions.IsBlankEmptyOrWhiteSpace(clsPerson.Birthplace)) ? Properties.Resources.Note_16x : Properties.Resources.NoNote_16x);
 				}
 			}
-			SS_UI.DimAllFormControls(this, dim: false);
+			SS_UI.DimAllFormControls(this, false);
 			if (changesMade)
 			{
 				ChangesMade(new object(), EventArgs.Empty);
@@ -373,7 +373,7 @@ namespace ShepherdsStaffCentral
 
 		private void btnPersonPersonalInfoDeathPlace_Click(object sender, EventArgs e)
 		{
-			SS_UI.DimAllFormControls(this, dim: true);
+			SS_UI.DimAllFormControls(this, true);
 			string displayStr = "Death place";
 			string strTheString = clsPerson.DeathPlace;
 			bool changesMade = false;
@@ -388,7 +388,7 @@ namespace ShepherdsStaffCentral
 					btnPersonPersonalInfoDeathPlace.Image = ((!TypeExtensions.IsBlankEmptyOrWhiteSpace(clsPerson.DeathPlace)) ? Properties.Resources.Note_16x : Properties.Resources.NoNote_16x);
 				}
 			}
-			SS_UI.DimAllFormControls(this, dim: false);
+			SS_UI.DimAllFormControls(this, false);
 			if (changesMade)
 			{
 				ChangesMade(new object(), EventArgs.Empty);
@@ -397,7 +397,7 @@ namespace ShepherdsStaffCentral
 
 		private void btnPersonChurchBaptismNotes_Click(object sender, EventArgs e)
 		{
-			SS_UI.DimAllFormControls(this, dim: true);
+			SS_UI.DimAllFormControls(this, true);
 			string displayStr = "Baptism notes";
 			string strTheString = clsPerson.BaptismNotes;
 			bool changesMade = false;
@@ -412,7 +412,7 @@ namespace ShepherdsStaffCentral
 					btnPersonChurchBaptismNotes.Image = ((!TypeExtensions.IsBlankEmptyOrWhiteSpace(clsPerson.BaptismNotes)) ? Properties.Resources.Note_16x : Properties.Resources.NoNote_16x);
 				}
 			}
-			SS_UI.DimAllFormControls(this, dim: false);
+			SS_UI.DimAllFormControls(this, false);
 			if (changesMade)
 			{
 				ChangesMade(new object(), EventArgs.Empty);
@@ -421,7 +421,7 @@ namespace ShepherdsStaffCentral
 
 		private void btnPersonChurchDefined1Notes_Click(object sender, EventArgs e)
 		{
-			SS_UI.DimAllFormControls(this, dim: true);
+			SS_UI.DimAllFormControls(this, true);
 			// The label comes from the church's own name for user-defined field 1.
 			string displayStr = SS_Project.Cls_Project.UDF_ChurchDefined1 + " notes";
 			string strTheString = clsPerson.ChurchDefined1Notes;
@@ -437,7 +437,7 @@ namespace ShepherdsStaffCentral
 					btnPersonChurchDefined1Notes.Image = ((!TypeExtensions.IsBlankEmptyOrWhiteSpace(clsPerson.ChurchDefined1Notes)) ? Properties.Resources.Note_16x : Properties.Resources.NoNote_16x);
 				}
 			}
-			SS_UI.DimAllFormControls(this, dim: false);
+			SS_UI.DimAllFormControls(this, false);
 			if (changesMade)
 			{
 				ChangesMade(new object(), EventArgs.Empty);
@@ -446,7 +446,7 @@ namespace ShepherdsStaffCentral
 
 		private void btnPersonChurchDefined2Notes_Click(object sender, EventArgs e)
 		{
-			SS_UI.DimAllFormControls(this, dim: true);
+			SS_UI.DimAllFormControls(this, true);
 			string displayStr = SS_Project.Cls_Project.UDF_ChurchDefined2 + " notes";
 			string strTheString = clsPerson.ChurchDefined2Notes;
 			bool changesMade = false;
@@ -461,7 +461,7 @@ namespace ShepherdsStaffCentral
 					btnPersonChurchDefined2Notes.Image = ((!TypeExtensions.IsBlankEmptyOrWhiteSpace(clsPerson.ChurchDefined2Notes)) ? Properties.Resources.Note_16x : Properties.Resources.NoNote_16x);
 				}
 			}
-			SS_UI.DimAllFormControls(this, dim: false);
+			SS_UI.DimAllFormControls(this, false);
 			if (changesMade)
 			{
 				ChangesMade(new object(), EventArgs.Empty);
@@ -470,7 +470,7 @@ namespace ShepherdsStaffCentral
 
 		private void btnPersonChurchDefined3Notes_Click(object sender, EventArgs e)
 		{
-			SS_UI.DimAllFormControls(this, dim: true);
+			SS_UI.DimAllFormControls(this, true);
 			string displayStr = SS_Project.Cls_Project.UDF_ChurchDefined3 + " notes";
 			string strTheString = clsPerson.ChurchDefined3Notes;
 			bool changesMade = false;
@@ -485,7 +485,7 @@ namespace ShepherdsStaffCentral
 					btnPersonChurchDefined3Notes.Image = ((!TypeExtensions.IsBlankEmptyOrWhiteSpace(clsPerson.ChurchDefined3Notes)) ? Properties.Resources.Note_16x : Properties.Resources.NoNote_16x);
 				}
 			}
-			SS_UI.DimAllFormControls(this, dim: false);
+			SS_UI.DimAllFormControls(this, false);
 			if (changesMade)
 			{
 				ChangesMade(new object(), EventArgs.Empty);
@@ -556,7 +556,7 @@ namespace ShepherdsStaffCentral
 		{
 			try
 			{
-				SS_UI.DimAllFormControls(this, dim: true);
+				SS_UI.DimAllFormControls(this, true);
 				// The panel is tinted while the grid is open. The finally block restores white,
 				// undims the form and resets the cursor even after an error.
 				pnlPersonChurch.BackColor = Color.WhiteSmoke;
@@ -627,7 +627,7 @@ namespace ShepherdsStaffCentral
 				list.Add(cls_DataGridViewColumnDefinition);
 				// allowUpdates is false, so the grid is view-only. PersonID is an int, so
 				// concatenating it into the SQL yields a numeric literal.
-				using (frmM_ASTGridPersonEdit frmM_ASTGridPersonEdit2 = new frmM_ASTGridPersonEdit("Activity, skills, spiritual gifts, and training classes for " + lblFormHeader.Text, ref list, "SELECT * FROM ASTSource_vw WHERE PersonID = " + clsPerson.PersonID, "ListType ASC, ListName ASC", allowUpdates: false, string.Empty, clsPerson.PersonID))
+				using (frmM_ASTGridPersonEdit frmM_ASTGridPersonEdit2 = new frmM_ASTGridPersonEdit("Activity, skills, spiritual gifts, and training classes for " + lblFormHeader.Text, ref list, "SELECT * FROM ASTSource_vw WHERE PersonID = " + clsPerson.PersonID, "ListType ASC, ListName ASC", false, string.Empty, clsPerson.PersonID))
 				{
 					frmM_ASTGridPersonEdit2.ShowDialog(this);
 				}
@@ -638,7 +638,7 @@ namespace ShepherdsStaffCentral
 			}
 			finally
 			{
-				SS_UI.DimAllFormControls(this, dim: false);
+				SS_UI.DimAllFormControls(this, false);
 				pnlPersonChurch.BackColor = Color.White;
 				System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 			}

@@ -435,7 +435,7 @@ namespace ShepherdsStaffCentral
         /// to 6 are skipped but still counted. AutoScroll is off during layout and turned back on
         /// at the end. If an error occurs, it stays off.
         /// </summary>
-        private void OrderHouseholdCollapsibleTabs(int intTagToColor)
+        private void OrderHouseholdCollapsibleTabs(int intTagToColor = -1)
         {
             try
             {

@@ -370,7 +370,7 @@ namespace ShepherdsStaffCentral {
         if (picOriginal.Image != null) {
           // The stored default size is applied only when an original image was found. Otherwise
           // the combo keeps Large square.
-          cboDefaultImageSize.SelectedIndex = SS_UI.FindKeyInKeyValuePairComboBox(ref cboDefaultImageSize, DefaultImageSize);
+          SS_UI.FindKeyInKeyValuePairComboBox(ref cboDefaultImageSize, DefaultImageSize);
         }
       }
       catch (Exception ex) {

@@ -39,6 +39,7 @@ namespace ShepherdsStaffCentral
 
                 switch (CachedFilledGrid.DataGridID)
                 {
+                    case (int)SS_Reporting.geGrids_Membership.People:
                     case (int)SS_Reporting.geGrids_General.PeopleListLiteView:
                     case (int)SS_Reporting.geGrids_CRM.CRM_AssignedFollowUps:
                     case (int)SS_Reporting.geGrids_Membership.Membership_Duplicates:
@@ -63,6 +64,8 @@ namespace ShepherdsStaffCentral
                             }
                         }
                         break;
+                    case (int)SS_Reporting.geGrids_Membership.Households:
+                    case (int)SS_Reporting.geGrids_Membership.NonHouseholds:
                     case (int)SS_Reporting.geGrids_General.HouseholdListLiteView:
                     case (int)SS_Reporting.geGrids_Membership.Membership_DuplicateHouseholds:
                         // Household grids mirror the person path with the roles swapped: the

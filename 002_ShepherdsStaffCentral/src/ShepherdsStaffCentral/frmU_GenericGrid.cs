@@ -30,7 +30,7 @@ namespace ShepherdsStaffCentral
         #region INIT
 
         // CONSTRUCTOR
-        public frmU_GenericGrid(string strCaption, ref List<Cls_DataGridViewColumnDefinition> lstGridCols, string strSELECT, string strORDERBY, bool bShowAddEditDelete, string strInactiveColName, bool bLoadFromWorkDatabase = false)
+        public frmU_GenericGrid(string strCaption, ref List<Cls_DataGridViewColumnDefinition> lstGridCols, string strSELECT, string strORDERBY, bool bShowAddEditDelete = false, string strInactiveColName = "", bool bLoadFromWorkDatabase = false)
         {
 
             mstrbSELECT.Append(strSELECT);
