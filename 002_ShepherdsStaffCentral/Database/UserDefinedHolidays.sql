@@ -1,6 +1,6 @@
 CREATE TABLE [UserDefinedHolidays] (
   [UserDefinedDateID] INTEGER PRIMARY KEY,
   [UserDefinedDate] DATETIME,
-  [DateDescription] TEXT(255),
+  [Description] TEXT(255),
   [HolidayDate] DATETIME
 );

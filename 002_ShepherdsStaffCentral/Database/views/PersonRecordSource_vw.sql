@@ -1,5 +1,6 @@
 CREATE VIEW [PersonRecordSource_vw] AS
 SELECT p.*,
+  (SELECT v.[Value] FROM YesNoValue AS v WHERE v.[Value] = iif(p.RemovedBy IS NULL, 0, -1)) AS IsRemoved,
   ifnull(p.LastName, '') || ', ' || ifnull(p.FirstName, '') || ifnull(iif(trim('' || ifnull(p.MiddleName, '')) = '', '', ' ' || ifnull(substr(p.MiddleName, 1, 1), '') || '.'), '') || ifnull(iif(trim('' || ifnull(p.NameSuffix, '')) = '', '', ', ' || ifnull(p.NameSuffix, '')), '') || ifnull(iif(trim('' || ifnull(p.PreferredName, '')) = '', '', ' (' || ifnull(p.PreferredName, '') || ')'), '') AS PersonName,
   CASE p.HouseholdPosition WHEN 1 THEN 'Head of Household' WHEN 2 THEN 'Spouse' WHEN 3 THEN 'Child' WHEN 4 THEN 'Other Person' WHEN 5 THEN 'Deceased' ELSE '(unknown)' END AS HouseholdPositionText,
   iif(p.PreferredName IS NULL, p.FirstName, p.PreferredName) AS FirstOrPreferredName,

@@ -151,7 +151,7 @@ namespace ShepherdsStaffCentral
                 using (OleDbConnection cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
                 {
                     cnn.Open();
-                    mclsSettings.DB_Update(cnn, MODULE_ID: 0, FORM_ID: "frmU_CalendarMAAG", USER_ID: SS_UserInfo.Cls_UserDetail.UserID);
+                    mclsSettings.DB_Update(cnn, 0, "frmU_CalendarMAAG", SS_UserInfo.Cls_UserDetail.UserID);
                 }
                 mfrmCalendarDetails.Hide();
                 // This form created the detail window, so it disposes of it here.
@@ -1249,7 +1249,7 @@ namespace ShepherdsStaffCentral
                     mstrVisitorDefINClause = SS_Project.Cls_Project.GetUserDefinedVisitorsDefinitionINClause(cnn);
                 }
 
-                string strWHO_FilterSQL = SS_Reporting.BuildSQL_WhoFilter(intWho, ref mstrReport_SubgroupTempTable, mbytReport_ListType, ref mstrReport_ListName, ref mstrReport_ListCategory, ref mstrVisitorDefINClause, REPORT_PersonID: mintReport_PersonID, REPORT_HouseholdID: mintReport_HouseholdID, sbSQL: sb);
+                string strWHO_FilterSQL = SS_Reporting.BuildSQL_WhoFilter(intWho, ref mstrReport_SubgroupTempTable, mbytReport_ListType, ref mstrReport_ListName, ref mstrReport_ListCategory, ref mstrVisitorDefINClause, mintReport_PersonID, mintReport_HouseholdID, sb);
 
                 StringBuilder sbDueDates = new StringBuilder();
                 StringBuilder sbEvent = new StringBuilder();
@@ -1694,7 +1694,7 @@ namespace ShepherdsStaffCentral
                     //Person Record Report
                     DimTheForm(true);
                     string strWho_Reports_DisplayText = string.Empty;
-                    if (SS_Reporting.ShowRecordSelectionWindow(this, SS_RecordLinkReportingStyledRecordSelectionScreen.SS_WhichSelectionMode.SS_IndividualsOnlyMode, ref mintReport_PersonID, ref strWho_Reports_DisplayText, mintReport_PersonID))
+                    if (SS_Reporting.ShowRecordSelectionWindow(this, frmSelectARecord.RecordType_Person, ref mintReport_PersonID, ref strWho_Reports_DisplayText, mintReport_PersonID))
                     {
                         mintReport_SubgroupID = 0;
                         mstrReport_SubgroupTempTable = string.Empty;
@@ -1722,7 +1722,7 @@ namespace ShepherdsStaffCentral
                     //Household Record Report
                     DimTheForm(true);
                     string strWho_Reports_DisplayText = string.Empty;
-                    if (SS_Reporting.ShowRecordSelectionWindow(this, SS_RecordLinkReportingStyledRecordSelectionScreen.SS_WhichSelectionMode.SS_HouseholdsOnlyMode, ref mintReport_HouseholdID, ref strWho_Reports_DisplayText, mintReport_HouseholdID))
+                    if (SS_Reporting.ShowRecordSelectionWindow(this, frmSelectARecord.RecordType_Household, ref mintReport_HouseholdID, ref strWho_Reports_DisplayText, mintReport_HouseholdID))
                     {
                         mintReport_SubgroupID = 0;
                         mstrReport_SubgroupTempTable = string.Empty;
@@ -1824,7 +1824,7 @@ namespace ShepherdsStaffCentral
             switch (intWho)
             {
                 case 1:
-                    SS_Subgroups.CreateAndFillSubgroupTempTable(mintReport_SubgroupID, strSubgroupName: ref strSubgroupName, strSubgroupCaption: ref strSubgroupTableName, RETURN_SubgroupTempTable: ref mstrReport_SubgroupTempTable, UseWholeFamilyScope: true, UseFriendsScope: true);
+                    SS_Subgroups.CreateAndFillSubgroupTempTable(mintReport_SubgroupID, ref strSubgroupName, ref strSubgroupTableName, ref mstrReport_SubgroupTempTable, true, true);
                     lblReportWhoDisplayText.Text = strSubgroupTableName;
                     break;
                 case 2:
@@ -1851,7 +1851,7 @@ namespace ShepherdsStaffCentral
 
                     // On first use by this user, the defaults are stored before being read back:
                     // scheduler events, birthdays and anniversaries on, the rest off.
-                    if (!mclsSettings.Exists(cnn, MODULE_ID: 0, FORM_ID: "frmU_CalendarMAAG", USER_ID: SS_UserInfo.Cls_UserDetail.UserID))
+                    if (!mclsSettings.Exists(cnn, 0, "frmU_CalendarMAAG", SS_UserInfo.Cls_UserDetail.UserID))
                     {
                         mclsSettings.ModuleID = 0;
                         mclsSettings.UserID = SS_UserInfo.Cls_UserDetail.UserID;
@@ -1868,7 +1868,7 @@ namespace ShepherdsStaffCentral
                         mclsSettings.DB_Insert(cnn);
                     }
                     mclsSettings.InitializeClassMembers();
-                    mclsSettings.DB_Read(cnn, MODULE_ID: 0, FORM_ID: "frmU_CalendarMAAG", USER_ID: SS_UserInfo.Cls_UserDetail.UserID);
+                    mclsSettings.DB_Read(cnn, 0, "frmU_CalendarMAAG", SS_UserInfo.Cls_UserDetail.UserID);
                     // Setting1 to Setting9 map to the Include flags in the same order FormClosing
                     // writes them. Any text other than "true" or "false" reads as false.
                     IncludeSchedulerEvents = mclsSettings.Setting1 == "true" || mclsSettings.Setting1 == "false" ? bool.Parse(mclsSettings.Setting1) : false;

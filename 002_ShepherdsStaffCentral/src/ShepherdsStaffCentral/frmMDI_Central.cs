@@ -238,6 +238,7 @@ namespace ShepherdsStaffCentral
             AddScreen(mnuUtilities, "Backup and Restore &Photos", () => new frmU_BackupRestore(0, 2));
             AddScreen(mnuUtilities, "&E-mail", () => new frmU_Email_Main());
             AddScreen(mnuUtilities, "&Task Manager", () => new frmTaskManager());
+            AddScreen(mnuUtilities, "Month at a &Glance", () => new frmU_CalendarMAAG());
             menuMain.Items.Add(mnuUtilities);
         }
 

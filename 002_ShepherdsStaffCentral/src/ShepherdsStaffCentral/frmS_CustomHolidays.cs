@@ -31,7 +31,7 @@ namespace ShepherdsStaffCentral
             {
                 using (OleDbConnection cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
                 {
-                    new OleDbDataAdapter(new OleDbCommand("SELECT UserDefinedDateID, HolidayDate, DateDescription FROM " + SS_DB.T_UserDefinedHolidays + " ORDER BY HolidayDate", cnn)).Fill(mtblHolidays);
+                    new OleDbDataAdapter(new OleDbCommand("SELECT UserDefinedDateID, HolidayDate, Description FROM " + SS_DB.T_UserDefinedHolidays + " ORDER BY HolidayDate", cnn)).Fill(mtblHolidays);
                 }
                 grdHolidays.DataSource = mtblHolidays;
                 grdHolidays.Columns["UserDefinedDateID"].Visible = false;
@@ -54,17 +54,17 @@ namespace ShepherdsStaffCentral
                     }
                     else if (row.RowState == DataRowState.Added)
                     {
-                        cmd.CommandText = "INSERT INTO " + SS_DB.T_UserDefinedHolidays + " (UserDefinedDate, HolidayDate, DateDescription) VALUES (?, ?, ?)";
+                        cmd.CommandText = "INSERT INTO " + SS_DB.T_UserDefinedHolidays + " (UserDefinedDate, HolidayDate, Description) VALUES (?, ?, ?)";
                         cmd.Parameters.AddWithValue("@UserDefinedDate", row["HolidayDate"]);
                         cmd.Parameters.AddWithValue("@HolidayDate", row["HolidayDate"]);
-                        cmd.Parameters.AddWithValue("@DateDescription", row["DateDescription"]);
+                        cmd.Parameters.AddWithValue("@Description", row["Description"]);
                     }
                     else if (row.RowState == DataRowState.Modified)
                     {
-                        cmd.CommandText = "UPDATE " + SS_DB.T_UserDefinedHolidays + " SET UserDefinedDate = ?, HolidayDate = ?, DateDescription = ? WHERE UserDefinedDateID = ?";
+                        cmd.CommandText = "UPDATE " + SS_DB.T_UserDefinedHolidays + " SET UserDefinedDate = ?, HolidayDate = ?, Description = ? WHERE UserDefinedDateID = ?";
                         cmd.Parameters.AddWithValue("@UserDefinedDate", row["HolidayDate"]);
                         cmd.Parameters.AddWithValue("@HolidayDate", row["HolidayDate"]);
-                        cmd.Parameters.AddWithValue("@DateDescription", row["DateDescription"]);
+                        cmd.Parameters.AddWithValue("@Description", row["Description"]);
                         cmd.Parameters.AddWithValue("@ID", row["UserDefinedDateID"]);
                     }
                     else continue;
