@@ -15,7 +15,7 @@ namespace Tests
         private static T Field<T>(object obj, string strName) =>
             (T)obj.GetType().GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obj);
 
-        // A fresh Staff database made from the schema, with one room and two events, which the program then uses.
+        // A fresh Staff database made from the schema, with one room and two events (the first in the room), which the program then uses.
         private static void CreateDatabase()
         {
             string strDb = Path.Combine(Path.GetTempPath(), "sched-" + Guid.NewGuid().ToString("N") + ".mdb");
@@ -27,6 +27,7 @@ namespace Tests
             {
                 cnn.Open();
                 new OleDbCommand("INSERT INTO SchedulerRoom (RoomID, RoomName, RoomType, IsActive) VALUES (1, 'Fellowship Hall', 'Hall', True)", cnn).ExecuteNonQuery();
+                new OleDbCommand("INSERT INTO SchedulerEventRoomXRef (XRefID, EventID, RoomID, DisplayOrder) VALUES (1, 1, 1, 1)", cnn).ExecuteNonQuery();
                 foreach (var ev in new[] { (1, "Choir practice", 16), (2, "Bible study", 21) })
                 {
                     var cmd = new OleDbCommand("INSERT INTO SchedulerEvent (EventID, EventName, EventDate, EventBeginTime, EventEndTime) VALUES (?, ?, ?, ?, ?)", cnn);
@@ -44,7 +45,7 @@ namespace Tests
             SS_UserInfo.Cls_UserDetail.AccessScheduler = SS_UserInfo.Cls_UserDetail.SuperAccess;
         }
 
-        // The scheduler screen, opened as the main window opens it, lists every event in its events grid.
+        // The scheduler screen, opened as the main window opens it, lists every event in its events grid, with its rooms.
         [Fact]
         public void SchedulerScreen_EventsGridShowsTheEvents()
         {
@@ -53,7 +54,9 @@ namespace Tests
             {
                 frm.Show();
                 Application.DoEvents();
-                Assert.Equal(2, Field<CtlSSDataGrid>(frm, "grdSchedEvents").DataGridViewControl.Rows.Count);
+                DataGridView dgv = Field<CtlSSDataGrid>(frm, "grdSchedEvents").DataGridViewControl;
+                Assert.Equal(2, dgv.Rows.Count);
+                Assert.Equal("Fellowship Hall", dgv.Rows[0].Cells["RoomName1"].Value);
                 frm.Close();
             }
         }

@@ -24,7 +24,8 @@ namespace ShepherdsStaffCentral
         private static extern bool HideCaret(IntPtr hWnd);
         private void HideCaret(TextBox txt)
         {
-            HideCaret(txt.Handle);
+            // user32 is Windows' own: under Mono it is not there, and the caret stays.
+            try { HideCaret(txt.Handle); } catch (Exception ex) when (ex is EntryPointNotFoundException || ex is DllNotFoundException) { }
         }
         private void ShowCaret()
         {
@@ -1981,7 +1982,7 @@ namespace ShepherdsStaffCentral
                         mfrmCalendarDetails.txt.Text = ctl.txtEvents.Text;
                         mfrmCalendarDetails.ctl = ctl;
                         mfrmCalendarDetails.StartPosition = FormStartPosition.Manual;
-                        Point lPoint = PointToScreen(ctl.Location);
+                        Point lPoint = pnlCalendar.PointToScreen(ctl.Location);
                         lPoint.X -= 1;
                         mfrmCalendarDetails.Location = lPoint;
                         DateTime dtTemp = DateTime.Parse(ctl.ControlDate.ToString());
