@@ -15,14 +15,11 @@ namespace Tests
         private static T Field<T>(object obj, string strName) =>
             (T)obj.GetType().GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obj);
 
-        // A fresh Staff database made from the schema, with one room and two events (the first in the room), which the program then uses.
-        private static void CreateDatabase()
+        // A fresh Staff database made from the schema (the INI points at it while it lives), with one room and two
+        // events (the first in the room), which the program then uses.
+        private static StaffDatabase CreateDatabase()
         {
-            string strDb = Path.Combine(Path.GetTempPath(), "sched-" + Guid.NewGuid().ToString("N") + ".mdb");
-            string strScript = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../002_ShepherdsStaffCentral/Database/create-database.sh");
-            using (Process p = Process.Start(new ProcessStartInfo("bash", "\"" + strScript + "\" \"" + strDb + "\"") { UseShellExecute = false }))
-                p.WaitForExit();
-            SS_Project.Cls_Project.DbConnString = "Data Source=" + strDb;
+            var db = new StaffDatabase();
             using (var cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
             {
                 cnn.Open();
@@ -43,13 +40,14 @@ namespace Tests
             SS_Project.Cls_Project.ReportDbConnString = SS_Project.Cls_Project.DbConnString;
             SS_UserInfo.Cls_UserDetail.UserID = "MARY";
             SS_UserInfo.Cls_UserDetail.AccessScheduler = SS_UserInfo.Cls_UserDetail.SuperAccess;
+            return db;
         }
 
         // The scheduler screen, opened as the main window opens it, lists every event in its events grid, with its rooms.
         [Fact]
         public void SchedulerScreen_EventsGridShowsTheEvents()
         {
-            CreateDatabase();
+            using (CreateDatabase())
             using (var frm = new frmSS_Scheduler(0))
             {
                 frm.Show();
@@ -66,36 +64,38 @@ namespace Tests
         [Fact]
         public void AddEvent_SavesTheEventAndItsRoom()
         {
-            CreateDatabase();
-            var tmr = new Timer { Interval = 200 };
-            tmr.Tick += (s, e) =>
+            using (CreateDatabase())
             {
-                foreach (Form f in Application.OpenForms)
+                var tmr = new Timer { Interval = 200 };
+                tmr.Tick += (s, e) =>
                 {
-                    if (!(f is frmS_EventChooseRooms chooser) || !chooser.Visible) continue;
-                    tmr.Stop();
-                    Field<CtlSSTextBox>(chooser, "txtEventName").Text = "Youth night";
-                    Field<CtlSSButton>(chooser, "btnAssignAllRooms").PerformClick();
-                    Field<CtlSSButton>(chooser, "btnContinue").PerformClick();
-                    return;
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        if (!(f is frmS_EventChooseRooms chooser) || !chooser.Visible) continue;
+                        tmr.Stop();
+                        Field<CtlSSTextBox>(chooser, "txtEventName").Text = "Youth night";
+                        Field<CtlSSButton>(chooser, "btnAssignAllRooms").PerformClick();
+                        Field<CtlSSButton>(chooser, "btnContinue").PerformClick();
+                        return;
+                    }
+                };
+                tmr.Start();
+                using (var frm = new frmS_EventAddEdit((byte)SS_UI.AddEditMode.Add))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Field<CtlSSDateBox>(frm, "dteEventDate").DateBoxText = "12/24/2099";
+                    Field<CtlSSTextBox>(frm, "txtBeginTime").Text = "6:00 PM";
+                    Field<CtlSSTextBox>(frm, "txtEndTime").Text = "8:00 PM";
+                    Field<CtlSSButton>(frm, "btnSave").PerformClick();
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
                 }
-            };
-            tmr.Start();
-            using (var frm = new frmS_EventAddEdit((byte)SS_UI.AddEditMode.Add))
-            {
-                frm.Show();
-                Application.DoEvents();
-                Field<CtlSSDateBox>(frm, "dteEventDate").DateBoxText = "12/24/2099";
-                Field<CtlSSTextBox>(frm, "txtBeginTime").Text = "6:00 PM";
-                Field<CtlSSTextBox>(frm, "txtEndTime").Text = "8:00 PM";
-                Field<CtlSSButton>(frm, "btnSave").PerformClick();
-                Assert.Equal(DialogResult.OK, frm.DialogResult);
-            }
-            tmr.Dispose();
-            using (var cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
-            {
-                cnn.Open();
-                Assert.Equal(1, Convert.ToInt32(new OleDbCommand("SELECT COUNT(*) FROM SchedulerEvent e INNER JOIN SchedulerEventRoomXRef x ON x.EventID = e.EventID WHERE e.EventName = 'Youth night' AND x.RoomID = 1", cnn).ExecuteScalar()));
+                tmr.Dispose();
+                using (var cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
+                {
+                    cnn.Open();
+                    Assert.Equal(1, Convert.ToInt32(new OleDbCommand("SELECT COUNT(*) FROM SchedulerEvent e INNER JOIN SchedulerEventRoomXRef x ON x.EventID = e.EventID WHERE e.EventName = 'Youth night' AND x.RoomID = 1", cnn).ExecuteScalar()));
+                }
             }
         }
     }

@@ -11,5 +11,8 @@ SELECT s.*,
   c.ContactPhone1 AS ContactPhone1,
   c.ContactPhone2 AS ContactPhone2,
   c.ContactSSGrade AS ContactSSGrade,
-  c.ParentsGuardians AS ParentsGuardians
-FROM SchedulerRouteRiderXRef AS s LEFT JOIN SchedulerContact AS c ON s.ContactID = c.ContactID;
+  c.ParentsGuardians AS ParentsGuardians,
+  r.RouteName AS RouteName,
+  r.RouteType AS RouteType,
+  r.RouteLocation AS RouteLocation
+FROM (SchedulerRouteRiderXRef AS s LEFT JOIN SchedulerContact AS c ON s.ContactID = c.ContactID) LEFT JOIN SchedulerRoute AS r ON s.RouteID = r.RouteID;

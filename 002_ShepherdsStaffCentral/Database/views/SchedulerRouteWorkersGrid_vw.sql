@@ -2,6 +2,8 @@ CREATE VIEW [SchedulerRouteWorkersGrid_vw] AS
 SELECT s.*,
   c.ContactName AS ContactName,
   c.ContactType AS ContactType,
+  c.ContactHasCDL AS ContactHasCDL,
+  c.ContactIsMember AS ContactIsMember,
   trim(ifnull(c.ContactAddress1, '') || ' ' || ifnull(c.ContactAddress2, '')) AS ContactAddress,
   c.ContactAddressDirections AS ContactAddressDirections,
   c.ContactBirthdate AS ContactBirthDate,
