@@ -10,6 +10,14 @@ if [ -z "${SS_TEST_NAMESPACE:-}" ] && [ "$(id -u)" = 0 ] && command -v unshare >
 fi
 dotnet build ShepherdsStaff.sln -c Release -nologo -v q
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+# The programs start with their INI in place (start.sh writes it), so tests that use no database of their own
+# find one too, whatever order they run in.
+ini="/RENVATRA Shepherds Staff 8/staff8.ini"
+if [ ! -f "$ini" ]; then
+  mkdir -p "$(dirname "$ini")"; base="$(mktemp -d)"
+  002_ShepherdsStaffCentral/Database/create-database.sh "$base/Staff.mdb"
+  printf 'DatabasePath=%s\r\nDatabaseName=Staff.mdb\r\n' "$base" > "$ini"
+fi
 export MONO_IOMAP=all XDG_DATA_HOME="$(mktemp -d)"  # the per-user report work database too
 cmd=(mono "$runner" tests/bin/Release/net48/Tests.dll -noshadow -parallel none)
 if [ -z "${DISPLAY:-}" ]; then cmd=(xvfb-run -a -s "-screen 0 1280x1024x24" "${cmd[@]}"); fi
