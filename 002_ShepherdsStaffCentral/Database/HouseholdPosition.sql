@@ -1,6 +1,6 @@
 CREATE TABLE [HouseholdPosition] (
   [PositionNumber] BYTE,
-  [PositionName] TEXT(255)
+  [PositionName] TEXT(255) COLLATE NOCASE
 );
 -- The positions a person holds in a household (People.HouseholdPosition), named as the person editor compares them.
 INSERT INTO [HouseholdPosition] VALUES (1, 'Head');
