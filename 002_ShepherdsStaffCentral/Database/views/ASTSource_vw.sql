@@ -1,3 +1,4 @@
 CREATE VIEW [ASTSource_vw] AS
-SELECT p.*
-FROM People AS p LEFT JOIN Households AS h ON p.HouseID = h.HouseID;
+SELECT ActivityID AS RecordID, PersonID, 10 AS ListType, 'Activity' AS ListTypeName, Activity AS ListName FROM Activity
+UNION ALL SELECT SkillID, PersonID, 11, 'Skill', Skill FROM Skill
+UNION ALL SELECT TrainingID, PersonID, 12, 'Training', TrainingClass FROM Training;
