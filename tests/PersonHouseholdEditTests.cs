@@ -74,6 +74,20 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void ChangedHouseholdAddress_IsSavedToItsAddress()
+        {
+            using (var db = Smiths())
+            using (var frm = new frmM_PersonHouseholdEdit(1, 1))
+            {
+                Run(frm.Show);
+                Assert.Equal("12 Oak St", Ctl<CtlSSTextBox>(frm, "txtHouseholdAddressAddressLine1").Text);
+                Ctl<CtlSSTextBox>(frm, "txtHouseholdAddressAddressLine1").Text = "14 Elm St";
+                Run(Ctl<CtlSSButton>(frm, "btnFormSave").PerformClick);
+                Assert.Equal("14 Elm St|1", db.Run("SELECT a.Line1 || '|' || h.HouseID FROM Households h JOIN Addresses a ON a.AddressID = h.PrimaryAddressID"));
+            }
+        }
+
         // Add person on the editor's bar opens the add dialog on the shown person's household; the person added
         // there joins it and the editor shows the new person.
         [Fact]
