@@ -223,6 +223,7 @@ namespace ShepherdsStaffCentral
             AddScreen(mnuReports, "&Dashboard", () => new frmR_Dashboard(HeightAdjustment, false));
             AddScreen(mnuReports, "&Subgroups", () => new frmSubgroupsGrid());
             AddScreen(mnuReports, "&Labels", () => new frmR_Labels(HeightAdjustment));
+            AddScreen(mnuReports, "&Report writer", () => new frmR_ReportWriter(HeightAdjustment));
             AddScreen(mnuReports, "United Methodist report", () => new frmR_DenominationUM());
             AddScreen(mnuReports, "WELS report", () => new frmR_DenominationWELS());
             menuMain.Items.Add(mnuReports);

@@ -7,7 +7,7 @@ namespace ShepherdsStaffCentral
         /// <summary>
         /// Identifies the three report-writer sections: content, layout, and chart view.
         /// </summary>
-        private enum eTabs
+        private enum tabReportWriter_TabIndex
         {
             Content,
             Layout,

@@ -5,6 +5,7 @@ using static ShepherdsStaffCentral.SS_Project;
 using static ShepherdsStaffCentral.SS_ReportWriter;
 using static ShepherdsStaffCentral.SS_DB;
 using static ShepherdsStaffCentral.SS_Data;
+using static ShepherdsStaffCentral.SS_UI;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -33,7 +34,7 @@ namespace ShepherdsStaffCentral
 		private int mintReport_HouseholdID;
 		private bool mbIsReportLoading;
 		private bool mbWorkTablesHaveBeenCreated;
-		private const short mucMaxFields = 10;
+		private const short mintMAX_REPORT_COLUMNS = 10;
 
 		private System.Windows.Forms.ToolTip toolTip1;
 		private System.Windows.Forms.Panel pnlSidebarCommands;
@@ -770,14 +771,14 @@ namespace ShepherdsStaffCentral
 				objFieldDef = new Cls_DatabaseFieldDefinition();
 
 				//ColHeading# Fields...
-				for (int i = 0; i <= mucMaxFields - 1; i++)
+				for (int i = 0; i <= mintMAX_REPORT_COLUMNS - 1; i++)
 				{
 					objFieldDef.InitializeClassMembers("ColHeading" + (i + 1), typeof(string), 50);
 					objWorkingTableDef.AddFieldDefinition(ref objFieldDef);
 				}
 
 				//ColDataType# Fields...
-				for (int i = 0; i <= mucMaxFields - 1; i++)
+				for (int i = 0; i <= mintMAX_REPORT_COLUMNS - 1; i++)
 				{
 					objFieldDef.InitializeClassMembers("ColDataType" + (i + 1), typeof(byte), 50);
 					objWorkingTableDef.AddFieldDefinition(ref objFieldDef);
@@ -826,7 +827,7 @@ namespace ShepherdsStaffCentral
 				objWorkingTableDef.AddFieldDefinition(ref objFieldDef);
 
 				//Column# Fields...
-				for (int i = 0; i <= mucMaxFields - 1; i++)
+				for (int i = 0; i <= mintMAX_REPORT_COLUMNS - 1; i++)
 				{
 					objFieldDef.InitializeClassMembers("Column" + (i + 1), typeof(string), 255);
 					objWorkingTableDef.AddFieldDefinition(ref objFieldDef);

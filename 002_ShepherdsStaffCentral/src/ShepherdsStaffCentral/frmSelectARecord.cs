@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace ShepherdsStaffCentral
 {
     /// <summary>
-    /// Picks one person (record type 11) or one household (record type 10) by name. The list
+    /// Picks one person (record type 11), household (10), event (12) or fund (13) by name. The list
     /// narrows to the names that contain the typed text; OK hands back the chosen record's ID
     /// and name in SelectedRecordID and SelectedRecordName.
     /// </summary>
@@ -14,6 +14,8 @@ namespace ShepherdsStaffCentral
     {
         public const short RecordType_Household = 10;
         public const short RecordType_Person = 11;
+        public const short RecordType_Event = 12;
+        public const short RecordType_Fund = 13;
 
         private readonly TextBox txtSearch = new TextBox { Dock = DockStyle.Top };
         private readonly ListBox lboRecords = new ListBox { Dock = DockStyle.Fill, IntegralHeight = false };
@@ -27,7 +29,7 @@ namespace ShepherdsStaffCentral
         public frmSelectARecord(string strConnString, short siRecordType, int intDefaultRecordID)
         {
             bool bHouseholds = siRecordType == RecordType_Household;
-            Text = bHouseholds ? "Select a household" : "Select a person";
+            Text = bHouseholds ? "Select a household" : siRecordType == RecordType_Event ? "Select an event" : siRecordType == RecordType_Fund ? "Select a fund" : "Select a person";
             ClientSize = new Size(360, 420);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MinimizeBox = MaximizeBox = false;
@@ -43,6 +45,8 @@ namespace ShepherdsStaffCentral
 
             string strSQL = bHouseholds
                 ? "SELECT HouseID AS KeyID, HouseholdName AS ValueText FROM " + SS_DB.T_Households + " WHERE ArchivalDateTime IS NULL ORDER BY HouseholdName;"
+                : siRecordType == RecordType_Event ? "SELECT EventID AS KeyID, EventName AS ValueText FROM " + SS_DB.T_AttendanceEvent + " ORDER BY EventName;"
+                : siRecordType == RecordType_Fund ? "SELECT FundID AS KeyID, FundName AS ValueText FROM " + SS_DB.T_ContributionFunds + " ORDER BY FundName;"
                 : "SELECT PersonID AS KeyID, LastName & ', ' & FirstName AS ValueText FROM " + SS_DB.T_People + " WHERE ArchivalDateTime IS NULL ORDER BY LastName, FirstName;";
             var lst = new System.Collections.Generic.List<SS_Data.SS_KeyValuePair>();
             using (OleDbConnection cnn = new OleDbConnection(strConnString))
