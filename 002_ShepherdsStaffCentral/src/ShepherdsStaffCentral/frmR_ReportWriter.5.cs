@@ -198,8 +198,7 @@ namespace ShepherdsStaffCentral
                 {
                     if (mlstFields[i].FieldID > 0) cbo.Items.Add(new SS_Data.SS_KeyValuePair(i + 1, (i + 1) + ". " + mlstFields[i].DisplayText));
                 }
-                ComboBox cboRef = cbo;
-                if (!SS_UI.FindKeyInKeyValuePairComboBox(ref cboRef, intKey)) cbo.SelectedIndex = 0;
+                SelectKey(cbo, intKey);
                 mbIsReportLoading = bLoading;
             }
         }
@@ -256,7 +255,7 @@ namespace ShepherdsStaffCentral
                     txtReportDescription.Text = mclsRpt.ReportDescription;
 
                     // who the report is for, with the subgroup, list, person or household it names
-                    SS_UI.FindKeyInKeyValuePairComboBox(ref cboReportWho, mclsRpt.ReportWho);
+                    SelectKey(cboReportWho, mclsRpt.ReportWho);
                     mintReport_SubgroupID = mclsRpt.ReportWho == (int)SS_Reporting.geDataFilterType.Subgroup ? mclsRpt.WhoID : 0;
                     mintReport_PersonID = mclsRpt.ReportWho == (int)SS_Reporting.geDataFilterType.OnePerson ? mclsRpt.WhoID : 0;
                     mintReport_HouseholdID = mclsRpt.ReportWho == (int)SS_Reporting.geDataFilterType.OneHousehold ? mclsRpt.WhoID : 0;
@@ -294,9 +293,9 @@ namespace ShepherdsStaffCentral
                 }
                 RefreshFieldCombos();
 
-                SS_UI.FindKeyInKeyValuePairComboBox(ref cboSortBy1, mclsRpt.SortBy1);
-                SS_UI.FindKeyInKeyValuePairComboBox(ref cboSortBy2, mclsRpt.SortBy2);
-                SS_UI.FindKeyInKeyValuePairComboBox(ref cboSortBy3, mclsRpt.SortBy3);
+                SelectKey(cboSortBy1, mclsRpt.SortBy1);
+                SelectKey(cboSortBy2, mclsRpt.SortBy2);
+                SelectKey(cboSortBy3, mclsRpt.SortBy3);
                 chkSortBy1Descending.Checked = mclsRpt.SortBy1Descending;
                 chkSortBy2Descending.Checked = mclsRpt.SortBy2Descending;
                 chkSortBy3Descending.Checked = mclsRpt.SortBy3Descending;
@@ -307,10 +306,10 @@ namespace ShepherdsStaffCentral
                 // layout: portrait, landscape or one of the specialized ones
                 rdoLayoutPortrait.Checked = mclsRpt.ReportLayout == (int)geRW_ReportLayouts.Portrait;
                 rdoLayoutLandscape.Checked = mclsRpt.ReportLayout == (int)geRW_ReportLayouts.Landscape;
-                ComboBox cboLayoutRef = cboLayout;
-                rdoLayoutSpecialized.Checked = SS_UI.FindKeyInKeyValuePairComboBox(ref cboLayoutRef, mclsRpt.ReportLayout);
+                if (!rdoLayoutPortrait.Checked && !rdoLayoutLandscape.Checked) SelectKey(cboLayout, mclsRpt.ReportLayout);
+                rdoLayoutSpecialized.Checked = !rdoLayoutPortrait.Checked && !rdoLayoutLandscape.Checked;
                 ProcessLayoutSelection(mclsRpt.ReportLayout);
-                SS_UI.FindKeyInKeyValuePairComboBox(ref cboPhotoSize, mclsRpt.PhotoSize);
+                SelectKey(cboPhotoSize, mclsRpt.PhotoSize);
                 chkIncludePhotoDesc.Checked = mclsRpt.IncludePhotoDesc;
                 chkIncludeNoPhoto.Checked = mclsRpt.IncludeNoPhoto;
                 chkShowPhotoFrame.Checked = mclsRpt.ShowPhotoFrame;
@@ -325,8 +324,8 @@ namespace ShepherdsStaffCentral
                 chkSeparateRowsWithALine.Checked = mclsRpt.SeparateRowsWithALine;
                 chkTruncateText.Checked = mclsRpt.TruncateText;
 
-                SS_UI.FindKeyInKeyValuePairComboBox(ref cboGraphFieldA, mclsRpt.GraphFieldA);
-                SS_UI.FindKeyInKeyValuePairComboBox(ref cboGraphFieldB, mclsRpt.GraphFieldB);
+                SelectKey(cboGraphFieldA, mclsRpt.GraphFieldA);
+                SelectKey(cboGraphFieldB, mclsRpt.GraphFieldB);
                 txtGraphTitle1.Text = mclsRpt.GraphTitle1;
                 txtGraphTitle2.Text = mclsRpt.GraphTitle2;
                 txtGraphTitle3.Text = mclsRpt.GraphTitle3;
@@ -345,6 +344,12 @@ namespace ShepherdsStaffCentral
                 mbIsReportLoading = false;
                 Cursor.Current = Cursors.Default;
             }
+        }
+
+        // Selects the item with the key, else the first item (a report saved before the list had its value).
+        private static void SelectKey(ComboBox cbo, int intKey)
+        {
+            if (!SS_UI.FindKeyInKeyValuePairComboBox(ref cbo, intKey)) cbo.SelectedIndex = 0;
         }
 
         /// <summary>
