@@ -692,6 +692,7 @@ namespace ShepherdsStaffCentral
                             da.Fill(dt);
                         }
                         chtRW.InitChart(new DataTable[] { dt }, txtGraphTitle1.Text, txtGraphTitle2.Text, txtGraphTitle3.Text, bHas2Fields ? 2 : 1);
+                        tabReportWriter.SelectedIndex = (int)tabReportWriter_TabIndex.Graph;
                     }
                 }
 
