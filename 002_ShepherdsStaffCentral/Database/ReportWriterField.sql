@@ -8,8 +8,8 @@ CREATE TABLE [ReportWriterField] (
   [CategoryDisplayOrder] SHORT,
   [UserDefinedFieldID] LONG,
   [FieldSuffix] TEXT(255),
-  [ShowEventSelectionWindow] YESNO,
-  [ShowFundSelectionWindow] YESNO
+  [ShowEventSelectionWindow] YESNO DEFAULT 0,
+  [ShowFundSelectionWindow] YESNO DEFAULT 0
 );
 -- The report writer's field list: each field's column in its source view (FieldSQL), its category (100 contact,
 -- 200 household, 300 personal, 400 church, 990 text characters) and data type (1 text, 2 date, 3 number, 4 yes/no).
