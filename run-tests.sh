@@ -3,10 +3,12 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 # The programs keep their settings at a fixed path (/RENVATRA Shepherds Staff 8): as root, the tests run in a
-# private mount namespace with that folder empty, so no other run on the machine shares it.
+# private mount namespace with that folder to itself, so no other run on the machine shares it. The folder starts with
+# an INI that names no database: the program reads the INI the first time its settings are used, and without one it
+# stops at an error dialog, whichever test (in xunit's order) comes first; the tests that need the INI point it at their own database.
 if [ -z "${SS_TEST_NAMESPACE:-}" ] && [ "$(id -u)" = 0 ] && command -v unshare >/dev/null; then
   mkdir -p "/RENVATRA Shepherds Staff 8"
-  exec env SS_TEST_NAMESPACE=1 unshare -m bash -c 'mount -t tmpfs none "/RENVATRA Shepherds Staff 8" && exec ./run-tests.sh'
+  exec env SS_TEST_NAMESPACE=1 unshare -m bash -c 'mount -t tmpfs none "/RENVATRA Shepherds Staff 8" && printf "DatabasePath=/nonexistent\r\nDatabaseName=Staff.mdb\r\n" > "/RENVATRA Shepherds Staff 8/staff8.ini" && exec ./run-tests.sh'
 fi
 dotnet build ShepherdsStaff.sln -c Release -nologo -v q
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
