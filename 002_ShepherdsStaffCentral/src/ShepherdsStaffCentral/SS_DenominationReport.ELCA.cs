@@ -125,11 +125,11 @@ namespace ShepherdsStaffCentral
             }
 
             /// <summary>The people (PersonID, PersonName and the dates and reasons the questions read) who meet the condition.</summary>
-            private static DataTable GetPeople(OleDbConnection cnn, string strWhere, params object[] arrValues)
+            internal static DataTable GetPeople(OleDbConnection cnn, string strWhere, params object[] arrValues)
             {
                 var dt = new DataTable();
                 using (var cmd = new OleDbCommand("SELECT PersonID, LastName + ', ' + FirstName AS PersonName, BirthDate, BaptismDate, ChurchDefined1Date, " +
-                    "ReceivedBy, RemovedBy FROM People WHERE (HouseholdPosition > 0) AND " + strWhere, cnn))
+                    "ReceivedBy, RemovedBy, Sex, EthnicOrigin, HouseID, ChurchSchoolGradeNumber, MembershipCode FROM People WHERE (HouseholdPosition > 0) AND " + strWhere, cnn))
                 {
                     foreach (object objValue in arrValues)
                         cmd.Parameters.AddWithValue("?", objValue);
@@ -139,7 +139,7 @@ namespace ShepherdsStaffCentral
                 return dt;
             }
 
-            private static double GetValue(OleDbConnection cnn, string strSQL, params object[] arrValues)
+            internal static double GetValue(OleDbConnection cnn, string strSQL, params object[] arrValues)
             {
                 using (var cmd = new OleDbCommand(strSQL, cnn))
                 {
@@ -151,7 +151,7 @@ namespace ShepherdsStaffCentral
             }
 
             /// <summary>Whole years from the birth date to the date, or -1 when either is missing.</summary>
-            private static int AgeAt(object objBirth, object objDate)
+            internal static int AgeAt(object objBirth, object objDate)
             {
                 if (!(objBirth is DateTime) || !(objDate is DateTime))
                     return -1;

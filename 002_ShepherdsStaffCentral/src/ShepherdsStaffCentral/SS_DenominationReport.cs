@@ -387,7 +387,7 @@ namespace ShepherdsStaffCentral
                 {
                     int iTempInt;
                     ComboBox cboTempMonth = (ComboBox)frmCallingForm.Controls["tabDenom"].Controls["pgChurchInfo"].Controls["cboEndingMonth"];
-                    if (cboTempMonth.Visible)
+                    if (cboTempMonth != null && cboTempMonth.Visible)
                         iTempInt = cboTempMonth.SelectedIndex + 1;
                     else
                         iTempInt = 12;

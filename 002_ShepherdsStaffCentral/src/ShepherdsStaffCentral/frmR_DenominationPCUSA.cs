@@ -10,6 +10,233 @@ namespace ShepherdsStaffCentral
 {
     public partial class frmR_DenominationPCUSA : Form
 	{
+        public Dictionary<CtlSSDenomSubQuestion, CustomQuestionControlsClass> dctSS_DenomSubQuestions = new Dictionary<CtlSSDenomSubQuestion, CustomQuestionControlsClass>();
+        public Dictionary<CtlSSDenomQuestion, CustomQuestionControlsClass> dctSS_DenomQuestions = new Dictionary<CtlSSDenomQuestion, CustomQuestionControlsClass>();
+        public Dictionary<ctlSSDenomSelectionBox, CustomSelectionBoxClass> dctSS_SelectionBoxes = new Dictionary<ctlSSDenomSelectionBox, CustomSelectionBoxClass>();
+        public Dictionary<TextBox, TextBoxControlsClass> dctSS_TextBoxes = new Dictionary<TextBox, TextBoxControlsClass>();
+        public Dictionary<CtlSSButton, CtlSSButtonControlsClass> dctSS_ControlButtons = new Dictionary<CtlSSButton, CtlSSButtonControlsClass>();
+
+        public frmR_DenominationPCUSA()
+        {
+            InitializeComponent();
+            WireUpEvents();
+        }
+
+        /// <summary>SetupUI builds the dictionaries everything after it reads; the church labels are the printed church section.</summary>
+        private void frmR_DenominationPCA_USA_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                SetupUI();
+                var churchInfo = new SS_DenominationReport.Church_Info(1, this);
+                lblChurchName.Text = churchInfo.sChurchName;
+                lblChurchAddress.Text = churchInfo.sChurchAddress1;
+                lblChurchCityStateZipCountry.Text = churchInfo.sChurchCity + ", " + churchInfo.sChurchState + " " + churchInfo.sChurchZip;
+                lblChurchDenomination.Text = churchInfo.sDenomination;
+                lblChurchEmailAddress.Text = churchInfo.sChurchEmailAddress;
+                lblChurchPhoneNumber.Text = churchInfo.sChurchPhone;
+                lblChurchWebsite.Text = churchInfo.sChurchWebSite;
+                lblChurchIDInDenomination.Text = churchInfo.sDenomID;
+            }
+            catch (Exception ex)
+            {
+                SS_ErrorHandling.ProcessError(this, ex, "0012", MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0);
+            }
+        }
+
+        /// <summary>Reads the saved settings (true) and calculates, then shows the figures.</summary>
+        private void frmR_DenominationPCA_USA_Shown(object sender, EventArgs e)
+        {
+            CalculateReport(true);
+            FillInDetails();
+        }
+
+        private void DoQuestionHelp_ButtonClicked(object sender, EventArgs e)
+        {
+            SS_Messaging.DisplayInfoMsg(((CtlSSDenomQuestion)sender).QuestionText.Text, "Help...");
+        }
+
+        private void DoSubQuestionHelp_ButtonClicked(object sender, EventArgs e)
+        {
+            SS_Messaging.DisplayInfoMsg(((CtlSSDenomSubQuestion)sender).QuestionText.Text, "Help...");
+        }
+
+        /// <summary>
+        /// An info button shows its explanation, if it has one, then the people behind its figure (the report issues
+        /// CalculateReportPCA_USA handed it); a question shows its issues.
+        /// </summary>
+        private void DoSubQuestionInfo_ButtonClicked(object sender, EventArgs e)
+        {
+            try
+            {
+                List<string> lstIssues = null;
+                string strTitle = "";
+                if (sender is CtlSSButton b && dctSS_ControlButtons.ContainsKey(b))
+                {
+                    var c = dctSS_ControlButtons[b];
+                    if (!string.IsNullOrEmpty(c.sMessage))
+                        SS_Messaging.DisplayInfoMsg(c.sMessage, c.sMessageHeader ?? "");
+                    lstIssues = c.lstOfIssues;
+                    strTitle = c.sText ?? c.sMessageHeader ?? "";
+                }
+                else if (sender is CtlSSDenomQuestion q && dctSS_DenomQuestions.ContainsKey(q))
+                    lstIssues = dctSS_DenomQuestions[q].lstPCA_USA_Issues;
+                else if (sender is CtlSSDenomSubQuestion sq && dctSS_DenomSubQuestions.ContainsKey(sq))
+                {
+                    lstIssues = dctSS_DenomSubQuestions[sq].lstPCA_USA_Issues;
+                    strTitle = dctSS_DenomSubQuestions[sq].sTextInitialValue;
+                }
+
+                if (lstIssues != null && lstIssues.Count > 0)
+                {
+                    lstIssues.Sort();
+                    using (var reportIssuesForm = new frmU_GenericList(lstIssues, "Report Issues and Details for '" + strTitle + "'"))
+                        reportIssuesForm.ShowDialog(this);
+                }
+            }
+            catch (Exception ex)
+            {
+                SS_ErrorHandling.ProcessError(this, ex, "0011", MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0);
+            }
+        }
+
+        /// <summary>Lets the user choose the box's items (events, accounts, activities); every chosen item comes back checked.</summary>
+        private void DoSubGetItemsForCheckBox_ButtonClicked(object sender, EventArgs e)
+        {
+            var b = (ctlSSDenomSelectionBox)sender;
+            var c = dctSS_SelectionBoxes[b];
+            using (var item2SelectForm = new frmU_SelectItems(ref c.dctListFromSelectItemsForm, c.geSelectionMade))
+                item2SelectForm.ShowDialog(this);
+
+            b.chklbxItemsChosen.Items.Clear();
+            b.chklbxItemsChosen.ValueMember = SS_Data.SS_KeyFieldName;
+            b.chklbxItemsChosen.DisplayMember = SS_Data.SS_ValueFieldName;
+            foreach (var kvp in c.dctListFromSelectItemsForm)
+                b.chklbxItemsChosen.Items.Add(new SS_Data.SS_KeyValuePair(kvp.Key, kvp.Value), true);
+        }
+
+        /// <summary>
+        /// Beginning active membership per the database: the ending active membership less the year's gains plus its
+        /// losses, from the figures just calculated (true) or from the text boxes as they stand (false).
+        /// </summary>
+        public int CalculateBeginningMembership(bool bFromCalculatedValues)
+        {
+            int Figure(TextBox t)
+            {
+                int.TryParse((bFromCalculatedValues ? dctSS_TextBoxes[t].sValue : t.Text).Replace(",", ""), out int intValue);
+                return intValue;
+            }
+            return Figure(txtTotalEndingActiveMembership) - Figure(txtTotalGains) + Figure(txtTotalLosses);
+        }
+
+        /// <summary>The Reset button puts the calculated beginning membership in place of the one entered.</summary>
+        private void ctlSS_ResetButton_Click(object sender, EventArgs e)
+        {
+            txtBeginningActiveMembership.Text = CalculateBeginningMembership(false).ToString();
+        }
+
+        /// <summary>A text box that takes a count (the persons with a disability) accepts only a whole number.</summary>
+        private void txtBox_Validating_OnlyNumbersAllowed(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            var t = (TextBox)sender;
+            if (t.Text.Trim().Length > 0 && !int.TryParse(t.Text.Trim(), out _))
+            {
+                SS_Messaging.DisplayInfoMsg("Please enter a whole number.", "Numbers only...");
+                e.Cancel = true;
+            }
+        }
+
+        private void txtBox_Validated_OnlyNumbersAllowed(object sender, EventArgs e)
+        {
+            var t = (TextBox)sender;
+            if (t.Text.Trim().Length == 0)
+                t.Text = "0";
+        }
+
+        /// <summary>
+        /// True when no account is chosen in two receipt boxes, nor in two expense boxes (each account is reported once).
+        /// </summary>
+        private bool VerifyReportSettings()
+        {
+            try
+            {
+                var arrGroups = new[] {
+                    new[] { ctlSSDenomSelectionBox_lstReceipts_1, ctlSSDenomSelectionBox_lstReceipts_2, ctlSSDenomSelectionBox_lstReceipts_3,
+                        ctlSSDenomSelectionBox_lstReceipts_4, ctlSSDenomSelectionBox_lstReceipts_5, ctlSSDenomSelectionBox_lstReceipts_6 },
+                    new[] { ctlSSDenomSelectionBox_lstExpense01, ctlSSDenomSelectionBox_lstExpense02, ctlSSDenomSelectionBox_lstExpense03, ctlSSDenomSelectionBox_lstExpense04,
+                        ctlSSDenomSelectionBox_lstExpense05, ctlSSDenomSelectionBox_lstExpense06, ctlSSDenomSelectionBox_lstExpense07, ctlSSDenomSelectionBox_lstExpense08 } };
+                foreach (var arrBoxes in arrGroups)
+                {
+                    for (int j = 0; j < arrBoxes.Length; j++)
+                    {
+                        for (int k = j + 1; k < arrBoxes.Length; k++)
+                        {
+                            string strMessage = "Please correct the problem before continuing.  " + Environment.NewLine + "You have duplicated one or more accounts between "
+                                + dctSS_SelectionBoxes[arrBoxes[j]].sHeader + " and " + dctSS_SelectionBoxes[arrBoxes[k]].sHeader + Environment.NewLine;
+                            if (SS_DenominationReport.ItemDataDupsExist(arrBoxes[j].chklbxItemsChosen, arrBoxes[k].chklbxItemsChosen, strMessage))
+                                return false;
+                        }
+                    }
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                SS_ErrorHandling.ProcessError(this, ex, "0007", MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0);
+                return false;
+            }
+        }
+
+        /// <summary>Creates and fills the work table, shows it in the report preview, then clears it.</summary>
+        private void PrintReport()
+        {
+            try
+            {
+                Cursor.Current = Cursors.WaitCursor;
+                string strTableName = "DenominationAnnualRpt";
+                if (CreateReportWorkTable(strTableName) != null && FillReportWorkTable(strTableName))
+                {
+                    using (var crvs = new SS_Reporting.Cls_CrystalReportViewerSettings())
+                    {
+                        crvs.CrystalParameterList.Add(new SS_Reporting.Cls_CrystalReportsParameter("ChurchName", typeof(string), SS_System.Global_ChurchName));
+                        string strReportTitle = SS_DenominationReport.gdteBegin.Year.ToString() + " PC(USA) Statistical Report";
+                        crvs.CrystalParameterList.Add(new SS_Reporting.Cls_CrystalReportsParameter("ReportTitle", typeof(string), strReportTitle));
+                        crvs.CrystalParameterList.Add(new SS_Reporting.Cls_CrystalReportsParameter("ReportSubtitle1", typeof(string),
+                            "From " + SS_DenominationReport.gdteBegin.ToShortDateString() + " through " + SS_DenominationReport.gdteEnd.ToShortDateString()));
+                        crvs.ReportDBLocation = SS_Project.Cls_Project.ReportDbLocation;
+                        crvs.ReportDefaultTitle = strReportTitle;
+                        crvs.ReportFileName = "M-Denominational-2.rpt";
+                        crvs.ReportFontName = "Courier New";
+                        crvs.ShowDrillDown = false;
+                        crvs.ShowTree = false;
+
+                        var formScreen = Screen.FromControl(this);
+                        using (var frm = new frmReportPreview(crvs, ref formScreen))
+                        {
+                            Form f1 = frm;
+                            Form f2 = this;
+                            SS_UI.CenterFormToParent(in f1, in f2);
+                            frm.ShowDialog();
+                        }
+                    }
+
+                    using (var conLocal = new OleDbConnection(SS_Project.Cls_Project.ReportDbConnString))
+                    {
+                        conLocal.Open();
+                        SS_Reporting.ClearWorkTable(in conLocal, strTableName);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                SS_ErrorHandling.ProcessError(this, ex, "0005", MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0);
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
+            }
+        }
+
 		/// <summary>
 		/// Builds the lookup dictionaries that later steps read and write. Each question,
 		/// sub-question, selection box, text box and button found on the form's tab pages is paired

@@ -1,0 +1,50 @@
+extern alias ssc;
+using System.Linq;
+using System.Windows.Forms;
+using ssc::ShepherdsStaffCentral;
+using Xunit;
+
+namespace Tests
+{
+    // The PC(USA) report, opened as the Membership screen opens it, counts 2025's communicant members (code 0)
+    // received, removed and active at the end of the year, and the year's baptisms, from the database.
+    public sealed class DenominationPCUSATests : System.IDisposable
+    {
+        readonly StaffDatabase db = new StaffDatabase();
+
+        public DenominationPCUSATests()
+        {
+            db.Run("INSERT INTO People (PersonID, FirstName, LastName, Sex, HouseID, HouseholdPosition, IsMember, MembershipCode, IsBaptized, " +
+                "ReceivedDate, ReceivedBy, RemovedBy, RemovedDate, BaptismDate, BirthDate) VALUES " +
+                "(1, 'John', 'Adams', 'Male', 1, 1, True, 0, True, #5/1/2010#, 'Transfer', Null, Null, #1/1/1960#, #3/1/1960#), " +
+                "(2, 'Grace', 'Kim', 'Female', 2, 1, True, 0, True, #3/2/2025#, 'Profession of Faith', Null, Null, #3/2/2025#, #1/1/2015#), " +
+                "(3, 'Peter', 'Lee', 'Male', 3, 1, True, 0, True, #6/1/2025#, 'Certificate', Null, Null, #1/1/1980#, #1/1/1980#), " +
+                "(4, 'Ruth', 'Baker', 'Female', 4, 1, True, 0, True, #1/1/2001#, 'Transfer', 'Death', #8/10/2025#, #1/1/1930#, #1/1/1930#), " +
+                "(5, 'Sam', 'Adams', 'Male', 1, 3, True, 2, False, #1/1/2020#, Null, Null, Null, Null, #2/1/2020#)");
+        }
+
+        public void Dispose() => db.Dispose();
+
+        [Fact]
+        public void SaveAndCalculate_CountsGainsLossesActiveMembersAndBaptisms()
+        {
+            using (var frm = new frmR_DenominationPCUSA())
+            {
+                frm.Show();
+                Application.DoEvents();
+                ((NumericUpDown)frm.Controls.Find("updnReportingYear", true).Single()).Value = 2025;
+                ((Button)frm.Controls.Find("btnSaveAndCalculate", true).Single()).PerformClick();
+                string Text(string strName) => frm.Controls.Find(strName, true).Single().Text;
+                Assert.Equal("1", Text("txtGains17AndUnder"));               // Grace, 10
+                Assert.Equal("1", Text("txtGainsCertificate"));              // Peter
+                Assert.Equal("1", Text("txtLossesDeath"));                   // Ruth
+                Assert.Equal("3", Text("txtTotalEndingActiveMembership"));   // John, Grace, Peter
+                Assert.Equal("2", Text("txtActiveMembershipMale"));
+                Assert.Equal("2", Text("txtBegActiveMembPerSS"));            // 3 - 2 gained + 1 lost
+                Assert.Equal("1", Text("txtBaptismsChildTotal"));            // Grace
+                Assert.Equal("1", Text("txtAffiliateMembers"));              // Sam
+                Assert.Equal("3", Text("txtPotentialGivingUnits"));          // households 1, 2, 3
+            }
+        }
+    }
+}
