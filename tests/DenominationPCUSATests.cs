@@ -16,11 +16,11 @@ namespace Tests
         {
             db.Run("INSERT INTO People (PersonID, FirstName, LastName, Sex, HouseID, HouseholdPosition, IsMember, MembershipCode, IsBaptized, " +
                 "ReceivedDate, ReceivedBy, RemovedBy, RemovedDate, BaptismDate, BirthDate) VALUES " +
-                "(1, 'John', 'Adams', 'Male', 1, 1, True, 0, True, #5/1/2010#, 'Transfer', Null, Null, #1/1/1960#, #3/1/1960#), " +
-                "(2, 'Grace', 'Kim', 'Female', 2, 1, True, 0, True, #3/2/2025#, 'Profession of Faith', Null, Null, #3/2/2025#, #1/1/2015#), " +
-                "(3, 'Peter', 'Lee', 'Male', 3, 1, True, 0, True, #6/1/2025#, 'Certificate', Null, Null, #1/1/1980#, #1/1/1980#), " +
-                "(4, 'Ruth', 'Baker', 'Female', 4, 1, True, 0, True, #1/1/2001#, 'Transfer', 'Death', #8/10/2025#, #1/1/1930#, #1/1/1930#), " +
-                "(5, 'Sam', 'Adams', 'Male', 1, 3, True, 2, False, #1/1/2020#, Null, Null, Null, Null, #2/1/2020#)");
+                "(1, 'John', 'Adams', 'M', 1, 1, True, 0, True, #5/1/2010#, 'Transfer', Null, Null, #1/1/1960#, #3/1/1960#), " +
+                "(2, 'Grace', 'Kim', 'F', 2, 1, True, 0, True, #3/2/2025#, 'Profession of Faith', Null, Null, #3/2/2025#, #1/1/2015#), " +
+                "(3, 'Peter', 'Lee', 'M', 3, 1, True, 0, True, #6/1/2025#, 'Certificate', Null, Null, #1/1/1980#, #1/1/1980#), " +
+                "(4, 'Ruth', 'Baker', 'F', 4, 1, True, 0, True, #1/1/2001#, 'Transfer', 'Death', #8/10/2025#, #1/1/1930#, #1/1/1930#), " +
+                "(5, 'Sam', 'Adams', 'M', 1, 3, True, 2, False, #1/1/2020#, Null, Null, Null, Null, #2/1/2020#)");
         }
 
         public void Dispose() => db.Dispose();
