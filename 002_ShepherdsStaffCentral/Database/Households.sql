@@ -8,7 +8,7 @@ CREATE TABLE [Households] (
   [EmailAddress] TEXT(255) COLLATE NOCASE,
   [MinistryGroup] TEXT(255) COLLATE NOCASE,
   [PersonAssigned] TEXT(255) COLLATE NOCASE,
-  [SendNewsletter] TEXT(255) COLLATE NOCASE,
+  [SendNewsletter] YESNO DEFAULT 0,
   [NewsletterMethod] TEXT(255) COLLATE NOCASE,
   [HouseholdType] TEXT(255) COLLATE NOCASE,
   [ContactMethod] TEXT(255) COLLATE NOCASE,
@@ -40,5 +40,6 @@ CREATE TABLE [Households] (
   [MailingAddressID] LONG,
   [AlternateAddress1ID] LONG,
   [AlternateAddress2ID] LONG,
+  [OtherContactInfo] LONG,
   [IDType] BYTE DEFAULT 0
 );
