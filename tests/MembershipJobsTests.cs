@@ -14,9 +14,8 @@ namespace Tests
     // (John and Mary, current members at 12 Elm Street).
     public class MembershipJobsTests : System.IDisposable
     {
-        // The INI first: the program's settings read it when first touched.
-        private readonly StaffDatabase mSettings = new StaffDatabase();
         private readonly ReportsJobsTests mReportDbSettings = new ReportsJobsTests();   // gives the report database setting back
+        private readonly StaffDatabase mSettings = new StaffDatabase();   // the INI the screen reads
 
         public void Dispose()
         {

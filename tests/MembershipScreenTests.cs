@@ -12,7 +12,6 @@ namespace Tests
         [Fact]
         public void MembershipScreen_IndividualsGridShowsThePeople()
         {
-            using var settings = new StaffDatabase();   // the INI the screen reads
             MembershipDialogTests.CreateDatabaseWithHousehold();
             SS_Project.Cls_Project.ReportDbLocation = Path.GetTempPath();
             SS_Project.Cls_Project.ReportDbConnString = SS_Project.Cls_Project.DbConnString;
