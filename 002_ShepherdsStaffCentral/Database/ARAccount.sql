@@ -1,4 +1,4 @@
 CREATE TABLE [ARAccount] (
-  [SS_ID] LONG,
+  [SS_ID] LONG DEFAULT 0,
   [AccountType] TEXT(255) COLLATE NOCASE
 );

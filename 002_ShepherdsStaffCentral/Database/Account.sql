@@ -1,7 +1,7 @@
 CREATE TABLE [Account] (
   [AccountID] INTEGER PRIMARY KEY,
   [Name] TEXT(255) COLLATE NOCASE,
-  [FundNumber] LONG,
+  [FundNumber] LONG DEFAULT 0,
   [AccountType] TEXT(255) COLLATE NOCASE,
   [MajorGroup] TEXT(255) COLLATE NOCASE,
   [MinorGroup] TEXT(255) COLLATE NOCASE,

@@ -1,7 +1,7 @@
 CREATE TABLE [AccountBudget] (
-  [Month] DOUBLE,
-  [Year] LONG,
-  [AccountID] LONG,
+  [Month] DOUBLE DEFAULT 0,
+  [Year] LONG DEFAULT 0,
+  [AccountID] LONG DEFAULT 0,
   [Budget] TEXT(255) COLLATE NOCASE,
   [Actual] TEXT(255) COLLATE NOCASE
 );

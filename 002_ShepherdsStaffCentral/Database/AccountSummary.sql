@@ -1,5 +1,5 @@
 CREATE TABLE [AccountSummary] (
-  [Year] LONG,
-  [AccountID] LONG,
-  [BeginningBalance] DOUBLE
+  [Year] LONG DEFAULT 0,
+  [AccountID] LONG DEFAULT 0,
+  [BeginningBalance] DOUBLE DEFAULT 0
 );

@@ -1,7 +1,7 @@
 CREATE TABLE [Addresses] (
   [AddressID] INTEGER PRIMARY KEY,
-  [SourceHouseID] LONG,
-  [SourcePersonID] LONG,
+  [SourceHouseID] LONG DEFAULT 0,
+  [SourcePersonID] LONG DEFAULT 0,
   [Line1] TEXT(255) COLLATE NOCASE,
   [Line2] TEXT(255) COLLATE NOCASE,
   [Line3] TEXT(255) COLLATE NOCASE,
@@ -28,7 +28,7 @@ CREATE TABLE [Addresses] (
   [Phone3] TEXT(255) COLLATE NOCASE,
   [Phone3IsPrivate] YESNO DEFAULT 0,
   [Phone3Description] TEXT(255) COLLATE NOCASE,
-  [NoteID] LONG,
+  [NoteID] LONG DEFAULT 0,
   [CreationDateTime] DATETIME,
   [RevisionDateTime] DATETIME
 );

@@ -1,9 +1,9 @@
 CREATE TABLE [Attachment] (
   [AttachmentID] INTEGER PRIMARY KEY,
-  [RecordID] LONG,
+  [RecordID] LONG DEFAULT 0,
   [TableName] TEXT(255) COLLATE NOCASE,
   [ModuleID] TEXT(255) COLLATE NOCASE,
-  [DisplayOrder] SHORT,
+  [DisplayOrder] SHORT DEFAULT 0,
   [FileDescription] TEXT(255) COLLATE NOCASE,
   [FileName] TEXT(255) COLLATE NOCASE
 );

@@ -16,5 +16,5 @@ CREATE TABLE [ChurchRegisterBaptism] (
   [Sponsor1] TEXT(255) COLLATE NOCASE,
   [Sponsor2] TEXT(255) COLLATE NOCASE,
   [EventNotes] TEXT(255) COLLATE NOCASE,
-  [PersonID] LONG
+  [PersonID] LONG DEFAULT 0
 );

@@ -12,5 +12,5 @@ CREATE TABLE [ChurchRegisterConfirm] (
   [MotherMaidenName] TEXT(255) COLLATE NOCASE,
   [MotherIsMember] YESNO DEFAULT 0,
   [EventNotes] TEXT(255) COLLATE NOCASE,
-  [PersonID] LONG
+  [PersonID] LONG DEFAULT 0
 );

@@ -4,9 +4,9 @@ CREATE TABLE [ChurchRegisterEvent] (
   [EventDate] DATETIME,
   [EventType] TEXT(255) COLLATE NOCASE,
   [Location] TEXT(255) COLLATE NOCASE,
-  [NonVisitorCount] LONG,
-  [VisitorCount] LONG,
-  [TotalCount] LONG,
+  [NonVisitorCount] LONG DEFAULT 0,
+  [VisitorCount] LONG DEFAULT 0,
+  [TotalCount] LONG DEFAULT 0,
   [Officiant] TEXT(255) COLLATE NOCASE,
   [EventNotes] TEXT(255) COLLATE NOCASE
 );

@@ -9,5 +9,5 @@ CREATE TABLE [ChurchRegisterFC] (
   [Officiant] TEXT(255) COLLATE NOCASE,
   [Location] TEXT(255) COLLATE NOCASE,
   [EventNotes] TEXT(255) COLLATE NOCASE,
-  [PersonID] LONG
+  [PersonID] LONG DEFAULT 0
 );

@@ -12,5 +12,5 @@ CREATE TABLE [ChurchRegisterFuneral] (
   [FuneralLocation] TEXT(255) COLLATE NOCASE,
   [BurialLocation] TEXT(255) COLLATE NOCASE,
   [EventNotes] TEXT(255) COLLATE NOCASE,
-  [PersonID] LONG
+  [PersonID] LONG DEFAULT 0
 );

@@ -13,5 +13,5 @@ CREATE TABLE [ChurchRegisterOfficer] (
   [MinistryBeginDate] DATETIME,
   [MinistryEndDate] DATETIME,
   [EventNotes] TEXT(255) COLLATE NOCASE,
-  [PersonID] LONG
+  [PersonID] LONG DEFAULT 0
 );

@@ -15,5 +15,5 @@ CREATE TABLE [ChurchRegisterPastor] (
   [MinistryEndDate] DATETIME,
   [NextMinistryLocation] TEXT(255) COLLATE NOCASE,
   [EventNotes] TEXT(255) COLLATE NOCASE,
-  [PersonID] LONG
+  [PersonID] LONG DEFAULT 0
 );

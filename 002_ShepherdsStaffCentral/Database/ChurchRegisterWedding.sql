@@ -8,8 +8,8 @@ CREATE TABLE [ChurchRegisterWedding] (
   [PersonResidence2] TEXT(255) COLLATE NOCASE,
   [PersonRegisterNumber1] TEXT(255) COLLATE NOCASE,
   [PersonRegisterNumber2] TEXT(255) COLLATE NOCASE,
-  [PersonAge1] LONG,
-  [PersonAge2] LONG,
+  [PersonAge1] LONG DEFAULT 0,
+  [PersonAge2] LONG DEFAULT 0,
   [PersonIsMember1] YESNO DEFAULT 0,
   [PersonIsMember2] YESNO DEFAULT 0,
   [EventDate] DATETIME,
@@ -20,6 +20,6 @@ CREATE TABLE [ChurchRegisterWedding] (
   [Witness1] TEXT(255) COLLATE NOCASE,
   [Witness2] TEXT(255) COLLATE NOCASE,
   [EventNotes] TEXT(255) COLLATE NOCASE,
-  [Person1ID] LONG,
-  [Person2ID] LONG
+  [Person1ID] LONG DEFAULT 0,
+  [Person2ID] LONG DEFAULT 0
 );

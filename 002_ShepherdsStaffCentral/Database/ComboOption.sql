@@ -1,6 +1,6 @@
 CREATE TABLE [ComboOption] (
-  [HelpContextID] LONG,
-  [CodeNumber] DOUBLE,
+  [HelpContextID] LONG DEFAULT 0,
+  [CodeNumber] DOUBLE DEFAULT 0,
   [DisplayText] TEXT(255) COLLATE NOCASE,
   [CodeText] TEXT(255) COLLATE NOCASE,
   [CreationDateTime] DATETIME,

@@ -7,9 +7,9 @@ CREATE TABLE [ContribBatchHeader] (
   [PostedByUserID] TEXT(8) COLLATE NOCASE,
   [PostedDateTime] DATETIME,
   [BeingEditedByUserID] TEXT(8) COLLATE NOCASE,
-  [SourceType] BYTE,
-  [SourceID] LONG,
-  [NoteID] LONG,
+  [SourceType] BYTE DEFAULT 0,
+  [SourceID] LONG DEFAULT 0,
+  [NoteID] LONG DEFAULT 0,
   [CreationDateTime] DATETIME,
   [RevisionDateTime] DATETIME,
   [BatchNumber] TEXT(255) COLLATE NOCASE

@@ -2,7 +2,7 @@ CREATE TABLE [ContribPledgeFrequency] (
   [FrequencyID] LONG PRIMARY KEY,
   [DisplayText] TEXT(40) COLLATE NOCASE,
   [DateMask] TEXT(50) COLLATE NOCASE,
-  [Multiplier] DOUBLE
+  [Multiplier] DOUBLE DEFAULT 0
 );
 -- the rows the code writes when it makes this table (SS_DbUpdate.CreateTable_ContribPledgeFrequency)
 INSERT INTO [ContribPledgeFrequency] (FrequencyID, DisplayText, DateMask, Multiplier) VALUES

@@ -1,5 +1,5 @@
 CREATE TABLE [ContribROFrequency] (
-  [FrequencyID] LONG,
+  [FrequencyID] LONG DEFAULT 0,
   [DisplayText] TEXT(40) COLLATE NOCASE
 );
 -- the rows the code writes when it makes this table (SS_DbUpdate.CreateTable_ContribROFrequency)

@@ -1,10 +1,10 @@
 CREATE TABLE [ContributionFundSummary] (
   [SummaryID] INTEGER PRIMARY KEY,
-  [FundID] LONG,
+  [FundID] LONG DEFAULT 0,
   [SummaryDate] DATETIME,
-  [AmountGiven] DOUBLE,
-  [AmountPledged] DOUBLE,
-  [NoteID] LONG,
+  [AmountGiven] DOUBLE DEFAULT 0,
+  [AmountPledged] DOUBLE DEFAULT 0,
+  [NoteID] LONG DEFAULT 0,
   [CreationDateTime] DATETIME,
   [RevisionDateTime] DATETIME
 );

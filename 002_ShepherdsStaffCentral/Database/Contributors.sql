@@ -1,10 +1,10 @@
 CREATE TABLE [Contributors] (
   [ContributorID] INTEGER PRIMARY KEY,
-  [EnvelopeNumber] LONG,
-  [NextYearEnvNumber] LONG,
-  [PriorYearEnvNumber] LONG,
-  [Person1ID] LONG,
-  [Person2ID] LONG,
+  [EnvelopeNumber] LONG DEFAULT 0,
+  [NextYearEnvNumber] LONG DEFAULT 0,
+  [PriorYearEnvNumber] LONG DEFAULT 0,
+  [Person1ID] LONG DEFAULT 0,
+  [Person2ID] LONG DEFAULT 0,
   [DoNotRenumber] YESNO DEFAULT 0,
   [EnvelopeName] TEXT(255) COLLATE NOCASE,
   [StatementNameOverride] TEXT(255) COLLATE NOCASE,
@@ -13,9 +13,9 @@ CREATE TABLE [Contributors] (
   [GivingID3] TEXT(50) COLLATE NOCASE,
   [GivingID4] TEXT(50) COLLATE NOCASE,
   [GivingID5] TEXT(50) COLLATE NOCASE,
-  [PreferredStatementMethod] BYTE,
+  [PreferredStatementMethod] BYTE DEFAULT 0,
   [LastStatementEmailDate] DATETIME,
-  [NoteID] LONG,
+  [NoteID] LONG DEFAULT 0,
   [CreationDateTime] DATETIME,
   [RevisionDateTime] DATETIME
 );

@@ -1,11 +1,11 @@
 CREATE TABLE [Death] (
   [DeathID] INTEGER PRIMARY KEY,
   [IDType] TEXT(255) COLLATE NOCASE,
-  [ID] LONG,
+  [ID] LONG DEFAULT 0,
   [DateOfDeath] DATETIME,
   [NameOfDeceased] TEXT(255) COLLATE NOCASE,
   [Relationship] TEXT(255) COLLATE NOCASE,
-  [NoteID] LONG,
+  [NoteID] LONG DEFAULT 0,
   [CreationDateTime] DATETIME,
   [RevisionDateTime] DATETIME
 );

@@ -1,5 +1,5 @@
 CREATE TABLE [EventEnrollee] (
   [EnrolleeID] INTEGER PRIMARY KEY,
-  [EventID] LONG,
-  [PersonID] LONG
+  [EventID] LONG DEFAULT 0,
+  [PersonID] LONG DEFAULT 0
 );

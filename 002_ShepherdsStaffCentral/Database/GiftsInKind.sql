@@ -3,10 +3,10 @@ CREATE TABLE [GiftsInKind] (
   [GIK_Date] DATETIME,
   [GIK_Description] TEXT(255) COLLATE NOCASE,
   [GIK_Note] TEXT(255) COLLATE NOCASE,
-  [Person1ID] LONG,
-  [Person2ID] LONG,
-  [PledgeID] LONG,
-  [PledgeValue] DOUBLE,
+  [Person1ID] LONG DEFAULT 0,
+  [Person2ID] LONG DEFAULT 0,
+  [PledgeID] LONG DEFAULT 0,
+  [PledgeValue] DOUBLE DEFAULT 0,
   [CreationDateTime] DATETIME,
   [RevisionDateTime] DATETIME
 );

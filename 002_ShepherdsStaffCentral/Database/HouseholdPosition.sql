@@ -1,5 +1,5 @@
 CREATE TABLE [HouseholdPosition] (
-  [PositionNumber] BYTE,
+  [PositionNumber] BYTE DEFAULT 0,
   [PositionName] TEXT(255) COLLATE NOCASE
 );
 -- The positions a person holds in a household (People.HouseholdPosition), named as the person editor compares them.

@@ -1,5 +1,5 @@
 CREATE TABLE [Ledger] (
-  [TransactionID] LONG,
-  [Amount] DOUBLE,
-  [AccountID] LONG
+  [TransactionID] LONG DEFAULT 0,
+  [Amount] DOUBLE DEFAULT 0,
+  [AccountID] LONG DEFAULT 0
 );

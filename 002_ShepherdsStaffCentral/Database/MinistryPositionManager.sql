@@ -5,13 +5,13 @@ CREATE TABLE [MinistryPositionManager] (
   [MPJobDesc] TEXT(255) COLLATE NOCASE,
   [MPTimeReq] TEXT(255) COLLATE NOCASE,
   [MPNotes] TEXT(255) COLLATE NOCASE,
-  [MPCompensation] CURRENCY,
+  [MPCompensation] CURRENCY DEFAULT 0,
   [MPPayPeriod] TEXT(255) COLLATE NOCASE,
   [MPLists] TEXT(255) COLLATE NOCASE,
   [IsMember] YESNO DEFAULT 0,
   [IsNotRemoved] YESNO DEFAULT 0,
   [FilterBySubgroup] YESNO DEFAULT 0,
-  [SubgroupID] LONG,
+  [SubgroupID] LONG DEFAULT 0,
   [IsFilled] YESNO DEFAULT 0,
-  [PersonID] LONG
+  [PersonID] LONG DEFAULT 0
 );

@@ -1,4 +1,4 @@
 CREATE TABLE [Offering] (
-  [Envelope] LONG,
-  [BatchID] LONG
+  [Envelope] LONG DEFAULT 0,
+  [BatchID] LONG DEFAULT 0
 );

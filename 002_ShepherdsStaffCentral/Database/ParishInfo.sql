@@ -22,7 +22,7 @@ CREATE TABLE [ParishInfo] (
   [ChurchCounty] TEXT(255) COLLATE NOCASE,
   [ChurchPhone] TEXT(255) COLLATE NOCASE,
   [ChurchDenomination] TEXT(255) COLLATE NOCASE,
-  [ChurchDenominationID] LONG,
+  [ChurchDenominationID] LONG DEFAULT 0,
   [ChurchEmail] TEXT(255) COLLATE NOCASE,
   [ChurchWebsite] TEXT(255) COLLATE NOCASE,
   [Finance] TEXT(255) COLLATE NOCASE,
@@ -30,7 +30,7 @@ CREATE TABLE [ParishInfo] (
   [IsContribWebSyncRequired] YESNO DEFAULT 0,
   [ChurchCountry] TEXT(255) COLLATE NOCASE,
   [CallerAccountID] TEXT(255) COLLATE NOCASE,
-  [AuditLimit] LONG,
+  [AuditLimit] LONG DEFAULT 0,
   [LastRebuild] DATETIME,
   [LastBackup] DATETIME
 );

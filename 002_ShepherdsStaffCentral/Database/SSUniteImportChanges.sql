@@ -1,5 +1,5 @@
 CREATE TABLE [SSUniteImportChanges] (
-  [PersonID] LONG,
+  [PersonID] LONG DEFAULT 0,
   [DateOfChange] DATETIME,
   [UserID] TEXT(255) COLLATE NOCASE,
   [FieldName] TEXT(255) COLLATE NOCASE,

@@ -1,7 +1,7 @@
 CREATE TABLE [SchedulerContact] (
   [ContactID] LONG PRIMARY KEY,
-  [PersonID] LONG,
-  [MinistryRouteStatus] LONG,
+  [PersonID] LONG DEFAULT 0,
+  [MinistryRouteStatus] LONG DEFAULT 0,
   [ContactHasCDL] YESNO DEFAULT 0,
   [ContactIsMember] YESNO DEFAULT 0,
   [UserCheckbox1] YESNO DEFAULT 0,

@@ -1,6 +1,6 @@
 CREATE TABLE [SchedulerEventInventoryXRef] (
   [XRefID] LONG PRIMARY KEY,
-  [EventID] LONG,
-  [InventoryID] LONG,
-  [QtyThisEvent] LONG
+  [EventID] LONG DEFAULT 0,
+  [InventoryID] LONG DEFAULT 0,
+  [QtyThisEvent] LONG DEFAULT 0
 );

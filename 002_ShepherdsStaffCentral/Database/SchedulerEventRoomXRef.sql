@@ -1,7 +1,7 @@
 CREATE TABLE [SchedulerEventRoomXRef] (
   [XRefID] LONG PRIMARY KEY,
-  [EventID] LONG,
-  [RoomID] LONG,
-  [DisplayOrder] LONG,
-  [ContactID] LONG
+  [EventID] LONG DEFAULT 0,
+  [RoomID] LONG DEFAULT 0,
+  [DisplayOrder] LONG DEFAULT 0,
+  [ContactID] LONG DEFAULT 0
 );

@@ -3,7 +3,7 @@ CREATE TABLE [SchedulerRoom] (
   [RoomName] TEXT(255) COLLATE NOCASE,
   [RoomType] TEXT(255) COLLATE NOCASE,
   [RoomLocation] TEXT(255) COLLATE NOCASE,
-  [RoomMaxOccupancy] LONG,
+  [RoomMaxOccupancy] LONG DEFAULT 0,
   [RoomSize] TEXT(255) COLLATE NOCASE,
   [RoomNotes] TEXT(255) COLLATE NOCASE,
   [IsActive] YESNO DEFAULT 0,

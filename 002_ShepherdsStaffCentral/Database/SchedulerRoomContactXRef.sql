@@ -1,5 +1,5 @@
 CREATE TABLE [SchedulerRoomContactXRef] (
   [XRefID] LONG PRIMARY KEY,
-  [RoomID] LONG,
-  [ContactID] LONG
+  [RoomID] LONG DEFAULT 0,
+  [ContactID] LONG DEFAULT 0
 );

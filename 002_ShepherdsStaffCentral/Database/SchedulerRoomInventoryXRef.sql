@@ -1,6 +1,6 @@
 CREATE TABLE [SchedulerRoomInventoryXRef] (
   [XRefID] LONG PRIMARY KEY,
-  [RoomID] LONG,
-  [InventoryID] LONG,
-  [QtyThisRoom] LONG
+  [RoomID] LONG DEFAULT 0,
+  [InventoryID] LONG DEFAULT 0,
+  [QtyThisRoom] LONG DEFAULT 0
 );

@@ -1,9 +1,9 @@
 CREATE TABLE [SchedulerRouteRiderXRef] (
   [XRefID] LONG PRIMARY KEY,
-  [RouteID] LONG,
-  [ContactID] LONG,
-  [RouteOrder1] SHORT,
-  [RouteOrder2] SHORT,
+  [RouteID] LONG DEFAULT 0,
+  [ContactID] LONG DEFAULT 0,
+  [RouteOrder1] SHORT DEFAULT 0,
+  [RouteOrder2] SHORT DEFAULT 0,
   [RouteTime1] TEXT(255) COLLATE NOCASE,
   [RouteTime2] TEXT(255) COLLATE NOCASE,
   [Comments] TEXT(255) COLLATE NOCASE

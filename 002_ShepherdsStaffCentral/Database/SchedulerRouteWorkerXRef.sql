@@ -1,7 +1,7 @@
 CREATE TABLE [SchedulerRouteWorkerXRef] (
   [XRefID] LONG PRIMARY KEY,
-  [RouteID] LONG,
-  [ContactID] LONG,
+  [RouteID] LONG DEFAULT 0,
+  [ContactID] LONG DEFAULT 0,
   [WorkerCategory] TEXT(255) COLLATE NOCASE,
   [Comments] TEXT(255) COLLATE NOCASE
 );

@@ -1,8 +1,8 @@
 CREATE TABLE [Skill] (
   [SkillID] INTEGER PRIMARY KEY,
-  [PersonID] LONG,
+  [PersonID] LONG DEFAULT 0,
   [Skill] TEXT(255) COLLATE NOCASE,
-  [NoteID] LONG,
+  [NoteID] LONG DEFAULT 0,
   [CreationDateTime] DATETIME,
   [RevisionDateTime] DATETIME,
   [Category] TEXT(255) COLLATE NOCASE

@@ -1,12 +1,12 @@
 CREATE TABLE [SubgroupCombinedDetail] (
-  [StartWithSubgroupID] LONG,
-  [Subgroup1ID] LONG,
-  [Subgroup1Action] BYTE,
-  [Subgroup2ID] LONG,
-  [Subgroup2Action] BYTE,
-  [Subgroup3ID] LONG,
-  [Subgroup3Action] BYTE,
-  [Subgroup4ID] LONG,
-  [Subgroup4Action] BYTE,
-  [SubgroupID] LONG
+  [StartWithSubgroupID] LONG DEFAULT 0,
+  [Subgroup1ID] LONG DEFAULT 0,
+  [Subgroup1Action] BYTE DEFAULT 0,
+  [Subgroup2ID] LONG DEFAULT 0,
+  [Subgroup2Action] BYTE DEFAULT 0,
+  [Subgroup3ID] LONG DEFAULT 0,
+  [Subgroup3Action] BYTE DEFAULT 0,
+  [Subgroup4ID] LONG DEFAULT 0,
+  [Subgroup4Action] BYTE DEFAULT 0,
+  [SubgroupID] LONG DEFAULT 0
 );

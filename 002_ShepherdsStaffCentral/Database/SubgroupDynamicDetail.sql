@@ -1,8 +1,8 @@
 CREATE TABLE [SubgroupDynamicDetail] (
-  [LineNumber] BYTE,
-  [OperatorID] BYTE,
+  [LineNumber] BYTE DEFAULT 0,
+  [OperatorID] BYTE DEFAULT 0,
   [SearchValue1] TEXT(255) COLLATE NOCASE,
   [SearchValue2] TEXT(255) COLLATE NOCASE,
-  [FieldID] LONG,
-  [SubgroupID] LONG
+  [FieldID] LONG DEFAULT 0,
+  [SubgroupID] LONG DEFAULT 0
 );

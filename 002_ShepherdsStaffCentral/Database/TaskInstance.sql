@@ -1,8 +1,8 @@
 CREATE TABLE [TaskInstance] (
   [InstanceID] INTEGER PRIMARY KEY,
-  [TemplateID] LONG,
-  [ActionID] LONG,
-  [RecordID] LONG,
+  [TemplateID] LONG DEFAULT 0,
+  [ActionID] LONG DEFAULT 0,
+  [RecordID] LONG DEFAULT 0,
   [RecordIDType] TEXT(255) COLLATE NOCASE,
   [TaskName] TEXT(255) COLLATE NOCASE,
   [TaskDescription] TEXT(255) COLLATE NOCASE,

@@ -1,7 +1,7 @@
 CREATE TABLE [Touchpoints] (
   [TouchpointID] INTEGER PRIMARY KEY,
-  [PersonID] LONG,
-  [HouseID] LONG,
+  [PersonID] LONG DEFAULT 0,
+  [HouseID] LONG DEFAULT 0,
   [PlannedDateTime] DATETIME,
   [CompletedDateTime] DATETIME,
   [TouchpointMethod] TEXT(255) COLLATE NOCASE,
@@ -9,8 +9,8 @@ CREATE TABLE [Touchpoints] (
   [TouchpointBy] TEXT(255) COLLATE NOCASE,
   [TouchpointSummary] TEXT(255) COLLATE NOCASE,
   [TouchpointLocation] TEXT(255) COLLATE NOCASE,
-  [Mileage] DOUBLE,
-  [NoteID] LONG,
+  [Mileage] DOUBLE DEFAULT 0,
+  [NoteID] LONG DEFAULT 0,
   [CreationDateTime] DATETIME,
   [RevisionDateTime] DATETIME
 );

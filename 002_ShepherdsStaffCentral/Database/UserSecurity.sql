@@ -7,9 +7,9 @@ CREATE TABLE [UserSecurity] (
   [LastLoginDate] DATETIME,
   [FirstName] TEXT(255) COLLATE NOCASE,
   [IsWebSyncRequired] YESNO DEFAULT 0,
-  [AccessMembership] SHORT,
-  [AccessAttendance] SHORT,
-  [AccessContributions] SHORT,
-  [AccessFinance] SHORT,
-  [AccessScheduler] SHORT
+  [AccessMembership] SHORT DEFAULT 0,
+  [AccessAttendance] SHORT DEFAULT 0,
+  [AccessContributions] SHORT DEFAULT 0,
+  [AccessFinance] SHORT DEFAULT 0,
+  [AccessScheduler] SHORT DEFAULT 0
 );

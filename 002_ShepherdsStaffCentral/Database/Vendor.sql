@@ -1,3 +1,3 @@
 CREATE TABLE [Vendor] (
-  [PersonID] LONG
+  [PersonID] LONG DEFAULT 0
 );
