@@ -15,13 +15,8 @@ namespace Tests
     public class MembershipJobsTests : System.IDisposable
     {
         private readonly ReportsJobsTests mReportDbSettings = new ReportsJobsTests();   // gives the report database setting back
-        private readonly StaffDatabase mSettings = new StaffDatabase();   // the INI the screen reads
 
-        public void Dispose()
-        {
-            mReportDbSettings.Dispose();
-            mSettings.Dispose();
-        }
+        public void Dispose() => mReportDbSettings.Dispose();
 
         private static frmSS_Membership OpenMembership()
         {
