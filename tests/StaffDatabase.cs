@@ -33,6 +33,9 @@ namespace Tests
             SS_UserInfo.Cls_UserDetail.IsSysAdmin = true;
             SS_Project.Cls_Project.DatabaseGuid = Guid32;
             SS_Project.Cls_Project.DbConnString = SS_Data.GetSSDatabaseConnectionString();
+            // The report work database beside it, as the main window's start sets one up.
+            File.WriteAllBytes(SS_Project.Cls_Project.ReportDbLocation = Dir + "/tsswork.mdb", new byte[0]);
+            SS_Project.Cls_Project.ReportDbConnString = "Data Source=" + SS_Project.Cls_Project.ReportDbLocation;
         }
 
         public object Run(string strSQL, params object[] values)
