@@ -27,9 +27,12 @@ namespace Tests
             return frm;
         }
 
-        // Reports > Church Directory by household > Print: the preview lists the household from the work table.
-        [Fact]
-        public void ChurchDirectory_PreviewListsTheHousehold()
+        // Reports > Church Directory by household (0) and Church Phone Book (1) > Print: the preview lists the
+        // household's people from the work table.
+        [Theory]
+        [InlineData(0)]
+        [InlineData(1)]
+        public void ChurchDirectoryAndPhoneBook_PreviewListTheHousehold(int intReport)
         {
             CreateDatabaseWithMembers();
             DataTable tblPreviewed = null;
@@ -46,13 +49,14 @@ namespace Tests
                 };
                 Ctl<CtlSSTabControl>(frm, "tabSS_Membership").SelectedIndex = 3;
                 Application.DoEvents();
-                Ctl<ListBox>(frm, "lboReportsList").SelectedIndex = 0;
+                Ctl<ListBox>(frm, "lboReportsList").SelectedIndex = intReport;
                 tmr.Start();
                 Ctl<CtlSSButton>(frm, "btnReportRun").PerformClick();
                 frm.Close();
             }
             Assert.NotNull(tblPreviewed);
-            Assert.Equal("Smith", Assert.Single(tblPreviewed.Rows.Cast<DataRow>())["HouseholdName"]);
+            Assert.NotEmpty(tblPreviewed.Rows);
+            Assert.All(tblPreviewed.Rows.Cast<DataRow>(), r => Assert.Equal("Smith", r["HouseholdName"]));
         }
 
         // People > Anniversaries: each birthday and wedding date is a row (the grid's first filter).
