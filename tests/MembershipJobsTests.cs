@@ -59,6 +59,73 @@ namespace Tests
             Assert.All(tblPreviewed.Rows.Cast<DataRow>(), r => Assert.Equal("Smith", r["HouseholdName"]));
         }
 
+        // Opens Reports, selects report intReport and runs its command; each dialog it opens is handed to
+        // handle (which closes it), on a timer, as a user would answer it.
+        private static void RunReport(int intReport, string strButton, System.Action<Form> handle)
+        {
+            using (var frm = OpenMembership())
+            using (var tmr = new Timer { Interval = 200 })
+            {
+                tmr.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != frm && f.Visible).ToList()) handle(f); };
+                Ctl<CtlSSTabControl>(frm, "tabSS_Membership").SelectedIndex = 3;
+                Application.DoEvents();
+                Ctl<ListBox>(frm, "lboReportsList").SelectedIndex = intReport;
+                if (intReport == 2) Ctl<ComboBox>(frm, "cboReportCombo1").SelectedIndex = 0;   // the beginning month
+                tmr.Start();
+                Ctl<CtlSSButton>(frm, strButton).PerformClick();
+                frm.Close();
+            }
+        }
+
+        // Reports > Church Statistics (with the labels the program's start reads) > Print: the preview lists
+        // the members from the work table.
+        [Fact]
+        public void ChurchStatistics_PreviewListsTheMembers()
+        {
+            string strDb = CreateDatabaseWithMembers();
+            using (var cnn = new ssc::System.Data.OleDb.OleDbConnection("Data Source=" + strDb))
+            {
+                cnn.Open();
+                SS_Project.Cls_Project.DB_Read(cnn);
+            }
+            DataTable tblPreviewed = null;
+            RunReport(2, "btnReportRun", f =>
+            {
+                if (f is frmReportPreview)
+                    tblPreviewed = ((DataSet)typeof(frmReportPreview).GetField("mdsReportData", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Tables[0].Copy();
+                f.Close();
+            });
+            Assert.NotNull(tblPreviewed);
+            Assert.Equal(new[] { "Smith, John", "Smith, Mary" }, tblPreviewed.Rows.Cast<DataRow>().Select(r => (string)r[2]).OrderBy(n => n));
+        }
+
+        // Reports > Export membership information > Comma-separated values, style 1 > Select, saved as a .csv:
+        // one line for the household, head and spouse together.
+        [Fact]
+        public void ExportMembership_WritesTheHouseholdLine()
+        {
+            using (var db = new StaffDatabase())
+            {
+                db.Run("INSERT INTO Households (HouseID, HouseholdName) VALUES (1, 'Smith')");
+                db.Run("INSERT INTO People (PersonID, HouseID, HouseholdPosition, FirstName, LastName, IsMember, ChurchParticipation) VALUES (1, 1, 1, 'John', 'Smith', -1, 'Active'), (2, 1, 2, 'Mary', 'Smith', -1, 'Active')");
+                string strFile = System.IO.Path.Combine(db.Dir, "export.csv");
+                RunReport(3, "btnReportType_Select", f =>
+                {
+                    if (f.GetType().Name == "DialogForm" && f.Tag == null)   // Mono's save-file dialog: type the name, Save
+                    {
+                        f.Tag = 1;
+                        var ctls = new System.Collections.Generic.List<Control>();
+                        void Walk(Control c) { foreach (Control x in c.Controls) { ctls.Add(x); Walk(x); } }
+                        Walk(f);
+                        ctls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = strFile;
+                        ctls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                    }
+                    else if (f.GetType().Name != "DialogForm") f.Close();
+                });
+                Assert.Equal("Smith,John & Mary,", System.IO.File.ReadAllLines(strFile)[1].Substring(0, 18));
+            }
+        }
+
         // People > Anniversaries: each birthday and wedding date is a row (the grid's first filter).
         [Fact]
         public void Anniversaries_ListTheBirthdaysAndWeddings()
