@@ -100,13 +100,14 @@ namespace Tests
         }
 
         // Reports > Export membership information > Comma-separated values, style 1 > Select, saved as a .csv:
-        // one line for the household, head and spouse together.
+        // one line for the household, head and spouse together, at its primary address.
         [Fact]
         public void ExportMembership_WritesTheHouseholdLine()
         {
             using (var db = new StaffDatabase())
             {
-                db.Run("INSERT INTO Households (HouseID, HouseholdName) VALUES (1, 'Smith')");
+                db.Run("INSERT INTO Households (HouseID, HouseholdName, PrimaryAddressID) VALUES (1, 'Smith', 1)");
+                db.Run("INSERT INTO Addresses (AddressID, SourceHouseID, Line1, City, State, PostalCode) VALUES (1, 1, '12 Elm Street', 'Springfield', 'IL', '62701')");
                 db.Run("INSERT INTO People (PersonID, HouseID, HouseholdPosition, FirstName, LastName, IsMember, ChurchParticipation) VALUES (1, 1, 1, 'John', 'Smith', -1, 'Active'), (2, 1, 2, 'Mary', 'Smith', -1, 'Active')");
                 string strFile = System.IO.Path.Combine(db.Dir, "export.csv");
                 RunReport(3, "btnReportType_Select", f =>
@@ -122,7 +123,7 @@ namespace Tests
                     }
                     else if (f.GetType().Name != "DialogForm") f.Close();
                 });
-                Assert.Equal("Smith,John & Mary,", System.IO.File.ReadAllLines(strFile)[1].Substring(0, 18));
+                Assert.StartsWith("Smith,John & Mary,,12 Elm Street,Springfield,IL,62701,", System.IO.File.ReadAllLines(strFile)[1]);
             }
         }
 
