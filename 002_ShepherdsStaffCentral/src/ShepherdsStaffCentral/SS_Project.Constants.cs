@@ -10,12 +10,12 @@ namespace ShepherdsStaffCentral
             public static class Enumerated
             {
                 /// <summary>
-                /// The DataGridID of the person, household, list and certificate grids of other screens
-                /// that share the Membership grid buttons (apart from the geGrids_Membership IDs).
+                /// The DataGridID of the person, household, list and certificate grids that share the Membership
+                /// grid buttons (the Membership screen's Individuals and Households grids under their geGrids_Membership IDs).
                 /// </summary>
                 public enum GridListID : short
                 {
-                    Member_MemberInformation = 1001, Member_FamilyMemberList = 1002, Member_CheckInContactList = 1003, Member_HouseholdList = 1004,
+                    Member_MemberInformation = (short)SS_Reporting.geGrids_Membership.People, Member_FamilyMemberList = 1002, Member_CheckInContactList = 1003, Member_HouseholdList = (short)SS_Reporting.geGrids_Membership.Households,
                     Member_TouchpointsList = 1005, Member_TouchpointPlannedList = 1006, Member_TouchpointCompleteList = 1007,
                     Member_Discipleship_PeopleFollowing = 1008, Member_Discipleship_PeopleBeingFollowedBy = 1009,
                     Mailings_HouseList = 1010, List_ListSummaryList = 1011, Leader_PastorList = 1012,
