@@ -1,5 +1,5 @@
 CREATE VIEW [HouseholdWithHeadOfHousehold_vw] AS
-SELECT h.*,
+SELECT h.HouseID, h.HouseholdName, trim(ifnull(p.FirstName, '') || ' ' || ifnull(p.LastName, '')) AS HeadOfHouseholdName, h.*,
   p.CellPhone AS CellPhone,
   (SELECT x.Phone1IsPrivate FROM Addresses AS x WHERE x.AddressID = h.PrimaryAddressID) AS HomePhone1IsPrivate,
   (SELECT x.Phone2IsPrivate FROM Addresses AS x WHERE x.AddressID = h.PrimaryAddressID) AS HomePhone2IsPrivate,

@@ -1,6 +1,8 @@
 CREATE VIEW [PersonHHCombinedSource_vw] AS
 SELECT c.*, h.HouseholdType, h.AddresseeStyle1 AS HHAddresseeStyle1, h.AddresseeStyle2 AS HHAddresseeStyle2, h.Salutation AS HHSalutation,
   h.SendNewsletter, h.NewsletterMethod, h.MinistryGroup AS HouseholdMinistryGroup, h.PersonAssigned AS HouseholdPersonAssigned,
+  h.UserOption1 AS HHUserOption1, h.UserText1 AS HHUserText1, h.UserDate1 AS HHUserDate1, h.UserYesNo1 AS HHUserYesNo1, h.UserOption2 AS HHUserOption2, h.UserText2 AS HHUserText2,
+  h.UserDate2 AS HHUserDate2, h.UserYesNo2 AS HHUserYesNo2, h.UserOption3 AS HHUserOption3, h.UserText3 AS HHUserText3, h.UserDate3 AS HHUserDate3, h.UserYesNo3 AS HHUserYesNo3,
   h.EmailAddress AS HomeEmail, h.EmailAddressIsPrivate AS HomeEmailIsPrivate,
   (SELECT DisplayText FROM ComboOption WHERE HelpContextID = 2040193 AND CodeNumber = c.MembershipCode LIMIT 1) AS MembershipCodeText,
   ifnull(c.PrimaryAddress1, '') || iif(c.PrimaryAddress2 IS NULL, '', ', ' || c.PrimaryAddress2) AS PrimaryAddress,
