@@ -1,0 +1,122 @@
+extern alias ssc;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using ssc::ShepherdsStaffCentral;
+using Xunit;
+using static Tests.MembershipDialogTests;
+using static Tests.ReportsJobsTests;
+
+namespace Tests
+{
+    // The Membership screen's grid buttons and tools, from the screen as the main window opens it, on the Smith
+    // household (John, the head, and Mary at 12 Elm Street).
+    public class MembershipButtonsTests : IDisposable
+    {
+        private readonly ReportsJobsTests mReportDbSettings = new ReportsJobsTests();   // gives the report database setting back
+
+        public void Dispose() => mReportDbSettings.Dispose();
+
+        private static frmSS_Membership OpenMembership()
+        {
+            SS_UserInfo.Cls_UserDetail.AccessMembership = SS_UserInfo.Cls_UserDetail.SuperAccess;
+            var frm = new frmSS_Membership(0);
+            frm.Show();
+            Application.DoEvents();
+            return frm;
+        }
+
+        // Clicks the button and hands the first form of type T that opens to the reader, then closes it.
+        private static void ClickAndRead<T>(Button btn, Action<T> read) where T : Form
+        {
+            bool bSeen = false;
+            using (var tmr = new Timer { Interval = 200 })
+            {
+                tmr.Tick += (s, e) =>
+                {
+                    T frmOpened = Application.OpenForms.OfType<T>().FirstOrDefault();
+                    if (frmOpened == null) return;
+                    tmr.Stop();
+                    bSeen = true;
+                    read(frmOpened);
+                    frmOpened.Close();
+                };
+                tmr.Start();
+                btn.PerformClick();
+            }
+            Assert.True(bSeen, typeof(T).Name + " did not open");
+        }
+
+        private static CtlSSDataGrid PeopleGridOnJohn(frmSS_Membership frm)
+        {
+            var grd = Ctl<CtlSSDataGrid>(frm, "grdPeople");
+            DataGridViewRow row = grd.DataGridViewControl.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["PersonNameLF"].Value == "Smith, John");
+            grd.DataGridViewControl.CurrentCell = row.Cells["PersonNameLF"];
+            row.Selected = true;
+            return grd;
+        }
+
+        // Individuals > E-mail: the e-mail form opens addressed to the person.
+        [Fact]
+        public void IndividualsEmail_OpensTheEmailFormToThePerson()
+        {
+            Exec(CreateDatabaseWithMembers(), "UPDATE People SET PersonalEmailAddress = 'john@example.org' WHERE PersonID = 1");
+            using (var frm = OpenMembership())
+            {
+                string strTo = null;
+                ClickAndRead<frmU_Email_Main>(PeopleGridOnJohn(frm).Button_Custom2, f => strTo = Ctl<CtlSSTextBox>(f, "txtTo").Text);
+                frm.Close();
+                Assert.Equal("john@example.org", strTo);
+            }
+        }
+
+        // Individuals > Move: the households offered name their head.
+        [Fact]
+        public void IndividualsMove_ListsTheHouseholdsWithTheirHead()
+        {
+            CreateDatabaseWithMembers();
+            using (var frm = OpenMembership())
+            {
+                List<string> lstHouseholds = null;
+                ClickAndRead<frmM_MoveUtility>(PeopleGridOnJohn(frm).Button_Custom4,
+                    f => lstHouseholds = Ctl<ComboBox>(f, "cboIntendedHousehold").Items.Cast<KeyValuePair<int, string>>().Select(kv => kv.Value).ToList());
+                frm.Close();
+                Assert.Equal(new[] { "Smith  -  John Smith" }, lstHouseholds);
+            }
+        }
+
+        // Individuals > Print > Person records: the work table holds the person with the household's name and address.
+        [Fact]
+        public void IndividualsPersonRecord_FillsThePersonAndHousehold()
+        {
+            CreateDatabaseWithMembers();
+            using (var frm = OpenMembership())
+            {
+                CtlSSDataGrid grd = PeopleGridOnJohn(frm);
+                Assert.NotNull(SS_Reporting.CreateReportWorkTable_PersonHHRecord("Rpt_PersonRecord"));
+                Assert.True(SS_Reporting.FillReportWorkTable_PersonHHRecord("P", ref grd, "Rpt_PersonRecord", true, false, 1, false, false, false, false, false));
+                frm.Close();
+            }
+            Assert.Equal("Smith|12 Elm Street", Scalar(SS_Project.Cls_Project.ReportDbLocation, "SELECT HHName & '|' & MailingAddress FROM Rpt_PersonRecord"));
+        }
+
+        // Tools / Settings > View the person archive > Start: the archive window lists the archived person.
+        [Fact]
+        public void ToolsViewArchive_ListsTheArchivedPerson()
+        {
+            Exec(CreateDatabaseWithMembers(), "UPDATE People SET ArchivalDateTime = '2024-01-01 00:00:00' WHERE PersonID = 2");
+            using (var frm = OpenMembership())
+            {
+                List<string> lstNames = null;
+                Ctl<CtlSSTabControl>(frm, "tabSS_Membership").SelectedIndex = 4;
+                Application.DoEvents();
+                Ctl<RadioButton>(frm, "rdoTools_Archives").Checked = true;
+                ClickAndRead<frmM_ArchivedData>(Ctl<CtlSSButton>(frm, "btnToolsOK"),
+                    f => lstNames = Ctl<CtlSSDataGrid>(f, "grdArchived").DataGridViewControl.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["PersonNameLF"].Value).ToList());
+                frm.Close();
+                Assert.Equal(new[] { "Smith, Mary" }, lstNames);
+            }
+        }
+    }
+}
