@@ -1,3 +1,4 @@
 CREATE VIEW [ArchivedPeopleGrid_vw] AS
-SELECT p.*
-FROM People AS p LEFT JOIN Households AS h ON p.HouseID = h.HouseID;
+SELECT g.*
+FROM PeopleGrid_vw AS g
+WHERE g.ArchivalDateTime IS NOT NULL;

@@ -831,6 +831,7 @@ namespace ShepherdsStaffCentral
             SS_Reporting.LoadCombo_ReportFontScale(ref cboReportFontScale);
             LoadList_PersonAddFieldsToShow();
             LoadCombo_UserDefinedFields();
+            ProcessUserSecurity();
 
             tabPeople_SelectedIndexChanged(tabPeople, EventArgs.Empty);
         }
