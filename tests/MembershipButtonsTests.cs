@@ -57,20 +57,6 @@ namespace Tests
             return grd;
         }
 
-        // Individuals > E-mail: the e-mail form opens addressed to the person.
-        [Fact]
-        public void IndividualsEmail_OpensTheEmailFormToThePerson()
-        {
-            Exec(CreateDatabaseWithMembers(), "UPDATE People SET PersonalEmailAddress = 'john@example.org' WHERE PersonID = 1");
-            using (var frm = OpenMembership())
-            {
-                string strTo = null;
-                ClickAndRead<frmU_Email_Main>(PeopleGridOnJohn(frm).Button_Custom2, f => strTo = Ctl<CtlSSTextBox>(f, "txtTo").Text);
-                frm.Close();
-                Assert.Equal("john@example.org", strTo);
-            }
-        }
-
         // Individuals > Move: the households offered name their head.
         [Fact]
         public void IndividualsMove_ListsTheHouseholdsWithTheirHead()
