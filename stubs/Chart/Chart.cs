@@ -174,6 +174,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         internal static object ReadField(object item, string strField)
         {
+            if (item is System.Data.DataRow row) return row.Table.Columns.Contains(strField) ? row[strField] : null;
             PropertyDescriptor prop = TypeDescriptor.GetProperties(item)[strField];
             return prop == null ? null : prop.GetValue(item);
         }
@@ -303,7 +304,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
         private void DrawAxes(Graphics g, Rectangle plot, ChartArea area, List<Series> lstSeries, Font fnt)
         {
             bool bHorizontal = lstSeries[0].ChartType == SeriesChartType.Bar;
-            List<string> labels = lstSeries.SelectMany(s => s.Points.Select(p => p.AxisLabel)).Distinct().ToList();
+            // As the real chart places text X values: by the point's index, one slot a point, so repeated labels stay apart.
+            List<string> labels = Enumerable.Range(0, lstSeries.Max(s => s.Points.Count))
+                .Select(i => lstSeries.First(s => s.Points.Count > i).Points[i].AxisLabel).ToList();
             double max = Math.Max(1, lstSeries.SelectMany(s => s.Points).Max(p => p.YValues[0]));
             double min = Math.Min(0, lstSeries.SelectMany(s => s.Points).Min(p => p.YValues[0]));
             Func<double, float> valuePos = v => bHorizontal ? plot.Left + (float)((v - min) / (max - min) * plot.Width)
@@ -337,9 +340,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 Series s = lstSeries[si];
                 Color col = SeriesColor(si, s);
                 List<PointF> pts = new List<PointF>();
-                foreach (DataPoint p in s.Points)
+                for (int i = 0; i < s.Points.Count; i++)
                 {
-                    int i = labels.IndexOf(p.AxisLabel);
+                    DataPoint p = s.Points[i];
                     float bar = slot * 0.8f / lstSeries.Count;
                     float start = (bHorizontal ? plot.Top : plot.Left) + slot * i + slot * 0.1f + bar * si;
                     float v = valuePos(p.YValues[0]), zero = valuePos(0);

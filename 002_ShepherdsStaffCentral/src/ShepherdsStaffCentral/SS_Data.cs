@@ -1517,9 +1517,8 @@ namespace ShepherdsStaffCentral
         }
 
         /// <summary>
-        /// Takes the middle by position in the order the list already has; nothing is sorted here.
-        /// For example, 4 items average indices 1 and 2, and 5 items take index 2. An empty list
-        /// gives 0.
+        /// Sorts the list, then takes the middle: 4 items average indices 1 and 2, and 5 items
+        /// take index 2. An empty list gives 0.
         /// </summary>
         public static double CalculateMedianForList(ref List<double> lst)
         {
@@ -1530,6 +1529,7 @@ namespace ShepherdsStaffCentral
                 const int divide2_Middle = 2;
 
 
+                lst.Sort();
                 int numberCount = lst.Count;
                 int halfIndex;
 

@@ -58,11 +58,13 @@ namespace ShepherdsStaffCentral
                 for (int i = 0; i < intNumOfWeeks; i++)
                 {
                     weekDate = weekDate.AddDays(7);
+                    // Numbered as the SQL below numbers it (DatePart 'ww': Sunday first, week 1 holds January 1).
+                    int intWeek = System.Globalization.CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(weekDate, System.Globalization.CalendarWeekRule.FirstDay, DayOfWeek.Sunday);
                     dt.LoadDataRow(
                         new object[] {
                         weekDate.Year,
-                        weekDate.GetWeek(),
-                        weekDate.GetWeek().ToString("#0"),
+                        intWeek,
+                        intWeek.ToString("#0"),
                         weekDate,
                         0,
                         0,
@@ -281,11 +283,13 @@ namespace ShepherdsStaffCentral
                 for (int i = 0; i < intNumOfWeeks; i++)
                 {
                     weekDate = weekDate.AddDays(7);
+                    // Numbered as the SQL below numbers it (DatePart 'ww': Sunday first, week 1 holds January 1).
+                    int intWeek = System.Globalization.CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(weekDate, System.Globalization.CalendarWeekRule.FirstDay, DayOfWeek.Sunday);
                     dt.LoadDataRow(
                         new object[] {
                         weekDate.Year,
-                        weekDate.GetWeek(),
-                        weekDate.GetWeek().ToString("#0"),
+                        intWeek,
+                        intWeek.ToString("#0"),
                         weekDate,
                         0,
                         0,
