@@ -205,22 +205,21 @@ namespace ShepherdsStaffCentral
             return strTime.Replace(" AM", "am").Replace(" PM", "pm");
         }
 
-        /// <summary>Monday of the given ISO 8601 week.</summary>
+        /// <summary>
+        /// The Sunday that starts the given week as Jet's DatePart('ww') numbers it (Sunday first, week 1
+        /// the week of January 1), the numbering of the dashboard's weekly sums and of its week rows.
+        /// </summary>
         public static DateTime GetFirstDateOfWeekISO8601(int intYear, int intWeekOfYear)
         {
             DateTime dtJan1 = new DateTime(intYear, 1, 1);
-            int intDaysOffset = DayOfWeek.Thursday - dtJan1.DayOfWeek;
-            DateTime dtFirstThursday = dtJan1.AddDays(intDaysOffset);
-            int intFirstWeek = CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(dtFirstThursday, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday);
-            int intWeek = intFirstWeek <= 1 ? intWeekOfYear - 1 : intWeekOfYear;
-            return dtFirstThursday.AddDays(intWeek * 7).AddDays(-3);
+            return dtJan1.AddDays(7 * (intWeekOfYear - 1) - (int)dtJan1.DayOfWeek);
         }
 
         #endregion
 
         #region Combo boxes and list boxes
 
-        /// <summary>Selects the item whose SS_KeyValuePair key is intKey; nothing when none has it.</summary>
+        /// <summary>Selects the item whose SS_KeyValuePair key is intKey; when none has it, the selection stays as it is.</summary>
         public static bool FindKeyInKeyValuePairComboBox(ref ComboBox cbo, int intKey)
         {
             for (int i = 0; i < cbo.Items.Count; i++)
