@@ -309,7 +309,8 @@ namespace ShepherdsStaffCentral
         {
             try
             {
-                mlstColumns = lstColumns;
+                // The grid keeps its own copy: callers reuse and clear their list for the next grid.
+                mlstColumns = new List<SS_UI_DataGrid.Cls_DataGridViewColumnDefinition>(lstColumns);
                 dgv.DataSource = null;
                 dgv.Columns.Clear();
                 dgv.MultiSelect = bAllowMultiSelect;

@@ -230,7 +230,6 @@ namespace ShepherdsStaffCentral
                     return true;
                 }
             }
-            cbo.SelectedIndex = -1;
             return false;
         }
 
