@@ -6,7 +6,8 @@ set -euo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
 folder="/RENVATRA Shepherds Staff 8"
 ini="$folder/staff8.ini"
-mkdir -p "$folder"
+# The settings folder, with the SSData folder the program writes its mail-merge file to.
+mkdir -p "$folder/SSData"
 if [ ! -f "$ini" ]; then
   printf 'DatabasePath=%s\r\nDatabaseName=Staff.mdb\r\n' "$folder" > "$ini"
 fi

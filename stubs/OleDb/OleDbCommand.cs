@@ -1,9 +1,11 @@
 // Stand-in for the Jet OLE DB provider's OleDbCommand: runs the code's Access SQL on SQLite after JetSql has
 // translated it, binding the parameters by position as Jet does.
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.Common;
 using System.Globalization;
 using System.Text;
+using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
@@ -42,12 +44,53 @@ namespace System.Data.OleDb
             SqliteCommand cmd = new SqliteCommand(sql, connection.Sqlite);
             // A committed or rolled-back transaction is ignored, as OleDbCommand drops a completed one.
             if (transaction != null && transaction.Sqlite.Connection != null) cmd.Transaction = transaction.Sqlite;
-            for (int i = 0; i < count; i++) cmd.Parameters.AddWithValue("@p" + i, Store(parameters[i].Value));
+            HashSet<int> text = TextParameters(sql, count);
+            for (int i = 0; i < count; i++) cmd.Parameters.AddWithValue("@p" + i, Store(parameters[i].Value, text.Contains(i)));
             return cmd;
         }
 
+        // The parameters (by number) that an INSERT or UPDATE writes into a text column of its table, or compares
+        // with one (column = ?): text that reads as a date stays the text the code wrote there.
+        HashSet<int> TextParameters(string sql, int count)
+        {
+            HashSet<int> found = new HashSet<int>();
+            bool dates = false;
+            for (int i = 0; i < count; i++) dates |= parameters[i].Value is string && ((string)parameters[i].Value).IndexOf('/') > 0;
+            Match target = dates ? Regex.Match(sql, @"^\s*(?:INSERT\s+INTO|UPDATE)\s+(?:(\[[^\]]+\]|\w+)\.)?\[?(\w+)\]?", RegexOptions.IgnoreCase) : Match.Empty;
+            if (!target.Success) return found;
+            List<string> columns = new List<string>();
+            HashSet<string> textColumns = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            using (SqliteCommand cmd = new SqliteCommand("PRAGMA " + (target.Groups[1].Success ? target.Groups[1].Value + "." : "") + "table_info([" + target.Groups[2].Value + "])", connection.Sqlite))
+            using (SqliteDataReader rdr = cmd.ExecuteReader())
+                while (rdr.Read())
+                {
+                    columns.Add(rdr.GetString(1));
+                    if (Regex.IsMatch(rdr.GetString(2), @"^\s*(TEXT|MEMO|CHAR|VARCHAR|NVARCHAR|NCHAR|LONGTEXT|STRING)\b", RegexOptions.IgnoreCase)) textColumns.Add(rdr.GetString(1));
+                }
+            Match insert = Regex.Match(sql.Substring(target.Length), @"^\s*(?:\(([^)]*)\))?\s*VALUES\s*\((.*)\)\s*;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            if (insert.Success)
+            {
+                string[] names = insert.Groups[1].Success ? insert.Groups[1].Value.Split(',') : columns.ToArray();
+                List<string> values = new List<string> { "" };
+                int depth = 0;
+                foreach (char c in insert.Groups[2].Value)
+                {
+                    depth += c == '(' ? 1 : c == ')' ? -1 : 0;
+                    if (c == ',' && depth == 0) values.Add(""); else values[values.Count - 1] += c;
+                }
+                for (int k = 0; k < names.Length && k < values.Count; k++)
+                {
+                    Match p = Regex.Match(values[k], @"^\s*@p(\d+)\s*$");
+                    if (p.Success && textColumns.Contains(names[k].Trim().Trim('[', ']'))) found.Add(int.Parse(p.Groups[1].Value));
+                }
+            }
+            foreach (Match m in Regex.Matches(sql, @"\[?(\w+)\]?\s*=\s*@p(\d+)\b"))
+                if (textColumns.Contains(m.Groups[1].Value)) found.Add(int.Parse(m.Groups[2].Value));
+            return found;
+        }
+
         // Values as Jet stores them: True is -1, dates in the text form that JetSql and JetFunction use.
-        static object Store(object v)
+        static object Store(object v, bool text)
         {
             if (v == null) return DBNull.Value;
             if (v is bool) return (bool)v ? -1 : 0;
@@ -55,7 +98,7 @@ namespace System.Data.OleDb
             if (v is decimal) return (double)(decimal)v;
             if (v is Enum) return Convert.ToInt32(v);
             // Jet reads text such as "3/11/2019" (ToShortDateString) as the date where it meets a date column.
-            if (v is string && ((string)v).IndexOf('/') > 0) return JetSql.DateLiteral((string)v) ?? v;
+            if (v is string && !text && ((string)v).IndexOf('/') > 0) return JetSql.DateLiteral((string)v) ?? v;
             return v;
         }
 

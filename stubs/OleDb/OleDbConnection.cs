@@ -56,7 +56,12 @@ namespace System.Data.OleDb
             JetFunction.Register();
             Sqlite = new SqliteConnection("Data Source=" + path);
             Sqlite.Open();
+            Sqlite.Update += (sender, e) => { lock (written) written[Key(e.Database == "main" ? path : e.Database, e.Table)] = DateTime.Now; };
         }
+
+        // When this program last wrote rows of each table (file and table): the Tables schema's DATE_MODIFIED.
+        static readonly Dictionary<string, DateTime> written = new Dictionary<string, DateTime>();
+        static string Key(string file, string table) { return Path.GetFullPath(FilePath(file)) + "|" + table.ToLowerInvariant(); }
 
         // Another database file that the SQL names (JetSql): attached under its own path, once per connection;
         // this connection's own file is SQLite's "main".
@@ -124,6 +129,7 @@ namespace System.Data.OleDb
         {
             DataTable t = new DataTable("Tables");
             foreach (string c in new[] { "TABLE_CATALOG", "TABLE_SCHEMA", "TABLE_NAME", "TABLE_TYPE" }) t.Columns.Add(c, typeof(string));
+            t.Columns.Add("DATE_MODIFIED", typeof(DateTime));
             using (SqliteCommand cmd = new SqliteCommand("SELECT name, type FROM sqlite_master WHERE type IN ('table','view') AND name NOT LIKE 'sqlite_%' AND (@n IS NULL OR name = @n COLLATE NOCASE) ORDER BY name", Sqlite))
             {
                 cmd.Parameters.AddWithValue("@n", (object)name ?? DBNull.Value);
@@ -131,8 +137,10 @@ namespace System.Data.OleDb
                     while (rdr.Read())
                     {
                         string kind = rdr.GetString(1) == "view" ? "VIEW" : "TABLE";
+                        DateTime when;
+                        lock (written) if (!written.TryGetValue(Key(FilePath(), rdr.GetString(0)), out when)) when = DateTime.MinValue;
                         if (type == null || string.Equals(type, kind, StringComparison.OrdinalIgnoreCase))
-                            t.Rows.Add(null, null, rdr.GetString(0), kind);
+                            t.Rows.Add(null, null, rdr.GetString(0), kind, when == DateTime.MinValue ? (object)DBNull.Value : when);
                     }
             }
             return t;

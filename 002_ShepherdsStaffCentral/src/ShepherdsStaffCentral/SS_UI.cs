@@ -26,13 +26,14 @@ namespace ShepherdsStaffCentral
 
         #region Form position and dimming
 
-        /// <summary>Places the form over the middle of its parent, moved by the given offsets.</summary>
+        /// <summary>Places the form over the middle of its parent, moved by the given offsets, and within the parent's screen.</summary>
         public static void CenterFormToParent(in Form frm, in Form frmParent, int intOffsetX = 0, int intOffsetY = 0)
         {
             frm.StartPosition = FormStartPosition.Manual;
             Rectangle rctParent = frmParent == null ? Screen.PrimaryScreen.WorkingArea : frmParent.RectangleToScreen(frmParent.ClientRectangle);
-            frm.Location = new Point(rctParent.Left + (rctParent.Width - frm.Width) / 2 + intOffsetX,
-                                     rctParent.Top + (rctParent.Height - frm.Height) / 2 + intOffsetY);
+            Rectangle rctScreen = Screen.FromRectangle(rctParent).WorkingArea;
+            frm.Location = new Point(Math.Max(rctScreen.Left, Math.Min(rctParent.Left + (rctParent.Width - frm.Width) / 2 + intOffsetX, rctScreen.Right - frm.Width)),
+                                     Math.Max(rctScreen.Top, Math.Min(rctParent.Top + (rctParent.Height - frm.Height) / 2 + intOffsetY, rctScreen.Bottom - frm.Height)));
         }
 
         /// <summary>Centers an MDI child in its parent's client area.</summary>

@@ -56,12 +56,18 @@ namespace ShepherdsStaffCentral
             }
         }
 
+        // When the last preview read its tables: a table written before then was left by an earlier report.
+        private static DateTime mdteLastLoaded = DateTime.MinValue;
+
         /// <summary>
-        /// Reads every table of the report database that holds rows, sets the parameters with the types the
-        /// caller gave them, and shows the report.
+        /// Reads the tables of the report database that this report's caller filled (those holding rows written
+        /// since the last preview read its own), sets the parameters with the types the caller gave them, and
+        /// shows the report.
         /// </summary>
         private void LoadReport()
         {
+            DateTime dteSince = mdteLastLoaded;
+            mdteLastLoaded = DateTime.Now;
             mrptDocument.Load(Path.Combine(Path.Combine(Application.StartupPath, "Reports"), mclsSettings.ReportFileName));
             using (OleDbConnection cnn = new OleDbConnection(SS_Data.BuildAccessMDBConnectionString(mclsSettings.ReportDBLocation)))
             {
@@ -70,6 +76,7 @@ namespace ShepherdsStaffCentral
                 {
                     foreach (DataRow row in tblSchema.Rows)
                     {
+                        if (!(row["DATE_MODIFIED"] is DateTime dteWritten) || dteWritten <= dteSince) continue;
                         string strTable = row["TABLE_NAME"].ToString();
                         using (OleDbCommand cmd = new OleDbCommand("SELECT * FROM [" + strTable + "];", cnn))
                         using (OleDbDataAdapter da = new OleDbDataAdapter(cmd))
