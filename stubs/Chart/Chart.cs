@@ -30,6 +30,11 @@ namespace System.Windows.Forms.DataVisualization.Charting
     {
         public T this[string name] { get { return this.First(x => x.Name == name); } }
 
+        // The chart repaints when its series or titles change (the points are bound in the same handler).
+        internal Action Changed;
+        protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(); }
+        protected override void InsertItem(int index, T item) { base.InsertItem(index, item); Changed?.Invoke(); }
+
         public virtual T Add(string name)
         {
             T item = new T { Name = name };
@@ -160,6 +165,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
             BackColor = Color.White;
+            Series.Changed = Titles.Changed = Invalidate;
         }
 
         public ChartNamedElementCollection<ChartArea> ChartAreas { get; } = new ChartNamedElementCollection<ChartArea>();
