@@ -1,4 +1,5 @@
 extern alias ssc;
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using ssc::ShepherdsStaffCentral;
@@ -44,6 +45,27 @@ namespace Tests
                 Assert.Equal("1", Text("txtBaptismsChildTotal"));            // Grace
                 Assert.Equal("1", Text("txtAffiliateMembers"));              // Sam
                 Assert.Equal("3", Text("txtPotentialGivingUnits"));          // households 1, 2, 3
+            }
+        }
+
+        [Fact]
+        public void Screen_LabelsEachQuestionRowAsThePrintedReportNamesIt()
+        {
+            using (var frm = new frmR_DenominationPCUSA())
+            {
+                frm.Show();
+                // the label nearest to the left of a box, on its row
+                string RowLabel(string strBox)
+                {
+                    Control box = frm.Controls.Find(strBox, true).Single();
+                    return box.Parent.Controls.OfType<Label>().Where(l => l.Text.Length > 0 && l.Left < box.Left && Math.Abs(l.Top + l.Height / 2 - box.Top - box.Height / 2) < 10)
+                        .OrderByDescending(l => l.Left).First().Text.Trim();
+                }
+                Assert.Equal("1. Beginning Active Membership", RowLabel("txtBeginningActiveMembership"));
+                Assert.Equal("26 to 45", RowLabel("txtAge2F"));
+                Assert.Equal("Adult", RowLabel("txtBaptismsAdultTotal"));
+                Assert.Equal("Hispanic", RowLabel("txtEthnicHispanicSession"));
+                Assert.Equal("16. Potential Giving Units", RowLabel("txtPotentialGivingUnits"));
             }
         }
     }

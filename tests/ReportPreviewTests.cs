@@ -1,3 +1,4 @@
+extern alias ssc;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -5,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ShepherdsStaffCentral;
+using ssc::System.Data.OleDb;
 using Xunit;
 
 namespace Tests
@@ -63,6 +65,45 @@ namespace Tests
                     All(frm).OfType<ComboBox>().Single().SelectedIndex = 1;
                     dgv = All(frm).OfType<DataGridView>().Single();
                     Assert.Equal(new[] { "Jones, Dan", "Smith, Anna", "Brown, Cara" }, Names(dgv));
+                }
+            }
+            File.Delete(strWorkDb);
+        }
+
+        [Fact]
+        public void PreviewShowsTheTablesOfItsOwnReport_OnItsParentsScreen()
+        {
+            string strWorkDb = Path.Combine(Path.GetTempPath(), "work-" + Guid.NewGuid().ToString("N") + ".mdb");
+            File.WriteAllBytes(strWorkDb, new byte[0]);
+            void Exec(string strSql)
+            {
+                using (var cnn = new OleDbConnection(SS_Data.BuildAccessMDBConnectionString(strWorkDb)))
+                {
+                    cnn.Open();
+                    new OleDbCommand(strSql, cnn).ExecuteNonQuery();
+                }
+            }
+            string[] Tables(frmReportPreview frm) => All(frm).OfType<TabControl>().Single().TabPages.Cast<TabPage>().Select(p => p.Text).ToArray();
+            using (var settings = new SS_Reporting.Cls_CrystalReportViewerSettings())
+            using (var frmParent = new Form { StartPosition = FormStartPosition.Manual, Location = new System.Drawing.Point(40, 40), Size = new System.Drawing.Size(200, 100) })
+            {
+                settings.InitializeClassMembers();
+                settings.ReportDBLocation = strWorkDb;
+                settings.ReportFileName = "A.rpt";
+                Screen scn = Screen.PrimaryScreen;
+                Exec("CREATE TABLE RptA (Name TEXT(50))");
+                Exec("INSERT INTO RptA (Name) VALUES ('left by the first report')");
+                using (var frm = new frmReportPreview(settings, ref scn)) Assert.Equal(new[] { "RptA (1)" }, Tables(frm));
+
+                Exec("CREATE TABLE RptB (Name TEXT(50))");
+                Exec("INSERT INTO RptB (Name) VALUES ('this report''s row')");
+                frmParent.Show();
+                using (var frm = new frmReportPreview(settings, ref scn))
+                {
+                    Assert.Equal(new[] { "RptB (1)" }, Tables(frm));
+                    // a preview larger than its parent, centred over it, stays on the parent's screen
+                    SS_UI.CenterFormToParent(frm, frmParent);
+                    Assert.True(Screen.FromControl(frmParent).WorkingArea.Contains(frm.Location));
                 }
             }
             File.Delete(strWorkDb);

@@ -103,6 +103,36 @@ namespace Tests
             Assert.Equal(new[] { "Mary Smith " + Age(1972, 8, 9), "John Smith " + Age(1970, 5, 1) }, strPrinted);
         }
 
+        [Fact]
+        public void AttendanceAndSchoolFields_PrintFromTheirViews_DatesAsTheTextWritten()
+        {
+            using var db = CreateDatabase();
+            DateTime dteLast = new DateTime(DateTime.Today.Year, 1, 4);
+            db.Run("INSERT INTO AttendanceSummary (PersonID, [Year], TotalType1, LastAttendedType1) VALUES (1, ?, 3, ?)", DateTime.Today.Year, dteLast);
+            db.Run("UPDATE People SET ChurchSchoolGrade = 'Grade 8' WHERE PersonID = 2");
+            // name, Worship: last attended, Worship: times attended this year, church school grade
+            db.Run("INSERT INTO ReportWriterLibrary (ReportID, ReportName, ReportWho, FieldID1, FieldID2, FieldID3, FieldID4, SortBy1, ReportLayout) VALUES (1, 'Attendance', 0, 101, 600, 630, 405, 0, 0)");
+            string[] strPrinted = null;
+            using (var frm = new frmR_ReportWriter(0))
+            using (var tmrPreview = new Timer { Interval = 100 })
+            {
+                frm.Show();
+                tmrPreview.Tick += delegate
+                {
+                    Form frmPreview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is frmReportPreview);
+                    if (frmPreview == null) return;
+                    tmrPreview.Stop();
+                    DataTable tbl = Controls(frmPreview).OfType<DataGridView>().Select(g => ((DataView)g.DataSource).Table).Single(t => t.TableName == "RW_Detail");
+                    strPrinted = tbl.Rows.Cast<DataRow>().OrderBy(r => r["PersonID"]).Select(r => r["Column1"] + "|" + r["Column2"] + "|" + r["Column3"] + "|" + r["Column4"]).ToArray();
+                    frmPreview.Close();
+                };
+                tmrPreview.Start();
+                Ctl<CtlSSButton>(frm, "btnPreview").PerformClick();
+            }
+            string strDate = dteLast.ToString(SS_UI.GetWindowsShortDatePattern(), System.Globalization.CultureInfo.InvariantCulture);
+            Assert.Equal(new[] { "John Smith|" + strDate + "|3|", "Mary Smith|||Grade 8" }, strPrinted);
+        }
+
         private static int Age(int intYear, int intMonth, int intDay)
         {
             DateTime dtToday = DateTime.Today;

@@ -1,9 +1,12 @@
 extern alias ssc;
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ssc::ShepherdsStaffCentral;
+using Chart = ssc::System.Windows.Forms.DataVisualization.Charting.Chart;
 using Xunit;
 using static Tests.MembershipDialogTests;
 
@@ -88,6 +91,90 @@ namespace Tests
                 frm.Show();
                 Assert.Equal("Current members  (2)", Ctl<RadioButton>(frm, "rdoM_Count_CurrentMembers").Text);
             }
+        }
+
+        // Runs one of the form's own methods, as its controls do.
+        private static object Run(Form frm, string strMethod) =>
+            frm.GetType().GetMethod(strMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, null);
+
+        // The program's message and error windows are closed as they open; the count says how many did.
+        private static Timer Closer(List<string> lstShown)
+        {
+            var tmr = new Timer { Interval = 100 };
+            tmr.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is frmU_ErrorReport || f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    lstShown.Add(f.GetType().Name);
+                    f.Close();
+                }
+            };
+            tmr.Start();
+            return tmr;
+        }
+
+        [Fact]
+        public void Dashboard_SundaysAttendance_InItsOwnWeekAndMonth()
+        {
+            string strDb = CreateDatabaseWithMembers();
+            DateTime dteSunday = DateTime.Today.AddDays(-7 - (int)DateTime.Today.DayOfWeek);
+            Exec(strDb, "INSERT INTO Event (EventID, EventName, Type1, IsActive) VALUES (1, 'Sunday Worship', -1, -1)");
+            Exec(strDb, "INSERT INTO EventSummary (EventID, [Date], TotalType1, Total, TotalNonV, TotalV) VALUES (1, '" + dteSunday.ToString("yyyy-MM-dd") + " 00:00:00', 40, 40, 38, 2)");
+            using (var frm = new frmR_Dashboard(0, false))
+            {
+                frm.Show();
+                Run(frm, "LoadData_A_WeeklyByEvent");
+                // one row a week, the last this week's: the Sunday's 40 is in the week before it
+                int intWeeks = ((SS_Data.SS_KeyValuePair)Ctl<ComboBox>(frm, "cboA_WeeklyByEvent_Weeks").SelectedItem).Key;
+                double[] dblWeeks = new double[intWeeks];
+                dblWeeks[intWeeks - 2] = 40;
+                Assert.Equal(dblWeeks, Ctl<Chart>(frm, "chtA_WeeklyByEvent").Series[0].Points.Select(p => p.YValues[0]));
+
+                Run(frm, "LoadData_A_MonthlyByEvent");
+                Assert.Equal(40, Ctl<Chart>(frm, "chtA_MonthlyByEvent").Series[dteSunday.Year.ToString()].Points[dteSunday.Month - 1].YValues[0]);
+            }
+        }
+
+        [Fact]
+        public void MedianAge_TakenFromTheSortedAges()
+        {
+            var lstAges = new List<double> { 65, 61, 14, 86 };
+            Assert.Equal(63, SS_Data.CalculateMedianForList(ref lstAges));
+        }
+
+        [Fact]
+        public void SubgroupsExport_WritesTheSubgroupsRows()
+        {
+            string strDb = CreateDatabaseWithMembers();
+            Exec(strDb, "INSERT INTO Subgroup (SubgroupID, SubgroupType, SubgroupName) VALUES (1, 'Static', 'Choir')");
+            string strFolder = SS_System.CreateAndGetSSTempCommonLocation();
+            string[] strBefore = Directory.GetFiles(strFolder);
+            var lstShown = new List<string>();
+            using (var frm = new frmSubgroupsGrid())
+            using (Closer(lstShown))  // the code's "Excel is not installed" after writing the file
+            {
+                frm.Show();
+                CtlSSDataGrid grd = Ctl<CtlSSDataGrid>(frm, "grdSubgroups");
+                ((Button)typeof(CtlSSDataGrid).GetField("btnExport", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grd)).PerformClick();
+            }
+            string strCsv = Directory.GetFiles(strFolder).Except(strBefore).Single();
+            Assert.StartsWith("\"Static\",\"Choir\"", File.ReadAllLines(strCsv)[1]);
+        }
+
+        [Fact]
+        public void Labels_NewLayout_KeepsAnAddressee_AndSaves()
+        {
+            string strDb = CreateDatabaseWithMembers();
+            var lstShown = new List<string>();
+            using (var frm = new frmR_Labels(0))
+            using (Closer(lstShown))
+            {
+                frm.Show();
+                Ctl<CtlSSButton>(frm, "btnAddLayout").PerformClick();
+                Ctl<CtlSSButton>(frm, "btnSaveLayout").PerformClick();
+            }
+            Assert.Empty(lstShown);
+            Assert.Equal((int)SS_Labels.geLabelAddressee.HHAddresseeStyle1, Convert.ToInt32(Scalar(strDb, "SELECT Addressee FROM LabelLibrary")));
         }
     }
 }
