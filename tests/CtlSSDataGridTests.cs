@@ -104,6 +104,23 @@ namespace Tests
             Assert.Equal(new[] { 1 }, Ids(grd2));
         }
 
+        // After a record is added, the screen selects it: the grid's buttons then act on that row (its ID).
+        [Fact]
+        public void TheRowFoundIsTheRowTheButtonsActOn()
+        {
+            var grd = MakeGrid();
+            using (var frm = new Form())
+            {
+                frm.Controls.Add(grd);
+                frm.Show();
+                Application.DoEvents();
+                grd.FindRowInGrid(2, 0);
+                Assert.Equal(2, grd.GetCurrentRowRecordID());
+                grd.FindRowInGrid(4, 0);
+                Assert.Equal(4, grd.GetCurrentRowRecordID());
+            }
+        }
+
         private static int[] Ids(CtlSSDataGrid grd)
         {
             var lst = new List<int>();

@@ -507,7 +507,13 @@ namespace ShepherdsStaffCentral
                     }
                 }
             }
-            DataGridViewColumn colFirst = dgv.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            // The current cell moves to the row, in its first shown column (Mono's GetFirstColumn(Visible) finds none),
+            // so the row selected is the row GetCurrentRowRecordID and the grid's buttons act on.
+            DataGridViewColumn colFirst = null;
+            foreach (DataGridViewColumn col in dgv.Columns)
+            {
+                if (col.Visible && (colFirst == null || col.DisplayIndex < colFirst.DisplayIndex)) colFirst = col;
+            }
             if (colFirst != null)
             {
                 dgv.CurrentCell = dgv.Rows[intRow].Cells[colFirst.Index];
