@@ -8,5 +8,6 @@ CREATE TABLE [SchedulerRoute] (
   [RouteVehicleComment1] TEXT(255) COLLATE NOCASE,
   [RouteVehicleComment2] TEXT(255) COLLATE NOCASE,
   [RouteNotes] TEXT(255) COLLATE NOCASE,
+  [RouteMap] LONGBINARY,
   [RouteMapURL] TEXT(255) COLLATE NOCASE
 );

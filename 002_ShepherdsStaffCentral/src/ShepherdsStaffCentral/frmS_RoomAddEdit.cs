@@ -1209,6 +1209,9 @@ namespace ShepherdsStaffCentral
 
         private void frmS_RoomAddEdit_SizeChanged(object sender, EventArgs e)
         {
+            // Mono sizes the form to its MinimumSize when it creates the window, before Load has added
+            // the grids' columns; the layout waits for them.
+            if (grdInventory.DataGridViewControl.Columns.Count == 0) return;
             // The designer's MinimumSize height is 667. Half of any extra height goes to each of
             // the two list-and-grid rows, which are 132 high at the minimum. For example, a height
             // of 867 gives 100 extra per row, so each is 232.

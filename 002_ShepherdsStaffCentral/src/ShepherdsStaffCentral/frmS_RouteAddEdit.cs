@@ -1258,6 +1258,9 @@ namespace ShepherdsStaffCentral
         /// </summary>
         private void frmS_EventAddEdit_SizeChanged(object sender, EventArgs e)
         {
+            // Mono sizes the form to its MinimumSize when it creates the window, before Load has added
+            // the grids' columns; the layout waits for them.
+            if (grdVehiclesAssigned.DataGridViewControl.Columns.Count == 0) return;
             //Adjust listboxes.
             int intMoveAmount = (int)((this.Height - 710) * 0.3333);
 
