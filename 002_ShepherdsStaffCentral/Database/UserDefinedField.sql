@@ -36,3 +36,23 @@ INSERT INTO [UserDefinedField] ([FieldID], [DisplayText], [FieldName]) VALUES
   (204080, 'Bible verse', 'BibleVerse'),
   (204081, 'Pastoral care', 'PastoralCare'),
   (204082, 'Service planning', 'ServicePlanning');
+-- The Scheduler's fields the user can rename (Customize field names lists FieldIDs 600000-602000; SS_Project reads them by FieldID).
+INSERT INTO [UserDefinedField] ([FieldID], [DisplayText], [FieldName]) VALUES
+  (601250, 'Checkbox 1', 'ContactYesNo1'),
+  (601251, 'Checkbox 2', 'ContactYesNo2'),
+  (601252, 'Checkbox 3', 'ContactYesNo3'),
+  (601260, 'Option 1', 'ContactOption1'),
+  (601261, 'Option 2', 'ContactOption2'),
+  (601262, 'Option 3', 'ContactOption3'),
+  (601270, 'Text 1', 'ContactText1'),
+  (601271, 'Text 2', 'ContactText2'),
+  (601272, 'Text 3', 'ContactText3'),
+  (601650, 'Miles', 'RouteSummaryTotal1'),
+  (601651, 'Total stops', 'RouteSummaryTotal2'),
+  (601652, 'Quantity', 'RouteSummaryTotal3'),
+  (601660, 'Summary checkbox 1', 'RouteSummaryYesNo1'),
+  (601661, 'Summary checkbox 2', 'RouteSummaryYesNo2'),
+  (601670, 'Driver', 'RouteSummaryOption1'),
+  (601671, 'Assistant', 'RouteSummaryOption2'),
+  (601680, 'Summary text 1', 'RouteSummaryText1'),
+  (601681, 'Summary text 2', 'RouteSummaryText2');
