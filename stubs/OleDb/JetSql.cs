@@ -46,6 +46,7 @@ namespace System.Data.OleDb
             if (First(t, 0) != null && First(t, t.IndexOf(First(t, 0)) + 1)?.Up != "TABLE") Arithmetic(t);     // not in DDL: DEFAULT -1
             Top(t);
             Concatenation(t);
+            Between(t);
             SetColumns(t);
             UpdateJoin(t);
             Into(t, r);
@@ -441,6 +442,34 @@ namespace System.Data.OleDb
                 last = k;
             }
             return last;
+        }
+
+        // x BETWEEN a AND b: Jet takes the two ends in either order, SQLite only the smaller first, so the ends
+        // become min(a, b) AND max(a, b).
+        static void Between(List<T> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (t[i].Kind != K.Word || t[i].Up != "BETWEEN") continue;
+                int a = Next(t, i + 1), and = a, depth = 0;
+                for (; and < t.Count; and++)
+                    if (t[and].Text == "(") depth++;
+                    else if (t[and].Text == ")") depth--;
+                    else if (depth == 0 && t[and].Up == "AND") break;
+                int b = Next(t, and + 1), end = b;
+                if (b >= t.Count) return;
+                for (int k = b; k < t.Count; k++)
+                {
+                    if (t[k].Kind == K.Space) continue;
+                    if (t[k].Text == "(") depth++;
+                    else if (t[k].Text == ")" && --depth < 0) break;
+                    else if (depth == 0 && k > b && (Stops.Contains(t[k].Up) || t[k].Up == "ORDER" || t[k].Up == "GROUP" || t[k].Up == "UNION")) break;
+                    end = k;
+                }
+                string lo = Join(t.GetRange(a, and - a)).Trim(), hi = Join(t.GetRange(b, end - b + 1)).Trim();
+                t.RemoveRange(a, end - a + 1);
+                t.Insert(a, new T(K.Word, "min(" + lo + ", " + hi + ") AND max(" + lo + ", " + hi + ")"));
+            }
         }
 
         // UPDATE ... SET x.c = ..., y.d = ...: SQLite names the column to set without its table.
