@@ -537,9 +537,8 @@ namespace ShepherdsStaffCentral
                 /* if the string ends with a line break, remove it before returning the string */
                 if (sb.Length > 0 && sb.ToString().EndsWith(System.Environment.NewLine))
                 {
-                    // This drops the trailing separator, so N holidays give N - 1 line breaks. The
-                    // start index of Length - 2 matches the two-character newline of Windows.
-                    string strNew = sb.Remove(sb.Length - 2, System.Environment.NewLine.Length).ToString();
+                    // This drops the trailing separator, so N holidays give N - 1 line breaks.
+                    string strNew = sb.Remove(sb.Length - System.Environment.NewLine.Length, System.Environment.NewLine.Length).ToString();
                     sb.Clear();
                     sb.Append(strNew);
                 }

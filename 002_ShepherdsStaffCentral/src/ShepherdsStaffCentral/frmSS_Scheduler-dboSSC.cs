@@ -681,12 +681,10 @@ namespace ShepherdsStaffCentral
                             if (sbEventListing[i].Length > 0)
                             {
                                 // AppendLine leaves a trailing newline after the last entry; it is
-                                // stripped so the cell does not end with a blank line. The removal
-                                // uses a length of 2, which matches Environment.NewLine on
-                                // Windows.
+                                // stripped so the cell does not end with a blank line.
                                 if (sbEventListing[i].ToString().EndsWith(Environment.NewLine))
                                 {
-                                    string strWork = sbEventListing[i].Remove(sbEventListing[i].Length - 2, Environment.NewLine.Length).ToString();
+                                    string strWork = sbEventListing[i].Remove(sbEventListing[i].Length - Environment.NewLine.Length, Environment.NewLine.Length).ToString();
                                     sbEventListing[i].Clear();
                                     sbEventListing[i].Append(strWork);
                                 }
