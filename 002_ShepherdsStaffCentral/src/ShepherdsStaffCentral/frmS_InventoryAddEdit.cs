@@ -13,20 +13,28 @@ namespace ShepherdsStaffCentral
         public int RecordID { get; set; }
         public bool DataChangesMade { get; set; }
         protected readonly Cls_SchedulerInventory mclsInventory = new Cls_SchedulerInventory();
-        protected readonly TableLayoutPanel pnlFields = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, Padding = new Padding(6) };
+        protected readonly TableLayoutPanel pnlFields = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, Padding = new Padding(6), AutoScroll = true };
         protected readonly TextBox txtName = new TextBox { Width = 260 }, txtType = new TextBox { Width = 260 }, txtLocation = new TextBox { Width = 260 }, txtNotes = new TextBox { Width = 260 };
         protected readonly NumericUpDown numQuantity = new NumericUpDown { Maximum = 1000000, Value = 1 };
+        protected readonly TextBox txtManufacturerModel = new TextBox { Width = 260 }, txtSerialNum = new TextBox { Width = 260 }, txtReceiptNum = new TextBox { Width = 260 }, txtVendor = new TextBox { Width = 260 };
+        protected readonly CtlSSDateBox dteAcquisitionDate = new CtlSSDateBox { Width = 120 }, dteCurrValueAsOf = new CtlSSDateBox { Width = 120 };
+        protected readonly NumericUpDown numOrigValuePerItem = new NumericUpDown { Maximum = 100000000, DecimalPlaces = 2 }, numCurrValuePerItem = new NumericUpDown { Maximum = 100000000, DecimalPlaces = 2 };
+        protected readonly CheckBox chkInService = new CheckBox { Text = "In service", AutoSize = true, Checked = true };
 
         public frmS_InventoryAddEdit(byte bytAddEditMode, int intRecordID = -1)
         {
             AddEditMode = bytAddEditMode;
             RecordID = intRecordID;
             Text = (AddEditMode == (byte)SS_UI.AddEditMode.Edit ? "Edit " : "Add ") + ItemCaption;
-            ClientSize = new Size(400, 260);
+            ClientSize = new Size(420, 470);
             MinimizeBox = MaximizeBox = false;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
-            AddField("Name", txtName); AddField("Type", txtType); AddField("Quantity", numQuantity); AddField("Location", txtLocation); AddField("Notes", txtNotes);
+            AddField("Name", txtName); AddField("Type", txtType); AddField("Quantity", numQuantity); AddField("Location", txtLocation);
+            AddField("Manufacturer / model", txtManufacturerModel); AddField("Serial / ID no.", txtSerialNum); AddField("Acquired on", dteAcquisitionDate);
+            AddField("Receipt no.", txtReceiptNum); AddField("Vendor", txtVendor); AddField("Original value per item", numOrigValuePerItem);
+            AddField("Current value per item", numCurrValuePerItem); AddField("Current value as of", dteCurrValueAsOf); AddField("Notes", txtNotes);
+            AddField("", chkInService);
             FlowLayoutPanel pnlButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 34 };
             Button btnCancel = new Button { Name = "btnCancel", Text = "Cancel", DialogResult = DialogResult.Cancel };
             Button btnSave = new Button { Name = "btnSave", Text = "Save" };
@@ -65,6 +73,15 @@ namespace ShepherdsStaffCentral
             numQuantity.Value = Math.Max(0, mclsInventory.InventoryQuantity);
             txtLocation.Text = mclsInventory.InventoryLocation;
             txtNotes.Text = mclsInventory.InventoryNotes;
+            txtManufacturerModel.Text = mclsInventory.InvManufacturerModel;
+            txtSerialNum.Text = mclsInventory.InvSerialNum;
+            dteAcquisitionDate.DateBoxText = mclsInventory.InvAcquisitionDate?.ToString(SS_UI.WindowsShortDateFormat4DigitYear);
+            txtReceiptNum.Text = mclsInventory.InvReceiptNum;
+            txtVendor.Text = mclsInventory.InvVendor;
+            numOrigValuePerItem.Value = (decimal)Math.Max(0, mclsInventory.InvOrigValuePerItem);
+            numCurrValuePerItem.Value = (decimal)Math.Max(0, mclsInventory.InvCurrValuePerItem);
+            dteCurrValueAsOf.DateBoxText = mclsInventory.InvCurrValueAsOf?.ToString(SS_UI.WindowsShortDateFormat4DigitYear);
+            chkInService.Checked = !mclsInventory.NotActive;
         }
 
         protected virtual void TakeData()
@@ -74,6 +91,15 @@ namespace ShepherdsStaffCentral
             mclsInventory.InventoryQuantity = (int)numQuantity.Value;
             mclsInventory.InventoryLocation = txtLocation.Text.Trim();
             mclsInventory.InventoryNotes = txtNotes.Text.Trim();
+            mclsInventory.InvManufacturerModel = txtManufacturerModel.Text.Trim();
+            mclsInventory.InvSerialNum = txtSerialNum.Text.Trim();
+            mclsInventory.InvAcquisitionDate = dteAcquisitionDate.GetDate();
+            mclsInventory.InvReceiptNum = txtReceiptNum.Text.Trim();
+            mclsInventory.InvVendor = txtVendor.Text.Trim();
+            mclsInventory.InvOrigValuePerItem = (double)numOrigValuePerItem.Value;
+            mclsInventory.InvCurrValuePerItem = (double)numCurrValuePerItem.Value;
+            mclsInventory.InvCurrValueAsOf = dteCurrValueAsOf.GetDate();
+            mclsInventory.NotActive = !chkInService.Checked;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -105,11 +131,15 @@ namespace ShepherdsStaffCentral
     {
         private readonly TextBox txtBusNumber = new TextBox { Width = 260 }, txtLicensePlate = new TextBox { Width = 260 };
         private readonly NumericUpDown numMaxOccupancy = new NumericUpDown { Maximum = 1000 };
+        private readonly TextBox txtMakeModelYear = new TextBox { Width = 260 }, txtVIN = new TextBox { Width = 260 }, txtInsuranceInfo = new TextBox { Width = 260 };
+        private readonly CheckBox chkCDLRequired = new CheckBox { Text = "CDL required", AutoSize = true }, chkWheelchair = new CheckBox { Text = "Wheelchair accessible", AutoSize = true };
 
         public frmS_VehicleAddEdit(byte bytAddEditMode, int intRecordID = -1) : base(bytAddEditMode, intRecordID)
         {
             AddField("Bus number", txtBusNumber); AddField("License plate", txtLicensePlate); AddField("Max occupancy", numMaxOccupancy);
-            ClientSize = new Size(400, 340);
+            AddField("Make / model / year", txtMakeModelYear); AddField("VIN", txtVIN); AddField("Insurance", txtInsuranceInfo);
+            AddField("", chkCDLRequired); AddField("", chkWheelchair);
+            ClientSize = new Size(420, 680);
         }
 
         protected override string ItemCaption => "vehicle";
@@ -120,6 +150,11 @@ namespace ShepherdsStaffCentral
             txtBusNumber.Text = mclsInventory.VehicleBusNumber;
             txtLicensePlate.Text = mclsInventory.VehicleLicensePlate;
             numMaxOccupancy.Value = Math.Max(0, mclsInventory.VehicleMaxOccupancy);
+            txtMakeModelYear.Text = mclsInventory.VehicleMakeModelYear;
+            txtVIN.Text = mclsInventory.VehicleVIN;
+            txtInsuranceInfo.Text = mclsInventory.VehicleInsuranceInfo;
+            chkCDLRequired.Checked = mclsInventory.VehicleCDLRequired;
+            chkWheelchair.Checked = mclsInventory.VehicleWheelchair;
         }
 
         protected override void TakeData()
@@ -129,6 +164,11 @@ namespace ShepherdsStaffCentral
             mclsInventory.VehicleBusNumber = txtBusNumber.Text.Trim();
             mclsInventory.VehicleLicensePlate = txtLicensePlate.Text.Trim();
             mclsInventory.VehicleMaxOccupancy = (int)numMaxOccupancy.Value;
+            mclsInventory.VehicleMakeModelYear = txtMakeModelYear.Text.Trim();
+            mclsInventory.VehicleVIN = txtVIN.Text.Trim();
+            mclsInventory.VehicleInsuranceInfo = txtInsuranceInfo.Text.Trim();
+            mclsInventory.VehicleCDLRequired = chkCDLRequired.Checked;
+            mclsInventory.VehicleWheelchair = chkWheelchair.Checked;
         }
     }
 }
