@@ -1,5 +1,7 @@
 extern alias ssc;
 using System;
+using System.Data;
+using System.Linq;
 using ssc::System.Data.OleDb;
 using System.Diagnostics;
 using System.IO;
@@ -36,8 +38,6 @@ namespace Tests
                     cmd.ExecuteNonQuery();
                 }
             }
-            SS_Project.Cls_Project.ReportDbLocation = Path.GetTempPath();
-            SS_Project.Cls_Project.ReportDbConnString = SS_Project.Cls_Project.DbConnString;
             SS_UserInfo.Cls_UserDetail.UserID = "MARY";
             SS_UserInfo.Cls_UserDetail.AccessScheduler = SS_UserInfo.Cls_UserDetail.SuperAccess;
             return db;
@@ -96,6 +96,181 @@ namespace Tests
                     cnn.Open();
                     Assert.Equal(1, Convert.ToInt32(new OleDbCommand("SELECT COUNT(*) FROM SchedulerEvent e INNER JOIN SchedulerEventRoomXRef x ON x.EventID = e.EventID WHERE e.EventName = 'Youth night' AND x.RoomID = 1", cnn).ExecuteScalar()));
                 }
+            }
+        }
+
+        // Answers each dialog the job opens, on a timer, as a user would (answer gets every visible form but frm).
+        private static Timer Answer(Form frm, Action<Form> answer)
+        {
+            var tmr = new Timer { Interval = 200 };
+            tmr.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != frm && f.Visible && !(f is frmSS_Scheduler)).ToList()) answer(f); };
+            tmr.Start();
+            return tmr;
+        }
+
+        private static T Ctl<T>(Form frm, string strName) where T : Control => (T)frm.Controls.Find(strName, true)[0];
+
+        // Events > Rooms > Add: the room dialog opens, takes a contact and an inventory item (its amount asked), and
+        // Save writes the room with both.
+        [Fact]
+        public void AddRoom_SavesItsContactAndInventory()
+        {
+            using (var db = CreateDatabase())
+            {
+                db.Run("INSERT INTO SchedulerContact (ContactID, ContactName) VALUES (1, 'Joe Usher')");
+                db.Run("INSERT INTO SchedulerInventory (InventoryID, InventoryName, InventoryQuantity) VALUES (1, 'Projector', 2)");
+                using (var frm = new frmS_RoomAddEdit((byte)SS_UI.AddEditMode.Add))
+                using (Answer(frm, f => { f.DialogResult = DialogResult.OK; }))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Field<CtlSSTextBox>(frm, "txtRoomName").Text = "Chapel";
+                    Field<ListBox>(frm, "lboContacts").SelectedIndex = 0;
+                    Field<CtlSSButton>(frm, "btnInsertIntoContacts").PerformClick();
+                    Field<ListBox>(frm, "lboInventory").SelectedIndex = 0;
+                    Field<CtlSSButton>(frm, "btnInsertIntoInventory").PerformClick();
+                    Field<CtlSSButton>(frm, "btnSave").PerformClick();
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                }
+                Assert.Equal(1, Convert.ToInt32(db.Run("SELECT COUNT(*) FROM SchedulerRoom r INNER JOIN SchedulerRoomContactXRef c ON c.RoomID = r.RoomID WHERE r.RoomName = 'Chapel' AND c.ContactID = 1")));
+                Assert.Equal(1, Convert.ToInt32(db.Run("SELECT COUNT(*) FROM SchedulerRoom r INNER JOIN SchedulerRoomInventoryXRef i ON i.RoomID = r.RoomID WHERE r.RoomName = 'Chapel' AND i.InventoryID = 1")));
+            }
+        }
+
+        // Routes > Add: the route dialog opens, takes a rider (pick-up and drop-off asked) and a worker (category
+        // asked), and Save writes the route with both; Edit reads it back.
+        [Fact]
+        public void AddRoute_SavesItsRiderAndWorker()
+        {
+            using (var db = CreateDatabase())
+            {
+                db.Run("INSERT INTO SchedulerContact (ContactID, ContactName) VALUES (1, 'Joe Usher')");
+                using (var frm = new frmS_RouteAddEdit((byte)SS_UI.AddEditMode.Add))
+                using (Answer(frm, f =>
+                {
+                    if (!(f is frmS_PopUpRoutePickupAndDropoff)) { f.DialogResult = DialogResult.OK; return; }
+                    Field<CtlSSTextBox>(f, "txtDropOffTime").Text = "9:00 AM";
+                    Field<CtlSSTextBox>(f, "txtPickupTime").Text = "8:00 AM";
+                    Field<CtlSSButton>(f, "btnContinue").PerformClick();
+                }))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Field<CtlSSTextBox>(frm, "txtRouteName").Text = "North";
+                    Field<ListBox>(frm, "lboRiders").SelectedIndex = 0;
+                    Field<CtlSSButton>(frm, "btnInsertIntoContacts").PerformClick();
+                    Field<ListBox>(frm, "lboDrivers").SelectedIndex = 0;
+                    Field<CtlSSButton>(frm, "btnInsertIntoDrivers").PerformClick();
+                    Field<CtlSSButton>(frm, "btnSave").PerformClick();
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                }
+                Assert.Equal(1, Convert.ToInt32(db.Run("SELECT COUNT(*) FROM SchedulerRoute r INNER JOIN SchedulerRouteRiderXRef x ON x.RouteID = r.RouteID WHERE r.RouteName = 'North' AND x.ContactID = 1 AND x.RouteTime1 = '8:00 AM'")));
+                Assert.Equal(1, Convert.ToInt32(db.Run("SELECT COUNT(*) FROM SchedulerRoute r INNER JOIN SchedulerRouteWorkerXRef x ON x.RouteID = r.RouteID WHERE r.RouteName = 'North' AND x.ContactID = 1")));
+                using (var cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
+                using (var clsRoute = new Cls_SchedulerRoute())
+                {
+                    cnn.Open();
+                    Assert.True(clsRoute.DB_Read(cnn, Convert.ToInt32(db.Run("SELECT RouteID FROM SchedulerRoute"))));
+                    Assert.Equal("North", clsRoute.RouteName);
+                }
+            }
+        }
+
+        // Tools / Settings > Customize field names lists the Scheduler's fields a fresh database holds.
+        [Fact]
+        public void CustomizeFieldNames_ListsTheSchedulerFields()
+        {
+            using (CreateDatabase())
+            using (var frm = new frmSS_Scheduler(0))
+            {
+                frm.Show();
+                Application.DoEvents();
+                Ctl<CtlSSTabControl>(frm, "tabSS_Scheduler").SelectedIndex = 4;
+                Ctl<CheckBox>(frm, "chkSetting_FieldNames").Checked = true;
+                var lstNames = Ctl<ComboBox>(frm, "cboSetting_FieldNames").Items.Cast<SS_UI.Cls_UserDefinedField>().Select(u => u.FieldName).ToList();
+                frm.Close();
+                Assert.Equal(18, lstNames.Count);
+                Assert.True(lstNames.Contains("ContactText1"), "ContactText1");
+                Assert.True(lstNames.Contains("RouteSummaryTotal1"), "RouteSummaryTotal1");
+            }
+        }
+
+        // Reports > (report) > Print on the screen's own defaults; returns the rows the preview shows.
+        private static DataTable RunReport(int intReport, Action<frmSS_Scheduler> setUp = null)
+        {
+            DataTable tblPreviewed = null;
+            using (var frm = new frmSS_Scheduler(0))
+            using (Answer(frm, f =>
+            {
+                if (f is frmReportPreview)
+                    tblPreviewed = ((DataSet)typeof(frmReportPreview).GetField("mdsReportData", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Tables[0].Copy();
+                f.Close();
+            }))
+            {
+                frm.Show();
+                Application.DoEvents();
+                Ctl<CtlSSTabControl>(frm, "tabSS_Scheduler").SelectedIndex = 3;
+                Application.DoEvents();
+                Ctl<ListBox>(frm, "lboReportsList").SelectedIndex = intReport;
+                setUp?.Invoke(frm);
+                Ctl<CtlSSButton>(frm, "btnReportRun").PerformClick();
+                frm.Close();
+            }
+            return tblPreviewed;
+        }
+
+        // Room usage on its default range (today back one year, the later date first) lists last week's event.
+        [Fact]
+        public void RoomUsageReport_ListsTheEventOnItsDefaultRange()
+        {
+            using (var db = CreateDatabase())
+            {
+                db.Run("UPDATE SchedulerEvent SET RoomID = 1, EventDate = ? WHERE EventID = 1", DateTime.Today.AddDays(-7));
+                DataTable tbl = RunReport(3);
+                Assert.NotNull(tbl);
+                Assert.Equal("Choir practice", Assert.Single(tbl.Rows.Cast<DataRow>())["EventName"]);
+            }
+        }
+
+        // The December calendar keeps each day's whole text: the holiday and the event with its time.
+        [Fact]
+        public void CalendarReport_KeepsEachDaysWholeText()
+        {
+            using (var db = CreateDatabase())
+            {
+                db.Run("UPDATE SchedulerEvent SET EventDate = ? WHERE EventID = 1", new DateTime(DateTime.Today.Year, 12, 16));
+                DataTable tbl = RunReport(0, frm =>
+                {
+                    var cbo = Ctl<ComboBox>(frm, "cboReportMonth");
+                    SS_UI.FindKeyInKeyValuePairComboBox(ref cbo, 12);
+                });
+                Assert.NotNull(tbl);
+                var lstTexts = tbl.Columns.Cast<DataColumn>().SelectMany(c => tbl.Rows.Cast<DataRow>().Select(r => Convert.ToString(r[c]))).ToList();
+                Assert.True(lstTexts.Contains("Christmas Eve"), "Christmas Eve");
+                Assert.True(lstTexts.Contains("6:00p Choir practice"), "6:00p Choir practice");
+            }
+        }
+
+        // Inventory > Vehicles > Add: the dialog saves the inventory and vehicle fields the grids and reports show.
+        [Fact]
+        public void VehicleDialog_SavesTheInventoryAndVehicleFields()
+        {
+            using (var db = CreateDatabase())
+            using (var frm = new frmS_VehicleAddEdit((byte)SS_UI.AddEditMode.Add))
+            {
+                frm.Show();
+                Application.DoEvents();
+                Field<TextBox>(frm, "txtName").Text = "Church van";
+                Field<TextBox>(frm, "txtVendor").Text = "Fleet Sales";
+                Field<CtlSSDateBox>(frm, "dteAcquisitionDate").DateBoxText = "3/15/2024";
+                Field<NumericUpDown>(frm, "numCurrValuePerItem").Value = 21000.50m;
+                Field<CheckBox>(frm, "chkInService").Checked = false;
+                Field<TextBox>(frm, "txtVIN").Text = "1FTBW2CM5LKA00001";
+                Field<CheckBox>(frm, "chkCDLRequired").Checked = true;
+                ((Button)frm.Controls.Find("btnSave", true)[0]).PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                Assert.Equal(1, Convert.ToInt32(db.Run("SELECT COUNT(*) FROM SchedulerInventory WHERE InventoryName = 'Church van' AND IsVehicle <> 0 AND InvVendor = 'Fleet Sales' " +
+                    "AND InvAcquisitionDate = '2024-03-15 00:00:00' AND InvCurrValuePerItem = 21000.5 AND NotActive <> 0 AND VehicleVIN = '1FTBW2CM5LKA00001' AND VehicleCDLRequired <> 0")));
             }
         }
     }
