@@ -2,6 +2,7 @@ extern alias ssc;
 using System;
 using System.IO;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using ssc::ShepherdsStaffCentral;
 using Xunit;
@@ -87,6 +88,90 @@ namespace Tests
             {
                 frm.Show();
                 Assert.Equal("Current members  (2)", Ctl<RadioButton>(frm, "rdoM_Count_CurrentMembers").Text);
+            }
+        }
+
+        [Fact]
+        public void StatisticsAddEdit_AddsAYearThenEditsIt()
+        {
+            string strDb = CreateDatabaseWithMembers();
+            using (var frm = new frmR_StatisticsAddEdit(0, -1))
+            {
+                frm.Show();
+                Ctl<CtlSSTextBox>(frm, "txtYear").Text = "2020";
+                foreach (string strBox in new[] { "txtBaptizedReceived", "txtBaptizedRemoved", "txtUserDef3Received", "txtUserDef3Removed", "txtUserDef3YearEnd" })
+                    Ctl<CtlSSTextBox>(frm, strBox).Text = "3";
+                Ctl<CtlSSTextBox>(frm, "txtBaptizedYearEnd").Text = "120";
+                Ctl<CtlSSButton>(frm, "btnSave").PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            using (var frm = new frmR_StatisticsAddEdit(1, 2020))
+            {
+                frm.Show();
+                Assert.Equal("120", Ctl<CtlSSTextBox>(frm, "txtBaptizedYearEnd").Text);
+                Ctl<CtlSSTextBox>(frm, "txtBaptizedYearEnd").Text = "125";
+                Ctl<CtlSSButton>(frm, "btnSave").PerformClick();
+            }
+            Assert.Equal(1L, Convert.ToInt64(Scalar(strDb, "SELECT COUNT(*) FROM MembershipSummary")));
+            Assert.Equal(125L, Convert.ToInt64(Scalar(strDb, "SELECT BaptizedMemberCount FROM MembershipSummary WHERE [Year] = 2020")));
+        }
+
+        // USPS-B-3200's examples: one tracking code without a routing code and with a 5-, 9- and 11-digit one.
+        [Theory]
+        [InlineData("", "ATTFATTDTTADTAATTDTDTATTDAFDDFADFDFTFFFFFTATFAAAATDFFTDAADFTFDTDT")]
+        [InlineData("01234", "DTTAFADDTTFTDTFTFDTDDADADAFADFATDDFTAAAFDTTADFAAATDFDTDFADDDTDFFT")]
+        [InlineData("012345678", "ADFTTAFDTTTTFATTADTAAATFTFTATDAAAFDDADATATDTDTTDFDTDATADADTDFFTFA")]
+        [InlineData("01234567891", "AADTFFDFTDADTAADAATFDTDDAAADDTDTTDAFADADDDTFFFDDTTTADFAAADFTDAADA")]
+        public void IMbEncoder_GivesTheSpecificationsBars(string strRouting, string strBars)
+        {
+            var sb = new StringBuilder(65);
+            Assert.Equal(0, SS_IntelligentMailBarcode.USPS4CB("01234567094987654321", strRouting, sb));
+            Assert.Equal(strBars, sb.ToString());
+        }
+
+        [Fact]
+        public void IMbEncoder_BadInputGivesTheEncodersErrorCodes()
+        {
+            var sb = new StringBuilder(65);
+            Assert.Equal(9, SS_IntelligentMailBarcode.USPS4CB("0123456709498765432", "01234", sb));
+            Assert.Equal(10, SS_IntelligentMailBarcode.USPS4CB("0123456709498765432X", "01234", sb));
+            Assert.Equal(11, SS_IntelligentMailBarcode.USPS4CB("05234567094987654321", "01234", sb));
+            Assert.Equal(12, SS_IntelligentMailBarcode.USPS4CB("01234567094987654321", "0123", sb));
+            Assert.Equal(13, SS_IntelligentMailBarcode.USPS4CB("01234567094987654321", "0123A", sb));
+        }
+
+        // The IMb setup on a fresh database makes its settings row and saves the mailer ID into it; a mailing
+        // label then carries the barcode of its address's delivery point.
+        [Fact]
+        public void MailingLabels_PrintTheIMbOfTheDeliveryPoint()
+        {
+            using (var db = new StaffDatabase())
+            {
+                db.Run("INSERT INTO Households (HouseID, HouseholdName, MailingAddressID, PrimaryAddressID) VALUES (1, 'Smith', 1, 1)");
+                db.Run("INSERT INTO People (PersonID, HouseID, HouseholdPosition, FirstName, LastName, IsMember, ChurchParticipation) VALUES (1, 1, 1, 'John', 'Smith', -1, 'Active')");
+                db.Run("INSERT INTO Addresses (AddressID, SourceHouseID, Line1, City, State, PostalCode, DeliveryPoint) VALUES (1, 1, '12 Elm Street', 'Springfield', 'IL', '62701', '62701123456')");
+                using (var frm = new frmU_SetupIMb())
+                {
+                    frm.Show();
+                    Ctl<CtlSSTextBox>(frm, "txtMailerIdentifier").Text = "567094";
+                    Ctl<CtlSSRadioButton>(frm, "optUseSuppliedSerialNumber").Checked = true;
+                    Ctl<CtlSSTextBox>(frm, "txtNextSerialNumber").Text = "987654321";
+                    Ctl<CtlSSButton>(frm, "ctlSSBtnSave").PerformClick();
+                }
+                Assert.Equal("567094", db.Run("SELECT MailerID FROM LabelsIMBSettings WHERE RecordID = 1"));
+
+                SS_IntelligentMailBarcode.IMbSettings = new SS_IntelligentMailBarcode.Cls_LabelsIMbSettings();
+                using (var frm = new frmR_Labels(0))
+                {
+                    frm.Show();
+                    SS_Labels.CreateWorkTableForMailingLabels("MailingLabelsReport");
+                    MethodInfo fill = typeof(frmR_Labels).GetMethod("FillWorkTableForMailingLabels", BindingFlags.NonPublic | BindingFlags.Instance);
+                    Assert.True((bool)fill.Invoke(frm, new object[] { true, (int)SS_Labels.geLabelAddressee.HHAddresseeStyle1, 0 }));
+                }
+                var sb = new StringBuilder(65);
+                SS_IntelligentMailBarcode.USPS4CB("00300567094987654321", "62701123456", sb);
+                Assert.Equal(65, sb.Length);
+                Assert.Equal(sb.ToString(), Scalar(SS_Project.Cls_Project.ReportDbLocation, "SELECT LabelLine5 FROM MailingLabelsReport"));
             }
         }
     }

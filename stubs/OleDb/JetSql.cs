@@ -3,6 +3,7 @@
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace System.Data.OleDb
 {
@@ -82,6 +83,13 @@ namespace System.Data.OleDb
                     t.Add(new T(K.Str, "'" + DateLiteral(s.Substring(j, end - j)) + "'"));
                     j = end + 1;
                 }
+                else if (char.IsDigit(c) && BareDate.Match(s, i).Success && DateLiteral(BareDate.Match(s, i).Value) != null)
+                {
+                    // A date and time written into the SQL without #, as DateTime.ToString() gives it: Jet reads a date.
+                    string date = BareDate.Match(s, i).Value;
+                    t.Add(new T(K.Str, "'" + DateLiteral(date) + "'"));
+                    j = i + date.Length;
+                }
                 else if (c == '?') t.Add(new T(K.Param, "?"));
                 else if (c == '@' && j < s.Length && (char.IsLetter(s[j]) || s[j] == '_'))
                 {
@@ -99,6 +107,8 @@ namespace System.Data.OleDb
             }
             return t;
         }
+
+        static readonly Regex BareDate = new Regex(@"\G\d{1,2}/\d{1,2}/\d{4} \d{1,2}:\d{2}(:\d{2})?( [AP]M)?\b");
 
         internal static string DateLiteral(string text)
         {
