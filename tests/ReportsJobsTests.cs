@@ -1,6 +1,7 @@
 extern alias ssc;
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
@@ -88,6 +89,46 @@ namespace Tests
             {
                 frm.Show();
                 Assert.Equal("Current members  (2)", Ctl<RadioButton>(frm, "rdoM_Count_CurrentMembers").Text);
+            }
+        }
+
+        // Reports > Subgroups > Add > Dynamic: the criterion "Age greater than 60", picked from the seeded fields and
+        // operators, is saved, and the subgroup counts the people older than 60 (John, 75; not Mary, 35, nor Ann, 60).
+        [Fact]
+        public void DynamicSubgroup_AgeOver60_CountsThePeopleOlderThan60()
+        {
+            string strDb = CreateDatabaseWithMembers();
+            Exec(strDb, "UPDATE People SET BirthDate = '" + DateTime.Today.AddYears(-75).ToString("yyyy-MM-dd") + "' WHERE PersonID = 1");
+            Exec(strDb, "UPDATE People SET BirthDate = '" + DateTime.Today.AddYears(-35).ToString("yyyy-MM-dd") + "' WHERE PersonID = 2");
+            Exec(strDb, "INSERT INTO People (PersonID, HouseID, HouseholdPosition, FirstName, LastName, Sex, BirthDate) VALUES (3, 1, 4, 'Ann', 'Smith', 'F', '" + DateTime.Today.AddYears(-60).ToString("yyyy-MM-dd") + "')");
+            int intAccess = SS_UserInfo.Cls_UserDetail.AccessMembership;
+            SS_UserInfo.Cls_UserDetail.AccessMembership = SS_UserInfo.Cls_UserDetail.SuperAccess;    // the membership fields' categories
+            using (var frm = new frmSubgroupDynamicAddEdit("ADMIN", 0, 0, true, true, true))
+            {
+                frm.Show();
+                Ctl<CtlSSButton>(frm, "btnAdd").PerformClick();
+                void Pick(string strList, string strText)
+                {
+                    ListBox lbo = Ctl<ListBox>(frm, strList);
+                    lbo.SelectedIndex = lbo.Items.Cast<object>().ToList().FindIndex(o => lbo.GetItemText(o) == strText);
+                }
+                Pick("lboFieldCategory", "Personal");
+                Pick("lboSubgroupFields", "Age");
+                Pick("lboOperator", "Greater than");
+                Ctl<TextBox>(frm, "txtNumber1").Text = "60";
+                Ctl<CtlSSButton>(frm, "btnDetailContinue").PerformClick();
+                Assert.Equal(1, Ctl<DataGridView>(frm, "grdCriteria").Rows.Count);
+                Ctl<CtlSSTextBox>(frm, "txtSubgroupName").Text = "Over 60";
+                Ctl<CtlSSButton>(frm, "btnSave").PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            SS_UserInfo.Cls_UserDetail.AccessMembership = intAccess;
+            int intSubgroupID = Convert.ToInt32(Scalar(strDb, "SELECT SubgroupID FROM Subgroup WHERE SubgroupName = 'Over 60' AND SubgroupType = 'Dynamic'"));
+            MethodInfo count = typeof(frmSubgroupDynamicAddEdit).Assembly.GetType("ShepherdsStaffCentral.SS_Subgroups").GetMethod("GetSubgroupPersonCount");
+            using (var cnn = new ssc::System.Data.OleDb.OleDbConnection("Data Source=" + strDb))
+            {
+                cnn.Open();
+                Assert.Equal(1, count.Invoke(null, new object[] { cnn, intSubgroupID, "Dynamic", false }));
             }
         }
 
