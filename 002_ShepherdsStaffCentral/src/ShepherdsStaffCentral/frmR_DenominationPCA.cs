@@ -123,7 +123,7 @@ namespace ShepherdsStaffCentral
             var pnlButtons = new Panel { Dock = DockStyle.Bottom, Height = 48 };
             var btnCalculate = new CtlSSButton { Name = "btnCalculate", Text = "Calculate", Bounds = new Rectangle(10, 8, 110, 32) };
             var btnPrint = new CtlSSButton { Name = "btnPrint", Text = "Print", Bounds = new Rectangle(130, 8, 110, 32) };
-            var btnClose = new CtlSSButton { Text = "Close", DialogResult = DialogResult.Cancel, Bounds = new Rectangle(840, 8, 110, 32), Anchor = AnchorStyles.Top | AnchorStyles.Right };
+            var btnClose = new CtlSSButton { Text = "Close", DialogResult = DialogResult.Cancel, Bounds = new Rectangle(840, 8, 110, 32) };
             btnCalculate.Click += (o, e) => CalculateReport();
             btnPrint.Click += (o, e) => { if (CalculateReport()) PrintReport(); };
             pnlButtons.Controls.AddRange(new Control[] { btnCalculate, btnPrint, btnClose });
@@ -301,7 +301,7 @@ namespace ShepherdsStaffCentral
             return true;
         }
 
-        /// <summary>Fills the denominational report's work table with the form's rows and shows it in the report preview.</summary>
+        /// <summary>Fills the denominational report's work table with the form's rows, shows it in the report preview, then clears it.</summary>
         private void PrintReport()
         {
             const string strTableName = "DenominationAnnualRpt";
@@ -338,6 +338,11 @@ namespace ShepherdsStaffCentral
                     var scrScreen = Screen.FromControl(this);
                     using (var frm = new frmReportPreview(crvs, ref scrScreen))
                         frm.ShowDialog(this);
+                }
+                using (var cRpt = new OleDbConnection(SS_Project.Cls_Project.ReportDbConnString))
+                {
+                    cRpt.Open();
+                    SS_Reporting.ClearWorkTable(in cRpt, strTableName);
                 }
             }
             catch (Exception ex)
