@@ -83,6 +83,8 @@ namespace System.Data.OleDb
                     j = end + 1;
                 }
                 else if (c == '?') t.Add(new T(K.Param, "?"));
+                // @@IDENTITY: Jet answers it with the last number this connection gave a COUNTER column.
+                else if (string.Compare(s, i, "@@IDENTITY", 0, 10, StringComparison.OrdinalIgnoreCase) == 0) { j = i + 10; t.Add(new T(K.Ident, "last_insert_rowid()")); }
                 else if (c == '@' && j < s.Length && (char.IsLetter(s[j]) || s[j] == '_'))
                 {
                     while (j < s.Length && (char.IsLetterOrDigit(s[j]) || s[j] == '_')) j++;

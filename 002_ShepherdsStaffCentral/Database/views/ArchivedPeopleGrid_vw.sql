@@ -1,4 +1,30 @@
 CREATE VIEW [ArchivedPeopleGrid_vw] AS
-SELECT g.*
-FROM PeopleGrid_vw AS g
-WHERE g.ArchivalDateTime IS NOT NULL;
+SELECT p.*,
+  iif(p.DeathDate IS NULL, CAST(strftime('%Y', date('now', 'localtime')) AS INTEGER) - CAST(strftime('%Y', p.Birthdate) AS INTEGER) + iif(CAST(strftime('%m', p.Birthdate) AS INTEGER) * 100 + CAST(strftime('%d', Birthdate) AS INTEGER) > (CAST(strftime('%m', date('now', 'localtime')) AS INTEGER) * 100 + CAST(strftime('%d', date('now', 'localtime')) AS INTEGER)), - 1, 0), CAST(strftime('%Y', p.DeathDate) AS INTEGER) - CAST(strftime('%Y', p.Birthdate) AS INTEGER) + iif(CAST(strftime('%m', p.Birthdate) AS INTEGER) * 100 + CAST(strftime('%d', Birthdate) AS INTEGER) > (CAST(strftime('%m', p.DeathDate) AS INTEGER) * 100 + CAST(strftime('%d', p.DeathDate) AS INTEGER)), - 1, 0)) AS ChildAge,
+  iif(p.DeathDate IS NULL, CAST(strftime('%Y', date('now', 'localtime')) AS INTEGER) - CAST(strftime('%Y', p.Birthdate) AS INTEGER) + iif(CAST(strftime('%m', p.Birthdate) AS INTEGER) * 100 + CAST(strftime('%d', Birthdate) AS INTEGER) > (CAST(strftime('%m', date('now', 'localtime')) AS INTEGER) * 100 + CAST(strftime('%d', date('now', 'localtime')) AS INTEGER)), - 1, 0), CAST(strftime('%Y', p.DeathDate) AS INTEGER) - CAST(strftime('%Y', p.Birthdate) AS INTEGER) + iif(CAST(strftime('%m', p.Birthdate) AS INTEGER) * 100 + CAST(strftime('%d', Birthdate) AS INTEGER) > (CAST(strftime('%m', p.DeathDate) AS INTEGER) * 100 + CAST(strftime('%d', p.DeathDate) AS INTEGER)), - 1, 0)) AS PersonAge,
+  ifnull(p.LastName, '') || ', ' || ifnull(p.FirstName, '') || ifnull(iif(trim('' || ifnull(p.MiddleName, '')) = '', '', ' ' || ifnull(substr(p.MiddleName, 1, 1), '') || '.'), '') || ifnull(iif(trim('' || ifnull(p.NameSuffix, '')) = '', '', ', ' || ifnull(p.NameSuffix, '')), '') || ifnull(iif(trim('' || ifnull(p.PreferredName, '')) = '', '', ' (' || ifnull(p.PreferredName, '') || ')'), '') AS PersonNameLF,
+  ifnull(iif(trim('' || ifnull(p.PreferredName, '')) = '', p.FirstName, p.PreferredName), '') || ' ' || ifnull(p.LastName, '') AS PersonShortNameFL,
+  h.HouseholdName AS HouseholdName,
+  iif(p.PhotoFilename IS NULL OR p.PhotoFilename = '', 0, -1) AS HasPhoto,
+  (SELECT DisplayText FROM ComboOption WHERE HelpContextID = 2040193 AND CodeNumber = p.MembershipCode LIMIT 1) AS MembershipCodeText,
+  iif(ifnull(p.NoteID, 0) > 0, -1, 0) AS PNoteFlag,
+  (SELECT ifnull(Line1, '') || ifnull(iif(Line2 IS NULL, '', ', ' || ifnull(Line2, '')), '') FROM Addresses WHERE AddressID = h.PrimaryAddressID) AS PrimaryAddress,
+  (SELECT iif(City IS NULL, '', ifnull(City, '') || ', ' || ifnull(State, '') || ' ' || ifnull(PostalCode, '')) FROM Addresses WHERE AddressID = h.PrimaryAddressID) AS PrimaryCityStatePostal,
+  p.ContactMethod AS PrimaryContactMethod,
+  (SELECT Country FROM Addresses WHERE AddressID = h.PrimaryAddressID) AS PrimaryCountry,
+  iif(p.MinistryGroup IS NULL, h.MinistryGroup, p.MinistryGroup) AS PrimaryMinistryGroup,
+  iif(p.PersonAssigned IS NULL, h.PersonAssigned, p.PersonAssigned) AS PrimaryPersonAssigned,
+  iif(p.Sex = 'M', 'Male', iif(p.Sex = 'F', 'Female', 'Unknown')) AS Sex2,
+  iif(p.CellPhoneIsPrivate, '(private)', p.CellPhone) AS VisibleCellPhone,
+  iif(h.EmailAddressIsPrivate, '(private)', h.EmailAddress) AS VisibleHomeEmail,
+  iif(h.PrimaryPhoneSource = 0, (SELECT iif(Phone1IsPrivate, '(private)', Phone1) FROM Addresses WHERE AddressID = h.PrimaryAddressID), (SELECT iif(p.CellPhoneIsPrivate, '(private)', p.CellPhone) FROM People AS p WHERE p.PersonID = h.PrimaryPhoneSourceID)) AS VisibleHomePhone1,
+  (SELECT iif(Phone2IsPrivate, '(private)', Phone2) FROM Addresses WHERE AddressID = h.PrimaryAddressID) AS VisibleHomePhone2,
+  iif(p.PersonalEmailIsPrivate, '(private)', p.PersonalEmailAddress) AS VisiblePersonalEmail,
+  iif(p.WorkEmailIsPrivate, '(private)', p.WorkEmailAddress) AS VisibleWorkEmail,
+  iif(p.WorkPhoneIsPrivate, '(private)', p.WorkPhone) AS VisibleWorkPhone,
+  (SELECT ifnull(Line1, '') || ifnull(iif(Line2 IS NULL, '', ', ' || ifnull(Line2, '')), '') || ifnull(iif(Line3 IS NULL, '', ', ' || ifnull(Line3, '')), '') FROM Addresses WHERE AddressID = h.MailingAddressID) AS MailingAddress,
+  (SELECT iif(City IS NULL, '', ifnull(City, '') || ', ' || ifnull(State, '') || ' ' || ifnull(PostalCode, '')) FROM Addresses WHERE AddressID = h.MailingAddressID) AS MailingCityStatePostal,
+  (SELECT Country FROM Addresses WHERE AddressID = h.MailingAddressID) AS MailingCountry,
+  (SELECT v.[Value] FROM YesNoValue AS v WHERE v.[Value] = iif(p.RemovedBy IS NULL, 0, -1)) AS IsRemoved
+FROM People AS p LEFT JOIN Households AS h ON p.HouseID = h.HouseID
+WHERE p.ArchivalDateTime IS NOT NULL;

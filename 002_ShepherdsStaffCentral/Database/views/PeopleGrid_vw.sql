@@ -26,4 +26,5 @@ SELECT p.*,
   (SELECT iif(City IS NULL, '', ifnull(City, '') || ', ' || ifnull(State, '') || ' ' || ifnull(PostalCode, '')) FROM Addresses WHERE AddressID = h.MailingAddressID) AS MailingCityStatePostal,
   (SELECT Country FROM Addresses WHERE AddressID = h.MailingAddressID) AS MailingCountry,
   (SELECT v.[Value] FROM YesNoValue AS v WHERE v.[Value] = iif(p.RemovedBy IS NULL, 0, -1)) AS IsRemoved
-FROM People AS p LEFT JOIN Households AS h ON p.HouseID = h.HouseID;
+FROM People AS p LEFT JOIN Households AS h ON p.HouseID = h.HouseID
+WHERE p.ArchivalDateTime IS NULL;

@@ -594,7 +594,7 @@ namespace ShepherdsStaffCentral
                                 switch (intAssignType)
                                 {
                                     case 10: // Assigned
-                                        using (frmM_ASTAddEdit frm = new frmM_ASTAddEdit((byte)SS_UI_DataGrid.geListTypes.Activity, 0, -1, -1))
+                                        using (frmM_ASTAddEdit frm = new frmM_ASTAddEdit((byte)frmM_ASTAddEdit.emASTModes.Activity, 0, -1, -1))
                                         {
                                             frm.ShowDialog();
                                             bolRecordChanged = frm.DataChangesMade;
@@ -602,7 +602,7 @@ namespace ShepherdsStaffCentral
                                         }
                                         break;
                                     case 11: // Confirmed
-                                        using (frmM_ASTAddEdit frm = new frmM_ASTAddEdit((byte)SS_UI_DataGrid.geListTypes.Skill, 0, -1, -1))
+                                        using (frmM_ASTAddEdit frm = new frmM_ASTAddEdit((byte)frmM_ASTAddEdit.emASTModes.Skill, 0, -1, -1))
                                         {
                                             frm.ShowDialog();
                                             bolRecordChanged = frm.DataChangesMade;
@@ -610,7 +610,7 @@ namespace ShepherdsStaffCentral
                                         }
                                         break;
                                     case 12: // Enrolled
-                                        using (frmM_ASTAddEdit frm = new frmM_ASTAddEdit((byte)SS_UI_DataGrid.geListTypes.Training, 0, -1, -1))
+                                        using (frmM_ASTAddEdit frm = new frmM_ASTAddEdit((byte)frmM_ASTAddEdit.emASTModes.Training, 0, -1, -1))
                                         {
                                             frm.ShowDialog();
                                             bolRecordChanged = frm.DataChangesMade;

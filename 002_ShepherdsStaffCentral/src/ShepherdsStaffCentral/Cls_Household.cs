@@ -43,8 +43,6 @@ namespace ShepherdsStaffCentral
         public DateTime? PhotoDate { get; set; }
         public string PhotoDescription { get; set; }
         public byte DefaultImageSize { get; set; }
-        public DateTime? CreationDateTime { get; set; }
-        public DateTime? RevisionDateTime { get; set; }
         public string UserOption1 { get; set; }
         public string UserText1 { get; set; }
         public DateTime? UserDate1 { get; set; }
@@ -65,6 +63,10 @@ namespace ShepherdsStaffCentral
         public int AlternateAddress1ID { get; set; }
         public int AlternateAddress2ID { get; set; }
         public int OtherContactInfo { get; set; }
+        // The date stamps come last, as in the other row classes: the INSERT writes NOW() for them, and the
+        // parameters, bound by position, would otherwise shift the columns after them.
+        public DateTime? CreationDateTime { get; set; }
+        public DateTime? RevisionDateTime { get; set; }
 
         public void InitializeClassMembers()
         {

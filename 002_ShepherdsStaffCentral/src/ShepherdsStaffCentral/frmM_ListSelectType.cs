@@ -7,11 +7,12 @@ namespace ShepherdsStaffCentral
     /// </summary>
     public class frmM_ListSelectType : frmU_SelectOption
     {
-        /// <param name="bHouseholdLists">Offers the household lists (ministry group and person assigned of a household) instead of the person lists.</param>
-        public frmM_ListSelectType(bool bHouseholdLists) : base("Add list entry", "The entry goes in:", "", "")
+        /// <param name="bASTListsOnly">Offers only the activities, skills and training (10, 11, 12), as a person's record
+        /// adds them (frmM_ASTGridPersonEdit); else every list the Membership screen's Lists grid adds to.</param>
+        public frmM_ListSelectType(bool bASTListsOnly) : base("Add list entry", "The entry goes in:", "", "")
         {
-            var arrTypes = bHouseholdLists
-                ? new[] { SS_UI_DataGrid.geListTypes.HH_MinistryGroup, SS_UI_DataGrid.geListTypes.HH_PersonAssigned }
+            var arrTypes = bASTListsOnly
+                ? new[] { SS_UI_DataGrid.geListTypes.Activity, SS_UI_DataGrid.geListTypes.Skill, SS_UI_DataGrid.geListTypes.Training }
                 : new[] { SS_UI_DataGrid.geListTypes.Activity, SS_UI_DataGrid.geListTypes.Skill, SS_UI_DataGrid.geListTypes.Training,
                           SS_UI_DataGrid.geListTypes.ChurchSchoolGrade, SS_UI_DataGrid.geListTypes.SchoolGrade,
                           SS_UI_DataGrid.geListTypes.P_MinistryGroup, SS_UI_DataGrid.geListTypes.P_PersonAssigned };

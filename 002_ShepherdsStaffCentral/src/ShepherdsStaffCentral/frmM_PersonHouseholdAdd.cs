@@ -20,6 +20,7 @@ namespace ShepherdsStaffCentral
 
         private const int NewHousehold = 0;
         private readonly int mintMode;
+        private readonly bool mbNonHousehold;
         private readonly TextBox txtHouseholdName = new TextBox { MaxLength = 255 };
         private readonly TextBox txtFirstName = new TextBox { MaxLength = 255 };
         private readonly TextBox txtLastName = new TextBox { MaxLength = 255 };
@@ -28,12 +29,13 @@ namespace ShepherdsStaffCentral
 
         /// <param name="intMode">0 adds a person, 1 a household.</param>
         /// <param name="intHouseID">The household a new person is put in first (-1 or 0: a new household).</param>
-        /// <param name="bNonHousehold">Kept for the callers that add a non-household group; the Staff schema has no marker for one.</param>
+        /// <param name="bNonHousehold">Adds a non-household group (Households.IDType 1), as the Non-households grid lists them.</param>
         /// <param name="bAskToOpenRecord">Shows the choice to open the new record.</param>
         /// <param name="bOpenEditWindowAfterCompletion">Whether that choice starts checked.</param>
         public frmM_PersonHouseholdAdd(int intMode, int intHouseID = -1, bool bNonHousehold = false, bool bAskToOpenRecord = true, bool bOpenEditWindowAfterCompletion = true)
         {
             mintMode = intMode;
+            mbNonHousehold = bNonHousehold;
             chkOpenRecord.Checked = bOpenEditWindowAfterCompletion;
             if (intMode == (int)SS_General.DatabaseHHInd.Person)
             {
@@ -109,6 +111,7 @@ namespace ShepherdsStaffCentral
             {
                 clsHousehold.InitializeClassMembers();
                 clsHousehold.HouseholdName = strName;
+                clsHousehold.IDType = (byte)(mbNonHousehold ? 1 : 0);
                 HouseID = clsHousehold.DB_Insert(cnn, true);
             }
             return HouseID > 0;

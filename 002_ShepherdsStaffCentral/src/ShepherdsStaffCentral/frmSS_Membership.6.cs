@@ -490,7 +490,7 @@ namespace ShepherdsStaffCentral
             else if (rdoTools_CombinePeople.Checked)
             {
                 //Close any opened windows...
-                if (((frmMDI_Central)mfrmMDIParent).CheckIfPersonHouseholdRecordIsOpen())
+                if (((frmMDI_Central)(MdiParent ?? mfrmMDIParent)).CheckIfPersonHouseholdRecordIsOpen())
                 {
                     // Combining two people while a person or household window is open could leave
                     // that window showing a merged or removed record, so the tool is refused.
