@@ -386,6 +386,16 @@ namespace ShepherdsStaffCentral
                 txtPersonContactCellPhone.Text = txtPersonContactSecondaryPhone.Text;
             }
         }
+        /// <summary>
+        /// While the address panel shows the primary address, the contact panel's "Primary address phone" boxes
+        /// follow the phones typed there, since the save writes those boxes over the primary address. Loading
+        /// (the flag raised) fills both from the address itself.
+        /// </summary>
+        private void txtHouseholdAddressPhoneNumber_TextChanged(object sender, EventArgs e)
+        {
+            if (SuspendDataResourceFlag || CurrentAddressDisplayed != (int)AddressChoice.HouseholdAddress) return;
+            (sender == txtHouseholdAddressPhoneNumber1 ? txtHouseholdContactPrimaryAddressPhone1 : txtHouseholdContactPrimaryAddressPhone2).Text = ((Control)sender).Text;
+        }
         private void btnHouseholdContactOtherContactInfo_Click(object sender, EventArgs e)
         {
             // ShowNoteForm returns the note's ID, and 0 means there is no note. That is why the

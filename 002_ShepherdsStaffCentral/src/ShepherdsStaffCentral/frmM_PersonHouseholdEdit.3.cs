@@ -494,6 +494,8 @@ namespace ShepherdsStaffCentral
             this.txtHouseholdAddressPhoneNumber1.TextChanged += new EventHandler(this.ChangesMade);
             this.txtHouseholdAddressPhoneNumber2.TextChanged += new EventHandler(this.ChangesMade);
             this.txtHouseholdAddressPhoneNumber3.TextChanged += new EventHandler(this.ChangesMade);
+            this.txtHouseholdAddressPhoneNumber1.TextChanged += new EventHandler(this.txtHouseholdAddressPhoneNumber_TextChanged);
+            this.txtHouseholdAddressPhoneNumber2.TextChanged += new EventHandler(this.txtHouseholdAddressPhoneNumber_TextChanged);
             this.btnHouseholdAddressPhone1IsPrivate.Click += new EventHandler(this.ChangesMade);
             this.btnHouseholdAddressPhone2IsPrivate.Click += new EventHandler(this.ChangesMade);
             this.btnHouseholdAddressPhone3IsPrivate.Click += new EventHandler(this.ChangesMade);

@@ -458,8 +458,8 @@ namespace ShepherdsStaffCentral
                         }
 
                         progStep = 130;
-                        // The combo order is M=0, F=1, U=2. Any other code leaves the current
-                        // selection as it is.
+                        // The combo order is M=0, F=1, U=2. A person with no sex stored (as the
+                        // add dialog leaves a new one) shows none, not the previous person's.
                         switch (rd["Sex"].ToStringOrEmptyStringIfNull())
                         {
                             case "U":
@@ -472,6 +472,7 @@ namespace ShepherdsStaffCentral
                                 cboPersonPersonalInformationSex.SelectedIndex = 1;
                                 break;
                             default:
+                                cboPersonPersonalInformationSex.SelectedIndex = -1;
                                 break;
                         }
 

@@ -250,6 +250,8 @@ namespace ShepherdsStaffCentral
                                 cboHouseholdContactPrimaryPhone.Items.Add(new KeyValuePair<int, string>(objPerson.PersonID, objPerson.CellPhone + " (" + objPerson.FirstName + " " + objPerson.LastName + "'s cell)"));
                                 cboHouseholdContactSecondaryPhone.Items.Add(new KeyValuePair<int, string>(objPerson.PersonID, objPerson.CellPhone + " (" + objPerson.FirstName + " " + objPerson.LastName + "'s cell)"));
                             }
+                            txtHouseholdContactPrimaryAddressPhone1.Text = clsCurrentHHOrPrimaryAddress.Phone1;
+                            txtHouseholdContactPrimaryAddressPhone2.Text = clsCurrentHHOrPrimaryAddress.Phone2;
                             // A list holding only "(none)" means there is no phone to choose from.
                             // The combo and edit button are then hidden, and a plain
                             // primary-address phone box is shown instead.

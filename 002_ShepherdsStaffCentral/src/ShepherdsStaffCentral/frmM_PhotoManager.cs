@@ -443,10 +443,11 @@ namespace ShepherdsStaffCentral {
       string strLocalExtension = ".bmp";
       // Prepare to save the crop files in the database folder
       string strDbFolderPath = string.Empty;
-      // Get the file path
-      string strDbFileName = SS_System.GetPhotoFilePath(ref strDbFolderPath);
+      // Get the file path, with this system's separators: GDI+ (libgdiplus under Mono) takes the path as given
+      string strDbFileName = SS_System.GetPhotoFilePath(ref strDbFolderPath).Replace('\\', Path.DirectorySeparatorChar);
       try {
         Cursor.Current = Cursors.WaitCursor;
+        Directory.CreateDirectory(strDbFileName);
         // Only names ending in ".bmp" are written; any other file name is left untouched on disk.
         // The image is copied first and the displayed one is disposed before the save to the same
         // path.
