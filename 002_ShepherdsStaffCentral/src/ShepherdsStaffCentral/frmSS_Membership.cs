@@ -901,6 +901,7 @@ namespace ShepherdsStaffCentral
         if (MdiParent != null)
         {
             mfrmMDIParent = MdiParent;
+            ReleaseMdiWindowManager();
             MdiParent = null;
             btnMDIParentOnOff.Image = Properties.Resources.Float_stop;
             toolTip1.SetToolTip(btnMDIParentOnOff, SS_Messaging.Tooltip_UnfloatWindow);
@@ -914,6 +915,19 @@ namespace ShepherdsStaffCentral
             toolTip1.SetToolTip(btnMDIParentOnOff, SS_Messaging.Tooltip_FloatWindow);
             SS_UI.CenterFormInMDIParent(this);
         }
+    }
+
+    /// <summary>
+    /// Mono's MdiWindowManager stays subscribed to the form's events after MdiParent is cleared, and its handlers
+    /// then read the MDI parent the form no longer has (an exception that ends the program). They are taken off
+    /// before the window floats; docking it again gives it a new manager.
+    /// </summary>
+    private void ReleaseMdiWindowManager()
+    {
+        object objManager = typeof(Form).GetField("window_manager", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(this);
+        if (objManager == null || objManager.GetType().Name != "MdiWindowManager") return;
+        foreach (string strEvent in new[] { "TextChanged", "SizeChanged", "LocationChanged", "VisibleChanged", "Closed" })
+            typeof(Form).GetEvent(strEvent).RemoveEventHandler(this, Delegate.CreateDelegate(typeof(EventHandler), objManager, strEvent == "Closed" ? "FormClosed" : "Form" + strEvent + "Handler"));
     }
 
     /// <summary>The church register grids share the add/edit/copy/delete, print and favorites handlers.</summary>
