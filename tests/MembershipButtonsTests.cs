@@ -2,6 +2,7 @@ extern alias ssc;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ssc::ShepherdsStaffCentral;
 using Xunit;
@@ -18,10 +19,10 @@ namespace Tests
 
         public void Dispose() => mReportDbSettings.Dispose();
 
-        private static frmSS_Membership OpenMembership()
+        private static frmSS_Membership OpenMembership(Form frmMain = null)
         {
             SS_UserInfo.Cls_UserDetail.AccessMembership = SS_UserInfo.Cls_UserDetail.SuperAccess;
-            var frm = new frmSS_Membership(0);
+            var frm = new frmSS_Membership(0) { MdiParent = frmMain };
             frm.Show();
             Application.DoEvents();
             return frm;
@@ -95,6 +96,7 @@ namespace Tests
             using (var frm = OpenMembership())
             {
                 List<string> lstNames = null;
+                Assert.Equal(new[] { "Smith, John" }, Ctl<CtlSSDataGrid>(frm, "grdPeople").DataGridViewControl.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["PersonNameLF"].Value));
                 Ctl<CtlSSTabControl>(frm, "tabSS_Membership").SelectedIndex = 4;
                 Application.DoEvents();
                 Ctl<RadioButton>(frm, "rdoTools_Archives").Checked = true;
@@ -102,6 +104,94 @@ namespace Tests
                     f => lstNames = Ctl<CtlSSDataGrid>(f, "grdArchived").DataGridViewControl.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["PersonNameLF"].Value).ToList());
                 frm.Close();
                 Assert.Equal(new[] { "Smith, Mary" }, lstNames);
+            }
+        }
+
+        // Answers the list type dialog with the type named and hands back the mode frmM_ASTAddEdit opens in (-1: none).
+        internal static int AstModeOpened(Action click, string strListType)
+        {
+            int intMode = -1;
+            using (var tmr = new Timer { Interval = 100 })
+            {
+                tmr.Tick += (s, e) =>
+                {
+                    var frmType = Application.OpenForms.OfType<frmM_ListSelectType>().FirstOrDefault(f => f.Visible);
+                    if (frmType != null)
+                    {
+                        ListBox lbo = frmType.ListBoxControl;
+                        lbo.SelectedIndex = lbo.Items.Cast<SS_Data.SS_KeyValuePair>().ToList().FindIndex(kv => kv.Value == strListType);
+                        frmType.DialogResult = lbo.SelectedIndex < 0 ? DialogResult.Cancel : DialogResult.OK;
+                    }
+                    var frmAST = Application.OpenForms.OfType<frmM_ASTAddEdit>().FirstOrDefault(f => f.Visible);
+                    if (frmAST != null) { intMode = frmAST.bytASTMode; frmAST.Close(); }
+                };
+                tmr.Start();
+                click();
+            }
+            return intMode;
+        }
+
+        // Lists > Add, Activity: the activity dialog opens (mode 0, not the list type 10).
+        [Fact]
+        public void ListsAdd_Activity_OpensTheActivityDialog()
+        {
+            CreateDatabaseWithMembers();
+            using (var frm = OpenMembership())
+            {
+                Ctl<CtlSSTabControl>(frm, "tabPeople").SelectedIndex = 3;
+                Application.DoEvents();
+                int intMode = AstModeOpened(Ctl<CtlSSDataGrid>(frm, "grdLists").Button_Add.PerformClick, "Activity");
+                frm.Close();
+                Assert.Equal((int)frmM_ASTAddEdit.emASTModes.Activity, intMode);
+            }
+        }
+
+        // Tools / Settings > Combine duplicate person information, with the screen in the main window: the combine window opens.
+        [Fact]
+        public void ToolsCombinePeople_OpensTheCombineWindow()
+        {
+            CreateDatabaseWithMembers();
+            var frmMain = new frmMDI_Central("", "", 0);
+            bool bOpened = false;
+            using (var frm = OpenMembership(frmMain))
+            using (var tmr = new Timer { Interval = 100 })
+            {
+                Ctl<CtlSSTabControl>(frm, "tabSS_Membership").SelectedIndex = 4;
+                Ctl<RadioButton>(frm, "rdoTools_CombinePeople").Checked = true;
+                tmr.Tick += (s, e) =>
+                {
+                    bOpened |= Application.OpenForms.OfType<frmU_CombineTwoPeople>().Any();
+                    // Its "back up first" question (answered No, which closes it) or an error report.
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" || f is frmU_ErrorReport).ToList()) f.Close();
+                };
+                tmr.Start();
+                // The main window is not shown (its start signs in), so neither is the screen in it: the button's Click is raised.
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ctl<CtlSSButton>(frm, "btnToolsOK"), new object[] { EventArgs.Empty });
+                frm.Close();
+            }
+            typeof(Form).GetMethod("OnFormClosed", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frmMain, new object[] { new FormClosedEventArgs(CloseReason.UserClosing) });
+            frmMain.Dispose();
+            Assert.True(bOpened);
+        }
+
+        // The float button takes the screen out of the main window and puts it back; floating, it moves as a window of its own.
+        [Fact]
+        public void FloatButton_FloatsTheScreenAndDocksItAgain()
+        {
+            CreateDatabaseWithMembers();
+            using (var frmMain = new Form { IsMdiContainer = true })
+            {
+                frmMain.Show();
+                using (var frm = OpenMembership(frmMain))
+                {
+                    Ctl<CtlSSButton>(frm, "btnMDIParentOnOff").PerformClick();
+                    Assert.Null(frm.MdiParent);
+                    frm.Left += 10;
+                    Application.DoEvents();
+                    Ctl<CtlSSButton>(frm, "btnMDIParentOnOff").PerformClick();
+                    Assert.Same(frmMain, frm.MdiParent);
+                    frm.Close();
+                }
             }
         }
     }

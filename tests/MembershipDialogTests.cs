@@ -85,6 +85,21 @@ namespace Tests
             File.Delete(strDb);
         }
 
+        // Non-households > Add: the group is stored as a non-household (IDType 1), which the Non-households grid lists.
+        [Fact]
+        public void PersonHouseholdAdd_NonHousehold_IsStoredAsOne()
+        {
+            string strDb = CreateDatabaseWithHousehold();
+            using (var frm = new frmM_PersonHouseholdAdd(1, -1, true, true, false))
+            {
+                frm.Show();
+                Ctl<TextBox>(frm, "txtHouseholdName").Text = "Food Pantry";
+                FindButton(frm, "Save").PerformClick();
+                Assert.Equal("Food Pantry|1", Scalar(strDb, "SELECT HouseholdName || '|' || IDType FROM Households WHERE HouseID = " + frm.HouseID));
+            }
+            File.Delete(strDb);
+        }
+
         private static Button FindButton(Form frm, string strText)
         {
             foreach (Control ctl in frm.Controls)

@@ -116,7 +116,113 @@ namespace Tests
                 Run(Ctl<CtlSSButton>(frm, "btnFormAddNewPerson").PerformClick);
                 Assert.Equal("1|4|Ruth", db.Run("SELECT HouseID || '|' || HouseholdPosition || '|' || FirstName FROM People WHERE PersonID = 3"));
                 Assert.Equal("Ruth", Ctl<CtlSSTextBox>(frm, "txtPersonPersonalInfoFirstName").Text);
+                Assert.Equal(-1, Ctl<ComboBox>(frm, "cboPersonPersonalInformationSex").SelectedIndex);     // not John's
                 Assert.StartsWith("This person has no valid church participation", strWarning);
+            }
+        }
+
+        // A household added through the add dialog opens in the editor (its columns stored in place).
+        [Fact]
+        public void AddedHousehold_OpensInTheEditor()
+        {
+            using (Smiths())
+            using (var frmAdd = new frmM_PersonHouseholdAdd((int)SS_General.DatabaseHHInd.Household, -1, false, false, false))
+            {
+                frmAdd.Show();
+                Ctl<TextBox>(frmAdd, "txtHouseholdName").Text = "Brown";
+                frmAdd.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                using (var frm = new frmM_PersonHouseholdEdit(1, frmAdd.HouseID))
+                {
+                    Run(frm.Show);
+                    Assert.Equal("Brown", Ctl<CtlSSTextBox>(frm, "txtHouseholdHouseholdInfoName").Text);
+                }
+            }
+        }
+
+        // Households without a phone: the contact panel's primary address phone is each household's own, and a phone
+        // typed in the address panel is the one saved.
+        [Fact]
+        public void HouseholdPhones_EachKeepsItsOwn()
+        {
+            using (var db = Smiths())
+            {
+                db.Run("INSERT INTO Households (HouseID, HouseholdName) VALUES (2, 'Brown')");
+                db.Run("INSERT INTO Households (HouseID, HouseholdName) VALUES (3, 'Green')");
+                using (var frm = new frmM_PersonHouseholdEdit(1, 2))
+                {
+                    Run(frm.Show);
+                    Ctl<CtlSSTextBox>(frm, "txtHouseholdContactPrimaryAddressPhone1").Text = "555-0200";
+                    Run(Ctl<CtlSSButton>(frm, "btnFormSave").PerformClick);
+                    Run(() => frm.LoadHousehold(3));
+                    Assert.Equal("", Ctl<CtlSSTextBox>(frm, "txtHouseholdContactPrimaryAddressPhone1").Text);
+                    Ctl<CtlSSTextBox>(frm, "txtHouseholdAddressAddressLine1").Text = "3 Ash St";
+                    Ctl<CtlSSTextBox>(frm, "txtHouseholdAddressPhoneNumber1").Text = "555-0300";
+                    Run(Ctl<CtlSSButton>(frm, "btnFormSave").PerformClick);
+                }
+                Assert.Equal("555-0200|555-0300", db.Run("SELECT group_concat(ifnull(a.Phone1, ''), '|') FROM Households h LEFT JOIN Addresses a ON a.AddressID = h.PrimaryAddressID WHERE h.HouseID > 1"));
+            }
+        }
+
+        // Photo: the photo manager's images land in SS-Photos beside the database, and the editor shows the photo.
+        [Fact]
+        public void Photo_IsSavedInThePhotoFolderAndShown()
+        {
+            using (var db = Smiths())
+            using (var frm = new frmM_PersonHouseholdEdit(0, 1))
+            using (var tmr = new Timer { Interval = 100 })
+            {
+                SS_System.DatabasePhotoLocation = string.Empty;     // the folder of this test's database
+                Run(frm.Show);
+                tmr.Tick += delegate
+                {
+                    Form frmPhoto = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is frmM_PhotoManager && f.Visible);
+                    if (frmPhoto == null) return;
+                    tmr.Stop();
+                    foreach (string strBox in new[] { "picOriginal", "picLargeSquare", "picSmallSquare" })
+                        Ctl<PictureBox>(frmPhoto, strBox).Image = new System.Drawing.Bitmap(37, 37);
+                    Ctl<Button>(frmPhoto, "btnSave").PerformClick();
+                };
+                tmr.Start();
+                Run(Ctl<CtlSSButton>(frm, "btnFormPhoto").PerformClick);
+                string strFile = "P-CPH-1-" + StaffDatabase.Guid32 + ".bmp";
+                Assert.Equal(strFile, db.Run("SELECT PhotoFilename FROM People WHERE PersonID = 1"));
+                Assert.True(System.IO.File.Exists(db.Dir + "/SS-Photos/1" + strFile));
+                Assert.Equal(37, Ctl<PictureBox>(frm, "picPersonHouseholdImage").Image.Width);
+            }
+        }
+
+        // A person's activities, skills and training (the editor's A/S/T window): Add offers those three, and Skill
+        // opens the skill dialog.
+        [Fact]
+        public void AstAdd_Skill_OpensTheSkillDialog()
+        {
+            using (Smiths())
+            {
+                var lstCols = new List<SS_UI_DataGrid.Cls_DataGridViewColumnDefinition> { new SS_UI_DataGrid.Cls_DataGridViewColumnDefinition { Name = "ListName", HeaderText = "List", DatabaseFieldName = "ListName", DataType = typeof(string) } };
+                using (var frm = new frmM_ASTGridPersonEdit("AST", ref lstCols, "SELECT * FROM ASTSource_vw WHERE PersonID = 1", "ListName ASC", false, string.Empty, 1))
+                {
+                    frm.Show();
+                    Assert.Equal((int)frmM_ASTAddEdit.emASTModes.Skill, MembershipButtonsTests.AstModeOpened(() => frm.DoGridAdd_ButtonClicked(null, EventArgs.Empty), "Skill"));
+                }
+            }
+        }
+
+        // Adding an attachment records it and hands back its new AttachmentID (SELECT @@IDENTITY).
+        [Fact]
+        public void AttachmentAdd_HandsBackTheNewAttachment()
+        {
+            using (var db = Smiths())
+            using (var frm = new frmM_PersonHouseholdAttachmentAdd(0, 1))
+            {
+                db.Run("INSERT INTO Attachment (AttachmentID, RecordID, TableName, FileName) VALUES (7, 2, 'People', 'old.txt')");
+                string strFile = db.Dir + "/letter.txt";
+                System.IO.File.WriteAllText(strFile, "Welcome");
+                frm.Show();
+                Ctl<TextBox>(frm, "txtFile").Text = strFile;
+                Ctl<TextBox>(frm, "txtDescription").Text = "Welcome letter";
+                Run(frm.Controls.OfType<Button>().First(b => b.Text == "&Save").PerformClick);
+                Assert.Equal(new[] { "8", "letter.txt", "Welcome letter" }, frm.NewRow);
+                Assert.Equal("1|letter.txt", db.Run("SELECT RecordID || '|' || FileName FROM Attachment WHERE AttachmentID = 8"));
             }
         }
     }
