@@ -5,28 +5,23 @@ using System.Data.OleDb;
 namespace ShepherdsStaffCentral
 {
     /// <summary>
-    /// Maps one yearly per-fund total row in SS_DB.T_ContributorSummary_OLD, keyed by SummaryID
-    /// rather than by fund and year.
+    /// Maps one yearly per-fund total row of a contributor in SS_DB.T_ContributorYearlyFundSummary,
+    /// keyed by SummaryID rather than by fund and year.
     /// </summary>
     public class Cls_ContributionSummary : IDisposable
     {
         #region Properties
         const string mucPrimaryKeyFieldName = "SummaryID"; // This may need to be modified when the DB table has a differnt name.
-        string mstrTableName = SS_DB.T_ContributorSummary_OLD; // Modify this value if the DB table is different from the table name corresponding to this class.
+        string mstrTableName = SS_DB.T_ContributorYearlyFundSummary; // Modify this value if the DB table is different from the table name corresponding to this class.
         public int SummaryID { get; set; }
-        public int Person1ID { get; set; }
-        public int Person2ID { get; set; }
+        public int ContributorID { get; set; }
         public int FundID { get; set; }
         /// <summary>
-        /// Year is a short, which holds any four-digit year. Assigning an int year needs an
+        /// SummaryYear is a short, which holds any four-digit year. Assigning an int year needs an
         /// explicit cast.
         /// </summary>
-        public short Year { get; set; }
-        /// <summary>
-        /// This is a decimal, so running totals of currency amounts add without binary rounding:
-        /// 19.99 plus 0.01 is exactly 20.00.
-        /// </summary>
-        public decimal TotalAmountGiven { get; set; }
+        public short SummaryYear { get; set; }
+        public double TotalAmountGiven { get; set; }
         public int NoteID { get; set; }
         public DateTime? CreationDateTime { get; set; }
         public DateTime? RevisionDateTime { get; set; }
@@ -74,7 +69,7 @@ namespace ShepherdsStaffCentral
         /// <param name="intRecordID">The value of the Primary Key field in the DB table.</param>
         public bool DB_Delete(OleDbConnection cnn, int intRecordID, OleDbTransaction trx = null)
         {
-            // Only intRecordID selects the row. FundID, Year and the person IDs of this instance
+            // Only intRecordID selects the row. FundID, SummaryYear and the ContributorID of this instance
             // play no part in the match.
             return SS_Data.DB_DoSQL_DELETE(cnn, this, mstrTableName, new string[] { mucPrimaryKeyFieldName }, new string[] { intRecordID.ToString() }, trx);
         }

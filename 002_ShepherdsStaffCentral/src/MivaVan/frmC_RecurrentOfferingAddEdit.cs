@@ -30,7 +30,7 @@ namespace ShepherdsStaffCentral
         #region "Initial Setup"
         #region "Properties and Objects"
         // Properties
-        public int Envelope { get; set; }
+        public int ContributorID { get; set; }
         /// <summary>
         /// After an insert this holds the new record's id, for the calling form to read.
         /// </summary>
@@ -58,9 +58,9 @@ namespace ShepherdsStaffCentral
         /// Overloading constructor
         /// Purpose: establishes the passing of variables to this form
         /// </summary>
-        public frmC_RecurrentOfferingAddEdit(int intEnvelope, int intPledgeID, byte bytAddEditMode)
+        public frmC_RecurrentOfferingAddEdit(int intContributorID, int intPledgeID, byte bytAddEditMode)
         {
-            Envelope = intEnvelope;
+            ContributorID = intContributorID;
             ro_id = intPledgeID;
             AddEditMode = bytAddEditMode;
 
@@ -113,11 +113,11 @@ namespace ShepherdsStaffCentral
                     // **********************************************
                     // incoming from Contributor form automatically set to the person for whom the recurrent offering is being added or edited
                     // This part for both add and edit
-                    if (Envelope > 0)
+                    if (ContributorID > 0)
                     {
-                        // The key is the envelope number. The contributor is then locked so the
+                        // The key is the contributor ID. The contributor is then locked so the
                         // record stays with that person.
-                        SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboRecurrentOfferingFor, Envelope);
+                        SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboRecurrentOfferingFor, ContributorID);
                         cboRecurrentOfferingFor.Enabled = false;
                     }
 
@@ -132,63 +132,38 @@ namespace ShepherdsStaffCentral
                         // object.
                         clsGlobalRecurrentOffering.DB_Read(cnn, ro_id);
 
-                        // Runs only when no contributor is selected yet, that is, when no envelope
-                        // was passed in or it was not found in the list. Each matching row calls
-                        // the finder again, so the last row read decides the selection.
+                        // Runs only when no contributor is selected yet, that is, when none was
+                        // passed in.
                         if (cboRecurrentOfferingFor.SelectedIndex < 0)
-                        {
-                            // find which contributor is associated with this record
-                            string strSQL = "SELECT ContributorID FROM " +
-                                SS_DB.T_Contributor_OLD + " WHERE Person1ID = ? AND Person2ID = ?";
+                            SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboRecurrentOfferingFor, clsGlobalRecurrentOffering.ContributorID);
 
-                            OleDbCommand cmdSelect = new OleDbCommand
-                            {
-                                Connection = cnn,
-                                CommandText = strSQL
-                            };
+                        // The keys of LoadCombos' frequency list are what is stored as FrequencyID.
+                        SS_UI.FindKeyInKeyValuePairComboBoxNoSS_KeyValuePair(ref cboFrequency, clsGlobalRecurrentOffering.FrequencyID);
 
-                            cmdSelect.Parameters.AddWithValue("@Person1ID", clsGlobalRecurrentOffering.Person1ID);
-                            cmdSelect.Parameters.AddWithValue("@Person2ID", clsGlobalRecurrentOffering.Person2ID);
+                        dteBeginDate.DateBoxText = clsGlobalRecurrentOffering.BeginDate.ToShortDate4DigitYearOrEmpty();
+                        dteEndDate.DateBoxText = clsGlobalRecurrentOffering.EndDate.ToShortDate4DigitYearOrEmpty();
 
-                            //retrieve values from table
-                            using (OleDbDataReader rdr = cmdSelect.ExecuteReader())
-                            {
-                                while (rdr.Read())
-                                {
-                                    // int.Parse throws on a null column. The outer catch then
-                                    // reports the error, and the remaining fields stay unfilled.
-                                    SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboRecurrentOfferingFor, int.Parse(rdr[0].ToString()));
-                                }
-                            }
-                        }
+                        SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboFund1, clsGlobalRecurrentOffering.FundID1);
+                        SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboFund2, clsGlobalRecurrentOffering.FundID2);
+                        SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboFund3, clsGlobalRecurrentOffering.FundID3);
+                        SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboFund4, clsGlobalRecurrentOffering.FundID4);
+                        SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboFund5, clsGlobalRecurrentOffering.FundID5);
+                        SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboFund6, clsGlobalRecurrentOffering.FundID6);
+                        SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboFund7, clsGlobalRecurrentOffering.FundID7);
+                        SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboFund8, clsGlobalRecurrentOffering.FundID8);
+                        SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboFund9, clsGlobalRecurrentOffering.FundID9);
+                        SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboFund10, clsGlobalRecurrentOffering.FundID10);
 
-                        // Keys 0 to 5 from LoadCombos are what is stored as frequency_id.
-                        SS_UI.FindKeyInKeyValuePairComboBoxNoSS_KeyValuePair(ref cboFrequency, clsGlobalRecurrentOffering.frequency_id);
-
-                        dteBeginDate.DateBoxText = clsGlobalRecurrentOffering.ro_begin_date.ToShortDate4DigitYearOrEmpty();
-                        dteEndDate.DateBoxText = clsGlobalRecurrentOffering.ro_end_date.ToShortDate4DigitYearOrEmpty();
-
-                        SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboFund1, clsGlobalRecurrentOffering.fund_id_1);
-                        SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboFund2, clsGlobalRecurrentOffering.fund_id_2);
-                        SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboFund3, clsGlobalRecurrentOffering.fund_id_3);
-                        SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboFund4, clsGlobalRecurrentOffering.fund_id_4);
-                        SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboFund5, clsGlobalRecurrentOffering.fund_id_5);
-                        SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboFund6, clsGlobalRecurrentOffering.fund_id_6);
-                        SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboFund7, clsGlobalRecurrentOffering.fund_id_7);
-                        SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboFund8, clsGlobalRecurrentOffering.fund_id_8);
-                        SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboFund9, clsGlobalRecurrentOffering.fund_id_9);
-                        SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboFund10, clsGlobalRecurrentOffering.fund_id_10);
-
-                        txtAmount1.SetAmountFromDouble(clsGlobalRecurrentOffering.fund_amt_1);
-                        txtAmount2.SetAmountFromDouble(clsGlobalRecurrentOffering.fund_amt_2);
-                        txtAmount3.SetAmountFromDouble(clsGlobalRecurrentOffering.fund_amt_3);
-                        txtAmount4.SetAmountFromDouble(clsGlobalRecurrentOffering.fund_amt_4);
-                        txtAmount5.SetAmountFromDouble(clsGlobalRecurrentOffering.fund_amt_5);
-                        txtAmount6.SetAmountFromDouble(clsGlobalRecurrentOffering.fund_amt_6);
-                        txtAmount7.SetAmountFromDouble(clsGlobalRecurrentOffering.fund_amt_7);
-                        txtAmount8.SetAmountFromDouble(clsGlobalRecurrentOffering.fund_amt_8);
-                        txtAmount9.SetAmountFromDouble(clsGlobalRecurrentOffering.fund_amt_9);
-                        txtAmount10.SetAmountFromDouble(clsGlobalRecurrentOffering.fund_amt_10);
+                        txtAmount1.SetAmountFromDouble(clsGlobalRecurrentOffering.FundAmount1);
+                        txtAmount2.SetAmountFromDouble(clsGlobalRecurrentOffering.FundAmount2);
+                        txtAmount3.SetAmountFromDouble(clsGlobalRecurrentOffering.FundAmount3);
+                        txtAmount4.SetAmountFromDouble(clsGlobalRecurrentOffering.FundAmount4);
+                        txtAmount5.SetAmountFromDouble(clsGlobalRecurrentOffering.FundAmount5);
+                        txtAmount6.SetAmountFromDouble(clsGlobalRecurrentOffering.FundAmount6);
+                        txtAmount7.SetAmountFromDouble(clsGlobalRecurrentOffering.FundAmount7);
+                        txtAmount8.SetAmountFromDouble(clsGlobalRecurrentOffering.FundAmount8);
+                        txtAmount9.SetAmountFromDouble(clsGlobalRecurrentOffering.FundAmount9);
+                        txtAmount10.SetAmountFromDouble(clsGlobalRecurrentOffering.FundAmount10);
 
                         // EnableMoneyBox is silenced during load, and the designer starts every
                         // amount box disabled. The boxes for funds loaded from the record must
@@ -209,10 +184,10 @@ namespace ShepherdsStaffCentral
                         // boxes still count.
                         txtTotalOffering.Text = "Total offering: " + (txtAmount1.GetDecimalNumberFromAmount() + txtAmount2.GetDecimalNumberFromAmount() + txtAmount3.GetDecimalNumberFromAmount() + txtAmount4.GetDecimalNumberFromAmount() + txtAmount5.GetDecimalNumberFromAmount() + txtAmount6.GetDecimalNumberFromAmount() + txtAmount7.GetDecimalNumberFromAmount() + txtAmount8.GetDecimalNumberFromAmount() + txtAmount9.GetDecimalNumberFromAmount() + txtAmount10.GetDecimalNumberFromAmount()).ToMoneyString(false);
 
-                        txtNotes.Text = clsGlobalRecurrentOffering.ro_notes;
+                        txtNotes.Text = SS_Data.GetNoteText(cnn, clsGlobalRecurrentOffering.NoteID);
 
                         // Left blank when the record has never been applied.
-                        lblLastDateApplied.Text = (clsGlobalRecurrentOffering.last_date_applied.HasValue ? ("Last date applied: " + clsGlobalRecurrentOffering.last_date_applied.ToShortDate4DigitYearOrEmpty()) : "");
+                        lblLastDateApplied.Text = (clsGlobalRecurrentOffering.LastDateApplied.HasValue ? ("Last date applied: " + clsGlobalRecurrentOffering.LastDateApplied.ToShortDate4DigitYearOrEmpty()) : "");
                     }
                 }
 
@@ -257,16 +232,12 @@ namespace ShepherdsStaffCentral
                         chkSortByFundNumber.Checked = bool.Parse(clsFormSettings.Setting2);
                 }
 
-                // create a frequency combo list
-                cboFrequency.Items.Add(new KeyValuePair<int, string>(0, "Weekly on Monday"));
-                // The keys are stored as frequency_id and cast to short in SaveData, so an
-                // existing entry's key must not change. New entries need new keys to keep saved
-                // records readable.
-                cboFrequency.Items.Add(new KeyValuePair<int, string>(1, "Semi-monthly (1st and 15th)"));
-                cboFrequency.Items.Add(new KeyValuePair<int, string>(2, "Bi-weekly on Monday"));
-                cboFrequency.Items.Add(new KeyValuePair<int, string>(3, "Bi-weekly on Friday"));
-                cboFrequency.Items.Add(new KeyValuePair<int, string>(4, "Monday on 1st"));
-                cboFrequency.Items.Add(new KeyValuePair<int, string>(5, "Monday on 15th"));
+                // create a frequency combo list: the keys are stored as FrequencyID, the key of
+                // SS_DB.T_ContribROFrequency, whose text the recurrent offerings grid shows.
+                using (OleDbCommand cmdFrequency = new OleDbCommand("SELECT FrequencyID, DisplayText FROM " + SS_DB.T_ContribROFrequency + " ORDER BY FrequencyID", cnn))
+                using (OleDbDataReader rdrFrequency = cmdFrequency.ExecuteReader())
+                    while (rdrFrequency.Read())
+                        cboFrequency.Items.Add(new KeyValuePair<int, string>(rdrFrequency.ConvertToInt32("FrequencyID"), rdrFrequency["DisplayText"].ToString()));
 
                 cboFrequency.ValueMember = SS_Data.SS_KeyFieldName;
                 cboFrequency.DisplayMember = SS_Data.SS_ValueFieldName;
@@ -276,7 +247,7 @@ namespace ShepherdsStaffCentral
                 cboFrequency.SelectedIndex = 0;
 
                 // **********************************************
-                string strSQL = "SELECT Envelope, EnvelopeName FROM " + SS_DB.T_Contributor_OLD + " ORDER BY Envelope ASC";
+                string strSQL = "SELECT EnvelopeNumber, EnvelopeName, ContributorID FROM " + SS_DB.T_Contributors + " ORDER BY EnvelopeNumber ASC";
 
                 OleDbCommand cmdSelect = new OleDbCommand
                 {
@@ -292,15 +263,15 @@ namespace ShepherdsStaffCentral
                         // **********************************************
                         if (chkSortByEnvelope.Checked)
                         {
-                            // The key is the envelope number, which SaveData uses to look up the
-                            // person IDs. Rows stay in envelope order either way. The checkbox
+                            // The key is the contributor ID, which SaveData stores. Rows stay in
+                            // envelope order either way. The checkbox
                             // only chooses between "envelope - name" and "name (envelope)".
-                            cboRecurrentOfferingFor.Items.Add(new KeyValuePair<int, string>((int)rdr.ConvertToInt32("Envelope"), rdr[0].ToString() + " - " + rdr[1]));
+                            cboRecurrentOfferingFor.Items.Add(new KeyValuePair<int, string>((int)rdr.ConvertToInt32("ContributorID"), rdr[0].ToString() + " - " + rdr[1]));
                         }
                         else
                         {
                             // **********************************************
-                            cboRecurrentOfferingFor.Items.Add(new KeyValuePair<int, string>((int)rdr.ConvertToInt32("Envelope"), rdr[1] + " (" + rdr[0] + ")"));
+                            cboRecurrentOfferingFor.Items.Add(new KeyValuePair<int, string>((int)rdr.ConvertToInt32("ContributorID"), rdr[1] + " (" + rdr[0] + ")"));
                         }
                     }
                 }
@@ -318,7 +289,7 @@ namespace ShepherdsStaffCentral
 
                 // The command can be reused because the contributor reader above is closed by its
                 // using block before this runs on the same connection.
-                cmdSelect.CommandText = "SELECT FundID, [Name], FundNumber FROM " + SS_DB.T_ContributionFund_OLD + " ORDER BY FundNumber ASC";
+                cmdSelect.CommandText = "SELECT FundID, FundName, FundNumber FROM " + SS_DB.T_ContributionFunds + " ORDER BY FundNumber ASC";
 
                 // **********************************************
                 //retrieve values from table
@@ -684,79 +655,64 @@ namespace ShepherdsStaffCentral
             // cast below throws and the method returns false.
             try
             {
-                // **********************************************
-                // get the person according to the envelope number
-                // **********************************************
-                string strSQL;
-
-                // The contributor combo's key is the envelope number, so the person IDs are looked
-                // up from it.
-                strSQL = "SELECT Person1ID, Person2ID FROM " + SS_DB.T_Contributor_OLD + " WHERE Envelope = ?";
-
-                OleDbCommand cmdSelect = new OleDbCommand
-                {
-                    Connection = cnn,
-                    CommandText = strSQL
-                };
-
-                cmdSelect.Parameters.AddWithValue("@Envelope", ((KeyValuePair<int, string>)cboRecurrentOfferingFor.SelectedItem).Key);
-
-                // ********************************************
-                // retrieve values from table
-                using (OleDbDataReader rdr = cmdSelect.ExecuteReader())
-                {
-                    // When no row matches, the person IDs keep their earlier values, which come
-                    // from DB_Read in edit or copy mode. When several rows match, the last one's
-                    // values are kept. int.Parse throws on a null ID.
-                    while (rdr.Read())
-                    {
-                        clsGlobalRecurrentOffering.Person1ID = int.Parse(rdr[0].ToString());
-                        clsGlobalRecurrentOffering.Person2ID = int.Parse(rdr[1].ToString());
-                    }
-                }
+                clsGlobalRecurrentOffering.ContributorID = ((KeyValuePair<int, string>)cboRecurrentOfferingFor.SelectedItem).Key;
 
                 // ********************************************
                 // get the rest of the data
                 // ********************************************
-                clsGlobalRecurrentOffering.frequency_id = (short)((KeyValuePair<int, string>)cboFrequency.SelectedItem).Key;
+                clsGlobalRecurrentOffering.FrequencyID = (byte)((KeyValuePair<int, string>)cboFrequency.SelectedItem).Key;
 
                 // Dates
-                clsGlobalRecurrentOffering.ro_begin_date = dteBeginDate.DateBoxText.ToDateTimeOrNull();
-                clsGlobalRecurrentOffering.ro_end_date = dteEndDate.DateBoxText.ToDateTimeOrNull();
+                clsGlobalRecurrentOffering.BeginDate = dteBeginDate.DateBoxText.ToDateTimeOrNull();
+                clsGlobalRecurrentOffering.EndDate = dteEndDate.DateBoxText.ToDateTimeOrNull();
 
                 // Funds and amounts
-                clsGlobalRecurrentOffering.fund_id_1 = cboFund1.SelectedIndex > -1 ? ((KeyValuePair<int, string>)cboFund1.SelectedItem).Key : 0;
+                clsGlobalRecurrentOffering.FundID1 = cboFund1.SelectedIndex > -1 ? ((KeyValuePair<int, string>)cboFund1.SelectedItem).Key : 0;
                 // For every slot, an empty fund is stored as id 0, and its amount is stored as
                 // read either way.
-                clsGlobalRecurrentOffering.fund_id_2 = cboFund2.SelectedIndex > -1 ? ((KeyValuePair<int, string>)cboFund2.SelectedItem).Key : 0;
-                clsGlobalRecurrentOffering.fund_id_3 = cboFund3.SelectedIndex > -1 ? ((KeyValuePair<int, string>)cboFund3.SelectedItem).Key : 0;
-                clsGlobalRecurrentOffering.fund_id_4 = cboFund4.SelectedIndex > -1 ? ((KeyValuePair<int, string>)cboFund4.SelectedItem).Key : 0;
-                clsGlobalRecurrentOffering.fund_id_5 = cboFund5.SelectedIndex > -1 ? ((KeyValuePair<int, string>)cboFund5.SelectedItem).Key : 0;
-                clsGlobalRecurrentOffering.fund_id_6 = cboFund6.SelectedIndex > -1 ? ((KeyValuePair<int, string>)cboFund6.SelectedItem).Key : 0;
-                clsGlobalRecurrentOffering.fund_id_7 = cboFund7.SelectedIndex > -1 ? ((KeyValuePair<int, string>)cboFund7.SelectedItem).Key : 0;
-                clsGlobalRecurrentOffering.fund_id_8 = cboFund8.SelectedIndex > -1 ? ((KeyValuePair<int, string>)cboFund8.SelectedItem).Key : 0;
-                clsGlobalRecurrentOffering.fund_id_9 = cboFund9.SelectedIndex > -1 ? ((KeyValuePair<int, string>)cboFund9.SelectedItem).Key : 0;
-                clsGlobalRecurrentOffering.fund_id_10 = cboFund10.SelectedIndex > -1 ? ((KeyValuePair<int, string>)cboFund10.SelectedItem).Key : 0;
+                clsGlobalRecurrentOffering.FundID2 = cboFund2.SelectedIndex > -1 ? ((KeyValuePair<int, string>)cboFund2.SelectedItem).Key : 0;
+                clsGlobalRecurrentOffering.FundID3 = cboFund3.SelectedIndex > -1 ? ((KeyValuePair<int, string>)cboFund3.SelectedItem).Key : 0;
+                clsGlobalRecurrentOffering.FundID4 = cboFund4.SelectedIndex > -1 ? ((KeyValuePair<int, string>)cboFund4.SelectedItem).Key : 0;
+                clsGlobalRecurrentOffering.FundID5 = cboFund5.SelectedIndex > -1 ? ((KeyValuePair<int, string>)cboFund5.SelectedItem).Key : 0;
+                clsGlobalRecurrentOffering.FundID6 = cboFund6.SelectedIndex > -1 ? ((KeyValuePair<int, string>)cboFund6.SelectedItem).Key : 0;
+                clsGlobalRecurrentOffering.FundID7 = cboFund7.SelectedIndex > -1 ? ((KeyValuePair<int, string>)cboFund7.SelectedItem).Key : 0;
+                clsGlobalRecurrentOffering.FundID8 = cboFund8.SelectedIndex > -1 ? ((KeyValuePair<int, string>)cboFund8.SelectedItem).Key : 0;
+                clsGlobalRecurrentOffering.FundID9 = cboFund9.SelectedIndex > -1 ? ((KeyValuePair<int, string>)cboFund9.SelectedItem).Key : 0;
+                clsGlobalRecurrentOffering.FundID10 = cboFund10.SelectedIndex > -1 ? ((KeyValuePair<int, string>)cboFund10.SelectedItem).Key : 0;
 
                 // Amounts . . . not gotten from the display because it is a masked textbox which prevents entering any value other than the money format
-                clsGlobalRecurrentOffering.fund_amt_1 = txtAmount1.GetDoubleNumberFromAmount();
+                clsGlobalRecurrentOffering.FundAmount1 = txtAmount1.GetDoubleNumberFromAmount();
                 // Read as double for storage, while the on-screen total uses decimal. A disabled
                 // amount box keeps its value and is saved too.
-                clsGlobalRecurrentOffering.fund_amt_2 = txtAmount2.GetDoubleNumberFromAmount();
-                clsGlobalRecurrentOffering.fund_amt_3 = txtAmount3.GetDoubleNumberFromAmount();
-                clsGlobalRecurrentOffering.fund_amt_4 = txtAmount4.GetDoubleNumberFromAmount();
-                clsGlobalRecurrentOffering.fund_amt_5 = txtAmount5.GetDoubleNumberFromAmount();
-                clsGlobalRecurrentOffering.fund_amt_6 = txtAmount6.GetDoubleNumberFromAmount();
-                clsGlobalRecurrentOffering.fund_amt_7 = txtAmount7.GetDoubleNumberFromAmount();
-                clsGlobalRecurrentOffering.fund_amt_8 = txtAmount8.GetDoubleNumberFromAmount();
-                clsGlobalRecurrentOffering.fund_amt_9 = txtAmount9.GetDoubleNumberFromAmount();
-                clsGlobalRecurrentOffering.fund_amt_10 = txtAmount10.GetDoubleNumberFromAmount();
+                clsGlobalRecurrentOffering.FundAmount2 = txtAmount2.GetDoubleNumberFromAmount();
+                clsGlobalRecurrentOffering.FundAmount3 = txtAmount3.GetDoubleNumberFromAmount();
+                clsGlobalRecurrentOffering.FundAmount4 = txtAmount4.GetDoubleNumberFromAmount();
+                clsGlobalRecurrentOffering.FundAmount5 = txtAmount5.GetDoubleNumberFromAmount();
+                clsGlobalRecurrentOffering.FundAmount6 = txtAmount6.GetDoubleNumberFromAmount();
+                clsGlobalRecurrentOffering.FundAmount7 = txtAmount7.GetDoubleNumberFromAmount();
+                clsGlobalRecurrentOffering.FundAmount8 = txtAmount8.GetDoubleNumberFromAmount();
+                clsGlobalRecurrentOffering.FundAmount9 = txtAmount9.GetDoubleNumberFromAmount();
+                clsGlobalRecurrentOffering.FundAmount10 = txtAmount10.GetDoubleNumberFromAmount();
 
-                // It will be the backend's responsibility to calculate
-                clsGlobalRecurrentOffering.ro_total_amt = 0;
+                clsGlobalRecurrentOffering.TotalAmount = clsGlobalRecurrentOffering.FundAmount1 + clsGlobalRecurrentOffering.FundAmount2 + clsGlobalRecurrentOffering.FundAmount3 + clsGlobalRecurrentOffering.FundAmount4 + clsGlobalRecurrentOffering.FundAmount5
+                    + clsGlobalRecurrentOffering.FundAmount6 + clsGlobalRecurrentOffering.FundAmount7 + clsGlobalRecurrentOffering.FundAmount8 + clsGlobalRecurrentOffering.FundAmount9 + clsGlobalRecurrentOffering.FundAmount10;
 
-                // Memo
-                clsGlobalRecurrentOffering.ro_notes = txtNotes.Text.Trim();
+                // Memo: kept as the record's note, encrypted as the program keeps notes. A copy gets a note of its own.
+                string strNote = txtNotes.Text.Trim(), strError = string.Empty;
+                bool bEdit = AddEditMode != (byte)SS_UI.AddEditMode.Add;
+                Cls_Note clsNote = new Cls_Note();
+                if (bEdit && clsGlobalRecurrentOffering.NoteID > 0)
+                    clsNote.DB_Read(cnn, clsGlobalRecurrentOffering.NoteID);
+                clsNote.Note = SS_Security.gEncryptedtextIndicator + SS_Security.EncryptDecryptText(SS_Project.Cls_Project.DatabaseGuid, 69, strNote, ref strError);
+                if (strNote.Length == 0)
+                {
+                    if (bEdit && clsGlobalRecurrentOffering.NoteID > 0) clsNote.DB_Delete(cnn, clsGlobalRecurrentOffering.NoteID);
+                    clsGlobalRecurrentOffering.NoteID = 0;
+                }
+                else if (bEdit && clsGlobalRecurrentOffering.NoteID > 0)
+                    clsNote.DB_Update(cnn, clsGlobalRecurrentOffering.NoteID);
+                else
+                    clsGlobalRecurrentOffering.NoteID = clsNote.DB_Insert(cnn, true);
 
                 // ********************************************
                 // create a new recurrent offering record
@@ -767,15 +723,16 @@ namespace ShepherdsStaffCentral
                     clsGlobalRecurrentOffering.DB_Insert(cnn);
 
                     // Assign the ro_id to global variables for data retrieval later by the master form
-                    ro_id = clsGlobalRecurrentOffering.ro_id;
+                    ro_id = clsGlobalRecurrentOffering.RecurrentOfferingID;
                 }
                 else
                 {
                     // ********************************************
                     // update an existing recurrent offering record
-                    clsGlobalRecurrentOffering.DB_Update(cnn, clsGlobalRecurrentOffering.ro_id);
+                    clsGlobalRecurrentOffering.DB_Update(cnn, clsGlobalRecurrentOffering.RecurrentOfferingID);
                 }
 
+                DataHasChanged = true;
                 return true;
             }
             catch (Exception exc)
@@ -847,7 +804,7 @@ namespace ShepherdsStaffCentral
                         cnn.Open();
 
                         // **********************************************
-                        string strSQL = "SELECT Envelope, EnvelopeName FROM " + SS_DB.T_Contributor_OLD + " ORDER BY Envelope ASC";
+                        string strSQL = "SELECT EnvelopeNumber, EnvelopeName, ContributorID FROM " + SS_DB.T_Contributors + " ORDER BY EnvelopeNumber ASC";
 
                         OleDbCommand cmdSelect = new OleDbCommand
                         {
@@ -865,7 +822,7 @@ namespace ShepherdsStaffCentral
                                 {
                                     cboRecurrentOfferingFor.Items.Add(
                                         new KeyValuePair<int, string>(
-                                        (int)rdr.ConvertToInt32("Envelope"),
+                                        (int)rdr.ConvertToInt32("ContributorID"),
                                         rdr[0].ToString() + " - " + rdr[1])
                                         );
                                 }
@@ -874,7 +831,7 @@ namespace ShepherdsStaffCentral
                                     // **********************************************
                                     cboRecurrentOfferingFor.Items.Add(
                                         new KeyValuePair<int, string>(
-                                        (int)rdr.ConvertToInt32("Envelope"),
+                                        (int)rdr.ConvertToInt32("ContributorID"),
                                         rdr[1] + " (" + rdr[0] + ")")
                                         );
                                 }
@@ -954,7 +911,7 @@ namespace ShepherdsStaffCentral
                     {
                         cnn.Open();
 
-                        string strSQL = "SELECT FundID, [Name], FundNumber FROM " + SS_DB.T_ContributionFund_OLD + " ORDER BY FundNumber ASC";
+                        string strSQL = "SELECT FundID, FundName, FundNumber FROM " + SS_DB.T_ContributionFunds + " ORDER BY FundNumber ASC";
 
                         OleDbCommand cmdSelect = new OleDbCommand
                         {

@@ -19,35 +19,36 @@ namespace ShepherdsStaffCentral
 
         private const string mucPrimaryKeyFieldName = "ContributionID"; //  Class Table's Primary Key Field
         // set table name for db methods...
-        private string mstrTableName = SS_DB.T_Contribution_OLD;
+        private string mstrTableName = SS_DB.T_Contributions;
 
         /// <summary>
-        /// These methods set no timestamps, so CreationDateTime and RevisionDateTime are written as
-        /// the caller left them. DB_Update and DB_Delete match the row by their intRecordID
-        /// argument, not by ContributionID.
+        /// One gift (SS_DB.T_Contributions) of a contributor to a fund. These methods set no
+        /// timestamps, so CreationDateTime and RevisionDateTime are written as the caller left them.
+        /// DB_Update and DB_Delete match the row by their intRecordID argument, not by ContributionID.
         /// </summary>
         public int ContributionID { get; set; }
-        public int PledgeID { get; set; }
-        public DateTime? Date { get; set; }
+        public int ContributorID { get; set; }
         public int FundID { get; set; }
-        /// <summary>
-        /// Amount is decimal while TransactionFundFee is double. C# will not mix them implicitly,
-        /// so arithmetic between the two needs an explicit conversion.
-        /// </summary>
-        public decimal Amount { get; set; }
-        public int Person1ID { get; set; }
-        public int Person2ID { get; set; }
-        public string Description { get; set; }
-        public int NoteID { get; set; }
-        public string CheckNumber { get; set; }
+        public int PledgeID { get; set; }
+        public DateTime? ContributionDate { get; set; }
+        public int ContributionMonth { get; set; }
+        public int ContributionYear { get; set; }
+        public double ContributionAmount { get; set; }
+        public byte IsNonDeductible { get; set; }
+        public double NonDeductibleAmount { get; set; }
+        public string DocumentNumber { get; set; }
+        public string SpecialDescription { get; set; }
         public int BatchID { get; set; }
-        public string BatchEnteredBy { get; set; }
-        public string BatchPostedBy { get; set; }
-        public bool is_eoi_offering { get; set; }
-        public int RecurrentOfferingID { get; set; }
+        /// <summary>Where the gift was entered: an SS_Data.geOfferingEntrySource value.</summary>
+        public byte SourceType { get; set; }
+        public int SourceID { get; set; }
         public int TransactionRef { get; set; }
         public double TransactionFundFee { get; set; }
         public short TransactionType { get; set; }
+        public string EnteredByUserID { get; set; }
+        public string PostedByUserID { get; set; }
+        public DateTime? PostDateTime { get; set; }
+        public int NoteID { get; set; }
         public DateTime? CreationDateTime { get; set; }
         public DateTime? RevisionDateTime { get; set; }
 

@@ -59,17 +59,16 @@ namespace ShepherdsStaffCentral
 	/// </summary>
 	public class Cls_GiftsInKind : IDisposable
 	{
-		private string mstrTableName = SS_DB.T_GiftsInKind_OLD;
+		private string mstrTableName = SS_DB.T_ContribGiftInKind;
 		private string mstrPrimaryKeyField = "GIK_ID";
 
 		public int GIK_ID { get; set; }
+		public int ContributorID { get; set; }
 		public DateTime? GIK_Date { get; set; }
 		public string GIK_Description { get; set; }
-		public string GIK_Note { get; set; }
-		public int Person1ID { get; set; }
-		public int Person2ID { get; set; }
 		public int PledgeID { get; set; }
 		public double PledgeValue { get; set; }
+		public int NoteID { get; set; }
 		public DateTime? CreationDateTime { get; set; }
 		public DateTime? RevisionDateTime { get; set; }
 

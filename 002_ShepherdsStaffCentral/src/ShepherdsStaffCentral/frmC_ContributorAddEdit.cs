@@ -276,8 +276,8 @@ namespace ShepherdsStaffCentral
                     {
                        
                         // check for duplicat envelope number
-                        OleDbCommand cmd                    = new OleDbCommand("SELECT Envelope FROM " + SS_DB.T_Contributor_OLD + " "
-                                                                             + "WHERE Envelope = "
+                        OleDbCommand cmd                    = new OleDbCommand("SELECT EnvelopeNumber FROM " + SS_DB.T_Contributors + " "
+                                                                             + "WHERE EnvelopeNumber = "
                                                                              +  int.Parse(txtCurrentEnvelopeNumber.Text).ToString(), cnn);
                         // Any returned row means another contributor already holds this current
                         // envelope number.
@@ -294,8 +294,8 @@ namespace ShepherdsStaffCentral
 
                         // The first reader is disposed before this command is run again on the
                         // same connection with new text.
-                        cmd.CommandText                     = "SELECT NextYearEnvelope FROM " + SS_DB.T_Contributor_OLD + " "
-                                                                     + "WHERE NextYearEnvelope = "
+                        cmd.CommandText                     = "SELECT NextYearEnvNumber FROM " + SS_DB.T_Contributors + " "
+                                                                     + "WHERE NextYearEnvNumber = "
                                                                      + int.Parse(txtUpcomingEnvelopeNumber.Text).ToString();
                         using (OleDbDataReader rdr = cmd.ExecuteReader())
                         {
@@ -370,69 +370,57 @@ namespace ShepherdsStaffCentral
             {
                 // Envelope numbers are parsed again here. ValidateData has already parsed them on
                 // save, so a failure here would already have blocked the save.
-                clsGlobalContributorRecord.Envelope             = int.Parse(txtCurrentEnvelopeNumber.Text);
-                clsGlobalContributorRecord.NextYearEnvelope     = int.Parse(txtUpcomingEnvelopeNumber.Text);
+                clsGlobalContributorRecord.EnvelopeNumber       = int.Parse(txtCurrentEnvelopeNumber.Text);
+                clsGlobalContributorRecord.NextYearEnvNumber    = int.Parse(txtUpcomingEnvelopeNumber.Text);
                 clsGlobalContributorRecord.Person1ID            = ((System.Collections.Generic.KeyValuePair<Int32, string>)cboContributor1.SelectedItem).Key;
                 // A joint contributor exists only when one is selected. Otherwise Person2ID is
                 // stored as 0, the value the combo queries treat as "no joint contributor".
-                clsGlobalContributorRecord.IsShared             = cboContributor2.SelectedIndex > -1;
-                clsGlobalContributorRecord.Person2ID            = clsGlobalContributorRecord.IsShared == true ? ((System.Collections.Generic.KeyValuePair<Int32, string>)cboContributor2.SelectedItem).Key : 0;
-                clsGlobalContributorRecord.StatementName        = txtCustomerStatementName.Text.Trim();
+                bool bIsShared                                  = cboContributor2.SelectedIndex > -1;
+                clsGlobalContributorRecord.Person2ID            = bIsShared == true ? ((System.Collections.Generic.KeyValuePair<Int32, string>)cboContributor2.SelectedItem).Key : 0;
+                clsGlobalContributorRecord.StatementNameOverride = txtCustomerStatementName.Text.Trim();
                 clsGlobalContributorRecord.DoNotRenumber        = chkSkipEnvWhenRenumbering.Checked;
+                string strP1First = "", strP1Last = "", strP2First = "", strP2Last = "";
 
-                using (OleDbCommand cmd = new OleDbCommand("SELECT FirstOrPreferredName, LastName, NameSuffix FROM " + SS_DB.V_PersonRecordSource + " WHERE PersonID = " + clsGlobalContributorRecord.Person1ID, cnn))
+                using (OleDbCommand cmd = new OleDbCommand("SELECT FirstOrPreferredName, LastName FROM " + SS_DB.V_PersonRecordSource + " WHERE PersonID = " + clsGlobalContributorRecord.Person1ID, cnn))
                 {
                     using (OleDbDataReader rdr = cmd.ExecuteReader())
                     {
                         if (rdr.Read())
                         {
-                            clsGlobalContributorRecord.P1FirstOrNickname    = rdr.ConvertNullToString("FirstOrPreferredName");
-                            clsGlobalContributorRecord.P1LastName           = rdr.ConvertNullToString("LastName");
-                            clsGlobalContributorRecord.P1Suffix             = rdr.ConvertNullToString("NameSuffix");
+                            strP1First                          = rdr.ConvertNullToString("FirstOrPreferredName");
+                            strP1Last                           = rdr.ConvertNullToString("LastName");
                         }
                     }
-                    if (clsGlobalContributorRecord.IsShared == true)
+                    if (bIsShared == true)
                     {
-                        cmd.CommandText                                 = "SELECT FirstOrPreferredName, LastName, NameSuffix FROM " + SS_DB.V_PersonRecordSource + " WHERE PersonID = " + clsGlobalContributorRecord.Person2ID;
+                        cmd.CommandText                                 = "SELECT FirstOrPreferredName, LastName FROM " + SS_DB.V_PersonRecordSource + " WHERE PersonID = " + clsGlobalContributorRecord.Person2ID;
                         using (OleDbDataReader rdr       = cmd.ExecuteReader())
                         {
                             if (rdr.Read())
                             {
-                                clsGlobalContributorRecord.P2FirstOrNickname    = rdr.ConvertNullToString("FirstOrPreferredName");
-                                clsGlobalContributorRecord.P2LastName           = rdr.ConvertNullToString("LastName");
-                                clsGlobalContributorRecord.P2Suffix             = rdr.ConvertNullToString("NameSuffix");
+                                strP2First                      = rdr.ConvertNullToString("FirstOrPreferredName");
+                                strP2Last                       = rdr.ConvertNullToString("LastName");
                             }
                         }
                     }
-                    else
-                    {
-                        // A single contributor gets blank joint-name fields. This matters because
-                        // the same record object is reused across saves when adding several
-                        // contributors.
-                        clsGlobalContributorRecord.P2FirstOrNickname    = "";
-                        clsGlobalContributorRecord.P2LastName           = "";
-                        clsGlobalContributorRecord.P2Suffix             = "";
-
-                     }
                     // Builds the envelope name. For one person: "Lee, Ann". For a shared record
                     // with the same last name: "Lee, Ann and Sam". With different last names:
                     // "Lee, Ann and Park, Sam".
-                    clsGlobalContributorRecord.EnvelopeName         = clsGlobalContributorRecord.IsShared == false ? clsGlobalContributorRecord.P1LastName + ", " + clsGlobalContributorRecord.P1FirstOrNickname : (clsGlobalContributorRecord.P1LastName == clsGlobalContributorRecord.P2LastName ? clsGlobalContributorRecord.P1LastName + ", " + clsGlobalContributorRecord.P1FirstOrNickname + " and " + clsGlobalContributorRecord.P2FirstOrNickname : clsGlobalContributorRecord.P1LastName + ", " + clsGlobalContributorRecord.P1FirstOrNickname + " and " + clsGlobalContributorRecord.P2LastName + ", " + clsGlobalContributorRecord.P2FirstOrNickname);
+                    clsGlobalContributorRecord.EnvelopeName         = bIsShared == false ? strP1Last + ", " + strP1First : (strP1Last == strP2Last ? strP1Last + ", " + strP1First + " and " + strP2First : strP1Last + ", " + strP1First + " and " + strP2Last + ", " + strP2First);
 
                 }
 
-                // Only the first grid row goes into eoi_id. An empty grid stores an empty string.
-                clsGlobalContributorRecord.eoi_id               = grdElectronicOfferingImportNumbers.DataGridViewControl.RowCount > 0 ? grdElectronicOfferingImportNumbers.DataGridViewControl.Rows[0].Cells[0].Value.ToString() : "";
+                // Only the first grid row goes into GivingID1. An empty grid stores an empty string.
+                clsGlobalContributorRecord.GivingID1            = grdElectronicOfferingImportNumbers.DataGridViewControl.RowCount > 0 ? grdElectronicOfferingImportNumbers.DataGridViewControl.Rows[0].Cells[0].Value.ToString() : "";
                 clsGlobalContributorRecord.NoteID               = clsGlobalContributorRecord.NoteID;
                 // Statement method codes: 1 for e-mail and 0 for paper when statements are sent,
                 // and 2 when none are sent.
                 if (chkSendStatements.Checked)
-                    clsGlobalContributorRecord.PreferredStatementMethod = (rdoStatementsByEmail.Checked == true ? (short)1 : (short)0);
+                    clsGlobalContributorRecord.PreferredStatementMethod = (rdoStatementsByEmail.Checked == true ? (byte)1 : (byte)0);
                 else
                     clsGlobalContributorRecord.PreferredStatementMethod = 2;
-                clsGlobalContributorRecord.DB_Insert(cnn);
-                // After the insert, RecordID holds the saved envelope number.
-                RecordID                                        = clsGlobalContributorRecord.Envelope;
+                // After the insert, RecordID holds the new contributor's ID, as the contributor grid reads it.
+                RecordID                                        = clsGlobalContributorRecord.DB_Insert(cnn, true);
 
                 return true;
             }
@@ -464,8 +452,8 @@ namespace ShepherdsStaffCentral
                 // Contributor person ID for the add/edit form
                 cmd.CommandText                     = "SELECT PersonID, PersonName "
                                                         + "FROM " + SS_DB.V_PersonAndContactSource + " "
-                                                        + "WHERE NOT EXISTS (SELECT DISTINCT Person1ID FROM " + SS_DB.T_Contributor_OLD + " WHERE PersonID = Person1ID) "
-                                                        + "AND NOT EXISTS (SELECT DISTINCT Person2ID FROM " + SS_DB.T_Contributor_OLD + " WHERE Person2ID <> 0 AND PersonID = Person2ID) "
+                                                        + "WHERE NOT EXISTS (SELECT DISTINCT Person1ID FROM " + SS_DB.T_Contributors + " WHERE PersonID = Person1ID) "
+                                                        + "AND NOT EXISTS (SELECT DISTINCT Person2ID FROM " + SS_DB.T_Contributors + " WHERE Person2ID <> 0 AND PersonID = Person2ID) "
                                                         + "ORDER BY PersonName ASC";
                 using (OleDbDataReader rdrContributor         = cmd.ExecuteReader())
                 {
@@ -535,7 +523,7 @@ namespace ShepherdsStaffCentral
                 }
 
                 // ShowNoteForm returns the note id to keep, which may be a newly created one.
-                clsGlobalContributorRecord.NoteID       = SS_UI.ShowNoteForm(this, clsGlobalContributorRecord.NoteID, ref btnNote, AddEditMode, "Envelope", SS_DB.T_Contributor_OLD, clsGlobalContributorRecord.NoteID);
+                clsGlobalContributorRecord.NoteID       = SS_UI.ShowNoteForm(this, clsGlobalContributorRecord.NoteID, ref btnNote, AddEditMode, "ContributorID", SS_DB.T_Contributors, RecordID);
                 
                 using (OleDbConnection cnn              = new OleDbConnection(Cls_Project.DbConnString))
                 {
@@ -627,7 +615,7 @@ namespace ShepherdsStaffCentral
                                 LoadCombos(cnn);
 
                                 // default envelopes to next available number
-                                OleDbCommand cmd                                        = new OleDbCommand("SELECT MIN(Envelope) + 1 FROM " + SS_DB.T_Contributor_OLD + " WHERE Envelope + 1 NOT IN(SELECT Envelope FROM " + SS_DB.T_Contributor_OLD + ")", cnn);
+                                OleDbCommand cmd                                        = new OleDbCommand("SELECT MIN(EnvelopeNumber) + 1 FROM " + SS_DB.T_Contributors + " WHERE EnvelopeNumber + 1 NOT IN(SELECT EnvelopeNumber FROM " + SS_DB.T_Contributors + ")", cnn);
                                 // MIN(Envelope) + 1 over rows whose next number is free gives the
                                 // first gap after any used number. With envelopes 1, 2, 3 and 5 in
                                 // use, 3 is the lowest with a free successor, so 4 is offered. On
@@ -784,7 +772,7 @@ namespace ShepherdsStaffCentral
                     cnn.Open();
                     // MAX(Envelope) + 1 always lands past every used number. A highest envelope of
                     // 120 gives 121. An empty table gives NULL and a blank box.
-                    OleDbCommand cmdMaxEnvelope         = new OleDbCommand("SELECT MAX(Envelope) + 1 FROM " + SS_DB.T_Contributor_OLD, cnn);
+                    OleDbCommand cmdMaxEnvelope         = new OleDbCommand("SELECT MAX(EnvelopeNumber) + 1 FROM " + SS_DB.T_Contributors, cnn);
                    
                      using (OleDbDataReader rdrMax         = cmdMaxEnvelope.ExecuteReader())
                      {
@@ -810,7 +798,7 @@ namespace ShepherdsStaffCentral
                 {
                     //set default value to next highest number in the database
                     cnn.Open();
-                    OleDbCommand cmdMaxEnvelope             = new OleDbCommand("SELECT MAX(Envelope) + 1 FROM " + SS_DB.T_Contributor_OLD, cnn);
+                    OleDbCommand cmdMaxEnvelope             = new OleDbCommand("SELECT MAX(EnvelopeNumber) + 1 FROM " + SS_DB.T_Contributors, cnn);
 
                      using (OleDbDataReader rdrMax                = cmdMaxEnvelope.ExecuteReader())
                      {
@@ -837,7 +825,7 @@ namespace ShepherdsStaffCentral
                 {
                     cnn.Open();
                     //set default value to first available number in the database
-                    OleDbCommand cmdMinEnvelope                     = new OleDbCommand("SELECT MIN(Envelope) + 1 FROM " + SS_DB.T_Contributor_OLD + " WHERE Envelope + 1 NOT IN (SELECT Envelope FROM " + SS_DB.T_Contributor_OLD + ")", cnn);
+                    OleDbCommand cmdMinEnvelope                     = new OleDbCommand("SELECT MIN(EnvelopeNumber) + 1 FROM " + SS_DB.T_Contributors + " WHERE EnvelopeNumber + 1 NOT IN (SELECT EnvelopeNumber FROM " + SS_DB.T_Contributors + ")", cnn);
 
                     // Same first-gap rule as after "add another". Used envelopes 10, 11 and 14
                     // give 12.
@@ -865,7 +853,7 @@ namespace ShepherdsStaffCentral
                 {
                     cnn.Open();
                     //set default value to first available number in the database
-                    OleDbCommand cmdMinEnvelope                     = new OleDbCommand("SELECT MIN(Envelope) + 1 FROM " + SS_DB.T_Contributor_OLD + " WHERE Envelope + 1 NOT IN (SELECT Envelope FROM " + SS_DB.T_Contributor_OLD + ")", cnn);
+                    OleDbCommand cmdMinEnvelope                     = new OleDbCommand("SELECT MIN(EnvelopeNumber) + 1 FROM " + SS_DB.T_Contributors + " WHERE EnvelopeNumber + 1 NOT IN (SELECT EnvelopeNumber FROM " + SS_DB.T_Contributors + ")", cnn);
 
                     // Same first-gap query, written into the upcoming box. Used envelopes 10, 11
                     // and 14 give 12.
@@ -923,8 +911,8 @@ namespace ShepherdsStaffCentral
                                                               + "FROM " + SS_DB.V_PersonAndContactSource + " "
                                                               + "WHERE HouseID = " + clsReqPerson.HouseID + " "
                                                               + "AND PersonID <> " + clsReqPerson.PersonID + " "
-                                                              + "AND NOT EXISTS (SELECT DISTINCT Person1ID FROM " + SS_DB.T_Contributor_OLD + " WHERE PersonID = Person1ID) "
-                                                              + "AND NOT EXISTS (SELECT DISTINCT Person2ID FROM " + SS_DB.T_Contributor_OLD + " WHERE Person2ID <> 0 AND PersonID = Person2ID) "
+                                                              + "AND NOT EXISTS (SELECT DISTINCT Person1ID FROM " + SS_DB.T_Contributors + " WHERE PersonID = Person1ID) "
+                                                              + "AND NOT EXISTS (SELECT DISTINCT Person2ID FROM " + SS_DB.T_Contributors + " WHERE Person2ID <> 0 AND PersonID = Person2ID) "
                                                               + "ORDER BY PersonName ASC";
                         using (OleDbDataReader rdrSpouse          = cmd.ExecuteReader())
                         {

@@ -401,7 +401,7 @@ namespace ShepherdsStaffCentral
 					IsVisible = true,
 					Width = 105,
 					Alignment = DataGridViewContentAlignment.MiddleRight,
-					DatabaseFieldName = "PledgeAmount",
+					DatabaseFieldName = "Amount",
 					DataType = typeof(decimal),
 					Formatting = "c",
 					IsFilterable = true
@@ -415,13 +415,13 @@ namespace ShepherdsStaffCentral
 					HeaderText = "Frequency",
 					IsVisible = true,
 					Width = medColWidth,
-					DatabaseFieldName = "FrequencyID",
+					DatabaseFieldName = "Frequency",
 					Alignment = DataGridViewContentAlignment.MiddleCenter,
 					DataType = typeof(string),
 					IsFilterable = true
 				};
-				// The column is named FrequencyID but is typed as a string, so it shows text
-				// rather than a numeric key.
+				// The column is named FrequencyID but is typed as a string: it shows the
+				// frequency's text (PledgeGridQuery's Frequency) rather than its numeric key.
 				gridCols.Add(ccd);
 
 				// Pledge start date

@@ -387,8 +387,8 @@ namespace ShepherdsStaffCentral
 			{
 				lblFormHeader.Text = clsContributor.EnvelopeName;
 
-				txtHeadEnvelopeNumber.Text = clsContributor.Envelope.ToString();
-				txtHeadUpcomingEnvelopeNumber.Text = clsContributor.NextYearEnvelope.ToString();
+				txtHeadEnvelopeNumber.Text = clsContributor.EnvelopeNumber.ToString();
+				txtHeadUpcomingEnvelopeNumber.Text = clsContributor.NextYearEnvNumber.ToString();
 
 				txtHeadContributor1PersonalEmail.Text = (clsPerson1.PersonalEmailAddress.IsBlankEmptyOrWhiteSpace() ? "(none)" : clsPerson1.PersonalEmailAddress);
 				lblHeadContributor2PersonalEmail.Visible = clsContributor.Person2ID > 0;
@@ -398,12 +398,12 @@ namespace ShepherdsStaffCentral
 				// e-mail:" and "Ann" gives "Ann's e-mail:". The name must not be empty: indexing
 				// Length - 1 on an empty string throws, and the rest of the load then stops in the
 				// catch below.
-				lblHeadContributor1PersonalEmail.Text = clsContributor.P1FirstOrNickname + (clsContributor.P1FirstOrNickname[clsContributor.P1FirstOrNickname.Length - 1] == 's' ? "' e-mail:" : "'s e-mail:");
+				lblHeadContributor1PersonalEmail.Text = clsPerson1.FirstName + (clsPerson1.FirstName[clsPerson1.FirstName.Length - 1] == 's' ? "' e-mail:" : "'s e-mail:");
 				if (clsContributor.Person2ID > 0)
 				{
 					// Only shown for a joint contributor. The same possessive rule applies, with a
 					// "(Joint) " prefix.
-					lblHeadContributor2PersonalEmail.Text = "(Joint) " + clsContributor.P2FirstOrNickname + (clsContributor.P2FirstOrNickname[clsContributor.P2FirstOrNickname.Length - 1] == 's' ? "' e-mail:" : "'s e-mail:");
+					lblHeadContributor2PersonalEmail.Text = "(Joint) " + clsPerson2.FirstName + (clsPerson2.FirstName[clsPerson2.FirstName.Length - 1] == 's' ? "' e-mail:" : "'s e-mail:");
 				}
 				
 				txtHeadContributor2PersonalEmail.Text = (clsPerson2.PersonalEmailAddress.IsBlankEmptyOrWhiteSpace() ? "(none)" : clsPerson2.PersonalEmailAddress);
@@ -477,8 +477,8 @@ namespace ShepherdsStaffCentral
 				}
 
 
-				txtContributorInfoCurrentEnvelopeNumber.Text = clsContributor.Envelope.ToString();
-				txtContributorInfoUpcomingEnvelopeNumber.Text = clsContributor.NextYearEnvelope.ToString();
+				txtContributorInfoCurrentEnvelopeNumber.Text = clsContributor.EnvelopeNumber.ToString();
+				txtContributorInfoUpcomingEnvelopeNumber.Text = clsContributor.NextYearEnvNumber.ToString();
 
 				txtContributorInfoContributorEmail.Text = clsPerson1.PersonalEmailAddress;
 				txtContributorInfoJointContributorEmail.Text = clsPerson2.PersonalEmailAddress;
@@ -498,19 +498,20 @@ namespace ShepherdsStaffCentral
 				txtContributorInfoContributorEmail.Visible = rdoContributorInfoStatementsByEmail.Checked;
 				txtContributorInfoJointContributorEmail.Visible = rdoContributorInfoStatementsByEmail.Checked && cboContributor2.SelectedIndex > -1;
 
-				txtContributorInfoCustomerStatementName.Text = clsContributor.StatementName;
+				txtContributorInfoCustomerStatementName.Text = clsContributor.StatementNameOverride;
 				chkContributorInfoSkipEnvWhenRenumbering.Checked = clsContributor.DoNotRenumber;
-				// Any non-blank eoi_id marks the contributor as electronic.
-				chkContributorInfoElectronicContributor.Checked = !clsContributor.eoi_id.IsBlankEmptyOrWhiteSpace();
+				// Any non-blank GivingID1 marks the contributor as electronic.
+				chkContributorInfoElectronicContributor.Checked = !clsContributor.GivingID1.IsBlankEmptyOrWhiteSpace();
 
 				pnlContributorInfoEOI.Visible = chkContributorInfoElectronicContributor.Checked;
 				// Cleared before any add, so a contributor with no online giving number never
-				// shows the previous contributor's number. At most one row is added, from eoi_id.
+				// shows the previous contributor's number. One row is added for each of its numbers.
 				this.grdElectronicOfferingImportNumbers.DataGridViewControl.Rows.Clear();
 
-				if (pnlContributorInfoEOI.Visible)
+				foreach (string strGivingID in new[] { clsContributor.GivingID1, clsContributor.GivingID2, clsContributor.GivingID3, clsContributor.GivingID4, clsContributor.GivingID5 })
 				{
-					this.grdElectronicOfferingImportNumbers.DataGridViewControl.Rows.Add(clsContributor.eoi_id);
+					if (!strGivingID.IsBlankEmptyOrWhiteSpace())
+						this.grdElectronicOfferingImportNumbers.DataGridViewControl.Rows.Add(strGivingID);
 				}
 
 				// Reuses the command object. The parameters are cleared first because a leftover
@@ -608,10 +609,10 @@ namespace ShepherdsStaffCentral
 			try
 			{
 				OleDbCommand cmd = new OleDbCommand("", cnn);
-				// Rows are matched on Person1ID only. The constant 0 AS IsNote fills the Note?
+				// Rows are matched on the contributor. The constant 0 AS IsNote fills the Note?
 				// column; pledges are listed newest start date first.
-				cmd.CommandText = "SELECT p.PledgeID, 0 AS [IsNote], p.FundID, p.FundName, p.FundNumber, p.Amount, p.Frequency, p.StartDate, p.EndDate, p.CreationDateTime As [EnteredOn], p.AmountGiven FROM PledgeGridQuery AS p WHERE p.Person1ID = ? ORDER BY p.StartDate DESC";
-				cmd.Parameters.AddWithValue("@Person1ID", clsPerson1.PersonID);
+				cmd.CommandText = "SELECT p.PledgeID, 0 AS [IsNote], p.ContributorID, p.FundID, p.FundName, p.FundNumber, p.Amount, p.Frequency, p.StartDate, p.EndDate, p.CreationDateTime As [EnteredOn], p.AmountGiven FROM PledgeGridQuery AS p WHERE p.ContributorID = ? ORDER BY p.StartDate DESC";
+				cmd.Parameters.AddWithValue("@ContributorID", clsContributor.ContributorID);
 
 				using (OleDbDataReader reader = cmd.ExecuteReader(CommandBehavior.Default))
 				{
@@ -637,8 +638,8 @@ namespace ShepherdsStaffCentral
 				OleDbCommand cmd = new OleDbCommand("", cnn);
 				// Offerings are listed newest first. ElectronicOffering and
 				// RecurrentOfferingNumber are aliases used as column names by the grid.
-				cmd.CommandText = "SELECT 0 AS [IsNote], ContributionID, PledgeID, Person1ID, Person2ID, [Date], FundNumber, FundName, [Amount], CheckNumber, is_eoi_offering AS ElectronicOffering, RecurrentOfferingID AS RecurrentOfferingNumber FROM OfferingGridQuery WHERE Person1ID = ? ORDER BY [Date] DESC";
-				cmd.Parameters.AddWithValue("@Person1ID", clsPerson1.PersonID);
+				cmd.CommandText = "SELECT 0 AS [IsNote], ContributionID, PledgeID, Person1ID, Person2ID, [Date], FundNumber, FundName, [Amount], CheckNumber, is_eoi_offering AS ElectronicOffering, RecurrentOfferingID AS RecurrentOfferingNumber FROM OfferingGridQuery WHERE ContributorID = ? ORDER BY [Date] DESC";
+				cmd.Parameters.AddWithValue("@ContributorID", clsContributor.ContributorID);
 
 				using (OleDbDataReader reader = cmd.ExecuteReader(CommandBehavior.Default))
 				{
@@ -662,8 +663,8 @@ namespace ShepherdsStaffCentral
 				OleDbCommand cmd = new OleDbCommand("", cnn);
 				// The inner join leaves out any summary row whose FundID has no match in the fund
 				// table. Rows are ordered newest year first.
-				cmd.CommandText = "SELECT 0 AS [IsNote], s.SummaryID, s.Person1ID, s.Person2ID, s.Year, s.TotalAmountGiven, f.FundNumber, f.Name AS [FundName] FROM " + T_ContributorSummary_OLD + " AS s INNER JOIN " + T_ContributionFund_OLD + " AS f ON s.FundID = f.FundID WHERE s.Person1ID = ? ORDER BY s.Year DESC";
-				cmd.Parameters.AddWithValue("@Person1ID", clsPerson1.PersonID);
+				cmd.CommandText = "SELECT 0 AS [IsNote], s.SummaryID, s.ContributorID, s.SummaryYear AS [Year], s.TotalAmountGiven, f.FundNumber, f.FundName FROM " + T_ContributorYearlyFundSummary + " AS s INNER JOIN " + T_ContributionFunds + " AS f ON s.FundID = f.FundID WHERE s.ContributorID = ? ORDER BY s.SummaryYear DESC";
+				cmd.Parameters.AddWithValue("@ContributorID", clsContributor.ContributorID);
 
 				using (OleDbDataReader reader = cmd.ExecuteReader(CommandBehavior.Default))
 				{

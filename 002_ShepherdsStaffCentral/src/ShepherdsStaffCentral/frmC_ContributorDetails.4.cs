@@ -25,12 +25,12 @@ namespace ShepherdsStaffCentral
             //load the datagridview
             try
             {
-                cmd.CommandText = "SELECT ro_id, Person1ID, Person2ID, frequency_id AS [Frequency], " +
-                    "ro_total_amt, ro_begin_date, ro_end_date " +
-                    "FROM " + SS_DB.T_recurrent_offering_OLD +
-                    " WHERE Person1ID = ?" +
-                    " ORDER BY ro_begin_date DESC";
-                cmd.Parameters.AddWithValue("?", clsPerson1.PersonID);
+                cmd.CommandText = "SELECT RecurrentOfferingID AS ro_id, ContributorID, FrequencyID AS [Frequency], " +
+                    "TotalAmount AS ro_total_amt, BeginDate AS ro_begin_date, EndDate AS ro_end_date, LastDateApplied AS last_date_applied " +
+                    "FROM " + SS_DB.T_ContribRecurrentOfferings +
+                    " WHERE ContributorID = ?" +
+                    " ORDER BY BeginDate DESC";
+                cmd.Parameters.AddWithValue("?", clsContributor.ContributorID);
                 using (OleDbDataReader dr = cmd.ExecuteReader(CommandBehavior.Default))
                 {
                     System.Data.DataTable dt = new System.Data.DataTable("BatchGrid");
@@ -57,10 +57,10 @@ namespace ShepherdsStaffCentral
             //load the datagridview
             try
             {
-                cmd.CommandText = "SELECT GIK_ID, Person1ID, Person2ID, GIK_Date, GIK_Description FROM " + SS_DB.T_GiftsInKind_OLD +
-                    " WHERE Person1ID = ?" +
+                cmd.CommandText = "SELECT GIK_ID, ContributorID, GIK_Date, GIK_Description FROM " + SS_DB.T_ContribGiftInKind +
+                    " WHERE ContributorID = ?" +
                     " ORDER BY GIK_Date DESC";
-                cmd.Parameters.AddWithValue("?", clsPerson1.PersonID);
+                cmd.Parameters.AddWithValue("?", clsContributor.ContributorID);
                 using (OleDbDataReader dr = cmd.ExecuteReader(CommandBehavior.Default))
                 {
                     System.Data.DataTable dt = new System.Data.DataTable("BatchGrid");
@@ -137,7 +137,7 @@ namespace ShepherdsStaffCentral
                         if (!SS_Messaging.DisplaySanityCheckMsg("You have changes made to the current person! Do you want to save them before the edit window refreshes?",
                             "Are you sure...?", MessageBoxDefaultButton.Button2))
                         {
-                            LoadContributor(clsPerson1.PersonID);
+                            LoadContributor(clsContributor.ContributorID);
                         }
                         else
                         {
@@ -154,7 +154,7 @@ namespace ShepherdsStaffCentral
                             }
                             else
                             {
-                                LoadContributor(clsPerson1.PersonID);
+                                LoadContributor(clsContributor.ContributorID);
                             }
                         }
                         #endregion
@@ -162,7 +162,7 @@ namespace ShepherdsStaffCentral
                     //just reload the record - this allows changes from other forms to come through
                     else
                     {
-                        LoadContributor(clsPerson1.PersonID);
+                        LoadContributor(clsContributor.ContributorID);
                     }
                 }
 
@@ -200,9 +200,9 @@ namespace ShepherdsStaffCentral
 
                 //contributors
                 cmd.CommandText = "SELECT PersonID, PersonName FROM " + SS_DB.V_PersonAndContactSource +
-                    " WHERE (NOT EXISTS (SELECT DISTINCT Person1ID FROM " + SS_DB.T_Contributor_OLD +
+                    " WHERE (NOT EXISTS (SELECT DISTINCT Person1ID FROM " + SS_DB.T_Contributors +
                     " WHERE PersonID = Person1ID) " +
-                    "AND NOT EXISTS (SELECT DISTINCT Person2ID FROM " + SS_DB.T_Contributor_OLD +
+                    "AND NOT EXISTS (SELECT DISTINCT Person2ID FROM " + SS_DB.T_Contributors +
                     " WHERE Person2ID <> 0 AND PersonID = Person2ID)) OR PersonID = ? ORDER BY PersonName ASC";
                 cmd.Parameters.AddWithValue("?", clsPerson1.PersonID);
 
@@ -226,9 +226,9 @@ namespace ShepherdsStaffCentral
                 cmd.CommandText = "SELECT PersonID, PersonName FROM " + SS_DB.V_PersonAndContactSource +
                     " WHERE HouseID = ? AND PersonID <> ?" +
                     " AND (NOT EXISTS (SELECT DISTINCT Person1ID FROM " +
-                     SS_DB.T_Contributor_OLD + " WHERE PersonID = Person1ID) " +
+                     SS_DB.T_Contributors + " WHERE PersonID = Person1ID) " +
                     "AND NOT EXISTS (SELECT DISTINCT Person2ID FROM " +
-                    SS_DB.T_Contributor_OLD + " WHERE Person2ID <> 0 AND PersonID = Person2ID)) OR PersonID = ? ORDER BY PersonName ASC";
+                    SS_DB.T_Contributors + " WHERE Person2ID <> 0 AND PersonID = Person2ID)) OR PersonID = ? ORDER BY PersonName ASC";
                 // OleDb parameters are matched by position, so they are cleared before reuse and
                 // added in the order of the placeholders: household, person 1, then person 2.
                 cmd.Parameters.Clear();
@@ -313,9 +313,9 @@ namespace ShepherdsStaffCentral
             try
             {
                 #region Get contributors in a group from the database
-                OleDbCommand cmdCons = new OleDbCommand("SELECT Envelope, EnvelopeName FROM " +
-                    SS_DB.T_Contributor_OLD +
-                    " ORDER BY Envelope ASC", cnn);
+                OleDbCommand cmdCons = new OleDbCommand("SELECT ContributorID, EnvelopeNumber, EnvelopeName FROM " +
+                    SS_DB.T_Contributors +
+                    " ORDER BY EnvelopeNumber ASC", cnn);
 
                 List<TreeNode> lstTreeNodes = new List<TreeNode>();
                 TreeNode tnNode = new TreeNode();
@@ -327,10 +327,10 @@ namespace ShepherdsStaffCentral
                     while (drCon.Read())
                     {
                         tnNode = new TreeNode();
-                        intID = drCon.ConvertToInt32("Envelope");
+                        intID = drCon.ConvertToInt32("ContributorID");
                         // A null EnvelopeName becomes text through ConvertNullToString, so the
                         // label still shows the envelope number.
-                        tnNode.Text = drCon.ConvertNullToString("EnvelopeName") + " (" + intID.ToString() + ")";
+                        tnNode.Text = drCon.ConvertNullToString("EnvelopeName") + " (" + drCon.ConvertToInt32("EnvelopeNumber").ToString() + ")";
                         tnNode.Tag = intID;
                         tnNode.ImageIndex = (int)Cls_Visualization_Resources.ImagesINT.IndividualGreen;
 
@@ -389,12 +389,12 @@ namespace ShepherdsStaffCentral
                 picContributor2Image.Image = null;
 
                 //set the tool tips so they include the contributor's names
-                toolTip1.SetToolTip(picContributor1Image, "Go to " + clsContributor.P1FirstOrNickname + " " + clsContributor.P1LastName
-                    + (clsContributor.P1LastName[clsContributor.P1LastName.Length-1] == 's' ? "' person record" : "'s person record"));
+                toolTip1.SetToolTip(picContributor1Image, "Go to " + clsPerson1.FirstName + " " + clsPerson1.LastName
+                    + (clsPerson1.LastName[clsPerson1.LastName.Length-1] == 's' ? "' person record" : "'s person record"));
 
                 if (clsContributor.Person2ID > 0)
-                    toolTip1.SetToolTip(picContributor2Image, "Go to " + clsContributor.P2FirstOrNickname + " " + clsContributor.P2LastName 
-                        + (clsContributor.P2LastName[clsContributor.P2LastName.Length - 1] == 's' ? "' person record" : "'s person record"));
+                    toolTip1.SetToolTip(picContributor2Image, "Go to " + clsPerson2.FirstName + " " + clsPerson2.LastName 
+                        + (clsPerson2.LastName[clsPerson2.LastName.Length - 1] == 's' ? "' person record" : "'s person record"));
 
                 #region Person1 image
                 if (!clsPerson1.PhotoFilename.IsBlankEmptyOrWhiteSpace())
@@ -591,14 +591,57 @@ namespace ShepherdsStaffCentral
             }
         }
 
+        /// <summary>
+        /// Saves what the window edits: the contributor's people, envelope numbers, statement name,
+        /// renumbering and statement choices and online giving numbers, and the e-mail addresses
+        /// statements go to. A contributor or envelope number missing turns the indicator red.
+        /// </summary>
         private void btnFormSave_Click(object sender, EventArgs e)
         {
             try
             {
+                if (cboContributor1.SelectedIndex < 0 || !int.TryParse(txtContributorInfoCurrentEnvelopeNumber.Text, out int intEnvelope) || !int.TryParse(txtContributorInfoUpcomingEnvelopeNumber.Text, out int intNextEnvelope))
+                {
+                    SS_Messaging.DisplayInfoMsg("Please choose the contributor and enter the envelope numbers.", SS_Messaging.Msg_CannotContinue);
+                    btnFormSave.ImageIndex = (int)Cls_Visualization_Resources.ImagesINT.StoplightRed;
+                    return;
+                }
                 using (OleDbConnection cnn = new OleDbConnection(Cls_Project.DbConnString))
                 {
                     cnn.Open();
+                    clsContributor.Person1ID = ((KeyValuePair<int, string>)cboContributor1.SelectedItem).Key;
+                    clsContributor.Person2ID = cboContributor2.SelectedIndex > -1 ? ((KeyValuePair<int, string>)cboContributor2.SelectedItem).Key : 0;
+                    clsContributor.EnvelopeNumber = intEnvelope;
+                    clsContributor.NextYearEnvNumber = intNextEnvelope;
+                    clsContributor.StatementNameOverride = txtContributorInfoCustomerStatementName.Text.TrimSpacesOrNull();
+                    clsContributor.DoNotRenumber = chkContributorInfoSkipEnvWhenRenumbering.Checked;
+                    // 0 mail, 1 e-mail, 2 no statements, as LoadContributorData reads it.
+                    clsContributor.PreferredStatementMethod = (byte)(!chkContributorInfoSendStatements.Checked ? 2 : rdoContributorInfoStatementsByEmail.Checked ? 1 : 0);
+                    string[] astrGivingIDs = new string[5];
+                    if (chkContributorInfoElectronicContributor.Checked)
+                        for (int i = 0; i < Math.Min(5, grdElectronicOfferingImportNumbers.DataGridViewControl.Rows.Count); i++)
+                            astrGivingIDs[i] = TypeExtensions.TrimSpacesOrNull(Convert.ToString(grdElectronicOfferingImportNumbers.DataGridViewControl.Rows[i].Cells[0].Value));
+                    clsContributor.GivingID1 = astrGivingIDs[0];
+                    clsContributor.GivingID2 = astrGivingIDs[1];
+                    clsContributor.GivingID3 = astrGivingIDs[2];
+                    clsContributor.GivingID4 = astrGivingIDs[3];
+                    clsContributor.GivingID5 = astrGivingIDs[4];
+                    clsContributor.DB_Update(cnn, clsContributor.ContributorID);
+
+                    using (OleDbCommand cmd = new OleDbCommand("UPDATE " + SS_DB.T_People + " SET PersonalEmailAddress = ? WHERE PersonID = ?", cnn))
+                    {
+                        foreach (var kvp in new[] { new KeyValuePair<int, string>(clsContributor.Person1ID, txtContributorInfoContributorEmail.Text), new KeyValuePair<int, string>(clsContributor.Person2ID, txtContributorInfoJointContributorEmail.Text) })
+                        {
+                            if (kvp.Key <= 0) continue;
+                            cmd.Parameters.Clear();
+                            cmd.Parameters.AddWithValue("@PersonalEmailAddress", (object)TypeExtensions.TrimSpacesOrNull(kvp.Value) ?? DBNull.Value);
+                            cmd.Parameters.AddWithValue("@PersonID", kvp.Key);
+                            cmd.ExecuteNonQuery();
+                        }
+                    }
                 }
+                HaveChangesBeenMade = false;
+                btnFormSave.ImageIndex = -1;
             }
             catch (Exception ex)
             {

@@ -576,7 +576,7 @@ namespace ShepherdsStaffCentral
                         //Simulate click
                         btnFormSave.PerformClick();
                         //Let's make sure that we didn't fail an edit
-                        if (btnFormSave.ImageIndex == 10)
+                        if (btnFormSave.ImageIndex != (int)Cls_Visualization_Resources.ImagesINT.StoplightRed)
                         {
                             btnFormSave.ImageIndex = -1;
                         }

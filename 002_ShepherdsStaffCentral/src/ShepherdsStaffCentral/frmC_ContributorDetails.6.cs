@@ -622,9 +622,9 @@ namespace ShepherdsStaffCentral
         {
             try
             {
-                // Offerings are tied to the contributor's Envelope instead of the person ID. The 0
+                // Offerings are tied to the contributor's ID instead of the person ID. The 0
                 // record ID together with AddMode means a new record.
-                using (frmC_OfferingDetailAddEdit frm = new frmC_OfferingDetailAddEdit(clsContributor.Envelope, 0, (byte)SS_UI.AddEditMode.Add))
+                using (frmC_OfferingDetailAddEdit frm = new frmC_OfferingDetailAddEdit(clsContributor.ContributorID, 0, (byte)SS_UI.AddEditMode.Add))
                 {
                     frm.ShowDialog();
                     if (frm.DialogResult == DialogResult.OK)
@@ -656,7 +656,7 @@ namespace ShepherdsStaffCentral
         {
             try
             {
-                using (frmC_OfferingDetailAddEdit frm = new frmC_OfferingDetailAddEdit(clsContributor.Envelope, grdOfferings.GetCurrentRowRecordID(), (byte)SS_UI.AddEditMode.Edit))
+                using (frmC_OfferingDetailAddEdit frm = new frmC_OfferingDetailAddEdit(clsContributor.ContributorID, grdOfferings.GetCurrentRowRecordID(), (byte)SS_UI.AddEditMode.Edit))
                 {
                     frm.ShowDialog();
                     if (frm.DialogResult == DialogResult.OK)
@@ -688,7 +688,7 @@ namespace ShepherdsStaffCentral
         {
             try
             {
-                using (frmC_OfferingDetailAddEdit frm = new frmC_OfferingDetailAddEdit(clsContributor.Envelope, grdOfferings.GetCurrentRowRecordID(), (byte)SS_UI.AddEditMode.Copy))
+                using (frmC_OfferingDetailAddEdit frm = new frmC_OfferingDetailAddEdit(clsContributor.ContributorID, grdOfferings.GetCurrentRowRecordID(), (byte)SS_UI.AddEditMode.Copy))
                 {
                     frm.ShowDialog();
                     if (frm.DialogResult == DialogResult.OK)
@@ -752,9 +752,9 @@ namespace ShepherdsStaffCentral
         {
             try
             {
-                // Yearly summaries are keyed by Envelope in the same way offerings are. After a
+                // Yearly summaries are keyed by contributor in the same way offerings are. After a
                 // save, the grid is reloaded and the row with the returned SummaryID is selected.
-                using (frmC_YearlySummaryAddEdit frm = new frmC_YearlySummaryAddEdit(clsContributor.Envelope, 0, (byte)SS_UI.AddEditMode.Add))
+                using (frmC_YearlySummaryAddEdit frm = new frmC_YearlySummaryAddEdit(clsContributor.ContributorID, 0, (byte)SS_UI.AddEditMode.Add))
                 {
                     frm.ShowDialog();
                     if (frm.DialogResult == DialogResult.OK)
@@ -786,7 +786,7 @@ namespace ShepherdsStaffCentral
         {
             try
             {
-                using (frmC_YearlySummaryAddEdit frm = new frmC_YearlySummaryAddEdit(clsContributor.Envelope, grdYearlySummary.GetCurrentRowRecordID(), (byte)SS_UI.AddEditMode.Edit))
+                using (frmC_YearlySummaryAddEdit frm = new frmC_YearlySummaryAddEdit(clsContributor.ContributorID, grdYearlySummary.GetCurrentRowRecordID(), (byte)SS_UI.AddEditMode.Edit))
                 {
                     frm.ShowDialog();
                     if (frm.DialogResult == DialogResult.OK)
@@ -818,7 +818,7 @@ namespace ShepherdsStaffCentral
         {
             try
             {
-                using (frmC_YearlySummaryAddEdit frm = new frmC_YearlySummaryAddEdit(clsContributor.Envelope, grdYearlySummary.GetCurrentRowRecordID(), (byte)SS_UI.AddEditMode.Copy))
+                using (frmC_YearlySummaryAddEdit frm = new frmC_YearlySummaryAddEdit(clsContributor.ContributorID, grdYearlySummary.GetCurrentRowRecordID(), (byte)SS_UI.AddEditMode.Copy))
                 {
                     frm.ShowDialog();
                     if (frm.DialogResult == DialogResult.OK)

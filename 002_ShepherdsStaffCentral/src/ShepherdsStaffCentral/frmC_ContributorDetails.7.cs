@@ -30,9 +30,9 @@ namespace ShepherdsStaffCentral
             try
             {
 
-                // ID 0 with Add mode means there is no existing record to load. The envelope ties
+                // ID 0 with Add mode means there is no existing record to load. The contributor ID ties
                 // the new gift-in-kind to this contributor.
-                using (frmC_GiftsInKindAddEdit  frmA = new frmC_GiftsInKindAddEdit(clsContributor.Envelope, 0, (byte)SS_UI.AddEditMode.Add))
+                using (frmC_GiftsInKindAddEdit  frmA = new frmC_GiftsInKindAddEdit(clsContributor.ContributorID, 0, (byte)SS_UI.AddEditMode.Add))
                 {
 
 
@@ -102,7 +102,7 @@ namespace ShepherdsStaffCentral
             {
 
                 // Edit mode opens the record in the grid's current row.
-                using (frmC_GiftsInKindAddEdit frmA = new frmC_GiftsInKindAddEdit(clsContributor.Envelope, this.grdGiftsInKind.GetCurrentRowRecordID(), (byte)SS_UI.AddEditMode.Edit))
+                using (frmC_GiftsInKindAddEdit frmA = new frmC_GiftsInKindAddEdit(clsContributor.ContributorID, this.grdGiftsInKind.GetCurrentRowRecordID(), (byte)SS_UI.AddEditMode.Edit))
                 {
 
 
@@ -159,7 +159,7 @@ namespace ShepherdsStaffCentral
 
                 // Copy mode starts from the current row's record. The row selected afterwards is
                 // the one whose ID the dialog reports.
-                using (frmC_GiftsInKindAddEdit  frmA = new frmC_GiftsInKindAddEdit(clsContributor.Envelope, this.grdGiftsInKind.GetCurrentRowRecordID(), (byte)SS_UI.AddEditMode.Copy))
+                using (frmC_GiftsInKindAddEdit  frmA = new frmC_GiftsInKindAddEdit(clsContributor.ContributorID, this.grdGiftsInKind.GetCurrentRowRecordID(), (byte)SS_UI.AddEditMode.Copy))
                 {
 
 
@@ -278,9 +278,8 @@ namespace ShepherdsStaffCentral
                 System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
 
 
-                // ID 0 with Add mode creates a new recurrent offering for this contributor's
-                // envelope.
-                using (frmC_RecurrentOfferingAddEdit frmA = new frmC_RecurrentOfferingAddEdit(clsContributor.Envelope, 0, (byte)SS_UI.AddEditMode.Add))
+                // ID 0 with Add mode creates a new recurrent offering for this contributor.
+                using (frmC_RecurrentOfferingAddEdit frmA = new frmC_RecurrentOfferingAddEdit(clsContributor.ContributorID, 0, (byte)SS_UI.AddEditMode.Add))
                 {
 
 
@@ -355,7 +354,7 @@ namespace ShepherdsStaffCentral
                 System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
 
 
-                using (frmC_RecurrentOfferingAddEdit frmA = new frmC_RecurrentOfferingAddEdit(clsContributor.Envelope, this.grdRecurrentOfferings.GetCurrentRowRecordID(), (byte)SS_UI.AddEditMode.Edit))
+                using (frmC_RecurrentOfferingAddEdit frmA = new frmC_RecurrentOfferingAddEdit(clsContributor.ContributorID, this.grdRecurrentOfferings.GetCurrentRowRecordID(), (byte)SS_UI.AddEditMode.Edit))
                 {
 
 
@@ -425,7 +424,7 @@ namespace ShepherdsStaffCentral
                 System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
 
 
-                using (frmC_RecurrentOfferingAddEdit frmA = new frmC_RecurrentOfferingAddEdit(clsContributor.Envelope, this.grdRecurrentOfferings.GetCurrentRowRecordID(), (byte)SS_UI.AddEditMode.Copy))
+                using (frmC_RecurrentOfferingAddEdit frmA = new frmC_RecurrentOfferingAddEdit(clsContributor.ContributorID, this.grdRecurrentOfferings.GetCurrentRowRecordID(), (byte)SS_UI.AddEditMode.Copy))
                 {
 
 

@@ -150,7 +150,7 @@ namespace ShepherdsStaffCentral
                     else
                         InitFormSettings(dbConn);
 
-                    // Requires a valid tag attribute (envelope number) in the tree nodes.
+                    // Requires a valid tag attribute (contributor ID) in the tree nodes.
                     cboFormTreeViewFilters.SelectedIndex = 0;
 
                     // Form initial lay out
@@ -168,11 +168,10 @@ namespace ShepherdsStaffCentral
                     {
                         // Every root node's Tag must hold an integer envelope number; a null or
                         // non-numeric Tag throws here and aborts the rest of setup.
-                        if (int.Parse(_Node.Tag.ToString()) == clsContributor.Envelope)
+                        if (int.Parse(_Node.Tag.ToString()) == clsContributor.ContributorID)
                         {
-                            // Matching is by envelope number, not by StartupID, so the first node
-                            // whose envelope equals the record's envelope is selected; if none
-                            // match, no node is selected.
+                            // The first node whose contributor is the record read is selected; if
+                            // none match, no node is selected.
                             trFormContributors.SelectedNode = _Node;
                             break;
                         }

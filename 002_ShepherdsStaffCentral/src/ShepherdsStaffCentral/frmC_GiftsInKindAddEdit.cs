@@ -7,7 +7,7 @@ namespace ShepherdsStaffCentral
 {
     /// <summary>
     /// Adds, edits or copies a gift in kind (ContribGiftInKind): contributor, date, description
-    /// and value. An envelope above 0 chooses the contributor with that envelope number.
+    /// and value. A contributor ID above 0 chooses that contributor.
     /// AddEditMode takes an SS_UI.AddEditMode value; on OK, GIK_ID holds the saved row and
     /// DataHasChanged is true.
     /// </summary>
@@ -17,15 +17,15 @@ namespace ShepherdsStaffCentral
         public byte AddEditMode { get; private set; }
         public bool DataHasChanged { get; private set; }
 
-        private readonly int mintEnvelope;
+        private readonly int mintContributorID;
         private ComboBox cboContributor = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
         private readonly CtlSSDateBox dteDate = new CtlSSDateBox();
         private readonly TextBox txtDescription = new TextBox { MaxLength = 100 };
         private readonly TextBox txtValue = new TextBox();
 
-        public frmC_GiftsInKindAddEdit(int intEnvelope, int intGIK_ID, byte bytAddEditMode)
+        public frmC_GiftsInKindAddEdit(int intContributorID, int intGIK_ID, byte bytAddEditMode)
         {
-            mintEnvelope = intEnvelope;
+            mintContributorID = intContributorID;
             GIK_ID = intGIK_ID;
             AddEditMode = bytAddEditMode;
             Text = AddEditMode == (byte)SS_UI.AddEditMode.Edit ? "Edit gift in kind" : "Add gift in kind";
@@ -56,14 +56,8 @@ namespace ShepherdsStaffCentral
                             }
                         }
                     }
-                    if (mintEnvelope > 0 && AddEditMode == (byte)SS_UI.AddEditMode.Add)
-                    {
-                        using (var cmd = new OleDbCommand("SELECT ContributorID FROM " + SS_DB.T_Contributors + " WHERE EnvelopeNumber = ?", cnn))
-                        {
-                            cmd.Parameters.AddWithValue("@Envelope", mintEnvelope);
-                            SS_UI.FindKeyInKeyValuePairComboBox(ref cboContributor, Convert.ToInt32(cmd.ExecuteScalar() ?? 0));
-                        }
-                    }
+                    if (mintContributorID > 0 && AddEditMode == (byte)SS_UI.AddEditMode.Add)
+                        SS_UI.FindKeyInKeyValuePairComboBox(ref cboContributor, mintContributorID);
                 }
             }
             catch (Exception ex)
@@ -74,12 +68,11 @@ namespace ShepherdsStaffCentral
 
         private bool SaveData()
         {
-            if (!(cboContributor.SelectedItem is SS_Data.SS_KeyValuePair kvpContributor) || !dteDate.GetDate().HasValue || txtDescription.Text.Trim().Length == 0)
+            if (!(cboContributor.SelectedItem is SS_Data.SS_KeyValuePair kvpContributor) || !dteDate.GetDate().HasValue || txtDescription.Text.Trim().Length == 0 || !double.TryParse(txtValue.Text, out double dblValue))
             {
-                SS_Messaging.DisplayInfoMsg("Please choose a contributor and enter the date and a description of the gift.", SS_Messaging.Msg_CannotContinue);
+                SS_Messaging.DisplayInfoMsg("Please choose a contributor and enter the date, a description and the value of the gift.", SS_Messaging.Msg_CannotContinue);
                 return false;
             }
-            double.TryParse(txtValue.Text, out double dblValue);
             bool bEdit = AddEditMode == (byte)SS_UI.AddEditMode.Edit;
             using (OleDbConnection cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
             {

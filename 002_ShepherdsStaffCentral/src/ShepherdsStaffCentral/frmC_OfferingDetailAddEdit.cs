@@ -14,12 +14,12 @@ namespace ShepherdsStaffCentral
     public partial class frmC_OfferingDetailAddEdit : Form
     {
         /// <summary>
-        /// AddEditMode takes an SS_UI.AddEditMode value. An envelope of 0 or less lets the user
+        /// AddEditMode takes an SS_UI.AddEditMode value. A contributor ID of 0 or less lets the user
         /// pick the contributor.
         /// </summary>
-        public frmC_OfferingDetailAddEdit(int intEnvelope, int intContributionID, byte bytAddEditMode)
+        public frmC_OfferingDetailAddEdit(int intContributorID, int intContributionID, byte bytAddEditMode)
         {
-            Envelope = intEnvelope;
+            ContributorID = intContributorID;
             ContributionID = intContributionID;
             AddEditMode = bytAddEditMode;
             InitializeComponent();
@@ -58,10 +58,10 @@ namespace ShepherdsStaffCentral
 
                     this.Text = "Add offering detail";
 
-                    // A positive envelope preselects the contributor and locks the combo.
-                    if (Envelope > 0)
+                    // A positive contributor ID preselects the contributor and locks the combo.
+                    if (ContributorID > 0)
                     {
-                        SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboContributionRecordFor, Envelope);
+                        SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboContributionRecordFor, ContributorID);
                         cboContributionRecordFor.Enabled = false;
                     }
                     
@@ -70,31 +70,16 @@ namespace ShepherdsStaffCentral
                     if ((AddEditMode == (byte)SS_UI.AddEditMode.Edit) || (AddEditMode == (byte)SS_UI.AddEditMode.Copy))
                     {
                         this.Text = "Edit offering detail";
-                        // select * from Contribution where ContributionID = x;
+                        // select * from Contributions where ContributionID = x;
                         clsGlobalContribution.DB_Read(connection, this.ContributionID, null);
 
                         // select * from Note where NoteID = y;
                         this.clsNote.DB_Read(connection, this.clsGlobalContribution.NoteID, null);
 
-                        //Alright, pick our envelope first...
+                        //Alright, pick our contributor first...
                         if (cboContributionRecordFor.SelectedIndex < 0)
                         {
-                            //NOTE: We only have Person1ID/Person2ID available right now, so we are going to find
-                            //      corresponding envelopes assigned to either of those people...
-                            OleDbCommand cmdEnvFind = new OleDbCommand("SELECT ContributorID FROM " + SS_DB.T_Contributor_OLD + " " +
-                                                                        "WHERE " + "Person1ID = " + clsGlobalContribution.Person1ID.ToString()  +
-                                                                        " AND " + " Person2ID = " + clsGlobalContribution.Person2ID.ToString(), connection);
-
-                            // This only runs when no envelope was passed in. Every contributor row
-                            // whose Person1ID and Person2ID both match is looked up in turn, so
-                            // with several matches the last one found stays selected.
-                            using (OleDbDataReader reader = cmdEnvFind.ExecuteReader())
-                            {
-                                while (reader.Read())
-                                {
-                                    SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboContributionRecordFor, int.Parse(reader[0].ToString()));
-                                }
-                            }
+                            SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboContributionRecordFor, clsGlobalContribution.ContributorID);
                         }
                         //Don't allow multiple packages to be added when editing...
                         chkAddMultiple.Visible = false;
@@ -110,11 +95,11 @@ namespace ShepherdsStaffCentral
                             cboPledges.SelectedIndex = 0;
                         }
 
-                        txtAmount.SetAmountFromDecimal(this.clsGlobalContribution.Amount);
+                        txtAmount.SetAmountFromDouble(this.clsGlobalContribution.ContributionAmount);
                         // The date is shown in the current culture's short date format.
-                        dteDate.DateBoxText = DateTime.Parse(this.clsGlobalContribution.Date.ToString()).ToShortDateString();
-                        txtCheckNumber.Text = this.clsGlobalContribution.CheckNumber;
-                        txtSpecialDescription.Text = this.clsGlobalContribution.Description;
+                        dteDate.DateBoxText = DateTime.Parse(this.clsGlobalContribution.ContributionDate.ToString()).ToShortDateString();
+                        txtCheckNumber.Text = this.clsGlobalContribution.DocumentNumber;
+                        txtSpecialDescription.Text = this.clsGlobalContribution.SpecialDescription;
                         // Index 2 is Note_16x.png in imageList1; the note icon shows only when the
                         // record has a note.
                         this.btnNote.ImageIndex = (this.clsGlobalContribution.NoteID > 0) ? 2 : -1;
@@ -155,22 +140,22 @@ namespace ShepherdsStaffCentral
                         chkSortByFundNumber.Checked = bool.Parse(clsFormSettings.Setting2);
                     }
                 }
-                OleDbCommand cmd = new OleDbCommand("SELECT Envelope, EnvelopeName FROM " + SS_DB.T_Contributor_OLD + 
-                                                    " ORDER BY Envelope ASC", cnn);
+                OleDbCommand cmd = new OleDbCommand("SELECT EnvelopeNumber, EnvelopeName, ContributorID FROM " + SS_DB.T_Contributors + 
+                                                    " ORDER BY EnvelopeNumber ASC", cnn);
                 using (OleDbDataReader reader = cmd.ExecuteReader())
                 {
                     while (reader.Read())
                     {
                         // The query order is fixed; the check box only picks the text layout. For
                         // example, envelope 42 named "Doe Family" shows as "42 - Doe Family" or
-                        // "Doe Family (42)". The key is always the envelope number.
+                        // "Doe Family (42)". The key is always the contributor ID.
                         if (chkSortByEnvelope.Checked)
                         {
-                            cboContributionRecordFor.Items.Add(new KeyValuePair<int, string>(TypeExtensions.ConvertToInt32(reader, "Envelope"), reader[0].ToString() + " - " + reader[1].ToString()));
+                            cboContributionRecordFor.Items.Add(new KeyValuePair<int, string>(TypeExtensions.ConvertToInt32(reader, "ContributorID"), reader[0].ToString() + " - " + reader[1].ToString()));
                         }
                         else 
                         {
-                            cboContributionRecordFor.Items.Add(new KeyValuePair<int, string>(TypeExtensions.ConvertToInt32(reader, "Envelope"), reader[1].ToString() + " (" + reader[0].ToString() + ")"));
+                            cboContributionRecordFor.Items.Add(new KeyValuePair<int, string>(TypeExtensions.ConvertToInt32(reader, "ContributorID"), reader[1].ToString() + " (" + reader[0].ToString() + ")"));
                         }
                     }
                 }
@@ -179,7 +164,7 @@ namespace ShepherdsStaffCentral
                 cboContributionRecordFor.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
                 cboContributionRecordFor.AutoCompleteSource = AutoCompleteSource.ListItems;
 
-                cmd.CommandText = "SELECT FundID, [Name], FundNumber FROM " + SS_DB.T_ContributionFund_OLD + 
+                cmd.CommandText = "SELECT FundID, FundName, FundNumber FROM " + SS_DB.T_ContributionFunds + 
                                         " ORDER BY FundNumber ASC";
                 // The first reader is closed by its using block before the same command runs the
                 // fund query.
@@ -215,8 +200,7 @@ namespace ShepherdsStaffCentral
 
         /// <summary>
         /// Callers must have both combos selected, because the queries read SelectedItem from each.
-        /// Person IDs come from the envelope, and pledges are filtered by those IDs and the fund,
-        /// newest start date first. The selection always ends on the placeholder.
+        /// Pledges are filtered by the contributor and the fund, newest start date first. The selection always ends on the placeholder.
         /// </summary>
         private void LoadPledgeCombos(OleDbConnection cnn)
         {
@@ -227,33 +211,17 @@ namespace ShepherdsStaffCentral
                 cboPledges.Items.Clear();
                 cboPledges.Items.Add(new KeyValuePair<int, string>(0, "(no pledge assigned)"));
 
-                //Find IDs for our contributor/fund
-                int p1ID = 0, p2ID = 0;
-                OleDbCommand cmd = new OleDbCommand("SELECT Person1ID, Person2ID FROM " + SS_DB.T_Contributor_OLD  + 
-                                                    " WHERE Envelope = " + ((KeyValuePair<int, string>) cboContributionRecordFor.SelectedItem).Key.ToString(), cnn);
-                using (OleDbDataReader reader = cmd.ExecuteReader())
-                {
-                    while (reader.Read())
-                    {
-                        // If no contributor row has this envelope, both IDs stay 0. With several
-                        // rows, the last one read wins.
-                        p1ID = int.Parse(reader[0].ToString()); ;
-                        p2ID = int.Parse(reader[1].ToString()); ;
-                    }
-                }
-
-                cmd.CommandText = "SELECT PledgeID, StartDate, EndDate FROM " + SS_DB.T_Pledge_OLD + " WHERE" +
-                    " Person1ID = " + p1ID.ToString() +
-                    " AND Person2ID = " + p2ID.ToString() +
+                OleDbCommand cmd = new OleDbCommand("SELECT PledgeID, BeginDate AS StartDate, EndDate FROM " + SS_DB.T_ContribPledges + " WHERE" +
+                    " ContributorID = " + ((KeyValuePair<int, string>)cboContributionRecordFor.SelectedItem).Key.ToString() +
                     " AND FundID = " + ((KeyValuePair<int, string>)cboFund.SelectedItem).Key.ToString() + 
-                    " ORDER BY StartDate DESC";
+                    " ORDER BY BeginDate DESC", cnn);
                 using (OleDbDataReader reader = cmd.ExecuteReader())
                 {
                     while (reader.Read())
                     {
                         cboPledges.Items.Add(new KeyValuePair<int, string>(
-                            TypeExtensions.ConvertToInt32(reader, "PledgeID"), DateTime.Parse(reader["StartDate"].ToString()).ToString("MM/dd/yyyy") +
-                            " - " + DateTime.Parse(reader["EndDate"].ToString()).ToString("MM/dd/yyyy")));
+                            TypeExtensions.ConvertToInt32(reader, "PledgeID"), (reader["StartDate"] is DateTime dteStart ? dteStart.ToString("MM/dd/yyyy") : "") +
+                            " - " + (reader["EndDate"] is DateTime dteEnd ? dteEnd.ToString("MM/dd/yyyy") : "")));
                     }
                 }
                 cboPledges.ValueMember = SS_Data.SS_KeyFieldName;
@@ -464,39 +432,31 @@ namespace ShepherdsStaffCentral
         {
             try
             {
-                // Get our Person1ID/Person2ID...
-                OleDbCommand cmd = new OleDbCommand("SELECT Person1ID, Person2ID FROM " +
-                    SS_DB.T_Contributor_OLD + " WHERE Envelope = " + ((KeyValuePair<int, string>)cboContributionRecordFor.SelectedItem).Key.ToString(), cnn);
-                // With several contributor rows for the envelope, the last one read sets the IDs.
-                // With none, the IDs already in clsGlobalContribution are kept.
-                using (OleDbDataReader reader = cmd.ExecuteReader())
-                {
-                    while (reader.Read())
-                    {
-                        clsGlobalContribution.Person1ID = int.Parse(reader[0].ToString());
-                        clsGlobalContribution.Person2ID = int.Parse(reader[1].ToString());
-                    }
-                }
                 // These casts assume selections. btnSave_Click calls SaveData only after
                 // ValidateData returns no errors.
+                clsGlobalContribution.ContributorID = ((KeyValuePair<int, string>)cboContributionRecordFor.SelectedItem).Key;
                 clsGlobalContribution.FundID = ((KeyValuePair<int, string>)cboFund.SelectedItem).Key;
 
                 //Pledge
                 clsGlobalContribution.PledgeID = ((KeyValuePair<int, string>)cboPledges.SelectedItem).Key;
 
                 //Date
-                clsGlobalContribution.Date = TypeExtensions.ToDateTimeOrNull(dteDate.DateBoxText);
+                clsGlobalContribution.ContributionDate = TypeExtensions.ToDateTimeOrNull(dteDate.DateBoxText);
+                clsGlobalContribution.ContributionMonth = clsGlobalContribution.ContributionDate.Value.Month;
+                clsGlobalContribution.ContributionYear = clsGlobalContribution.ContributionDate.Value.Year;
 
                 //Amount
-                clsGlobalContribution.Amount = txtAmount.GetDecimalNumberFromAmount();
-                clsGlobalContribution.Description = TypeExtensions.TrimSpacesOrNull(txtSpecialDescription.Text);
-                clsGlobalContribution.CheckNumber = TypeExtensions.TrimSpacesOrNull(txtCheckNumber.Text);
+                clsGlobalContribution.ContributionAmount = txtAmount.GetDoubleNumberFromAmount();
+                clsGlobalContribution.SpecialDescription = TypeExtensions.TrimSpacesOrNull(txtSpecialDescription.Text);
+                clsGlobalContribution.DocumentNumber = TypeExtensions.TrimSpacesOrNull(txtCheckNumber.Text);
 
                 //New record - Save it..
                 if (AddEditMode == (byte)SS_UI.AddEditMode.Add)
                 {
                     // Copy mode arrives here as Add, so it inserts too. The new ID is written back
                     // so the caller can read it after the dialog closes.
+                    clsGlobalContribution.SourceType = (byte)SS_Data.geOfferingEntrySource.ManualEntry;
+                    clsGlobalContribution.EnteredByUserID = Cls_UserDetail.UserID;
                     clsGlobalContribution.DB_Insert(cnn, true);
                     this.ContributionID = clsGlobalContribution.ContributionID;
                 }
@@ -506,6 +466,7 @@ namespace ShepherdsStaffCentral
                     clsGlobalContribution.DB_Update(cnn, clsGlobalContribution.ContributionID);
                 }
 
+                DataHasChanged = true;
                 return true;
             }
             catch (Exception ex)
@@ -521,7 +482,7 @@ namespace ShepherdsStaffCentral
             try
             {
                 string strNoteRef = clsNote.Note;
-                clsGlobalContribution.NoteID = SS_UI.ShowNoteForm(this, clsGlobalContribution.NoteID, ref this.btnNote, (byte)this.AddEditMode, "ContributionID", SS_DB.T_Pledge_OLD, (Int32)this.ContributionID);
+                clsGlobalContribution.NoteID = SS_UI.ShowNoteForm(this, clsGlobalContribution.NoteID, ref this.btnNote, (byte)this.AddEditMode, "ContributionID", SS_DB.T_Contributions, (Int32)this.ContributionID);
 
                 // A different note ID counts as a change. Otherwise the note is re-read and its
                 // text compared with clsNote as loaded in SetupUI.
@@ -587,19 +548,19 @@ namespace ShepherdsStaffCentral
                     using (OleDbConnection cnn = new OleDbConnection(Cls_Project.DbConnString))
                     {
                         cnn.Open();
-                        OleDbCommand cmd = new OleDbCommand("SELECT Envelope, EnvelopeName FROM " + SS_DB.T_Contributor_OLD +
-                                                            " ORDER BY Envelope ASC", cnn);
+                        OleDbCommand cmd = new OleDbCommand("SELECT EnvelopeNumber, EnvelopeName, ContributorID FROM " + SS_DB.T_Contributors +
+                                                            " ORDER BY EnvelopeNumber ASC", cnn);
                         using (OleDbDataReader reader = cmd.ExecuteReader())
                         {
                             while (reader.Read())
                             {
                                 if (chkSortByEnvelope.Checked)
                                 {
-                                    cboContributionRecordFor.Items.Add(new KeyValuePair<int, string>(TypeExtensions.ConvertToInt32(reader, "Envelope"), reader[0].ToString() + " - " + reader[1].ToString()));
+                                    cboContributionRecordFor.Items.Add(new KeyValuePair<int, string>(TypeExtensions.ConvertToInt32(reader, "ContributorID"), reader[0].ToString() + " - " + reader[1].ToString()));
                                 }
                                 else
                                 {
-                                    cboContributionRecordFor.Items.Add(new KeyValuePair<int, string>(TypeExtensions.ConvertToInt32(reader, "Envelope"), reader[1].ToString() + " (" + reader[0].ToString() + ")"));
+                                    cboContributionRecordFor.Items.Add(new KeyValuePair<int, string>(TypeExtensions.ConvertToInt32(reader, "ContributorID"), reader[1].ToString() + " (" + reader[0].ToString() + ")"));
                                 }
                             }
                         }
@@ -637,7 +598,7 @@ namespace ShepherdsStaffCentral
                     using (OleDbConnection cnn = new OleDbConnection(Cls_Project.DbConnString))
                     {
                         cnn.Open();
-                        OleDbCommand cmd = new OleDbCommand("SELECT FundID, [Name], FundNumber FROM " + SS_DB.T_ContributionFund_OLD +
+                        OleDbCommand cmd = new OleDbCommand("SELECT FundID, FundName, FundNumber FROM " + SS_DB.T_ContributionFunds +
                                                                 " ORDER BY FundNumber ASC", cnn);
                         using (OleDbDataReader reader = cmd.ExecuteReader())
                         {

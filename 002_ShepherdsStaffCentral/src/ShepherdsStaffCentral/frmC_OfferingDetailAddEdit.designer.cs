@@ -448,7 +448,7 @@ namespace ShepherdsStaffCentral
             Invalid,
             Pushpin
         }
-        public int Envelope { get; set; }
+        public int ContributorID { get; set; }
         public int ContributionID { get; set; }
         public byte AddEditMode { get; set; }
         public bool SuspendDataResourceFlag { get; set; }

@@ -12,7 +12,7 @@ namespace ShepherdsStaffCentral
 {
     public partial class frmC_YearlySummaryAddEdit : Form
     {
-        public int Envelope { get; set; }
+        public int ContributorID { get; set; }
         public int SummaryID { get; set; }
         /// <summary>
         /// Holds an SS_Data.emAddEditMode value cast to byte. Shown changes Copy to Add.
@@ -27,9 +27,9 @@ namespace ShepherdsStaffCentral
         public Cls_FormPositionAndSettings clsFormSettings = new Cls_FormPositionAndSettings();
         public Cls_Note clsNote = new Cls_Note();
 
-        public frmC_YearlySummaryAddEdit(int intEnvelope, int intContributionID, byte bytAddEditMode)
+        public frmC_YearlySummaryAddEdit(int intContributorID, int intContributionID, byte bytAddEditMode)
         {
-            Envelope = intEnvelope;       // passed in from calling form
+            ContributorID = intContributorID;       // passed in from calling form
             SummaryID = intContributionID;        // passed in from calling form
             AddEditMode = bytAddEditMode;      // passed in from calling form
 
@@ -84,12 +84,12 @@ namespace ShepherdsStaffCentral
                     // stored year.
                     txtYear.Text = DateTime.Now.Year.ToString();
 
-                    // An envelope of 0 or less means the caller chose no contributor, so the list
+                    // A contributor ID of 0 or less means the caller chose no contributor, so the list
                     // stays open for the user to pick one.
-                    if (Envelope > 0)
+                    if (ContributorID > 0)
                     {
                         // select the contributor in the combo box
-                        SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboSummaryRecordFor, Envelope);
+                        SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboSummaryRecordFor, ContributorID);
 
                         // disable the combo box if the contributor was already chosen
                         cboSummaryRecordFor.Enabled = false;
@@ -105,25 +105,16 @@ namespace ShepherdsStaffCentral
                         clsNote.DB_Read(cnn, clsGlobalContributionSummary.NoteID, null);
 
                         // This runs only when no contributor is selected yet, which is the case
-                        // when the caller passed no envelope.
+                        // when the caller passed no contributor.
                         if (cboSummaryRecordFor.SelectedIndex < 0)
-                        {
-                            // get the Envelope number for this contributor
-                            OleDbCommand cmd =
-                                new OleDbCommand("SELECT ContributorID FROM " + SS_DB.T_Contributor_OLD +
-                                    " WHERE Person1ID = " + clsGlobalContributionSummary.Person1ID + " AND Person2ID = " + clsGlobalContributionSummary.Person2ID, cnn);
-                            using (OleDbDataReader dr = cmd.ExecuteReader())
-                                while (dr.Read())
-                                    SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboSummaryRecordFor, int.Parse(dr[0].ToString()));
-
-                        }
+                            SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboSummaryRecordFor, clsGlobalContributionSummary.ContributorID);
 
                         SS_UI.FindKeyInKeyValuePairCustomComboBox(ref cboFund, clsGlobalContributionSummary.FundID);
 
                         // display the amount that has already been recorded
-                        txtAmount.SetAmountFromDecimal(clsGlobalContributionSummary.TotalAmountGiven);
+                        txtAmount.SetAmountFromDouble(clsGlobalContributionSummary.TotalAmountGiven);
 
-                        txtYear.Text = clsGlobalContributionSummary.Year.ToString();
+                        txtYear.Text = clsGlobalContributionSummary.SummaryYear.ToString();
 
                         // The pushpin image marks that a note is attached; -1 shows no image.
                         btnNote.ImageIndex = clsGlobalContributionSummary.NoteID > 0 ? (int)emImageIndicies.Pushpin : -1;
@@ -174,8 +165,8 @@ namespace ShepherdsStaffCentral
                 }
 
                 OleDbCommand cmd =
-                    new OleDbCommand("SELECT Envelope, EnvelopeName FROM " + SS_DB.T_Contributor_OLD +
-                        " ORDER BY Envelope ASC", cnn);
+                    new OleDbCommand("SELECT EnvelopeNumber, EnvelopeName, ContributorID FROM " + SS_DB.T_Contributors +
+                        " ORDER BY EnvelopeNumber ASC", cnn);
 
                 using (OleDbDataReader dr = cmd.ExecuteReader())
                 {
@@ -187,21 +178,21 @@ namespace ShepherdsStaffCentral
                         // and "Smith (101)" when not, so typing "101" finds it only in the first
                         // form.
                         if (chkSortByEnvelope.Checked)
-                            cboSummaryRecordFor.Items.Add(new KeyValuePair<int, string>(dr.ConvertToInt32("Envelope"), dr[0].ToString() + " - " + dr[1].ToString()));
+                            cboSummaryRecordFor.Items.Add(new KeyValuePair<int, string>(dr.ConvertToInt32("ContributorID"), dr[0].ToString() + " - " + dr[1].ToString()));
                         else
-                            cboSummaryRecordFor.Items.Add(new KeyValuePair<int, string>(dr.ConvertToInt32("Envelope"), dr[1].ToString() + " (" + dr[0].ToString() + ")"));
+                            cboSummaryRecordFor.Items.Add(new KeyValuePair<int, string>(dr.ConvertToInt32("ContributorID"), dr[1].ToString() + " (" + dr[0].ToString() + ")"));
 
                     }
                 }
 
-                // The item key is the envelope number, or the FundID for cboFund; values are
+                // The item key is the contributor ID, or the FundID for cboFund; values are
                 // looked up by that key.
                 cboSummaryRecordFor.ValueMember = SS_Data.SS_KeyFieldName;
                 cboSummaryRecordFor.DisplayMember = SS_Data.SS_ValueFieldName;
                 cboSummaryRecordFor.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
                 cboSummaryRecordFor.AutoCompleteSource = AutoCompleteSource.ListItems;
 
-                cmd.CommandText = "SELECT FundID, [Name], FundNumber FROM " + SS_DB.T_ContributionFund_OLD +
+                cmd.CommandText = "SELECT FundID, FundName, FundNumber FROM " + SS_DB.T_ContributionFunds +
                     " ORDER BY FundNumber ASC";
 
                 using (OleDbDataReader dr = cmd.ExecuteReader())
@@ -417,28 +408,15 @@ namespace ShepherdsStaffCentral
             try
             {
                 // This needs a selected contributor and fund; the casts below throw otherwise,
-                // which is why btnSave_Click validates first. The list key is the envelope number.
-                // If several rows match, the last one read wins. If none match, the Person IDs
-                // keep the values they already had.
-                using (OleDbCommand cmd = new OleDbCommand("SELECT Person1ID, Person2ID FROM " + SS_DB.T_Contributor_OLD +
-                    " WHERE Envelope = " + ((KeyValuePair<int, string>)cboSummaryRecordFor.SelectedItem).Key.ToString(), cnn))
-                {
-                    using (OleDbDataReader dr = cmd.ExecuteReader())
-                    {
-                        while (dr.Read())
-                        {
-                            clsGlobalContributionSummary.Person1ID = int.Parse(dr[0].ToString());
-                            clsGlobalContributionSummary.Person2ID = int.Parse(dr[1].ToString());
-                        }
-                    }
-                }
+                // which is why btnSave_Click validates first. The list key is the contributor ID.
+                clsGlobalContributionSummary.ContributorID = ((KeyValuePair<int, string>)cboSummaryRecordFor.SelectedItem).Key;
 
                 clsGlobalContributionSummary.FundID = ((KeyValuePair<int, string>)cboFund.SelectedItem).Key;
        
                 // Four digits at most means the value is no more than 9999, which fits in Int16
                 // (max 32767).
-                clsGlobalContributionSummary.Year = Int16.Parse(txtYear.Text);
-                clsGlobalContributionSummary.TotalAmountGiven = txtAmount.GetDecimalNumberFromAmount();
+                clsGlobalContributionSummary.SummaryYear = Int16.Parse(txtYear.Text);
+                clsGlobalContributionSummary.TotalAmountGiven = txtAmount.GetDoubleNumberFromAmount();
 
                 if (AddEditMode == (byte)SS_UI.AddEditMode.Add)
                 {
@@ -474,7 +452,7 @@ namespace ShepherdsStaffCentral
             try
             {
                 clsGlobalContributionSummary.NoteID = SS_UI.ShowNoteForm(this, clsGlobalContributionSummary.NoteID,
-                    ref btnNote, (byte)AddEditMode, "ContributionID", SS_DB.T_Pledge_OLD, SummaryID);
+                    ref btnNote, (byte)AddEditMode, "SummaryID", SS_DB.T_ContributorYearlyFundSummary, SummaryID);
 
                 Cls_Note clsTempNote = new Cls_Note();
                 // clsNote is read from the database only in Edit and Copy. A different note ID
@@ -564,17 +542,17 @@ namespace ShepherdsStaffCentral
                         cnn.Open();
 
                         OleDbCommand cmd =
-                            new OleDbCommand("SELECT Envelope, EnvelopeName FROM " + SS_DB.T_Contributor_OLD +
-                                " ORDER BY Envelope ASC", cnn);
+                            new OleDbCommand("SELECT EnvelopeNumber, EnvelopeName, ContributorID FROM " + SS_DB.T_Contributors +
+                                " ORDER BY EnvelopeNumber ASC", cnn);
 
                         using (OleDbDataReader dr = cmd.ExecuteReader())
                         {
                             while (dr.Read())
                             {
                                 if (chkSortByEnvelope.Checked)
-                                    cboSummaryRecordFor.Items.Add(new KeyValuePair<int, string>(dr.ConvertToInt32("Envelope"), dr[0].ToString() + " - " + dr[1].ToString()));
+                                    cboSummaryRecordFor.Items.Add(new KeyValuePair<int, string>(dr.ConvertToInt32("ContributorID"), dr[0].ToString() + " - " + dr[1].ToString()));
                                 else
-                                    cboSummaryRecordFor.Items.Add(new KeyValuePair<int, string>(dr.ConvertToInt32("Envelope"), dr[1].ToString() + " (" + dr[0].ToString() + ")"));
+                                    cboSummaryRecordFor.Items.Add(new KeyValuePair<int, string>(dr.ConvertToInt32("ContributorID"), dr[1].ToString() + " (" + dr[0].ToString() + ")"));
                             }
                         }
 
@@ -628,7 +606,7 @@ namespace ShepherdsStaffCentral
                         cnn.Open();
 
                         OleDbCommand cmd =
-                            new OleDbCommand("SELECT FundID, [Name], FundNumber FROM " + SS_DB.T_ContributionFund_OLD +
+                            new OleDbCommand("SELECT FundID, FundName, FundNumber FROM " + SS_DB.T_ContributionFunds +
                                 " ORDER BY FundNumber ASC", cnn);
 
                         using (OleDbDataReader dr = cmd.ExecuteReader())

@@ -66,13 +66,18 @@ namespace ShepherdsStaffCentral
             frmSS_Membership.GotoPersonOrHouseholdRecord += GotoPersonOrHouseholdRecord;
             frmC_ContributorDetails.GotoPersonOrHouseholdRecord += GotoPersonOrHouseholdRecord;
             frmR_Dashboard.GotoPersonOrHouseholdRecord += GotoPersonOrHouseholdRecord;
+            frmC_ContributorDetails.FormHasClosed += ContributorDetails_FormHasClosed;
             FormClosed += (s, e) =>
             {
+                frmC_ContributorDetails.FormHasClosed -= ContributorDetails_FormHasClosed;
                 frmSS_Membership.GotoPersonOrHouseholdRecord -= GotoPersonOrHouseholdRecord;
                 frmC_ContributorDetails.GotoPersonOrHouseholdRecord -= GotoPersonOrHouseholdRecord;
                 frmR_Dashboard.GotoPersonOrHouseholdRecord -= GotoPersonOrHouseholdRecord;
             };
         }
+
+        /// <summary>The contributor window has closed: another may open.</summary>
+        private void ContributorDetails_FormHasClosed(object sender, EventArgs e) => mbFormContributorDetailsOpen = false;
 
         #region Start
 

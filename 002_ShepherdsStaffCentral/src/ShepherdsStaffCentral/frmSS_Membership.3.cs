@@ -221,7 +221,7 @@ namespace ShepherdsStaffCentral
                                 // The person can be either the first or the second person on a
                                 // record, so the same ID is bound to both positional markers in
                                 // order.
-                                ole_command.CommandText = "SELECT COUNT(*) FROM " + SS_DB.T_Contribution_OLD + " WHERE Person1ID = ? OR Person2ID = ?";
+                                ole_command.CommandText = "SELECT COUNT(*) FROM " + SS_DB.T_Contributions + " AS o INNER JOIN " + SS_DB.T_Contributors + " AS c ON o.ContributorID = c.ContributorID WHERE c.Person1ID = ? OR c.Person2ID = ?";
                                 ole_command.Parameters.Clear();
                                 ole_command.Parameters.AddWithValue("@Person1ID", rec_ID);
                                 ole_command.Parameters.AddWithValue("@Person2ID", rec_ID);
@@ -232,7 +232,7 @@ namespace ShepherdsStaffCentral
                                         valid.Append("This person has " + reader[0] + (Int32.Parse(reader[0].ToString()) == 1 ? " contribution record!" : " contribution records!") + Environment.NewLine);
                                 }
 
-                                ole_command.CommandText = "SELECT COUNT(*) FROM " + SS_DB.T_ContributorSummary_OLD + " WHERE Person1ID = ? OR Person2ID = ?";
+                                ole_command.CommandText = "SELECT COUNT(*) FROM " + SS_DB.T_ContributorYearlyFundSummary + " AS o INNER JOIN " + SS_DB.T_Contributors + " AS c ON o.ContributorID = c.ContributorID WHERE c.Person1ID = ? OR c.Person2ID = ?";
                                 ole_command.Parameters.Clear();
                                 ole_command.Parameters.AddWithValue("@Person1ID", rec_ID);
                                 ole_command.Parameters.AddWithValue("@Person2ID", rec_ID);
@@ -243,7 +243,7 @@ namespace ShepherdsStaffCentral
                                         valid.Append("This person has " + reader[0] + (Int32.Parse(reader[0].ToString()) == 1 ? " contributor summary record!" : " contributor summary records!") + Environment.NewLine);
                                 }
 
-                                ole_command.CommandText = "SELECT COUNT(*) FROM " + SS_DB.T_Pledge_OLD + " WHERE Person1ID = ? OR Person2ID = ?";
+                                ole_command.CommandText = "SELECT COUNT(*) FROM " + SS_DB.T_ContribPledges + " AS o INNER JOIN " + SS_DB.T_Contributors + " AS c ON o.ContributorID = c.ContributorID WHERE c.Person1ID = ? OR c.Person2ID = ?";
                                 ole_command.Parameters.Clear();
                                 ole_command.Parameters.AddWithValue("@Person1ID", rec_ID);
                                 ole_command.Parameters.AddWithValue("@Person2ID", rec_ID);
@@ -254,10 +254,7 @@ namespace ShepherdsStaffCentral
                                         valid.Append("This person has " + reader[0] + (Int32.Parse(reader[0].ToString()) == 1 ? " pledge record" : " pledge records") + " in the Contributions module!" + Environment.NewLine);
                                 }
 
-                                // The join uses the bare names Offering and Contributor in the ON
-                                // clause, so it depends on the two table constants resolving to
-                                // those names.
-                                ole_command.CommandText = "SELECT COUNT(*) FROM " + SS_DB.T_OfferingBatchDetail_OLD + " INNER JOIN " + SS_DB.T_Contributor_OLD + " ON Offering.Envelope = Contributor.Envelope WHERE (Contributor.Person1ID = ? OR Contributor.Person2ID = ?)";
+                                ole_command.CommandText = "SELECT COUNT(*) FROM " + SS_DB.T_ContribBatchDetail + " AS o INNER JOIN " + SS_DB.T_Contributors + " AS c ON o.ContributorID = c.ContributorID WHERE c.Person1ID = ? OR c.Person2ID = ?";
                                 ole_command.Parameters.Clear();
                                 ole_command.Parameters.AddWithValue("@Person1ID", rec_ID);
                                 ole_command.Parameters.AddWithValue("@Person2ID", rec_ID);
@@ -268,7 +265,7 @@ namespace ShepherdsStaffCentral
                                         valid.Append("This person is included in " + reader[0] + (Int32.Parse(reader[0].ToString()) == 1 ? " unposted offering batch!" : " unposted offering batches!") + Environment.NewLine);
                                 }
 
-                                ole_command.CommandText = "SELECT COUNT(*) FROM " + SS_DB.T_recurrent_offering_OLD + " WHERE Person1ID = ? OR Person2ID = ?";
+                                ole_command.CommandText = "SELECT COUNT(*) FROM " + SS_DB.T_ContribRecurrentOfferings + " AS o INNER JOIN " + SS_DB.T_Contributors + " AS c ON o.ContributorID = c.ContributorID WHERE c.Person1ID = ? OR c.Person2ID = ?";
                                 ole_command.Parameters.Clear();
                                 ole_command.Parameters.AddWithValue("@Person1ID", rec_ID);
                                 ole_command.Parameters.AddWithValue("@Person2ID", rec_ID);
@@ -311,7 +308,7 @@ namespace ShepherdsStaffCentral
                                     // Contributor rows are adjusted before the confirmation dialog
                                     // is shown; if the user cancels, nothing is committed, so
                                     // these changes are lost when the connection is disposed.
-                                    ole_command.CommandText = "SELECT * FROM " + SS_DB.T_Contributor_OLD + " WHERE Person1ID = ? OR Person2ID = ?";
+                                    ole_command.CommandText = "SELECT * FROM " + SS_DB.T_Contributors + " WHERE Person1ID = ? OR Person2ID = ?";
                                     ole_command.Parameters.Clear();
                                     ole_command.Parameters.AddWithValue("@Person1ID", rec_ID);
                                     ole_command.Parameters.AddWithValue("@Person2ID", rec_ID);
@@ -326,13 +323,13 @@ namespace ShepherdsStaffCentral
                                             // cleared.
                                             person_id = Int32.Parse(reader["Person2ID"].ToString());
                                             if (person_id == 0)
-                                                contribution.DB_Delete(conn, Int32.Parse(reader["Envelope"].ToString()), transaction);
+                                                contribution.DB_Delete(conn, Int32.Parse(reader["ContributorID"].ToString()), transaction);
                                             else 
                                             {
-                                                // The record is re-read through its Envelope key
+                                                // The record is re-read through its ContributorID key
                                                 // inside the same transaction while the reader is
                                                 // still open on that table.
-                                                contribution.DB_Read(conn, Int32.Parse(reader["Envelope"].ToString()), transaction);
+                                                contribution.DB_Read(conn, Int32.Parse(reader["ContributorID"].ToString()), transaction);
                                                 // Example: with Person1 = 7 and Person2 = 12,
                                                 // deleting 12 leaves Person1 = 7, while deleting 7
                                                 // moves 12 into Person1; either way Person2 ends up
@@ -340,13 +337,13 @@ namespace ShepherdsStaffCentral
                                                 if (person_id == rec_ID)
                                                 {
                                                     contribution.Person2ID = 0;
-                                                    contribution.DB_Update(conn, contribution.Envelope, transaction);
+                                                    contribution.DB_Update(conn, contribution.ContributorID, transaction);
                                                 } 
                                                 else 
                                                 {
                                                     contribution.Person2ID = 0;
                                                     contribution.Person1ID = person_id;
-                                                    contribution.DB_Update(conn, contribution.Envelope, transaction);
+                                                    contribution.DB_Update(conn, contribution.ContributorID, transaction);
                                                 }
                                             }
                                         }
