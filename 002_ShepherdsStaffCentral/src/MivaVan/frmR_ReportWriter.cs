@@ -177,7 +177,7 @@ namespace ShepherdsStaffCentral
                         if (chkOneContributorPerEnv.Checked)
                         {
                             sbdSQL.Clear();
-                            sbdSQL.Append("SELECT Person1ID, Person2ID FROM Contributor WHERE (Person2ID > 0) ");
+                            sbdSQL.Append("SELECT Person1ID, Person2ID FROM " + SS_DB.T_Contributors + " WHERE (Person2ID > 0) ");
                             // The IN clause after the table name points the main-database query at
                             // the report database file. This lets the main data be filtered by the
                             // people already stored in the work table.

@@ -458,14 +458,14 @@ namespace ShepherdsStaffCentral
         /// <summary>
         /// Decides whether the contribution tables allow the source person to be merged. Returns
         /// true when the source has no contributor row. Returns false when the source shares a
-        /// contributor row with another person, when its envelope has contributions, summaries,
+        /// contributor row with another person, when its contributor has contributions, summaries,
         /// recurrent offerings, pledges or offering batch lines, or when an error occurs.
         /// </summary>
         public bool SourceHasNoEnvelopeInContributions(OleDbConnection cnn)
         {
             try
             {
-                OleDbCommand cmdCheckContributor = new OleDbCommand("SELECT * FROM " + T_Contributor_OLD
+                OleDbCommand cmdCheckContributor = new OleDbCommand("SELECT * FROM " + T_Contributors
                     + " WHERE Person1ID = " + clsSourcePerson.PersonID.ToString()
                     + " OR Person2ID = " + clsSourcePerson.PersonID.ToString(), cnn);
 
@@ -489,17 +489,18 @@ namespace ShepherdsStaffCentral
                         {
                             List<string> lstTableNames = new List<string>();
 
-                            lstTableNames.Add(T_Contribution_OLD);
-                            lstTableNames.Add(T_ContributorSummary_OLD);
-                            lstTableNames.Add(T_recurrent_offering_OLD);
-                            lstTableNames.Add(T_Pledge_OLD);
+                            lstTableNames.Add(T_Contributions);
+                            lstTableNames.Add(T_ContributorYearlyFundSummary);
+                            lstTableNames.Add(T_ContribRecurrentOfferings);
+                            lstTableNames.Add(T_ContribPledges);
+                            lstTableNames.Add(T_ContribBatchDetail);
 
                             OleDbCommand cmdEnvelopeCheck = new OleDbCommand("", cnn);
 
                             foreach (string item in lstTableNames)
                             {
-                                cmdEnvelopeCheck.CommandText = "SELECT Person1ID FROM " + item
-                                    + " WHERE Person1ID = " + rdr["Person1ID"].ToString();
+                                cmdEnvelopeCheck.CommandText = "SELECT ContributorID FROM " + item
+                                    + " WHERE ContributorID = " + rdr["ContributorID"].ToString();
 
                                 using (OleDbDataReader rdrTable = cmdEnvelopeCheck.ExecuteReader())
                                 {
@@ -510,26 +511,11 @@ namespace ShepherdsStaffCentral
                                 }
                             }
 
-                            cmdEnvelopeCheck.CommandText = "SELECT Envelope FROM " + T_OfferingBatchDetail_OLD;
-
-                            using (OleDbDataReader rdrOffering = cmdEnvelopeCheck.ExecuteReader())
-                            {
-                                while (rdrOffering.Read())
-                                {
-                                    // Compares this contributor row's envelope number against
-                                    // every offering batch line.
-                                    if (int.Parse(rdr[F_Contributions_Envelope_OLD].ToString()) == int.Parse(rdrOffering["Envelope"].ToString()))
-                                    {
-                                        return false;
-                                    }
-                                }
-                            }
-
-                            // This check is not read-only. When the envelope is unused, the
+                            // This check is not read-only. When the contributor is unused, the
                             // source's contributor row is deleted here, on cnn and without a
                             // transaction. The row is gone even if the user cancels later or the
                             // merge is rolled back.
-                            cmdEnvelopeCheck.CommandText = "DELETE * FROM Contributor WHERE Person1ID = " + rdr["Person1ID"].ToString();
+                            cmdEnvelopeCheck.CommandText = "DELETE * FROM " + T_Contributors + " WHERE ContributorID = " + rdr["ContributorID"].ToString();
                             cmdEnvelopeCheck.ExecuteNonQuery();
 
                             return true;

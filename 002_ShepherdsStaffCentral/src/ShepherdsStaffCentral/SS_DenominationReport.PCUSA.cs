@@ -307,8 +307,8 @@ namespace ShepherdsStaffCentral
                 int intGave = 0;
                 foreach (var kvp in dctHouseholds)
                 {
-                    bool bGave = AnniversaryELCA.GetValue(cnn, "SELECT COUNT(*) FROM Contribution AS c INNER JOIN People AS p ON (p.PersonID = c.Person1ID OR p.PersonID = c.Person2ID) " +
-                        "WHERE p.HouseID = ? AND c.[Date] BETWEEN ? AND ?", kvp.Key, gdteBegin, gdteEnd) > 0;
+                    bool bGave = AnniversaryELCA.GetValue(cnn, "SELECT COUNT(*) FROM (" + SS_DB.T_Contributions + " AS c INNER JOIN " + SS_DB.T_Contributors + " AS k ON c.ContributorID = k.ContributorID) INNER JOIN People AS p ON (p.PersonID = k.Person1ID OR p.PersonID = k.Person2ID) " +
+                        "WHERE p.HouseID = ? AND c.ContributionDate BETWEEN ? AND ?", kvp.Key, gdteBegin, gdteEnd) > 0;
                     if (bGave) intGave++;
                     AddIssue2Dictionary(kvp.Value, bGave ? 12 : 13, bGave ? "Gave" : "Did Not Give");
                 }

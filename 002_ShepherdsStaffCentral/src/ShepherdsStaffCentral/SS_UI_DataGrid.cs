@@ -776,6 +776,7 @@ namespace ShepherdsStaffCentral
                     {
                         DataTable dts = new DataTable("CTSDataGrid");
                         dts.Load(rdr);
+                        SetCheckBoxColumnsBoolean(grd, dts);
 
                         // The grid's current sort is kept across reloads. The default order is
                         // applied only when the user has not sorted the grid.
@@ -822,6 +823,7 @@ namespace ShepherdsStaffCentral
             {
                 DataTable dts = new DataTable("CTSDataGrid");
                 dts.Load(rdr);
+                SetCheckBoxColumnsBoolean(grd, dts);
 
                 if (grd.DataGridViewSource.Sort == string.Empty)
                 {
@@ -858,6 +860,7 @@ namespace ShepherdsStaffCentral
                 // The table is renamed so that it matches the name used by the other overloads.
                 // This changes the caller's DataTable itself.
                 dt.TableName = "CTSDataGrid";
+                SetCheckBoxColumnsBoolean(grd, dt);
 
                 if (grd.DataGridViewSource.Sort == string.Empty)
                 {
@@ -878,6 +881,30 @@ namespace ShepherdsStaffCentral
                 return false;
             }
 
+        }
+
+        /// <summary>
+        /// Jet gives a True/False expression (NOT x, IIF(..., True, False)) as an integer, which the
+        /// grid's check box cell shows checked when it is not 0 on Windows, but Mono's only when it
+        /// is a Boolean. So each integer column of the table that the grid shows as a check box
+        /// becomes a Boolean column, in its place, before the table is bound.
+        /// </summary>
+        public static void SetCheckBoxColumnsBoolean(CtlSSDataGrid grd, DataTable dt)
+        {
+            foreach (DataGridViewCheckBoxColumn col in grd.DataGridViewControl.Columns.OfType<DataGridViewCheckBoxColumn>())
+            {
+                DataColumn dc = dt.Columns[col.DataPropertyName];
+                if (dc == null || dc.DataType == typeof(bool) || dc.DataType == typeof(string)) continue;
+                DataColumn dcBool = dt.Columns.Add(dc.ColumnName + "_Boolean", typeof(bool));
+                foreach (DataRow row in dt.Rows)
+                    row[dcBool] = row[dc] is DBNull ? (object)DBNull.Value : Convert.ToDouble(row[dc]) != 0;
+                string strName = dc.ColumnName;
+                int intOrdinal = dc.Ordinal;
+                dt.Columns.Remove(dc);
+                dcBool.ColumnName = strName;
+                dcBool.SetOrdinal(intOrdinal);
+            }
+            dt.AcceptChanges();
         }
 
         #region LoadWhoFilterList

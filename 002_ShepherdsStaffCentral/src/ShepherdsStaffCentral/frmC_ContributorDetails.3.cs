@@ -646,6 +646,7 @@ namespace ShepherdsStaffCentral
 					DataTable dt = new DataTable("BatchGrid");
 
 					dt.Load(reader);
+					SetCheckBoxColumnsBoolean(grdOfferings, dt);
 
 					this.grdOfferings.SetGridDataSource(ref dt);
 				}

@@ -77,6 +77,7 @@ namespace ShepherdsStaffCentral
                         {
                             cnn.Open();
                             frmBatch.clsGlobalGivingBatchHeader.DB_Read(cnn, BatchID);
+                            SetBeingEditedBy(cnn, SS_UserInfo.Cls_UserDetail.UserID);
                             BatchNumber = frmBatch.clsGlobalGivingBatchHeader.BatchNumber ?? string.Empty;
                             BatchDate = frmBatch.clsGlobalGivingBatchHeader.BatchDate;
                             LoadOfferings(cnn);
@@ -231,12 +232,32 @@ namespace ShepherdsStaffCentral
             }
         }
 
+        /// <summary>Marks the batch header as being edited by the user, or by no one (null).</summary>
+        private void SetBeingEditedBy(OleDbConnection cnn, string strUserID)
+        {
+            using (var cmd = new OleDbCommand("UPDATE " + SS_DB.T_ContribBatchHeader + " SET BeingEditedByUserID = ? WHERE BatchID = ?", cnn))
+            {
+                cmd.Parameters.AddWithValue("@UserID", (object)strUserID ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@BatchID", BatchID);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
         private void frmC_OfferingBatchEntry_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (mbChangesMade && BatchID > 0 && SS_Messaging.DisplayYesNoMessage("Save the changes to this batch?", "Offering batch", MessageBoxDefaultButton.Button1) && !SaveBatch())
             {
                 e.Cancel = true;
                 return;
+            }
+            // The batch is no longer being edited by this user (the Batches grid shows who edits it).
+            if (BatchID > 0)
+            {
+                using (OleDbConnection cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
+                {
+                    cnn.Open();
+                    SetBeingEditedBy(cnn, null);
+                }
             }
             if (MdiParent is frmMDI_Central frmMain)
             {

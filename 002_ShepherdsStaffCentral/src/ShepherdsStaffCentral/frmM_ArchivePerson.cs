@@ -272,9 +272,9 @@ namespace ShepherdsStaffCentral
                         }
                     }
 
-                    // Offering tables can name two people, so a row counts when the person is in
-                    // either slot. A row naming the person in both slots still counts only once.
-                    cmd.CommandText = "SELECT COUNT(*) AS RecCount FROM " + SS_DB.T_Contribution_OLD + " WHERE Person1ID = " + mintPersonID + " OR Person2ID = " + mintPersonID;
+                    // A contributor can name two people, so a row counts when the person is in
+                    // either slot of its contributor. A row naming the person in both slots still counts only once.
+                    cmd.CommandText = "SELECT COUNT(*) AS RecCount FROM " + SS_DB.T_Contributions + " AS o INNER JOIN " + SS_DB.T_Contributors + " AS c ON o.ContributorID = c.ContributorID WHERE c.Person1ID = " + mintPersonID + " OR c.Person2ID = " + mintPersonID;
                     using (OleDbDataReader rData = cmd.ExecuteReader())
                     {
                         rData.Read();
@@ -285,7 +285,7 @@ namespace ShepherdsStaffCentral
                         }
                     }
 
-                    cmd.CommandText = "SELECT COUNT(*) AS RecCount FROM " + SS_DB.T_ContributorSummary_OLD + " WHERE Person1ID = " + mintPersonID + " OR Person2ID = " + mintPersonID;
+                    cmd.CommandText = "SELECT COUNT(*) AS RecCount FROM " + SS_DB.T_ContributorYearlyFundSummary + " AS o INNER JOIN " + SS_DB.T_Contributors + " AS c ON o.ContributorID = c.ContributorID WHERE c.Person1ID = " + mintPersonID + " OR c.Person2ID = " + mintPersonID;
                     using (OleDbDataReader rData = cmd.ExecuteReader())
                     {
                         rData.Read();
@@ -296,7 +296,7 @@ namespace ShepherdsStaffCentral
                         }
                     }
 
-                    cmd.CommandText = "SELECT COUNT(*) AS RecCount FROM " + SS_DB.T_Pledge_OLD + " WHERE Person1ID = " + mintPersonID + " OR Person2ID = " + mintPersonID;
+                    cmd.CommandText = "SELECT COUNT(*) AS RecCount FROM " + SS_DB.T_ContribPledges + " AS o INNER JOIN " + SS_DB.T_Contributors + " AS c ON o.ContributorID = c.ContributorID WHERE c.Person1ID = " + mintPersonID + " OR c.Person2ID = " + mintPersonID;
                     using (OleDbDataReader rData = cmd.ExecuteReader())
                     {
                         rData.Read();
@@ -307,12 +307,8 @@ namespace ShepherdsStaffCentral
                         }
                     }
 
-                    // Counts batch rows whose envelope belongs to a contributor that names the
-                    // person. A batch row that matches several such contributors is counted once
-                    // for each match.
-                    cmd.CommandText = "SELECT COUNT(*) AS RecCount FROM " + SS_DB.T_OfferingBatchDetail_OLD + 
-                        " INNER JOIN " + SS_DB.T_Contributor_OLD + " ON Offering.Envelope = Contributor.Envelope" +
-                        " WHERE (Contributor.Person1ID = " + mintPersonID + " OR Contributor.Person2ID = " + mintPersonID + ")";
+                    // Counts batch rows whose contributor names the person.
+                    cmd.CommandText = "SELECT COUNT(*) AS RecCount FROM " + SS_DB.T_ContribBatchDetail + " AS o INNER JOIN " + SS_DB.T_Contributors + " AS c ON o.ContributorID = c.ContributorID WHERE c.Person1ID = " + mintPersonID + " OR c.Person2ID = " + mintPersonID;
                     using (OleDbDataReader rData = cmd.ExecuteReader())
                     {
                         rData.Read();
@@ -323,7 +319,7 @@ namespace ShepherdsStaffCentral
                         }
                     }
 
-                    cmd.CommandText = "SELECT COUNT(*) AS RecCount FROM " + SS_DB.T_recurrent_offering_OLD + " WHERE Person1ID = " + mintPersonID + " OR Person2ID = " + mintPersonID;
+                    cmd.CommandText = "SELECT COUNT(*) AS RecCount FROM " + SS_DB.T_ContribRecurrentOfferings + " AS o INNER JOIN " + SS_DB.T_Contributors + " AS c ON o.ContributorID = c.ContributorID WHERE c.Person1ID = " + mintPersonID + " OR c.Person2ID = " + mintPersonID;
                     using (OleDbDataReader rData = cmd.ExecuteReader())
                     {
                         rData.Read();

@@ -508,7 +508,7 @@ namespace ShepherdsStaffCentral
                 {
                     cnn.Open();
 
-                    OleDbCommand cmd = new OleDbCommand("SELECT 1 FROM " + SS_DB.T_Contribution_OLD + " WHERE (Person1ID = " + clsPerson.PersonID.ToString() + " AND Person2ID > 0) OR (Person2ID = " + clsPerson.PersonID.ToString() + ")", cnn);
+                    OleDbCommand cmd = new OleDbCommand("SELECT 1 FROM " + SS_DB.T_Contributors + " WHERE (Person1ID = " + clsPerson.PersonID.ToString() + " AND Person2ID > 0) OR (Person2ID = " + clsPerson.PersonID.ToString() + ")", cnn);
                     
                     bool PersonShareingEnvelope = false;
                     using (OleDbDataReader dr = cmd.ExecuteReader())

@@ -119,25 +119,28 @@ namespace ShepherdsStaffCentral
                         else if (intBehavior == 4)
                         {
                             // contributed anything
-                            sb.Append("AND (EXISTS (SELECT Person1ID FROM Contribution AS c1 WHERE c1.Person1ID = p.PersonID " +
-                              "AND c1.[Date] BETWEEN CDATE(@FromDate) AND CDATE(@ToDate)) OR EXISTS " +
-                              "(SELECT Person2ID FROM Contribution AS c2 WHERE c2.Person2ID = p.PersonID AND " +
-                              "c2.[Date] BETWEEN CDATE(@FromDate) AND CDATE(@ToDate)) OR EXISTS " +
-                              "(SELECT Person1ID FROM GiftsInKind AS g1 WHERE g1.Person2ID = p.PersonID AND " +
+                            sb.Append("AND (EXISTS (SELECT k1.Person1ID FROM " + SS_DB.T_Contributions + " AS c1 INNER JOIN " + SS_DB.T_Contributors + " AS k1 ON c1.ContributorID = k1.ContributorID WHERE k1.Person1ID = p.PersonID " +
+                              "AND c1.ContributionDate BETWEEN CDATE(@FromDate) AND CDATE(@ToDate)) OR EXISTS " +
+                              "(SELECT k2.Person2ID FROM " + SS_DB.T_Contributions + " AS c2 INNER JOIN " + SS_DB.T_Contributors + " AS k2 ON c2.ContributorID = k2.ContributorID WHERE k2.Person2ID = p.PersonID AND " +
+                              "c2.ContributionDate BETWEEN CDATE(@FromDate) AND CDATE(@ToDate)) OR EXISTS " +
+                              "(SELECT k3.Person1ID FROM " + SS_DB.T_ContribGiftInKind + " AS g1 INNER JOIN " + SS_DB.T_Contributors + " AS k3 ON g1.ContributorID = k3.ContributorID WHERE k3.Person1ID = p.PersonID AND " +
                               "g1.[GIK_Date] BETWEEN CDATE(@FromDate) AND CDATE(@ToDate)) OR EXISTS " +
-                              "(SELECT Person2ID FROM GiftsInKind AS g2 WHERE g2.Person2ID = p.PersonID AND " +
+                              "(SELECT k4.Person2ID FROM " + SS_DB.T_ContribGiftInKind + " AS g2 INNER JOIN " + SS_DB.T_Contributors + " AS k4 ON g2.ContributorID = k4.ContributorID WHERE k4.Person2ID = p.PersonID AND " +
                               "g2.[GIK_Date] BETWEEN CDATE(@FromDate) AND CDATE(@ToDate)) ) ");
                         }
                         else if (intBehavior == 5)
                         {
                             // attended service and contributed
                             sb.Append("AND EXISTS (SELECT PersonID FROM AttendanceDetail AS a1 WHERE a1.Type2 = True AND a1.PersonID = p.PersonID AND " +
-                              "a1.[Date] BETWEEN CDATE(@FromDate) AND CDATE(@ToDate)) AND (EXISTS (SELECT Person1ID FROM Contribution AS c1 WHERE " +
-                              "c1.Person1ID = p.PersonID AND c1.[Date] BETWEEN CDATE(@FromDate) AND CDATE(@ToDate)) OR EXISTS (SELECT Person2ID " +
-                              "FROM Contribution AS c2 WHERE c2.Person2ID = p.PersonID AND c2.[Date] BETWEEN " +
-                              "CDATE(@FromDate) AND CDATE(@ToDate)) OR EXISTS (SELECT Person1ID FROM GiftsInKind AS g1 WHERE g1.Person2ID = p.PersonID " +
-                              "AND g1.[GIK_Date] BETWEEN CDATE(@FromDate) AND CDATE(@ToDate)) OR EXISTS (SELECT Person2ID FROM GiftsInKind AS g2 " +
-                              "WHERE g2.Person2ID = p.PersonID AND g2.[GIK_Date] BETWEEN CDATE(@FromDate) AND CDATE(@ToDate)) ) ");
+                              "a1.[Date] BETWEEN CDATE(@FromDate) AND CDATE(@ToDate)) AND (" +
+                              "EXISTS (SELECT k1.Person1ID FROM " + SS_DB.T_Contributions + " AS c1 INNER JOIN " + SS_DB.T_Contributors + " AS k1 ON c1.ContributorID = k1.ContributorID WHERE k1.Person1ID = p.PersonID " +
+                              "AND c1.ContributionDate BETWEEN CDATE(@FromDate) AND CDATE(@ToDate)) OR EXISTS " +
+                              "(SELECT k2.Person2ID FROM " + SS_DB.T_Contributions + " AS c2 INNER JOIN " + SS_DB.T_Contributors + " AS k2 ON c2.ContributorID = k2.ContributorID WHERE k2.Person2ID = p.PersonID AND " +
+                              "c2.ContributionDate BETWEEN CDATE(@FromDate) AND CDATE(@ToDate)) OR EXISTS " +
+                              "(SELECT k3.Person1ID FROM " + SS_DB.T_ContribGiftInKind + " AS g1 INNER JOIN " + SS_DB.T_Contributors + " AS k3 ON g1.ContributorID = k3.ContributorID WHERE k3.Person1ID = p.PersonID AND " +
+                              "g1.[GIK_Date] BETWEEN CDATE(@FromDate) AND CDATE(@ToDate)) OR EXISTS " +
+                              "(SELECT k4.Person2ID FROM " + SS_DB.T_ContribGiftInKind + " AS g2 INNER JOIN " + SS_DB.T_Contributors + " AS k4 ON g2.ContributorID = k4.ContributorID WHERE k4.Person2ID = p.PersonID AND " +
+                              "g2.[GIK_Date] BETWEEN CDATE(@FromDate) AND CDATE(@ToDate)) ) ");
                         }
                     }
                     else if (bIsInactivity == true)
@@ -165,25 +168,28 @@ namespace ShepherdsStaffCentral
                         else if (intBehavior == 4)
                         {
                             // contributed anything
-                            sb.Append("AND (NOT EXISTS (SELECT Person1ID FROM Contribution AS c1 WHERE c1.Person1ID = p.PersonID " +
-                              "AND c1.[Date] BETWEEN CDATE(@FromDate) AND CDATE(@ToDate)) AND NOT EXISTS " +
-                              "(SELECT Person2ID FROM Contribution AS c2 WHERE c2.Person2ID = p.PersonID AND " +
-                              "c2.[Date] BETWEEN CDATE(@FromDate) AND CDATE(@ToDate)) AND NOT EXISTS " +
-                              "(SELECT Person1ID FROM GiftsInKind AS g1 WHERE g1.Person2ID = p.PersonID AND " +
+                            sb.Append("AND (NOT EXISTS (SELECT k1.Person1ID FROM " + SS_DB.T_Contributions + " AS c1 INNER JOIN " + SS_DB.T_Contributors + " AS k1 ON c1.ContributorID = k1.ContributorID WHERE k1.Person1ID = p.PersonID " +
+                              "AND c1.ContributionDate BETWEEN CDATE(@FromDate) AND CDATE(@ToDate)) AND NOT EXISTS " +
+                              "(SELECT k2.Person2ID FROM " + SS_DB.T_Contributions + " AS c2 INNER JOIN " + SS_DB.T_Contributors + " AS k2 ON c2.ContributorID = k2.ContributorID WHERE k2.Person2ID = p.PersonID AND " +
+                              "c2.ContributionDate BETWEEN CDATE(@FromDate) AND CDATE(@ToDate)) AND NOT EXISTS " +
+                              "(SELECT k3.Person1ID FROM " + SS_DB.T_ContribGiftInKind + " AS g1 INNER JOIN " + SS_DB.T_Contributors + " AS k3 ON g1.ContributorID = k3.ContributorID WHERE k3.Person1ID = p.PersonID AND " +
                               "g1.[GIK_Date] BETWEEN CDATE(@FromDate) AND CDATE(@ToDate)) AND NOT EXISTS " +
-                              "(SELECT Person2ID FROM GiftsInKind AS g2 WHERE g2.Person2ID = p.PersonID AND " +
+                              "(SELECT k4.Person2ID FROM " + SS_DB.T_ContribGiftInKind + " AS g2 INNER JOIN " + SS_DB.T_Contributors + " AS k4 ON g2.ContributorID = k4.ContributorID WHERE k4.Person2ID = p.PersonID AND " +
                               "g2.[GIK_Date] BETWEEN CDATE(@FromDate) AND CDATE(@ToDate)) ) ");
                         }
                         else if (intBehavior == 5)
                         {
                             // attended service and contributed
                             sb.Append("AND NOT EXISTS (SELECT PersonID FROM AttendanceDetail AS a1 WHERE a1.Type2 = True AND a1.PersonID = p.PersonID AND " +
-                              "a1.[Date] BETWEEN CDATE(@FromDate) AND CDATE(@ToDate)) AND (NOT EXISTS (SELECT Person1ID FROM Contribution AS c1 WHERE " +
-                              "c1.Person1ID = p.PersonID AND c1.[Date] BETWEEN CDATE(@FromDate) AND CDATE(@ToDate)) AND NOT EXISTS (SELECT Person2ID " +
-                              "FROM Contribution AS c2 WHERE c2.Person2ID = p.PersonID AND c2.[Date] BETWEEN " +
-                              "CDATE(@FromDate) AND CDATE(@ToDate)) AND NOT EXISTS (SELECT Person1ID FROM GiftsInKind AS g1 WHERE g1.Person2ID = p.PersonID " +
-                              "AND g1.[GIK_Date] BETWEEN CDATE(@FromDate) AND CDATE(@ToDate)) AND NOT EXISTS (SELECT Person2ID FROM GiftsInKind AS g2 " +
-                              "WHERE g2.Person2ID = p.PersonID AND g2.[GIK_Date] BETWEEN CDATE(@FromDate) AND CDATE(@ToDate)) ) ");
+                              "a1.[Date] BETWEEN CDATE(@FromDate) AND CDATE(@ToDate)) AND (" +
+                              "NOT EXISTS (SELECT k1.Person1ID FROM " + SS_DB.T_Contributions + " AS c1 INNER JOIN " + SS_DB.T_Contributors + " AS k1 ON c1.ContributorID = k1.ContributorID WHERE k1.Person1ID = p.PersonID " +
+                              "AND c1.ContributionDate BETWEEN CDATE(@FromDate) AND CDATE(@ToDate)) AND NOT EXISTS " +
+                              "(SELECT k2.Person2ID FROM " + SS_DB.T_Contributions + " AS c2 INNER JOIN " + SS_DB.T_Contributors + " AS k2 ON c2.ContributorID = k2.ContributorID WHERE k2.Person2ID = p.PersonID AND " +
+                              "c2.ContributionDate BETWEEN CDATE(@FromDate) AND CDATE(@ToDate)) AND NOT EXISTS " +
+                              "(SELECT k3.Person1ID FROM " + SS_DB.T_ContribGiftInKind + " AS g1 INNER JOIN " + SS_DB.T_Contributors + " AS k3 ON g1.ContributorID = k3.ContributorID WHERE k3.Person1ID = p.PersonID AND " +
+                              "g1.[GIK_Date] BETWEEN CDATE(@FromDate) AND CDATE(@ToDate)) AND NOT EXISTS " +
+                              "(SELECT k4.Person2ID FROM " + SS_DB.T_ContribGiftInKind + " AS g2 INNER JOIN " + SS_DB.T_Contributors + " AS k4 ON g2.ContributorID = k4.ContributorID WHERE k4.Person2ID = p.PersonID AND " +
+                              "g2.[GIK_Date] BETWEEN CDATE(@FromDate) AND CDATE(@ToDate)) ) ");
                         }
                     }
                     cmd.CommandText = sb.ToString();

@@ -707,7 +707,7 @@ namespace ShepherdsStaffCentral
                     int intEnvelopeNumbers = 0;
                     // This count is not limited to the year; it covers every contributor with a
                     // positive envelope number.
-                    cmd.CommandText = "SELECT COUNT(Envelope) AS EnvCount FROM Contributor WHERE Envelope > 0;";
+                    cmd.CommandText = "SELECT COUNT(EnvelopeNumber) AS EnvCount FROM " + SS_DB.T_Contributors + " WHERE EnvelopeNumber > 0;";
 
                     using (OleDbDataReader odr = cmd.ExecuteReader(CommandBehavior.SingleRow))
                     {
@@ -736,7 +736,7 @@ namespace ShepherdsStaffCentral
                     // A pledge counts when its span overlaps the year at any point. For example, a
                     // pledge running from July of the year before to June of this year is
                     // included.
-                    sb.Append("SELECT DISTINCT c.Envelope FROM Contributor AS c INNER JOIN Pledge AS p ON c.Person1ID = p.Person1ID AND c.Person2ID = p.Person2ID WHERE c.Envelope > 0 AND (p.StartDate <= CDATE('" + strEnd + "') AND p.EndDate >= CDATE('" + strBegin + "'));");
+                    sb.Append("SELECT DISTINCT c.EnvelopeNumber FROM " + SS_DB.T_Contributors + " AS c INNER JOIN " + SS_DB.T_ContribPledges + " AS p ON c.ContributorID = p.ContributorID WHERE c.EnvelopeNumber > 0 AND (p.BeginDate <= CDATE('" + strEnd + "') AND p.EndDate >= CDATE('" + strBegin + "'));");
                     cmd.CommandText = sb.ToString();
 
                     using (OleDbDataReader odr = cmd.ExecuteReader(CommandBehavior.Default))
@@ -756,7 +756,7 @@ namespace ShepherdsStaffCentral
 
                     intEnvTHatGave = 0;
                     sb.Clear();
-                    sb.Append("SELECT DISTINCT Envelope FROM Contributor AS c INNER JOIN Contribution AS o ON c.Person1ID = o.Person1ID AND c.Person2ID = o.Person2ID WHERE c.Envelope > 0 AND YEAR(o.[Date]) = " + intYear.ToString() + ";");
+                    sb.Append("SELECT DISTINCT c.EnvelopeNumber FROM " + SS_DB.T_Contributors + " AS c INNER JOIN " + SS_DB.T_Contributions + " AS o ON c.ContributorID = o.ContributorID WHERE c.EnvelopeNumber > 0 AND o.ContributionYear = " + intYear.ToString() + ";");
                     cmd.CommandText = sb.ToString();
 
                     using (OleDbDataReader odr = cmd.ExecuteReader(CommandBehavior.Default))
@@ -778,7 +778,7 @@ namespace ShepherdsStaffCentral
                     sb.Clear();
                     // This is not limited to the year. A household counts once if any member is
                     // the first or second person on any contributor record.
-                    sb.Append("SELECT DISTINCT h.HouseID FROM Households AS h INNER JOIN People AS p ON h.HouseID = p.HouseID WHERE p.PersonID IN (SELECT Person1ID FROM Contributor) OR p.PersonID IN (SELECT Person2ID FROM Contributor);");
+                    sb.Append("SELECT DISTINCT h.HouseID FROM Households AS h INNER JOIN People AS p ON h.HouseID = p.HouseID WHERE p.PersonID IN (SELECT Person1ID FROM " + SS_DB.T_Contributors + ") OR p.PersonID IN (SELECT Person2ID FROM " + SS_DB.T_Contributors + ");");
                     cmd.CommandText = sb.ToString();
 
                     using (OleDbDataReader odr = cmd.ExecuteReader(CommandBehavior.Default))
@@ -800,7 +800,7 @@ namespace ShepherdsStaffCentral
                     sb.Clear();
                     // A household counts once when any member is either person on a pledge whose
                     // span overlaps the year.
-                    sb.Append("SELECT DISTINCT h.HouseID FROM Households AS h INNER JOIN People AS p ON h.HouseID = p.HouseID WHERE p.PersonID IN (SELECT Person1ID FROM Pledge AS pl1 WHERE (pl1.StartDate <= CDATE('" + strEnd + "') AND pl1.EndDate >= CDATE('" + strBegin + "'))) OR p.PersonID IN (SELECT Person2ID FROM Pledge AS pl2 WHERE (pl2.StartDate <= CDATE('" + strEnd + "') AND pl2.EndDate >= CDATE('" + strBegin + "')));");
+                    sb.Append("SELECT DISTINCT h.HouseID FROM Households AS h INNER JOIN People AS p ON h.HouseID = p.HouseID WHERE p.PersonID IN (SELECT c.Person1ID FROM " + SS_DB.T_ContribPledges + " AS pl1 INNER JOIN " + SS_DB.T_Contributors + " AS c ON pl1.ContributorID = c.ContributorID WHERE (pl1.BeginDate <= CDATE('" + strEnd + "') AND pl1.EndDate >= CDATE('" + strBegin + "'))) OR p.PersonID IN (SELECT c.Person2ID FROM " + SS_DB.T_ContribPledges + " AS pl2 INNER JOIN " + SS_DB.T_Contributors + " AS c ON pl2.ContributorID = c.ContributorID WHERE (pl2.BeginDate <= CDATE('" + strEnd + "') AND pl2.EndDate >= CDATE('" + strBegin + "')));");
                     cmd.CommandText = sb.ToString();
 
                     using (OleDbDataReader odr = cmd.ExecuteReader(CommandBehavior.Default))
@@ -820,7 +820,7 @@ namespace ShepherdsStaffCentral
 
                     intHHThatGave = 0;
                     sb.Clear();
-                    sb.Append("SELECT DISTINCT h.HouseID FROM Households AS h INNER JOIN People AS p ON h.HouseID = p.HouseID WHERE p.PersonID IN (SELECT Person1ID FROM Contribution AS c WHERE YEAR(c.[Date]) = " + intYear.ToString() + ") OR p.PersonID IN (SELECT Person2ID FROM Contribution AS c WHERE YEAR(c.[Date]) = " + intYear.ToString() + ");");
+                    sb.Append("SELECT DISTINCT h.HouseID FROM Households AS h INNER JOIN People AS p ON h.HouseID = p.HouseID WHERE p.PersonID IN (SELECT k.Person1ID FROM " + SS_DB.T_Contributions + " AS c INNER JOIN " + SS_DB.T_Contributors + " AS k ON c.ContributorID = k.ContributorID WHERE c.ContributionYear = " + intYear.ToString() + ") OR p.PersonID IN (SELECT k.Person2ID FROM " + SS_DB.T_Contributions + " AS c INNER JOIN " + SS_DB.T_Contributors + " AS k ON c.ContributorID = k.ContributorID WHERE c.ContributionYear = " + intYear.ToString() + ");");
                     cmd.CommandText = sb.ToString();
 
                     using (OleDbDataReader odr = cmd.ExecuteReader(CommandBehavior.Default))
@@ -848,7 +848,7 @@ namespace ShepherdsStaffCentral
         #region Get Giving Totals
 
         /// <summary>
-        /// Fills Q52a–c from Contribution rows dated in intYear and returns their sum, or -1 on
+        /// Fills Q52a–c from Contributions rows dated in intYear and returns their sum, or -1 on
         /// failure.
         /// </summary>
         private double GetGivingTotals (int intYear)
@@ -867,7 +867,7 @@ namespace ShepherdsStaffCentral
                     cmd.Connection = cnn;
 
                     // 52a
-                    cmd.CommandText = "SELECT SUM([Amount]) AS SumAmount FROM Contribution WHERE PledgeID > 0 AND YEAR([Date]) = @Year;";
+                    cmd.CommandText = "SELECT SUM(ContributionAmount) AS SumAmount FROM " + SS_DB.T_Contributions + " WHERE PledgeID > 0 AND ContributionYear = @Year;";
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@Year", intYear);
 
@@ -886,7 +886,7 @@ namespace ShepherdsStaffCentral
                     dblOverall += dblPemible;
 
                     // 52b
-                    cmd.CommandText = "SELECT SUM([Amount]) AS SumAmount FROM Contribution WHERE Person1ID > 0 AND PledgeID = 0 AND YEAR([Date]) = @Year;";
+                    cmd.CommandText = "SELECT SUM(ContributionAmount) AS SumAmount FROM " + SS_DB.T_Contributions + " WHERE ContributorID > 0 AND PledgeID = 0 AND ContributionYear = @Year;";
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@Year", intYear);
 
@@ -905,7 +905,7 @@ namespace ShepherdsStaffCentral
                     dblOverall += dblPurpose;
 
                     // 52c
-                    cmd.CommandText = "SELECT SUM([Amount]) AS SumAmount FROM Contribution WHERE Person1ID = 0 AND YEAR([Date]) = @Year;";
+                    cmd.CommandText = "SELECT SUM(ContributionAmount) AS SumAmount FROM " + SS_DB.T_Contributions + " WHERE ContributorID = 0 AND ContributionYear = @Year;";
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@Year", intYear);
 

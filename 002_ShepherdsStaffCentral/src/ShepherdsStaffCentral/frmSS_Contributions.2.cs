@@ -247,6 +247,7 @@ namespace ShepherdsStaffCentral
                             // here. The open flag is set only after Show succeeds.
                             var frmPromptAdd = new frmC_OfferingBatchEntry(0, 0);
                             frmPromptAdd.MdiParent = this.MdiParent;
+                            frmPromptAdd.FormClosed += OfferingBatchEntry_FormClosed;
                             frmPromptAdd.Show();
                             ((frmMDI_Central)this.Parent.Parent).mbFormOfferingBatchOpen = true;
                             // ShowTotalWindow is read after Show, so the entry form can decide
@@ -457,6 +458,7 @@ namespace ShepherdsStaffCentral
                         {
                             var frmPromptAdd = new frmC_OfferingBatchEntry(1, intRecordID);
                             frmPromptAdd.MdiParent = this.MdiParent;
+                            frmPromptAdd.FormClosed += OfferingBatchEntry_FormClosed;
                             frmPromptAdd.Show();
                             ((frmMDI_Central)this.Parent.Parent).mbFormOfferingBatchOpen = true;
                             if (frmPromptAdd.ShowTotalWindow == true)
@@ -583,6 +585,13 @@ namespace ShepherdsStaffCentral
             {
                 this.DimTheForm(false);
             }
+        }
+
+        /// <summary>The batch window has closed: the Batches grid shows its lines and who edits it.</summary>
+        private void OfferingBatchEntry_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (!IsDisposed)
+                LoadGridDataByGridID(ref grdOffBatch);
         }
 
         //...btnCopy...//

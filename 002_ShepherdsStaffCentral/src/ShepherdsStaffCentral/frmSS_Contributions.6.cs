@@ -563,7 +563,8 @@ namespace ShepherdsStaffCentral
                     // This subquery must find at most one frequency row per FrequencyID, or Access
                     // rejects the query.
                     sSQL.Append("(SELECT DisplayText FROM " + SS_DB.T_ContribPledgeFrequency + " AS pf WHERE pf.FrequencyID = p.FrequencyID) AS FrequencyDisplayText, f.FundNumber, f.FundName, ");
-                    sSQL.Append("IIF(p.NoteID > 0, True, False) AS NoteFlag, ");
+                    sSQL.Append("IIF(p.NoteID > 0, True, False) AS NoteFlag, f.AllowPledgeRenewal, ");
+                    sSQL.Append("(SELECT SUM(o.ContributionAmount) FROM " + SS_DB.T_Contributions + " AS o WHERE o.PledgeID = p.PledgeID) AS AmountGiven, ");
                     // When a pledge has no gifts in kind, SUM returns null, so GiftInKindValue is
                     // empty rather than zero.
                     sSQL.Append("(SELECT SUM(g.PledgeValue) FROM " + SS_DB.T_ContribGiftInKind + " AS g WHERE p.PledgeID = g.PledgeID) AS GiftInKindValue ");

@@ -112,7 +112,7 @@ namespace ShepherdsStaffCentral
                             // Person2ID on the same contributor row are in the group. For example,
                             // a couple sharing one envelope adds 1, not 2. Group members with no
                             // contributor row add nothing.
-                            dbCommand.CommandText = "SELECT COUNT(*) AS RecCount FROM (SELECT DISTINCT c.Envelope FROM Contributor AS c INNER JOIN " + strTable + " AS t ON c.Person1ID = t.PersonID OR c.Person2ID = t.PersonID);";
+                            dbCommand.CommandText = "SELECT COUNT(*) AS RecCount FROM (SELECT DISTINCT c.EnvelopeNumber FROM " + SS_DB.T_Contributors + " AS c INNER JOIN " + strTable + " AS t ON c.Person1ID = t.PersonID OR c.Person2ID = t.PersonID);";
                             reader = dbCommand.ExecuteReader();
                             if (reader.HasRows)
                             {

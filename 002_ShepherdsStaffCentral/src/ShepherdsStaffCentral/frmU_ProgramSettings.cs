@@ -105,10 +105,10 @@ namespace ShepherdsStaffCentral
                 {
                     cnn.Open();
                     var cmd = new OleDbCommand
-                        { Connection = cnn, CommandText = "UPDATE [Contributor]" + " SET " + " Person1ID = Person2ID" + " WHERE " + " Person1ID = 0" + " AND " + " Person2ID > 0;" };
+                        { Connection = cnn, CommandText = "UPDATE [" + SS_DB.T_Contributors + "]" + " SET " + " Person1ID = Person2ID" + " WHERE " + " Person1ID = 0" + " AND " + " Person2ID > 0;" };
                     cmd.ExecuteNonQuery();
 
-                    cmd.CommandText = "UPDATE [Contributor]" + " SET " + " Person2ID = 0" + " WHERE " + " Person2ID = Person1ID";
+                    cmd.CommandText = "UPDATE [" + SS_DB.T_Contributors + "]" + " SET " + " Person2ID = 0" + " WHERE " + " Person2ID = Person1ID";
                     cmd.ExecuteNonQuery();
                 }
 

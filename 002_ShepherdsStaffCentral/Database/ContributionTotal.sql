@@ -1,3 +1,0 @@
-CREATE TABLE [ContributionTotal] (
-  [TotalID] INTEGER PRIMARY KEY
-);

@@ -1,3 +1,0 @@
-CREATE TABLE [OfferingBatch] (
-  [BatchID] INTEGER PRIMARY KEY
-);

@@ -1,8 +1,0 @@
-CREATE TABLE [Pledge] (
-  [PledgeID] INTEGER PRIMARY KEY,
-  [Person1ID] LONG DEFAULT 0,
-  [Person2ID] LONG DEFAULT 0,
-  [StartDate] DATETIME,
-  [EndDate] DATETIME,
-  [FundID] LONG DEFAULT 0
-);
