@@ -24,6 +24,7 @@ namespace Tests
                 p.WaitForExit();
             SS_Project.Cls_Project.DbConnString = "Data Source=" + db;
             SS_Project.Cls_Project.ReportDbLocation = db;
+            SS_Project.Cls_Project.ReportDbConnString = "Data Source=" + db;
             Sql("INSERT INTO UserSecurity (UserID, LastName, FirstName, Password, IsActive, AccessMembership, AccessAttendance, AccessContributions, AccessFinance, AccessScheduler) VALUES ('MARY', 'Smith', 'Mary', ?, True, 32767, 0, 32767, 0, 0)",
                 SS_UserInfo.Cls_Login.EncodePassword("Smith", "lamb7"));
             Sql("INSERT INTO Contributors (ContributorID, EnvelopeNumber, EnvelopeName) VALUES (1, 101, 'Ruth Anderson'), (2, 102, 'Paul Baker'), (3, 103, 'Lydia Carter')");
@@ -49,6 +50,43 @@ namespace Tests
         }
 
         static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
+
+        static Button GridButton(CtlSSDataGrid grd, string strText) => grd.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>().Prepend(c)).OfType<Button>().First(b => b.Text == strText);
+
+        static void Choose(ComboBox cbo, int intKey) => cbo.SelectedItem = cbo.Items.Cast<System.Collections.Generic.KeyValuePair<int, string>>().First(kvp => kvp.Key == intKey);
+
+        // Runs fnDialog on the first open form of type T (a dialog the click opens) and clicks the grid's button.
+        static void WithDialog<T>(Button btn, Action<T> fnDialog) where T : Form
+        {
+            using (var tmr = new Timer { Interval = 100 })
+            {
+                tmr.Tick += delegate
+                {
+                    T frmDialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+                    if (frmDialog == null) return;
+                    tmr.Stop();
+                    fnDialog(frmDialog);
+                };
+                tmr.Start();
+                btn.PerformClick();
+            }
+        }
+
+        static void SelectRow(CtlSSDataGrid grd, string strColumn, object value)
+        {
+            DataGridView dgv = grd.DataGridViewControl;
+            dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[strColumn].Value, value)).Cells[strColumn];
+        }
+
+        object Scalar(string sql)
+        {
+            using (var cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
+            using (var cmd = new OleDbCommand(sql, cnn))
+            {
+                cnn.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
 
         [Fact]
         public void ContributorsTab_ListsTheDatabasesContributors()
@@ -133,6 +171,194 @@ namespace Tests
                     Assert.Equal(new object[] { 2, 2, 40.0 }, new[] { rdr[0], rdr[1], rdr[2] });
                     Assert.False(rdr.Read());
                 }
+            }
+        }
+
+        [Fact]
+        public void ContributorsTab_AddedCoupleIsListedAsShared()
+        {
+            Sql("INSERT INTO Households (HouseID, HouseholdName) VALUES (1, 'Smith')");
+            Sql("INSERT INTO People (PersonID, HouseID, HouseholdPosition, FirstName, LastName) VALUES (1, 1, 1, 'John', 'Smith'), (2, 1, 2, 'Jane', 'Smith')");
+            using (var frm = new frmSS_Contributions(0))
+            {
+                frm.Show();
+                Find<TabControl>(frm, "tabGiving").SelectedIndex = 2;
+                Application.DoEvents();
+                var grdContributors = Find<CtlSSDataGrid>(frm, "grdContributors");
+                // John and Jane Smith on envelope 104, as a user enters them in the add dialog.
+                WithDialog<frmC_ContributorAdd>(GridButton(grdContributors, "Add"), frmAdd =>
+                {
+                    Find<TextBox>(frmAdd, "txtCurrentEnvelopeNumber").Text = "104";
+                    Find<TextBox>(frmAdd, "txtUpcomingEnvelopeNumber").Text = "104";
+                    Choose(Find<ComboBox>(frmAdd, "cboContributor1"), 1);
+                    Choose(Find<ComboBox>(frmAdd, "cboContributor2"), 2);
+                    Find<Button>(frmAdd, "btnSave").PerformClick();
+                });
+
+                DataGridViewRow row = grdContributors.DataGridViewControl.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells["EnvelopeNumber"].Value, 104));
+                Assert.Equal("Smith, John and Jane", row.Cells["EnvelopeName"].Value);
+                Assert.Equal(true, row.Cells["IsShared"].Value);
+                Assert.Equal(false, grdContributors.DataGridViewControl.Rows[0].Cells["IsShared"].Value);
+            }
+        }
+
+        [Fact]
+        public void OfferingsTab_AddedOfferingIsSavedAndEditOpensTheChosenOne()
+        {
+            Sql("INSERT INTO Contributions (ContributionID, ContributorID, FundID, ContributionDate, ContributionMonth, ContributionYear, ContributionAmount) VALUES (5, 3, 2, #3/1/2026#, 3, 2026, 10)");
+            using (var frm = new frmSS_Contributions(0))
+            {
+                frm.Show();
+                Find<TabControl>(frm, "tabGiving").SelectedIndex = 4;
+                Application.DoEvents();
+                var grdOfferings = Find<CtlSSDataGrid>(frm, "grdOfferings");
+                // Paul Baker gives 25.00 to the General Fund on 3/8/2026.
+                WithDialog<frmC_OfferingDetailAddEdit>(GridButton(grdOfferings, "Add"), frmAdd =>
+                {
+                    Choose(Find<ComboBox>(frmAdd, "cboContributionRecordFor"), 2);
+                    Choose(Find<ComboBox>(frmAdd, "cboFund"), 1);
+                    Find<CtlSSMoneyTextbox>(frmAdd, "txtAmount").SetAmountFromDecimal(25m);
+                    Find<CtlSSDateBox>(frmAdd, "dteDate").DateBoxText = "3/8/2026";
+                    Find<Button>(frmAdd, "btnSave").PerformClick();
+                });
+                Assert.Equal(2, grdOfferings.DataGridViewControl.Rows.Count);
+                Assert.Equal(25.0, Scalar("SELECT ContributionAmount FROM Contributions WHERE ContributorID = 2 AND FundID = 1 AND ContributionYear = 2026 AND ContributionMonth = 3"));
+
+                // Lydia Carter's offering is chosen and edited to 12.00.
+                SelectRow(grdOfferings, "EnvelopeName", "Lydia Carter");
+                string strContributor = null;
+                WithDialog<frmC_OfferingDetailAddEdit>(GridButton(grdOfferings, "Edit"), frmEdit =>
+                {
+                    strContributor = Find<ComboBox>(frmEdit, "cboContributionRecordFor").Text;
+                    Find<CtlSSMoneyTextbox>(frmEdit, "txtAmount").SetAmountFromDecimal(12m);
+                    Find<Button>(frmEdit, "btnSave").PerformClick();
+                });
+                Assert.True(strContributor?.Contains("Lydia Carter") == true, strContributor);
+                Assert.Equal(12.0, Scalar("SELECT ContributionAmount FROM Contributions WHERE ContributionID = 5"));
+                Assert.Equal(25.0, Scalar("SELECT ContributionAmount FROM Contributions WHERE ContributorID = 2"));
+                // The Pledge? check box has a True/False to show (Jet gives IIF(..., True, False) as an integer).
+                Assert.Equal(false, grdOfferings.DataGridViewControl.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells["ContributionID"].Value, 5)).Cells["PledgeFlag"].Value);
+            }
+        }
+
+        [Fact]
+        public void RecurrentOfferingsTab_EditSavesTheChosenOffering()
+        {
+            Sql("INSERT INTO ContribRecurrentOfferings (RecurrentOfferingID, ContributorID, TotalAmount, FrequencyID, BeginDate, EndDate, FundID1, FundAmount1) VALUES (1, 1, 20, 20, #1/1/2026#, #12/31/2026#, 1, 20), (2, 3, 15, 20, #1/1/2026#, #12/31/2026#, 2, 15)");
+            using (var frm = new frmSS_Contributions(0))
+            {
+                frm.Show();
+                Find<TabControl>(frm, "tabGiving").SelectedIndex = 6;
+                Application.DoEvents();
+                var grdRecurrent = Find<CtlSSDataGrid>(frm, "grdRecurrentOfferings");
+                SelectRow(grdRecurrent, "EnvelopeName", "Lydia Carter");
+                string strContributor = null;
+                WithDialog<frmC_RecurrentOfferingAddEdit>(GridButton(grdRecurrent, "Edit"), frmEdit =>
+                {
+                    strContributor = Find<ComboBox>(frmEdit, "cboRecurrentOfferingFor").Text;
+                    Find<CtlSSMoneyTextbox>(frmEdit, "txtAmount1").SetAmountFromDecimal(30m);
+                    Find<Button>(frmEdit, "btnSave").PerformClick();
+                });
+
+                Assert.True(strContributor?.Contains("Lydia Carter") == true, strContributor);
+                Assert.Equal(30.0, Scalar("SELECT TotalAmount FROM ContribRecurrentOfferings WHERE RecurrentOfferingID = 2"));
+                Assert.Equal(20.0, Scalar("SELECT FundAmount1 FROM ContribRecurrentOfferings WHERE RecurrentOfferingID = 1"));
+                Assert.Equal("Monthly on the 1st", grdRecurrent.DataGridViewControl.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells["EnvelopeName"].Value, "Lydia Carter")).Cells["FrequencyDisplayText"].Value);
+            }
+        }
+
+        [Fact]
+        public void ContributorWindow_ShowsTheContributorsGivingSavesWhatItEditsAndLetsAnotherOpen()
+        {
+            Sql("INSERT INTO Households (HouseID, HouseholdName) VALUES (1, 'Smith')");
+            Sql("INSERT INTO People (PersonID, HouseID, HouseholdPosition, FirstName, LastName) VALUES (1, 1, 1, 'John', 'Smith'), (2, 1, 2, 'Jane', 'Smith')");
+            Sql("INSERT INTO Contributors (ContributorID, EnvelopeNumber, EnvelopeName, Person1ID, Person2ID) VALUES (4, 104, 'Smith, John and Jane', 1, 2)");
+            Sql("INSERT INTO ContribPledges (PledgeID, ContributorID, FundID, PledgeAmount, FrequencyID, BeginDate, EndDate) VALUES (1, 4, 1, 600, 70, #1/1/2026#, #12/31/2026#)");
+            Sql("INSERT INTO Contributions (ContributionID, ContributorID, FundID, PledgeID, ContributionDate, ContributionMonth, ContributionYear, ContributionAmount) VALUES (1, 4, 1, 1, #2/1/2026#, 2, 2026, 50), (2, 1, 1, 0, #2/1/2026#, 2, 2026, 5)");
+            Sql("INSERT INTO ContribGiftInKind (GIK_ID, ContributorID, GIK_Date, GIK_Description, PledgeValue) VALUES (1, 4, #2/2/2026#, 'Hymnals', 80)");
+            using (var frmMain = new frmMDI_Central("", "", 0) { mbFormContributorDetailsOpen = true })
+            {
+                var frm = new frmC_ContributorDetails(4);
+                frm.Show();
+                Application.DoEvents();
+                DataGridViewRow rowPledge = Find<CtlSSDataGrid>(frm, "grdPledges").DataGridViewControl.Rows.Cast<DataGridViewRow>().Single();
+                Assert.Equal(new object[] { "General Fund", 600.0, "Annually", 50.0 }, new[] { rowPledge.Cells["FundName"].Value, rowPledge.Cells["PledgeAmount"].Value, rowPledge.Cells["FrequencyID"].Value, rowPledge.Cells["GivenToDate"].Value });
+                Assert.Equal(50.0, Find<CtlSSDataGrid>(frm, "grdOfferings").DataGridViewControl.Rows.Cast<DataGridViewRow>().Single().Cells["Amount"].Value);
+                Assert.Equal("Hymnals", Find<CtlSSDataGrid>(frm, "grdGiftsInKind").DataGridViewControl.Rows.Cast<DataGridViewRow>().Single().Cells["GIK_Description"].Value);
+
+                Find<TextBox>(frm, "txtContributorInfoCustomerStatementName").Text = "The Smith Family";
+                Find<Button>(frm, "btnFormSave").PerformClick();
+                Assert.Equal("The Smith Family", Scalar("SELECT StatementNameOverride FROM Contributors WHERE ContributorID = 4"));
+                Assert.Equal(2, Scalar("SELECT Person2ID FROM Contributors WHERE ContributorID = 4"));
+
+                frm.Close();
+                Assert.False(frmMain.mbFormContributorDetailsOpen);
+            }
+        }
+
+        [Fact]
+        public void GiftInKind_ValueThatIsNotANumberIsRefused()
+        {
+            using (var frm = new frmC_GiftsInKindAddEdit(2, 0, (byte)SS_UI.AddEditMode.Add))
+            using (var closer = new Timer { Interval = 100 })
+            {
+                string strMessage = null;
+                closer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        strMessage = f.Controls.Cast<Control>().Select(c => c.Text).FirstOrDefault(t => t.Contains("value")) ?? f.Text;
+                        f.Close();
+                    }
+                };
+                frm.Show();
+                Application.DoEvents();
+                frm.Controls.OfType<CtlSSDateBox>().Single().DateBoxText = "3/8/2026";
+                frm.Controls.OfType<TextBox>().ElementAt(0).Text = "Piano tuning";
+                frm.Controls.OfType<TextBox>().ElementAt(1).Text = "abc";
+                closer.Start();
+                frm.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+
+                Assert.NotEqual(DialogResult.OK, frm.DialogResult);
+                Assert.NotNull(strMessage);
+                Assert.Equal(0, Scalar("SELECT COUNT(*) FROM ContribGiftInKind"));
+            }
+        }
+
+        [Fact]
+        public void OfferingBatch_WindowMarksTheBatchBeingEditedUntilItCloses()
+        {
+            Sql("INSERT INTO ContribBatchHeader (BatchID, BatchNumber, BatchDate) VALUES (7, 'B-7', #12/13/2026#)");
+            var frmBatch = new frmC_OfferingBatchEntry(1, 7);
+            frmBatch.Show();
+            Application.DoEvents();
+            Assert.Equal("MARY", Scalar("SELECT BeingEditedByUserID FROM ContribBatchHeader WHERE BatchID = 7"));
+            frmBatch.Close();
+            Assert.Equal(DBNull.Value, Scalar("SELECT BeingEditedByUserID FROM ContribBatchHeader WHERE BatchID = 7"));
+        }
+
+        [Fact]
+        public void UnitedMethodistReport_CountsTheGivingOfTheContributionsTables()
+        {
+            Sql("INSERT INTO ContribPledges (PledgeID, ContributorID, FundID, PledgeAmount, BeginDate, EndDate) VALUES (1, 1, 1, 600, #1/1/2025#, #12/31/2025#)");
+            foreach (var gift in new[] { (1, 1, 400.0), (2, 0, 150.0), (0, 0, 30.0) })
+            {
+                // As the offering form saves a gift: contributor, pledge, date, amount.
+                var clsGift = new Cls_Contribution { ContributorID = gift.Item1, PledgeID = gift.Item2, FundID = 1, ContributionDate = new DateTime(2025, 6, 1), ContributionMonth = 6, ContributionYear = 2025, ContributionAmount = gift.Item3 };
+                using (var cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
+                {
+                    cnn.Open();
+                    clsGift.DB_Insert(cnn, true);
+                }
+            }
+            using (var frm = new frmR_DenominationUM())
+            {
+                frm.Show();
+                ((NumericUpDown)frm.Controls.Find("updnReportingYear", true).Single()).Value = 2025;
+                ((Button)frm.Controls.Find("btnSaveAndCalculate", true).Single()).PerformClick();
+
+                Assert.Equal(new[] { "400", "150", "30" }, new[] { "ctlQ52a", "ctlQ52b", "ctlQ52c" }.Select(q => DenominationReportTests.Value(frm, q)));
+                Assert.Equal(new[] { "3", "1", "2" }, new[] { "txtQ51Envelopes", "txtQ51EnvWithPledge", "txtQ51EnvThatGave" }.Select(t => frm.Controls.Find(t, true).Single().Text));
             }
         }
     }

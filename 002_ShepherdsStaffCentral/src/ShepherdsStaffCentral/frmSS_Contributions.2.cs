@@ -278,8 +278,9 @@ namespace ShepherdsStaffCentral
                         break;
                     case 312:
                         // Modal add dialogs are disposed by using. The contributor grid reloads
-                        // only on DialogResult.OK; the grids below reload when DataHasChanged is
-                        // true.
+                        // when a contributor was saved (DataChangesMade: the dialog closes with
+                        // Cancel, also after adding several); the grids below reload when
+                        // DataHasChanged is true.
                         using (var frmContrAdd = new frmC_ContributorAdd(0,-1))
                         {
                             //...center form...//
@@ -288,7 +289,7 @@ namespace ShepherdsStaffCentral
                             SS_UI.CenterFormToParent(in childForm, in parentForm, 0, 0);
 
                             frmContrAdd.ShowDialog(this);
-                            if (frmContrAdd.DialogResult == DialogResult.OK)
+                            if (frmContrAdd.DataChangesMade)
                             {
                                 //...refresh and slect added row...//
                                 LoadGrid_Contributors(frmContrAdd.RecordID, intLastRowIndex, ref dataGrid);
