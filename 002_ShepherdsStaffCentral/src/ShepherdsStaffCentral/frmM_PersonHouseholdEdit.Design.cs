@@ -666,7 +666,16 @@ namespace ShepherdsStaffCentral
 					// contributor-details window open.
 					if (!((frmMDI_Central)Parent.Parent).mbFormContributorDetailsOpen)
 					{
-						new frmC_ContributorDetails(int.Parse(txtPersonChurchEnvelope.Text))
+						// The contributor window opens on the contributor who holds the envelope number.
+						int intContributorID;
+						using (OleDbConnection cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
+						using (OleDbCommand cmd = new OleDbCommand("SELECT ContributorID FROM " + SS_DB.T_Contributors + " WHERE EnvelopeNumber = ?", cnn))
+						{
+							cnn.Open();
+							cmd.Parameters.AddWithValue("@EnvelopeNumber", int.Parse(txtPersonChurchEnvelope.Text));
+							intContributorID = Convert.ToInt32(cmd.ExecuteScalar() ?? 0);
+						}
+						new frmC_ContributorDetails(intContributorID)
 						{
 							MdiParent = base.MdiParent
 						}.Show();
