@@ -903,8 +903,8 @@ namespace ShepherdsStaffCentral
                 dt.Columns.Remove(dc);
                 dcBool.ColumnName = strName;
                 dcBool.SetOrdinal(intOrdinal);
+                dt.AcceptChanges();
             }
-            dt.AcceptChanges();
         }
 
         #region LoadWhoFilterList
