@@ -247,6 +247,7 @@ namespace ShepherdsStaffCentral
                             // here. The open flag is set only after Show succeeds.
                             var frmPromptAdd = new frmC_OfferingBatchEntry(0, 0);
                             frmPromptAdd.MdiParent = this.MdiParent;
+                            frmPromptAdd.FormClosed += OfferingBatchEntry_FormClosed;
                             frmPromptAdd.Show();
                             ((frmMDI_Central)this.Parent.Parent).mbFormOfferingBatchOpen = true;
                             // ShowTotalWindow is read after Show, so the entry form can decide
@@ -277,8 +278,9 @@ namespace ShepherdsStaffCentral
                         break;
                     case 312:
                         // Modal add dialogs are disposed by using. The contributor grid reloads
-                        // only on DialogResult.OK; the grids below reload when DataHasChanged is
-                        // true.
+                        // when a contributor was saved (DataChangesMade: the dialog closes with
+                        // Cancel, also after adding several); the grids below reload when
+                        // DataHasChanged is true.
                         using (var frmContrAdd = new frmC_ContributorAdd(0,-1))
                         {
                             //...center form...//
@@ -287,7 +289,7 @@ namespace ShepherdsStaffCentral
                             SS_UI.CenterFormToParent(in childForm, in parentForm, 0, 0);
 
                             frmContrAdd.ShowDialog(this);
-                            if (frmContrAdd.DialogResult == DialogResult.OK)
+                            if (frmContrAdd.DataChangesMade)
                             {
                                 //...refresh and slect added row...//
                                 LoadGrid_Contributors(frmContrAdd.RecordID, intLastRowIndex, ref dataGrid);
@@ -457,6 +459,7 @@ namespace ShepherdsStaffCentral
                         {
                             var frmPromptAdd = new frmC_OfferingBatchEntry(1, intRecordID);
                             frmPromptAdd.MdiParent = this.MdiParent;
+                            frmPromptAdd.FormClosed += OfferingBatchEntry_FormClosed;
                             frmPromptAdd.Show();
                             ((frmMDI_Central)this.Parent.Parent).mbFormOfferingBatchOpen = true;
                             if (frmPromptAdd.ShowTotalWindow == true)
@@ -583,6 +586,13 @@ namespace ShepherdsStaffCentral
             {
                 this.DimTheForm(false);
             }
+        }
+
+        /// <summary>The batch window has closed: the Batches grid shows its lines and who edits it.</summary>
+        private void OfferingBatchEntry_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (!IsDisposed)
+                LoadGridDataByGridID(ref grdOffBatch);
         }
 
         //...btnCopy...//
