@@ -26,7 +26,8 @@ namespace Tests
                 "(6, 'Tom', 'Ward', 4, 2, True, 0, True, #1/1/2000#, 'Transfer', 'Discipline', #2/1/2025#, Null, #1/1/1970#), " +
                 "(7, 'Ann', 'Cole', 2, 2, True, 2, False, #1/1/2010#, 'Transfer', Null, Null, Null, #1/1/1992#)");
             db.Run("INSERT INTO Activity (PersonID, Activity, Participation) VALUES (1, 'Ruling Elder', 'Present'), (3, 'Deacon', 'Present')");
-            db.Run("INSERT INTO Contribution (ContributionID, [Date], Amount, Person1ID) VALUES (1, #5/1/2025#, 50, 1)");
+            db.Run("INSERT INTO Contributors (ContributorID, EnvelopeNumber, Person1ID) VALUES (1, 1, 1)");
+            db.Run("INSERT INTO Contributions (ContributionID, ContributorID, ContributionDate, ContributionAmount) VALUES (1, 1, #5/1/2025#, 50)");
             db.Run("INSERT INTO EventSummary (EventID, [Date], Total) VALUES (1, #1/5/2025#, 2600), (1, #1/12/2025#, 2600)");
             db.Run("INSERT INTO AccountBudget ([Month], [Year], AccountID, Actual) VALUES (3, 2025, 10, '1500')");
         }

@@ -411,12 +411,12 @@ namespace ShepherdsStaffCentral
 
                     bGood = false;
                     // A household has given when any of its people appears as Person1ID or
-                    // Person2ID on a contribution dated within the period. CDATE reads the short
+                    // Person2ID of the contributor of a contribution dated within the period. CDATE reads the short
                     // date string in the current culture format.
                     using (OleDbDataReader drGiving = SS_Email.GetData(@"SELECT DISTINCT h.HouseID, h.HouseholdName 
                      FROM Households AS h INNER JOIN People AS p ON h.HouseID = p.HouseID 
-                     WHERE p.PersonID IN (SELECT Person1ID FROM Contribution AS c WHERE c.[Date] BETWEEN CDATE('" + SS_DenominationReport.gdteBegin.ToShortDateString() + "') AND CDATE('" + SS_DenominationReport.gdteEnd.ToShortDateString() + @"'))
-                    OR p.PersonID IN (SELECT Person2ID FROM Contribution AS c WHERE c.[Date] BETWEEN CDATE('" + SS_DenominationReport.gdteBegin.ToShortDateString() + "') AND CDATE('" + SS_DenominationReport.gdteEnd.ToShortDateString() + "'))", cnn, ref bGood))
+                     WHERE p.PersonID IN (SELECT k.Person1ID FROM Contributions AS c INNER JOIN Contributors AS k ON c.ContributorID = k.ContributorID WHERE c.ContributionDate BETWEEN CDATE('" + SS_DenominationReport.gdteBegin.ToShortDateString() + "') AND CDATE('" + SS_DenominationReport.gdteEnd.ToShortDateString() + @"'))
+                    OR p.PersonID IN (SELECT k.Person2ID FROM Contributions AS c INNER JOIN Contributors AS k ON c.ContributorID = k.ContributorID WHERE c.ContributionDate BETWEEN CDATE('" + SS_DenominationReport.gdteBegin.ToShortDateString() + "') AND CDATE('" + SS_DenominationReport.gdteEnd.ToShortDateString() + "'))", cnn, ref bGood))
                     {
                         if (bGood)
                         {
