@@ -135,6 +135,19 @@ namespace System.Data.OleDb
         {
             names = new string[r.FieldCount]; declared = new string[r.FieldCount];
             for (int i = 0; i < names.Length; i++) { names[i] = r.GetName(i); declared[i] = r.GetDataTypeName(i); }
+            // SELECT *, expr AS c over a table that has a column c: Jet names the table's column "t.c".
+            DataTable schema = null;
+            for (int i = 0; i < names.Length; i++)
+            {
+                string name = names[i];
+                if (Array.FindAll(names, n => string.Equals(n, name, StringComparison.OrdinalIgnoreCase)).Length < 2) continue;
+                schema = schema ?? r.GetSchemaTable();
+                bool expression = false;
+                for (int j = 0; j < names.Length; j++)
+                    expression |= string.Equals(names[j], name, StringComparison.OrdinalIgnoreCase) && string.IsNullOrEmpty(schema.Rows[j]["BaseTableName"] as string);
+                string table = schema.Rows[i]["BaseTableName"] as string;
+                if (expression && !string.IsNullOrEmpty(table)) names[i] = table + "." + name;
+            }
             while ((!firstRowOnly || rows.Count == 0) && r.Read())
             {
                 object[] row = new object[names.Length];

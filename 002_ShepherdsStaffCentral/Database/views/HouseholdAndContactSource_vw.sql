@@ -15,9 +15,17 @@ SELECT h.*,
   (SELECT State FROM Addresses WHERE AddressID = h.PrimaryAddressID) AS PrimaryState,
   (SELECT PostalCode FROM Addresses WHERE AddressID = h.PrimaryAddressID) AS PrimaryPostalCode,
   (SELECT Country FROM Addresses WHERE AddressID = h.PrimaryAddressID) AS PrimaryCountry,
-  0 AS IDType,
-  NULL AS VisibleHomePhone1,
-  NULL AS VisibleHomePhone2,
+  (SELECT ifnull(Line1, '') || ifnull(iif(Line2 IS NULL, '', ', ' || Line2), '') || ifnull(iif(Line3 IS NULL, '', ', ' || Line3), '') FROM Addresses WHERE AddressID = h.PrimaryAddressID) AS PrimaryAddress,
+  (SELECT iif(City IS NULL, '', City || ', ' || ifnull(State, '') || ' ' || ifnull(PostalCode, '')) FROM Addresses WHERE AddressID = h.PrimaryAddressID) AS PrimaryCityStatePostal,
+  (SELECT ifnull(Line1, '') || ifnull(iif(Line2 IS NULL, '', ', ' || Line2), '') || ifnull(iif(Line3 IS NULL, '', ', ' || Line3), '') FROM Addresses WHERE AddressID = h.MailingAddressID) AS MailingAddress,
+  (SELECT iif(City IS NULL, '', City || ', ' || ifnull(State, '') || ' ' || ifnull(PostalCode, '')) FROM Addresses WHERE AddressID = h.MailingAddressID) AS MailingCityStatePostal,
+  (SELECT Country FROM Addresses WHERE AddressID = h.MailingAddressID) AS MailingCountry,
+  iif(h.PrimaryPhoneSource = 0, (SELECT Phone1 FROM Addresses WHERE AddressID = h.PrimaryAddressID), (SELECT CellPhone FROM People WHERE PersonID = h.PrimaryPhoneSourceID)) AS HomePhone1,
+  iif(h.SecondaryPhoneSource = 0, (SELECT Phone2 FROM Addresses WHERE AddressID = h.PrimaryAddressID), (SELECT CellPhone FROM People WHERE PersonID = h.SecondaryPhoneSourceID)) AS HomePhone2,
+  iif(h.PrimaryPhoneSource = 0, (SELECT iif(Phone1IsPrivate, '(private)', Phone1) FROM Addresses WHERE AddressID = h.PrimaryAddressID), (SELECT iif(p.CellPhoneIsPrivate, '(private)', p.CellPhone) FROM People AS p WHERE p.PersonID = h.PrimaryPhoneSourceID)) AS VisibleHomePhone1,
+  iif(h.SecondaryPhoneSource = 0, (SELECT iif(Phone2IsPrivate, '(private)', Phone2) FROM Addresses WHERE AddressID = h.PrimaryAddressID), (SELECT iif(p.CellPhoneIsPrivate, '(private)', p.CellPhone) FROM People AS p WHERE p.PersonID = h.SecondaryPhoneSourceID)) AS VisibleHomePhone2,
   iif(h.EmailAddressIsPrivate, '(private)', h.EmailAddress) AS VisibleHomeEmail,
-  0 AS IDType
-FROM Households AS h;
+  iif(ifnull(h.NoteID, 0) > 0, 'Yes', '') AS NoteFlag,
+  iif(h.PhotoFilename IS NULL OR h.PhotoFilename = '', 0, -1) AS HasPhoto
+FROM Households AS h
+WHERE h.ArchivalDateTime IS NULL;

@@ -32,11 +32,12 @@ namespace ShepherdsStaffCentral
             WidowedDate = 6, WidowedWeddingDate = 7, SpecialDate1 = 8, SpecialDate2 = 9, SpecialDate3 = 10
         }
 
+        /// <summary>The Anniversaries grid's print options, numbered as PrintReport_Anniversaries reads them.</summary>
         public enum geReports : byte
         {
-            BulletinList = 1, BulletinListCombined, Calendar, CalendarYears, ClipboardDob, ClipboardYears,
-            ContactList, ContactListByMinistryGroup, ContactListByPersonAssigned, MailingLabels,
-            QuickListNoContactInformation
+            BulletinList = 103, BulletinListCombined = 104, Calendar = 10, CalendarYears = 13, ClipboardDob = 15, ClipboardYears = 16,
+            ContactList = 100, ContactListByMinistryGroup = 101, ContactListByPersonAssigned = 102, MailingLabels = 11,
+            QuickListNoContactInformation = 105
         }
 
         public enum geDataGridIDs : byte

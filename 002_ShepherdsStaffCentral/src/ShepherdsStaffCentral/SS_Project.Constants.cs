@@ -10,18 +10,25 @@ namespace ShepherdsStaffCentral
             public static class Enumerated
             {
                 /// <summary>
-                /// The DataGridID of the person, household, list and certificate grids that share the Membership
-                /// grid buttons (the Membership screen's Individuals and Households grids under their geGrids_Membership IDs).
+                /// The DataGridID of each Membership grid that shares the grid buttons, under the name its button cases
+                /// read it: the grid whose columns and buttons the case uses (Address, E-mail, Plan, Complete, Tools,
+                /// View, E-mail all, Labels, Certificate), as the grid's setup assigns it.
                 /// </summary>
                 public enum GridListID : short
                 {
-                    Member_MemberInformation = (short)SS_Reporting.geGrids_Membership.People, Member_FamilyMemberList = 1002, Member_CheckInContactList = 1003, Member_HouseholdList = (short)SS_Reporting.geGrids_Membership.Households,
-                    Member_TouchpointsList = 1005, Member_TouchpointPlannedList = 1006, Member_TouchpointCompleteList = 1007,
-                    Member_Discipleship_PeopleFollowing = 1008, Member_Discipleship_PeopleBeingFollowedBy = 1009,
-                    Mailings_HouseList = 1010, List_ListSummaryList = 1011, Leader_PastorList = 1012,
-                    Reports_CertificatePreviousAttendedList = 1020, Reports_CertificateProfessionAList = 1021, Reports_CertificatePreviousBaptizedList = 1022,
-                    Reports_CertificateCurrentBirthdayList = 1023, Reports_CertificateServedBeforeList = 1024, Reports_CertificateProfessionBList = 1025,
-                    Reports_CertificateProfessionCList = 1026, Reports_CertificateVisitorList = 1027, Reports_CertificateIdealNewConvertList = 1028
+                    Member_MemberInformation = (short)SS_Reporting.geGrids_Membership.People, Member_FamilyMemberList = (short)SS_Reporting.geGrids_Membership.Activity,
+                    Member_CheckInContactList = (short)SS_Reporting.geGrids_Membership.Anniversaries, Member_HouseholdList = (short)SS_Reporting.geGrids_Membership.Households,
+                    Member_TouchpointsList = (short)SS_Reporting.geGrids_Membership.Parents, Member_TouchpointPlannedList = (short)SS_Reporting.geGrids_Membership.Deaths,
+                    Member_TouchpointCompleteList = (short)SS_Reporting.geGrids_Membership.TouchpointsPlanned,
+                    Member_Discipleship_PeopleFollowing = (short)SS_Reporting.geGrids_Membership.FollowUp, Member_Discipleship_PeopleBeingFollowedBy = (short)SS_Reporting.geGrids_Membership.Inactivity,
+                    Mailings_HouseList = (short)SS_Reporting.geGrids_Membership.NonHouseholds, List_ListSummaryList = (short)SS_Reporting.geGrids_Membership.Lists,
+                    Leader_PastorList = (short)SS_Reporting.geGrids_Membership.VolunteerQualifiedPeople,
+                    // The church register grids' Certificate button.
+                    Reports_CertificatePreviousBaptizedList = (short)SS_Reporting.geGrids_Membership.CR_Baptism, Reports_CertificateProfessionAList = (short)SS_Reporting.geGrids_Membership.CR_ChurchDef1,
+                    Reports_CertificateProfessionBList = (short)SS_Reporting.geGrids_Membership.CR_ChurchDef2, Reports_CertificateProfessionCList = (short)SS_Reporting.geGrids_Membership.CR_ChurchDef3,
+                    Reports_CertificatePreviousAttendedList = (short)SS_Reporting.geGrids_Membership.CR_HistoricalEvents, Reports_CertificateCurrentBirthdayList = (short)SS_Reporting.geGrids_Membership.CR_Funeral,
+                    Reports_CertificateServedBeforeList = (short)SS_Reporting.geGrids_Membership.CR_Officers, Reports_CertificateVisitorList = (short)SS_Reporting.geGrids_Membership.CR_MinistersClergy,
+                    Reports_CertificateIdealNewConvertList = (short)SS_Reporting.geGrids_Membership.CR_Wedding
                 }
 
                 /// <summary>

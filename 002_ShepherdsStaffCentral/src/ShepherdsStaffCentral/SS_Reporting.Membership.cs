@@ -3,7 +3,7 @@ namespace ShepherdsStaffCentral
     // SS_Reporting members the Membership screen's Print button uses: the grids it prints for
     // (compared with CtlSSDataGrid.DataGridID, so each is that grid's geGrids_Membership value),
     // the print option of mailing labels, the filter kinds read from Filter1Type(), and the IDs
-    // of the general and CRM grids that share its edit/print code.
+    // of the general grids, and the Membership grids under the CRM names its edit code reads.
     static public partial class SS_Reporting
     {
         public const short gcReportPrint_Households = (short)geGrids_Membership.Households;
@@ -44,6 +44,6 @@ namespace ShepherdsStaffCentral
         public const byte gcControl1_Filter_List = (byte)geDataFilterType.List;
 
         public enum geGrids_General { PeopleListLiteView = 20, HouseholdListLiteView = 21 }
-        public enum geGrids_CRM { CRM_Touchpoints = 190, CRM_Lists = 191, CRM_AssignedFollowUps = 192 }
+        public enum geGrids_CRM { CRM_Touchpoints = (int)geGrids_Membership.TouchpointsPlanned, CRM_Lists = (int)geGrids_Membership.Lists, CRM_AssignedFollowUps = (int)geGrids_Membership.FollowUp }
     }
 }

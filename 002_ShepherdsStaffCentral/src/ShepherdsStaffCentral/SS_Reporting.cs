@@ -262,7 +262,7 @@ namespace ShepherdsStaffCentral
             Deaths = 129,
             CR_Baptism = 130, CR_ChurchDef1 = 131, CR_ChurchDef2 = 132, CR_ChurchDef3 = 133, CR_HistoricalEvents = 134, CR_Funeral = 135, CR_Officers = 136,
             CR_MinistersClergy = 137, CR_Wedding = 138,
-            VolunteerPositions = 150, VolunteerQualifiedPeople = 151, Parents = 152, MovePersonIntoDifferentHH = 153, HHNonHHGroup = NonHouseholds, Touchpoint = TouchpointsPlanned, TouchpointSent = TouchpointsCompleted, DeathImpact = Deaths, InactivityByBadAddrIndicator = Inactivity, FollowUpByAttIndicator = FollowUp, ChildrenOfParent = 166, MembershipChildrenOfParent = 167, Membership_Duplicates = 168, Membership_DuplicatesPrimaryRow = 169, Membership_DuplicateHouseholds = 170, Membership_Touchpoints = 171, ReunionSummary = 172
+            VolunteerPositions = 150, VolunteerQualifiedPeople = 151, Parents = 152, MovePersonIntoDifferentHH = 153, HHNonHHGroup = NonHouseholds, Touchpoint = TouchpointsPlanned, TouchpointSent = TouchpointsCompleted, DeathImpact = Deaths, InactivityByBadAddrIndicator = Inactivity, FollowUpByAttIndicator = FollowUp, ChildrenOfParent = Parents, MembershipChildrenOfParent = 167, Membership_Duplicates = 168, Membership_DuplicatesPrimaryRow = 169, Membership_DuplicateHouseholds = 170, Membership_Touchpoints = TouchpointsCompleted, ReunionSummary = VolunteerPositions
         }
         public enum geGrids_Scheduler
         {

@@ -23,10 +23,10 @@ namespace ShepherdsStaffCentral
             MaximizeBox = MinimizeBox = false;
             StartPosition = FormStartPosition.CenterParent;
             ClientSize = new Size(360, 110);
-            string strList = Enum.GetName(typeof(SS_Project.Constants.Enumerated.GridListID), shtListID) ?? shtListID.ToString();
+            string strList = Enum.GetName(typeof(SS_Reporting.geGrids_Membership), (int)shtListID) ?? shtListID.ToString();
             var btnPrint = new CtlSSButton { Text = "Print", Bounds = new Rectangle(172, 72, 85, 28) };
             var btnClose = new CtlSSButton { Text = "Close", DialogResult = DialogResult.Cancel, Bounds = new Rectangle(265, 72, 85, 28) };
-            Controls.AddRange(new Control[] { new Label { Text = "Certificate of record " + intRecordID.ToString() + " (" + strList.Replace("Reports_Certificate", string.Empty) + ")", Bounds = new Rectangle(10, 12, 340, 50) }, btnPrint, btnClose });
+            Controls.AddRange(new Control[] { new Label { Text = "Certificate of record " + intRecordID.ToString() + " (" + strList.Replace("CR_", string.Empty) + ")", Bounds = new Rectangle(10, 12, 340, 50) }, btnPrint, btnClose });
             CancelButton = btnClose;
             btnPrint.Click += btnPrint_Click;
         }

@@ -42,6 +42,8 @@ namespace ShepherdsStaffCentral
                     case (int)SS_Reporting.geGrids_Membership.People:
                     case (int)SS_Reporting.geGrids_General.PeopleListLiteView:
                     case (int)SS_Reporting.geGrids_CRM.CRM_AssignedFollowUps:
+                    case (int)SS_Reporting.geGrids_Membership.Inactivity:
+                    case (int)SS_Reporting.geGrids_Membership.Activity:
                     case (int)SS_Reporting.geGrids_Membership.Membership_Duplicates:
                     case (int)SS_Reporting.geGrids_Membership.MembershipChildrenOfParent:
                     case (int)SS_Reporting.geGrids_Membership.Membership_DuplicatesPrimaryRow:
