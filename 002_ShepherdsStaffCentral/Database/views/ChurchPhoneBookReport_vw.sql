@@ -1,5 +1,5 @@
 CREATE VIEW [ChurchPhoneBookReport_vw] AS
-SELECT c.*, c.ContactMethod AS PrimaryContactMethod, iif(trim(ifnull(c.PreferredName, '')) = '', c.FirstName, c.PreferredName) AS FirstOrPreferredName,
+SELECT c.*, c.ContactMethod AS PrimaryContactMethod, h.EmailAddress AS HomeEmail, h.EmailAddressIsPrivate AS HomeEmailIsPrivate, iif(trim(ifnull(c.PreferredName, '')) = '', c.FirstName, c.PreferredName) AS FirstOrPreferredName,
   iif(c.BirthDate IS NULL, NULL, substr('JanFebMarAprMayJunJulAugSepOctNovDec', strftime('%m', c.BirthDate) * 3 - 2, 3) || '-' || strftime('%d', c.BirthDate)) AS BirthMonthDay,
   pr.Line1 AS PrimaryAddress, ifnull(pr.City, '') || ', ' || ifnull(pr.State, '') || ' ' || ifnull(pr.PostalCode, '') AS PrimaryCityStatePostal,
   pr.Phone1 AS HomePhone1, pr.Phone1IsPrivate AS HomePhone1IsPrivate, pr.Phone2 AS HomePhone2, pr.Phone2IsPrivate AS HomePhone2IsPrivate,

@@ -587,7 +587,13 @@ namespace ShepherdsStaffCentral
             byte bytType = Filter1Type();
             if (bytType != (byte)SS_Reporting.geDataFilterType.Subgroup && bytType != (byte)SS_Reporting.geDataFilterType.List)
             {
+                // Another Who: the subgroup or list chosen before no longer limits the rows the grid loads.
                 Filter1Description = string.Empty;
+                SelectedSubgroupID = 0;
+                SelectedSubgroupTempTable = string.Empty;
+                SelectedListType = 0;
+                SelectedListName = string.Empty;
+                SelectedListCategory = string.Empty;
             }
             ApplyRowFilter();
             UpdateRowCount();

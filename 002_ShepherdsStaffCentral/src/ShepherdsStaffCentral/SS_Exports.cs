@@ -1089,7 +1089,7 @@ namespace ShepherdsStaffCentral
                               if (UseComma)
                               {
                                   //Add quotes to CSV files to lose the commas
-                                  for (int intI = 3; intI < HouseFieldClass.Value.ArrayListing.GetLength(0); intI++)
+                                  for (int intI = 0; intI < HouseFieldClass.Value.ArrayListing.GetLength(0); intI++)
                                   {
                                       if (HouseFieldClass.Value.ArrayListing[intI, 1].Contains(","))
                                       {

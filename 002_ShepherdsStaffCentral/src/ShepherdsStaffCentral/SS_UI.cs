@@ -359,7 +359,10 @@ namespace ShepherdsStaffCentral
             return string.Join(", ", lst);
         }
 
-        /// <summary>Fills a combo with the months (keys 1-12), optionally after an "(all)" item keyed 0.</summary>
+        /// <summary>
+        /// Fills a combo with the months (keys 1-12), optionally after an "(all)" item keyed 0, and selects the
+        /// current month, or else the first item.
+        /// </summary>
         public static void LoadCombo_Month(ref ComboBox cbo, bool bIncludeAll, bool bFullName, bool bSelectCurrent = true)
         {
             cbo.Items.Clear();
@@ -367,6 +370,7 @@ namespace ShepherdsStaffCentral
             for (int i = 1; i <= 12; i++) cbo.Items.Add(new SS_KeyValuePair(i, GetMonthName(i, bFullName)));
             cbo.DisplayMember = "Value";
             if (bSelectCurrent) FindKeyInKeyValuePairComboBox(ref cbo, DateTime.Today.Month);
+            else cbo.SelectedIndex = 0;
         }
 
         /// <summary>Fills a combo with the days of a month (29 for February), keyed by day, and selects intSelectDay.</summary>

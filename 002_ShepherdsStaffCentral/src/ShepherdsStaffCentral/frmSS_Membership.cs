@@ -830,7 +830,9 @@ namespace ShepherdsStaffCentral
             SS_Reporting.LoadCombo_ReportFonts(ref cboReportFont);
             SS_Reporting.LoadCombo_ReportFontScale(ref cboReportFontScale);
             LoadList_PersonAddFieldsToShow();
+            LoadSettings_Defaults();
             LoadCombo_UserDefinedFields();
+            SS_Favorites.LoadActions_Membership(ref cboActions);
             ProcessUserSecurity();
 
             tabPeople_SelectedIndexChanged(tabPeople, EventArgs.Empty);
@@ -843,6 +845,30 @@ namespace ShepherdsStaffCentral
         {
             System.Windows.Forms.Cursor.Current = Cursors.Default;
         }
+    }
+
+    /// <summary>
+    /// Tools / Settings, defaults for new people: the stored defaults (Cls_Project) in the boxes and lists that
+    /// btnSetting_SaveDefaults_Click reads back.
+    /// </summary>
+    private void LoadSettings_Defaults()
+    {
+        txtDefaultCity.Text = SS_Project.Cls_Project.DefaultCity;
+        txtDefaultState.Text = SS_Project.Cls_Project.DefaultState;
+        txtDefaultPostalCode.Text = SS_Project.Cls_Project.DefaultPostalCode;
+        txtDefaultCountry.Text = SS_Project.Cls_Project.DefaultCountry;
+        txtDefaultCountyCode.Text = SS_Project.Cls_Project.DefaultCountyCode;
+        chkDefault_IncludeInUnite.Checked = SS_Project.Cls_Project.DefaultIncludeInUnite;
+        cboDefaultNewsletterMethod.Items.Clear();
+        cboDefaultNewsletterMethod.Items.Add(new SS_Data.SS_KeyValuePair((int)SS_Data.geNewsletterMethod.Print, SS_Data.NewsletterMethod_Print));
+        cboDefaultNewsletterMethod.Items.Add(new SS_Data.SS_KeyValuePair((int)SS_Data.geNewsletterMethod.Digital, SS_Data.NewsletterMethod_Digital));
+        cboDefaultNewsletterMethod.Items.Add(new SS_Data.SS_KeyValuePair((int)SS_Data.geNewsletterMethod.All, SS_Data.NewsletterMethod_All));
+        cboDefaultNewsletterMethod.DisplayMember = "Value";
+        SS_UI.FindKeyInKeyValuePairComboBox(ref cboDefaultNewsletterMethod, SS_Project.Cls_Project.DefaultNewsletterMethod);
+        // The month's SelectedIndexChanged fills the day list for that month.
+        SS_UI.LoadCombo_Month(ref cboSchoolGradeCutoffMonth, false, true, false);
+        SS_UI.FindKeyInKeyValuePairComboBox(ref cboSchoolGradeCutoffMonth, SS_Project.Cls_Project.SchoolGradeCutoffMonth);
+        SS_UI.FindKeyInKeyValuePairComboBox(ref cboSchoolGradeCutoffDay, SS_Project.Cls_Project.SchoolGradeCutoffDay);
     }
 
     /// <summary>
