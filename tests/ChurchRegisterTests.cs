@@ -1,6 +1,8 @@
 extern alias ssc;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ssc::ShepherdsStaffCentral;
 using Xunit;
@@ -34,6 +36,45 @@ namespace Tests
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
             Assert.Equal("Smith, John|Smith, Mary|12 Oak St Springfield, IL 62701|2020-06-15", Scalar(strDb, "SELECT PersonName1 || '|' || PersonName2 || '|' || PersonResidence2 || '|' || substr(EventDate, 1, 10) FROM ChurchRegisterWedding"));
+            File.Delete(strDb);
+        }
+
+        // Baptisms > Add: the person picked fills the birth date; a baptism before it is refused, a later one is
+        // saved for the person; an all-blank Save writes nothing.
+        [Fact]
+        public void BaptismAdd_ChecksTheDatesAndSavesForThePersonPicked()
+        {
+            string strDb = CreateDatabaseWithHousehold();
+            Exec(strDb, "UPDATE People SET BirthDate = '2012-02-03 00:00:00' WHERE PersonID = 2");
+            var fldControls = typeof(frmM_CR_RecordAddEdit).GetField("mdctFields", BindingFlags.NonPublic | BindingFlags.Instance);
+            int intErrors = 0;
+            using (var tmr = new Timer { Interval = 200 })
+            {
+                tmr.Tick += (s, e) => { foreach (Form f in Application.OpenForms.OfType<frmU_DataEntryError>().ToList()) { intErrors++; f.Close(); } };
+                tmr.Start();
+                using (var frm = new frmM_CR_Baptism((byte)SS_UI.AddEditMode.Add))
+                {
+                    frm.Show();
+                    ((ComboBox)typeof(frmM_CR_RecordAddEdit).GetField("cboPeople", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm)).SelectedIndex = 1;
+                    var dctFields = (Dictionary<string, Control>)fldControls.GetValue(frm);
+                    Assert.Equal("02/03/2012", ((CtlSSDateBox)dctFields["PersonBirthDate"]).DateBoxText);
+                    var btnSave = frm.Controls.OfType<CtlSSButton>().Single(b => b.Text == "&Save");
+                    ((CtlSSDateBox)dctFields["EventDate"]).DateBoxText = "01/05/2010";
+                    btnSave.PerformClick();
+                    Assert.Equal(1, intErrors);
+                    ((CtlSSDateBox)dctFields["EventDate"]).DateBoxText = "05/06/2012";
+                    dctFields["Officiant"].Text = "Pastor Ann";
+                    btnSave.PerformClick();
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                }
+                using (var frm = new frmM_CR_Baptism((byte)SS_UI.AddEditMode.Add))
+                {
+                    frm.Show();
+                    frm.Controls.OfType<CtlSSButton>().Single(b => b.Text == "&Save").PerformClick();
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                }
+            }
+            Assert.Equal("Smith, Mary|2|2012-05-06|Pastor Ann", Scalar(strDb, "SELECT group_concat(PersonName || '|' || PersonID || '|' || substr(EventDate, 1, 10) || '|' || Officiant) FROM ChurchRegisterBaptism"));
             File.Delete(strDb);
         }
     }

@@ -1,7 +1,9 @@
 extern alias ssc;
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ssc::ShepherdsStaffCentral;
 using Xunit;
@@ -55,6 +57,72 @@ namespace Tests
             grd.DataGridViewControl.CurrentCell = row.Cells["PersonNameLF"];
             row.Selected = true;
             return grd;
+        }
+
+        // Runs act and hands the first open form whose type is named strForm to read (if any), then closes it.
+        private static void ActAndRead(Action act, string strForm, Action<Form> read = null)
+        {
+            bool bSeen = false;
+            using (var tmr = new Timer { Interval = 200 })
+            {
+                tmr.Tick += (s, e) =>
+                {
+                    Form frmOpened = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == strForm);
+                    if (frmOpened == null) return;
+                    tmr.Stop();
+                    bSeen = true;
+                    read?.Invoke(frmOpened);
+                    frmOpened.Close();
+                };
+                tmr.Start();
+                act();
+            }
+            Assert.True(bSeen, strForm + " did not open");
+        }
+
+        // The Lists and Inactivity grids' buttons (Edit of an activity, Tools, Plan) open
+        // their dialogs: each grid's DataGridID is the one the button's cases compare.
+        [Theory]
+        [InlineData(0, "tabPeople", 3, "grdLists", "btnEdit", "frmM_ASTAddEdit")]
+        [InlineData(0, "tabPeople", 3, "grdLists", "btnCustom1", "frmM_ListMassUpdate")]
+        [InlineData(1, "tabMinistry", 2, "grdInactivity", "btnCustom4", "frmM_TouchpointAddEdit")]
+        public void GridButtons_OpenTheirDialogs(int intOuter, string strInnerTabs, int intInner, string strGrid, string strButton, string strForm)
+        {
+            string strDb = CreateDatabaseWithMembers();
+            Exec(strDb, "UPDATE People SET BirthDate = '1970-01-01 00:00:00'");
+            Exec(strDb, "INSERT INTO Activity (ActivityID, PersonID, Activity, Participation) VALUES (1, 1, 'Choir', 'Present')");
+            using (var frm = OpenMembership())
+            {
+                Ctl<CtlSSTabControl>(frm, "tabSS_Membership").SelectedIndex = intOuter;
+                Ctl<CtlSSTabControl>(frm, strInnerTabs).SelectedIndex = intInner;
+                Application.DoEvents();
+                var grd = Ctl<CtlSSDataGrid>(frm, strGrid);
+                grd.DataGridViewControl.Rows[0].Selected = true;
+                ActAndRead(((Button)typeof(CtlSSDataGrid).GetField(strButton, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grd)).PerformClick, strForm);
+                frm.Close();
+            }
+        }
+
+        // Anniversaries > Print > Mailing labels opens the quick labels; > Calendar previews a month per birthday
+        // month (the menu's keys are the numbers the print reads).
+        [Theory]
+        [InlineData("Mailing labels", "frmR_QuickLabels")]
+        [InlineData("Calendar", "frmReportPreview")]
+        public void AnniversariesPrint_OpensTheReportChosen(string strCaption, string strForm)
+        {
+            Exec(CreateDatabaseWithMembers(), "UPDATE People SET BirthDate = '1970-01-01 00:00:00'");
+            DataTable tblCalendar = null;
+            using (var frm = OpenMembership())
+            {
+                Ctl<CtlSSTabControl>(frm, "tabPeople").SelectedIndex = 4;
+                Application.DoEvents();
+                var grd = Ctl<CtlSSDataGrid>(frm, "grdAnniversaries");
+                grd.SelectedPrintOption = grd.ReportsList.Single(kv => kv.Value == strCaption).Key;
+                ActAndRead(() => frm.DoGridReports_ButtonClicked(grd, EventArgs.Empty), strForm,
+                    f => tblCalendar = (f as frmReportPreview) == null ? null : ((DataSet)typeof(frmReportPreview).GetField("mdsReportData", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Tables["AnnivRptCalendar"].Copy());
+                frm.Close();
+            }
+            if (strForm == "frmReportPreview") Assert.Equal(1, Convert.ToInt32(Assert.Single(tblCalendar.Rows.Cast<DataRow>())["MonthNumber"]));
         }
 
         // Individuals > Move: the households offered name their head.

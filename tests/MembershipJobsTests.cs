@@ -59,6 +59,35 @@ namespace Tests
             Assert.All(tblPreviewed.Rows.Cast<DataRow>(), r => Assert.Equal("Smith", r["HouseholdName"]));
         }
 
+        // Reports > Church Phone Book with "E-mail addresses" > Print: each person's contact e-mail is the household's.
+        [Fact]
+        public void PhoneBook_ListsTheHouseholdEmail()
+        {
+            Exec(CreateDatabaseWithMembers(), "UPDATE Households SET EmailAddress = 'smiths@example.org'");
+            DataSet dsPreviewed = null;
+            using (var frm = OpenMembership())
+            using (var tmr = new Timer { Interval = 200 })
+            {
+                tmr.Tick += (s, e) =>
+                {
+                    Form frmPreview = Application.OpenForms.OfType<frmReportPreview>().FirstOrDefault();
+                    if (frmPreview == null) return;
+                    tmr.Stop();
+                    dsPreviewed = ((DataSet)typeof(frmReportPreview).GetField("mdsReportData", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frmPreview)).Copy();
+                    frmPreview.Close();
+                };
+                Ctl<CtlSSTabControl>(frm, "tabSS_Membership").SelectedIndex = 3;
+                Application.DoEvents();
+                Ctl<ListBox>(frm, "lboReportsList").SelectedIndex = 1;
+                var lboInclude = Ctl<CheckedListBox>(frm, "lboReportInclude");
+                lboInclude.SetItemChecked(lboInclude.Items.Cast<SS_Data.SS_KeyValuePair>().ToList().FindIndex(i => i.Value == "E-mail addresses"), true);
+                tmr.Start();
+                Ctl<CtlSSButton>(frm, "btnReportRun").PerformClick();
+                frm.Close();
+            }
+            Assert.Equal(new[] { "h: smiths@example.org", "h: smiths@example.org" }, dsPreviewed.Tables["Rpt_ChurchPhBookHeader"].Rows.Cast<DataRow>().Select(r => (string)r["ContactEmailAddresses"]));
+        }
+
         // Opens Reports, selects report intReport and runs its command; each dialog it opens is handed to
         // handle (which closes it), on a timer, as a user would answer it.
         private static void RunReport(int intReport, string strButton, System.Action<Form> handle)
@@ -70,7 +99,6 @@ namespace Tests
                 Ctl<CtlSSTabControl>(frm, "tabSS_Membership").SelectedIndex = 3;
                 Application.DoEvents();
                 Ctl<ListBox>(frm, "lboReportsList").SelectedIndex = intReport;
-                if (intReport == 2) Ctl<ComboBox>(frm, "cboReportCombo1").SelectedIndex = 0;   // the beginning month
                 tmr.Start();
                 Ctl<CtlSSButton>(frm, strButton).PerformClick();
                 frm.Close();
@@ -100,14 +128,15 @@ namespace Tests
         }
 
         // Reports > Export membership information > Comma-separated values, style 1 > Select, saved as a .csv:
-        // one line for the household, head and spouse together, at its primary address.
+        // one line for the household (its name, holding a comma, quoted), head and spouse together, at its primary
+        // address and phone.
         [Fact]
         public void ExportMembership_WritesTheHouseholdLine()
         {
             using (var db = new StaffDatabase())
             {
-                db.Run("INSERT INTO Households (HouseID, HouseholdName, PrimaryAddressID) VALUES (1, 'Smith', 1)");
-                db.Run("INSERT INTO Addresses (AddressID, SourceHouseID, Line1, City, State, PostalCode) VALUES (1, 1, '12 Elm Street', 'Springfield', 'IL', '62701')");
+                db.Run("INSERT INTO Households (HouseID, HouseholdName, PrimaryAddressID) VALUES (1, 'Smith, John and Mary', 1)");
+                db.Run("INSERT INTO Addresses (AddressID, SourceHouseID, Line1, City, State, PostalCode, Phone1) VALUES (1, 1, '12 Elm Street', 'Springfield', 'IL', '62701', '217-555-0100')");
                 db.Run("INSERT INTO People (PersonID, HouseID, HouseholdPosition, FirstName, LastName, IsMember, ChurchParticipation) VALUES (1, 1, 1, 'John', 'Smith', -1, 'Active'), (2, 1, 2, 'Mary', 'Smith', -1, 'Active')");
                 string strFile = System.IO.Path.Combine(db.Dir, "export.csv");
                 RunReport(3, "btnReportType_Select", f =>
@@ -123,7 +152,7 @@ namespace Tests
                     }
                     else if (f.GetType().Name != "DialogForm") f.Close();
                 });
-                Assert.StartsWith("Smith,John & Mary,,12 Elm Street,Springfield,IL,62701,", System.IO.File.ReadAllLines(strFile)[1]);
+                Assert.StartsWith("\"Smith, John and Mary\",John & Mary,,12 Elm Street,Springfield,IL,62701,217-555-0100", System.IO.File.ReadAllLines(strFile)[1]);
             }
         }
 
@@ -158,6 +187,93 @@ namespace Tests
                 Assert.Equal("Choir|Present|Smith, John", row.Cells["ListName"].Value + "|" + row.Cells["ListCategory"].Value + "|" + row.Cells["PersonName"].Value);
                 frm.Close();
             }
+        }
+
+        // People > Lists: Who back to "(everyone except removed)" after a list was chosen shows every list row again.
+        [Fact]
+        public void Lists_AnotherWhoForgetsTheListChosen()
+        {
+            Exec(CreateDatabaseWithMembers(), "INSERT INTO Activity (ActivityID, PersonID, Activity) VALUES (1, 1, 'Choir'), (2, 2, 'Ushers')");
+            using (var frm = OpenMembership())
+            {
+                Ctl<CtlSSTabControl>(frm, "tabPeople").SelectedIndex = 3;
+                Application.DoEvents();
+                var grd = Ctl<CtlSSDataGrid>(frm, "grdLists");
+                grd.SelectedListType = 10;   // as the list window leaves it after "Activity: Choir"
+                grd.SelectedListName = "Choir";
+                grd.ComboBox_Filter1.SelectedIndex = 1;
+                Assert.Equal(new[] { "Choir", "Ushers" }, grd.DataGridViewControl.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["ListName"].Value).OrderBy(n => n));
+                frm.Close();
+            }
+        }
+
+        // People > Households: each household with its addresses and home phone (the family record print reads
+        // them); an archived household is left out.
+        [Fact]
+        public void Households_ShowTheAddressesAndPhone_NotTheArchived()
+        {
+            string strDb = CreateDatabaseWithMembers();
+            Exec(strDb, "UPDATE Addresses SET Phone1 = '217-555-0100'");
+            Exec(strDb, "INSERT INTO Households (HouseID, HouseholdName, ArchivalDateTime) VALUES (2, 'Gone', '2024-01-01 00:00:00')");
+            using (var frm = OpenMembership())
+            {
+                Ctl<CtlSSTabControl>(frm, "tabPeople").SelectedIndex = 1;
+                Application.DoEvents();
+                DataGridViewRow row = Assert.Single(Ctl<CtlSSDataGrid>(frm, "grdHouseholds").DataGridViewControl.Rows.Cast<DataGridViewRow>());
+                Assert.Equal("Smith|12 Elm Street|Springfield, IL 62701|12 Elm Street|217-555-0100", string.Join("|", new[] { "HouseholdName", "PrimaryAddress", "PrimaryCityStatePostal", "MailingAddress", "VisibleHomePhone1" }.Select(c => row.Cells[c].Value)));
+                frm.Close();
+            }
+        }
+
+        // Tools / Settings > Defaults when adding new people > Save: the city, state and postal code are stored and
+        // shown again when the screen next opens.
+        [Fact]
+        public void SettingsDefaults_SavedAndShownAgain()
+        {
+            using (var db = new StaffDatabase())
+            {
+                using (var frm = OpenMembership())
+                {
+                    Ctl<CtlSSTabControl>(frm, "tabSS_Membership").SelectedIndex = 4;
+                    Application.DoEvents();
+                    Ctl<CheckBox>(frm, "chkSetting_Defaults").Checked = true;
+                    Ctl<CtlSSTextBox>(frm, "txtDefaultCity").Text = "Springfield";
+                    Ctl<CtlSSTextBox>(frm, "txtDefaultState").Text = "IL";
+                    Ctl<CtlSSTextBox>(frm, "txtDefaultPostalCode").Text = "62704";
+                    Ctl<CtlSSButton>(frm, "btnSetting_SaveDefaults").PerformClick();
+                    frm.Close();
+                }
+                Assert.Equal("Springfield|IL|62704|08-01", db.Run("SELECT DefaultCity || '|' || DefaultState || '|' || DefaultZip || '|' || strftime('%m-%d', CutOffDate) FROM ParishInfo"));
+                using (var cnn = new ssc::System.Data.OleDb.OleDbConnection(SS_Project.Cls_Project.DbConnString))
+                {
+                    cnn.Open();
+                    SS_Project.Cls_Project.DB_Read(cnn);
+                }
+                using (var frm = OpenMembership())
+                {
+                    Assert.Equal("Springfield|IL|62704|August", Ctl<CtlSSTextBox>(frm, "txtDefaultCity").Text + "|" + Ctl<CtlSSTextBox>(frm, "txtDefaultState").Text + "|" +
+                        Ctl<CtlSSTextBox>(frm, "txtDefaultPostalCode").Text + "|" + Ctl<ComboBox>(frm, "cboSchoolGradeCutoffMonth").Text);
+                    frm.Close();
+                }
+            }
+        }
+
+        // Favorites > Actions > "Add a person" opens the add dialog.
+        [Fact]
+        public void FavoriteAction_AddAPersonOpensTheAddDialog()
+        {
+            CreateDatabaseWithMembers();
+            bool bOpened = false;
+            using (var frm = OpenMembership())
+            using (var tmr = new Timer { Interval = 200 })
+            {
+                tmr.Tick += (s, e) => { foreach (Form f in Application.OpenForms.OfType<frmM_PersonHouseholdAdd>().ToList()) { bOpened = true; f.Close(); } };
+                tmr.Start();
+                var cboActions = Ctl<ComboBox>(frm, "cboActions");
+                cboActions.SelectedIndex = cboActions.Items.Cast<SS_Data.SS_KeyValuePair>().ToList().FindIndex(i => i.Value == "Add a person");
+                frm.Close();
+            }
+            Assert.True(bOpened);
         }
 
         // People > Parents search > Find: the household's child is listed with the head and spouse as parents.

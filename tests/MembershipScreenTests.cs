@@ -1,5 +1,6 @@
 extern alias ssc;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using ssc::ShepherdsStaffCentral;
 using Xunit;
@@ -43,6 +44,31 @@ namespace Tests
                 MembershipDialogTests.Ctl<CtlSSButton>(frm, "btnCleanUp").PerformClick();
             }
             Assert.Equal("1", MembershipDialogTests.Scalar(strDb, "SELECT group_concat(HouseID) FROM Households").ToString());
+        }
+
+        // Tools / Settings > Promote students > Promote (Yes): a first grader is in grade 2, by the grade's name too.
+        [Fact]
+        public void PromoteStudents_MovesTheGradeAndItsName()
+        {
+            using var settings = new StaffDatabase();
+            settings.Run("INSERT INTO People (PersonID, HouseID, HouseholdPosition, FirstName, LastName, GradeNumber, SchoolGrade) VALUES (1, 1, 3, 'Tim', 'Smith', 7, 'Grade 1')");
+            using (var tmr = new Timer { Interval = 200 })
+            using (var frm = new frmU_PromoteStudents())
+            {
+                // The question is answered Yes; the count of those promoted is closed.
+                tmr.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        Button btnYes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                        if (btnYes != null) btnYes.PerformClick(); else f.Close();
+                    }
+                };
+                tmr.Start();
+                frm.Show();
+                MembershipDialogTests.Ctl<Button>(frm, "btnPromote").PerformClick();
+            }
+            Assert.Equal("8|Grade 2", settings.Run("SELECT GradeNumber || '|' || SchoolGrade FROM People"));
         }
     }
 }
