@@ -11,13 +11,13 @@ SELECT c.*, c.PersonName AS PersonNameLF,
   CAST(strftime('%Y', 'now', 'localtime', '+4 months') AS INTEGER) - CAST(strftime('%Y', d.AnnivDate) AS INTEGER) - iif(strftime('%m-%d', d.AnnivDate) > strftime('%m-%d', 'now', 'localtime', '+4 months'), 1, 0) AS FutureYrs
 FROM PersonAndContactSource_vw AS c INNER JOIN (
   SELECT PersonID, 1 AS AnnivType, 'Birthday' AS AnnivTypeName, BirthDate AS AnnivDate FROM People
-  UNION ALL SELECT PersonID, 2, 'Baptism', BaptismDate FROM People
-  UNION ALL SELECT PersonID, iif(WidowedDate IS NULL, 3, 7), iif(WidowedDate IS NULL, 'Wedding', 'Widowed wedding'), WeddingDate FROM People
-  UNION ALL SELECT PersonID, 4, 'Received', ReceivedDate FROM People
-  UNION ALL SELECT PersonID, 5, 'Death', DeathDate FROM People
-  UNION ALL SELECT PersonID, 6, 'Widowed', WidowedDate FROM People
-  UNION ALL SELECT PersonID, 8, (SELECT DisplayText FROM UserDefinedField WHERE FieldName = 'ChurchDefined1'), ChurchDefined1Date FROM People
-  UNION ALL SELECT PersonID, 9, (SELECT DisplayText FROM UserDefinedField WHERE FieldName = 'ChurchDefined2'), ChurchDefined2Date FROM People
-  UNION ALL SELECT PersonID, 10, (SELECT DisplayText FROM UserDefinedField WHERE FieldName = 'ChurchDefined3'), ChurchDefined3Date FROM People
+  UNION ALL SELECT PersonID, 11, 'Baptism', BaptismDate FROM People
+  UNION ALL SELECT PersonID, iif(WidowedDate IS NULL, 3, 5), iif(WidowedDate IS NULL, 'Wedding', 'Widowed wedding'), WeddingDate FROM People
+  UNION ALL SELECT PersonID, 10, 'Received', ReceivedDate FROM People
+  UNION ALL SELECT PersonID, 2, 'Death', DeathDate FROM People
+  UNION ALL SELECT PersonID, 4, 'Widowed', WidowedDate FROM People
+  UNION ALL SELECT PersonID, 12, (SELECT DisplayText FROM UserDefinedField WHERE FieldName = 'ChurchDefined1'), ChurchDefined1Date FROM People
+  UNION ALL SELECT PersonID, 13, (SELECT DisplayText FROM UserDefinedField WHERE FieldName = 'ChurchDefined2'), ChurchDefined2Date FROM People
+  UNION ALL SELECT PersonID, 14, (SELECT DisplayText FROM UserDefinedField WHERE FieldName = 'ChurchDefined3'), ChurchDefined3Date FROM People
 ) AS d ON d.PersonID = c.PersonID
 WHERE d.AnnivDate IS NOT NULL AND c.ArchivalDateTime IS NULL;

@@ -25,11 +25,11 @@ namespace ShepherdsStaffCentral
         public const string Tooltip_FloatWindow = "Float this window outside the main window";
         public const string Tooltip_UnfloatWindow = "Put this window back inside the main window";
 
-        /// <summary>Anniversary kinds; the values are stored in the AnnivType column (3 is a wedding).</summary>
+        /// <summary>Anniversary kinds, in the AnnivType column, numbered as the anniversary print's titles read them.</summary>
         public enum geAnnivType : byte
         {
-            BirthDate = 1, BaptismDate = 2, WeddingDate = 3, ReceivedDate = 4, DeathDate = 5,
-            WidowedDate = 6, WidowedWeddingDate = 7, SpecialDate1 = 8, SpecialDate2 = 9, SpecialDate3 = 10
+            BirthDate = 1, DeathDate = 2, WeddingDate = 3, WidowedDate = 4, WidowedWeddingDate = 5,
+            ReceivedDate = 10, BaptismDate = 11, SpecialDate1 = 12, SpecialDate2 = 13, SpecialDate3 = 14
         }
 
         /// <summary>The Anniversaries grid's print options, numbered as PrintReport_Anniversaries reads them.</summary>
