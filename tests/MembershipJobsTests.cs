@@ -258,9 +258,9 @@ namespace Tests
             }
         }
 
-        // Favorites > Actions > "Add a person" opens the add dialog.
+        // Favorites > Actions > "Add a person" opens the add dialog; "Get a list of birthdays" filters the anniversaries.
         [Fact]
-        public void FavoriteAction_AddAPersonOpensTheAddDialog()
+        public void FavoriteActions_AddAPersonOpensTheAddDialog_BirthdaysFilterTheAnniversaries()
         {
             CreateDatabaseWithMembers();
             bool bOpened = false;
@@ -271,6 +271,8 @@ namespace Tests
                 tmr.Start();
                 var cboActions = Ctl<ComboBox>(frm, "cboActions");
                 cboActions.SelectedIndex = cboActions.Items.Cast<SS_Data.SS_KeyValuePair>().ToList().FindIndex(i => i.Value == "Add a person");
+                cboActions.SelectedIndex = cboActions.Items.Cast<SS_Data.SS_KeyValuePair>().ToList().FindIndex(i => i.Value == "Get a list of birthdays");
+                Assert.Equal("Birthday", Ctl<CtlSSDataGrid>(frm, "grdAnniversaries").ComboBox_Filter2.Text);
                 frm.Close();
             }
             Assert.True(bOpened);

@@ -371,10 +371,12 @@ namespace ShepherdsStaffCentral
 
         /// <summary>
         /// Loads the two filter lists and selects the given entry of each. A non-empty default
-        /// text adds a first entry that filters nothing; a list left empty hides its box.
+        /// text adds a first entry that filters nothing (the second list's is "(no filter)" unless
+        /// the caller names another, as the favourite actions' filter positions count it); a list
+        /// left empty hides its box.
         /// </summary>
         public void LoadGridFilters(List<SS_Reporting.Cls_DataFilterDefinition> lstFilter1, List<SS_Reporting.Cls_DataFilterDefinition> lstFilter2,
-            string strFilter1Label = "", string strFilter1Default = "", string strFilter2Label = "", string strFilter2Default = "",
+            string strFilter1Label = "", string strFilter1Default = "", string strFilter2Label = "Filter", string strFilter2Default = "(no filter)",
             int intFilter1SelectedIndex = 0, int intFilter2SelectedIndex = 0)
         {
             bool bSuspended = SuspendDataSourceRefresh;
@@ -396,7 +398,7 @@ namespace ShepherdsStaffCentral
         {
             cbo.Items.Clear();
             lbl.Text = strLabel;
-            if (strDefault.Length > 0)
+            if (strDefault.Length > 0 && lst != null && lst.Count > 0)
             {
                 cbo.Items.Add(new SS_Reporting.Cls_DataFilterDefinition(SS_Reporting.geDataFilterType.All, strDefault, string.Empty));
             }
