@@ -11,3 +11,6 @@ CREATE TABLE [ComboOption] (
 INSERT INTO [ComboOption] ([HelpContextID], [CodeNumber], [DisplayText]) VALUES (2040191, 0, 'Active');
 INSERT INTO [ComboOption] ([HelpContextID], [CodeNumber], [DisplayText]) VALUES (2040192, 0, 'Visitor');
 INSERT INTO [ComboOption] ([HelpContextID], [CodeNumber], [DisplayText]) VALUES (2040193, 4, 'Visitor');
+-- The visitor definition (Attendance Tools/Settings, "Define a visitor"): a participation whose row here has CodeText
+-- 'Y' is a visitor's. The Month at a Glance leaves out every participation listed here when it hides visitors.
+INSERT INTO [ComboOption] ([HelpContextID], [CodeNumber], [DisplayText], [CodeText]) VALUES (451000, 0, 'Visitor', 'Y');

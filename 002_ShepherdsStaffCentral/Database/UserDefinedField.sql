@@ -36,3 +36,10 @@ INSERT INTO [UserDefinedField] ([FieldID], [DisplayText], [FieldName]) VALUES
   (204080, 'Bible verse', 'BibleVerse'),
   (204081, 'Pastoral care', 'PastoralCare'),
   (204082, 'Service planning', 'ServicePlanning');
+-- The names of the five attendance types (SS_Project reads them by FieldID; Tools/Settings renames them).
+INSERT INTO [UserDefinedField] ([FieldID], [DisplayText], [FieldName]) VALUES
+  (499001, 'Worship', 'AttendanceType1'),
+  (499002, 'Communion', 'AttendanceType2'),
+  (499003, 'Sunday School', 'AttendanceType3'),
+  (499004, 'Other 1', 'AttendanceType4'),
+  (499005, 'Other 2', 'AttendanceType5');

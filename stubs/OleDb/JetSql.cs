@@ -111,7 +111,8 @@ namespace System.Data.OleDb
 
         // The columns of the outer SELECT that are one call whose type Jet fixes: Year, Month, Day and DatePart give
         // an Integer, IIF(c, True/False, True/False) too (Jet's True is an Integer -1), Sum a Double. Jet names a
-        // column x.c that has no alias "x.c" when another column of the list has the name c.
+        // column x.c that has no alias "x.c" when another column of the list has the name c, else "c" (SQLite names
+        // a column of a bracketed join "c:1" when the join holds another c).
         static void ColumnTypes(List<T> t, Result r)
         {
             int s = Next(t, 0), start = s + 1, depth = 0;
@@ -137,8 +138,8 @@ namespace System.Data.OleDb
             for (int k = items.Count - 1; k >= 0; k--)
             {
                 int head = items[k][0], alias = items[k][1], at = items[k][2], open = Next(t, head + 1);
-                if (items[k][3] == 1 && names[t[alias].Text.Trim('[', ']')] > 1)
-                    t.Insert(alias + 1, new T(K.Ident, " AS [" + t[head].Text.Trim('[', ']') + "." + t[alias].Text.Trim('[', ']') + "]"));
+                if (items[k][3] == 1)
+                    t.Insert(alias + 1, new T(K.Ident, " AS [" + (names[t[alias].Text.Trim('[', ']')] > 1 ? t[head].Text.Trim('[', ']') + "." : "") + t[alias].Text.Trim('[', ']') + "]"));
                 if (at > head && t[at].Up == "AS" && open < at && t[open].Text == "(" && Close(t, open) == Prev(t, at - 1))
                 {
                     List<int> args = Arguments(t, open);

@@ -695,9 +695,9 @@ namespace ShepherdsStaffCentral
                                         // stored detail record. bChecked turns true on the first
                                         // such type and stays true, so a person with several types
                                         // is counted once.
-                                        row[mucPrefix_HasType + (i + 1).ToString() + intPersonCounter.ToString(mucNumFormat)] = ((bool)rdr["HasType" + (i + 1).ToString()] ? mucCheckMark : null);
+                                        row[mucPrefix_HasType + (i + 1).ToString() + intPersonCounter.ToString(mucNumFormat)] = (rdr["HasType" + (i + 1).ToString()] is true ? mucCheckMark : null);
                                         if (!bChecked)          // make sure you stay checked
-                                            bChecked = ((bool)rdr["HasType" + (i + 1).ToString()] ? true : false);
+                                            bChecked = (rdr["HasType" + (i + 1).ToString()] is true);
                                     }
                                 }
 
@@ -748,9 +748,9 @@ namespace ShepherdsStaffCentral
                                     {
                                         if (mbEventHasAttType[i])
                                         {
-                                            row[mucPrefix_HasType + (i + 1).ToString() + intPersonCounter.ToString(mucNumFormat)] = ((bool)rdr["HasType" + (i + 1).ToString()] ? mucCheckMark : null);
+                                            row[mucPrefix_HasType + (i + 1).ToString() + intPersonCounter.ToString(mucNumFormat)] = (rdr["HasType" + (i + 1).ToString()] is true ? mucCheckMark : null);
                                             if (!bChecked)          // make sure you stay checked
-                                                bChecked = ((bool)rdr["HasType" + (i + 1).ToString()] ? true : false);
+                                                bChecked = (rdr["HasType" + (i + 1).ToString()] is true);
                                         }
                                     }
 

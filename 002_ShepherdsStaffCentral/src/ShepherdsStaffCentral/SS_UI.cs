@@ -381,7 +381,8 @@ namespace ShepherdsStaffCentral
 
         /// <summary>
         /// Fills a combo with keyed records of one kind (20: the attendance events, by name), after
-        /// an "(all)" item keyed 0 when asked, and selects intSelectKey.
+        /// an "(all)" item keyed 0 when asked, and selects intSelectKey; with 0 the first item (the "(all)" item, or
+        /// the first record).
         /// </summary>
         public static void LoadCombo_WithRecords(in OleDbConnection cnn, ref ComboBox cbo, int intListID, bool bIncludeAll = true, int intSelectKey = 0)
         {
@@ -398,6 +399,7 @@ namespace ShepherdsStaffCentral
                 }
             }
             if (intSelectKey > 0) FindKeyInKeyValuePairComboBox(ref cbo, intSelectKey);
+            else if (cbo.Items.Count > 0) cbo.SelectedIndex = 0;
         }
 
         /// <summary>Fills a combo with the distinct values entered in one column of a table.</summary>

@@ -1382,7 +1382,7 @@ namespace ShepherdsStaffCentral
                                     lblBatchGrid.Text = "Batches on " + strPath;
                                     lblBatchGrid.Refresh();
 
-                                    string strFileFormat = "ATTBATCH*" + strDBGuid + ".CTS.XML" + strPreviousFileFound;
+                                    string strFileFormat = "AttBatch*" + strDBGuid + ".CTS.XML" + strPreviousFileFound;
                                     string[] fileEntries = Directory.GetFiles(strPath, strFileFormat);
 
                                     for (int i = 0; i < fileEntries.Count(); i++)
@@ -1738,8 +1738,8 @@ namespace ShepherdsStaffCentral
                     str1 = str1.Substring(0, str1.Length - 1);
                 }
 
-                int intLastBackSlash = str1.LastIndexOf(@"\");
-                // No backslash, or one only at position 0, gives "***ERROR***".
+                int intLastBackSlash = str1.LastIndexOfAny(new[] { '\\', '/' });
+                // No backslash (or slash, as the file dialog gives it here), or one only at position 0, gives "***ERROR***".
                 if (intLastBackSlash < 1)
                 {
                     strPath = "***ERROR***";

@@ -8,8 +8,8 @@ namespace ShepherdsStaffCentral
 {
     /// <summary>
     /// Cleans up the attendance data of the database the connection string names: removes the
-    /// attendance records whose person or event no longer exists, then runs the program's
-    /// attendance repairs (event summary dates, last attended dates, year totals).
+    /// attendance records whose person or event no longer exists as the attendance grid's Delete
+    /// does, taking each off its event, person and year summaries.
     /// </summary>
     public class frmA_CleanUpAttendanceDetailRecords : Form
     {
@@ -27,7 +27,7 @@ namespace ShepherdsStaffCentral
             ClientSize = new Size(420, 170);
             Controls.Add(new Label
             {
-                Text = "Removes attendance records whose person or event has been deleted, then recalculates the event, person and year summaries.",
+                Text = "Removes attendance records whose person or event has been deleted, and takes them off the event, person and year summaries.",
                 Bounds = new Rectangle(12, 12, 396, 50)
             });
             lblResult.Bounds = new Rectangle(12, 70, 396, 50);
@@ -46,14 +46,11 @@ namespace ShepherdsStaffCentral
                 using (var cnn = new OleDbConnection(mstrConnString))
                 {
                     cnn.Open();
-                    var cmd = new OleDbCommand("DELETE FROM " + SS_DB.T_AttendanceDetail + " WHERE PersonID NOT IN (SELECT PersonID FROM " + SS_DB.T_People +
-                        ") OR EventID NOT IN (SELECT EventID FROM " + SS_DB.T_AttendanceEvent + ")", cnn);
-                    int intRemoved = cmd.ExecuteNonQuery();
-                    bool bRepaired = SS_Data.RepairData_BadEventSummaryDateBug(in cnn)
-                        && SS_Data.RepairData_AttendanceSummaryLastAttendedDates(in cnn)
-                        && SS_Data.RepairData_RecalculateAttendanceYearSummaries(in cnn);
+                    var cmd = new OleDbCommand("SELECT a.AttendanceDetailID, (SELECT " + SS_DB.SQL_PersonNameLastFirstMiddle + " FROM " + SS_DB.T_People + " AS p WHERE p.PersonID = a.PersonID) AS PersonName FROM " +
+                        SS_DB.T_AttendanceDetail + " AS a WHERE a.PersonID NOT IN (SELECT PersonID FROM " + SS_DB.T_People + ") OR a.EventID NOT IN (SELECT EventID FROM " + SS_DB.T_AttendanceEvent + ")", cnn);
+                    int intRemoved = frmSS_Attendance.DeleteAttendanceDetails(cmd);
                     SS_Security.InsertAuditLogEntry(in cnn, SS_Security.gAuditLog_Attendance, "Cleaned up the attendance data (" + intRemoved.ToString() + " records removed)", MethodBase.GetCurrentMethod().Name);
-                    lblResult.Text = intRemoved.ToString("N0") + " attendance record(s) removed. " + (bRepaired ? "The summaries were recalculated." : "The summaries could not all be recalculated.");
+                    lblResult.Text = intRemoved < 0 ? "The attendance records could not all be removed." : intRemoved.ToString("N0") + " attendance record(s) removed, and taken off the summaries.";
                 }
                 btnCleanUp.Enabled = false;
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Drawing;
 using System.Reflection;
@@ -8,7 +9,8 @@ namespace ShepherdsStaffCentral
 {
     /// <summary>
     /// Adds, edits or copies an attendance event (the Event table): its name, description, whether
-    /// it is active and which of the five attendance types it takes. The constructor takes the
+    /// it is active, which of the five attendance types it takes and who is enrolled in it (EventEnrollee,
+    /// chosen in frmA_EnrolleeAddWindow and saved with the event). The constructor takes the
     /// mode first (0 add, 1 edit, 2 copy), then the event's ID. After a save RecordID is the
     /// event's ID and HasDataChanged is true.
     /// </summary>
@@ -25,6 +27,10 @@ namespace ShepherdsStaffCentral
         private readonly CheckBox[] chkTypes = new CheckBox[5];
         private readonly CtlSSButton btnSave = new CtlSSButton { Text = "Save" };
         private readonly CtlSSButton btnCancel = new CtlSSButton { Text = "Cancel" };
+        private readonly ListBox lboEnrollees = new ListBox { DisplayMember = SS_Data.SS_ValueFieldName };
+        private readonly CtlSSButton btnEnrollees = new CtlSSButton { Text = "Add/remove enrollees" };
+        private List<SS_Data.SS_KeyValuePair> lstEnrollees = new List<SS_Data.SS_KeyValuePair>();
+        private frmA_EnrolleeAddWindow frmEnrollees;     // the people last chosen, saved with the event
 
         public frmA_EventAddEditCopy(byte bytAddEditMode, int intRecordID)
         {
@@ -33,7 +39,7 @@ namespace ShepherdsStaffCentral
             Text = (AddEditMode == (byte)SS_UI.AddEditMode.Edit ? "Edit" : AddEditMode == (byte)SS_UI.AddEditMode.Copy ? "Copy" : "Add") + " an event";
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = MinimizeBox = false;
-            ClientSize = new Size(380, 290);
+            ClientSize = new Size(640, 290);
             Controls.Add(new Label { Text = "Event name", Location = new Point(12, 15), AutoSize = true });
             txtEventName.SetBounds(110, 12, 255, 22);
             Controls.Add(new Label { Text = "Description", Location = new Point(12, 45), AutoSize = true });
@@ -47,8 +53,14 @@ namespace ShepherdsStaffCentral
                 Controls.Add(chkTypes[i]);
             }
             SS_UI.FillAttendanceTypeCheckboxesWithUserDefinedTypes(ref chkTypes);
-            btnSave.SetBounds(190, 250, 85, 28);
-            btnCancel.SetBounds(280, 250, 85, 28);
+            Controls.Add(new Label { Text = "Enrollees", Location = new Point(385, 15), AutoSize = true });
+            lboEnrollees.SetBounds(385, 35, 240, 170);
+            btnEnrollees.SetBounds(385, 210, 160, 28);
+            btnEnrollees.Click += btnEnrollees_Click;
+            FormClosed += (s, e) => frmEnrollees?.Dispose();
+            Controls.AddRange(new Control[] { lboEnrollees, btnEnrollees });
+            btnSave.SetBounds(450, 250, 85, 28);
+            btnCancel.SetBounds(540, 250, 85, 28);
             btnCancel.DialogResult = DialogResult.Cancel;
             Controls.AddRange(new Control[] { btnSave, btnCancel });
             AcceptButton = btnSave;
@@ -69,8 +81,17 @@ namespace ShepherdsStaffCentral
                     {
                         cnn.Open();
                         clsEvent.DB_Read(cnn, RecordID);
+                        if (AddEditMode == (byte)SS_UI.AddEditMode.Edit)
+                        {
+                            var cmd = new OleDbCommand("SELECT p.PersonID, " + SS_DB.SQL_PersonNameLastFirstMiddle + " AS PersonName FROM " + SS_DB.T_EventEnrollee +
+                                " AS e INNER JOIN " + SS_DB.T_People + " AS p ON e.EnrolleeID = p.PersonID WHERE e.EventID = ? ORDER BY p.LastName, p.FirstName", cnn);
+                            cmd.Parameters.AddWithValue("@EventID", RecordID);
+                            using (OleDbDataReader rdr = cmd.ExecuteReader())
+                                while (rdr.Read()) lstEnrollees.Add(new SS_Data.SS_KeyValuePair((int)rdr["PersonID"], TypeExtensions.ConvertNullToString(rdr, "PersonName")));
+                        }
                     }
                 }
+                lboEnrollees.DataSource = lstEnrollees;
                 txtEventName.Text = AddEditMode == (byte)SS_UI.AddEditMode.Copy ? "Copy of " + clsEvent.EventName : clsEvent.EventName;
                 txtDescription.Text = clsEvent.Description;
                 chkIsActive.Checked = clsEvent.IsActive;
@@ -122,6 +143,11 @@ namespace ShepherdsStaffCentral
                         RecordID = clsEvent.GetEventID(cnn, strName);
                         SS_Security.InsertAuditLogEntry(in cnn, SS_Security.gAuditLog_Attendance, "Added the event " + SS_DB.QuoteIt(strName), MethodBase.GetCurrentMethod().Name);
                     }
+                    if (frmEnrollees != null)
+                    {
+                        frmEnrollees.EventID = RecordID;
+                        if (!frmEnrollees.AddEditEnrollees(cnn)) return;
+                    }
                 }
                 HasDataChanged = true;
                 DialogResult = DialogResult.OK;
@@ -130,6 +156,22 @@ namespace ShepherdsStaffCentral
             {
                 SS_ErrorHandling.ProcessError(this, ex, "0", MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
             }
+        }
+
+        // The enrollee window lists everyone, the event's enrollees on its right; Continue hands the choice back.
+        private void btnEnrollees_Click(object sender, EventArgs e)
+        {
+            var frm = new frmA_EnrolleeAddWindow(RecordID, lstEnrollees, false);
+            SS_UI.CenterFormToParent(frm, this);
+            if (frm.ShowDialog(this) != DialogResult.OK)
+            {
+                frm.Dispose();
+                return;
+            }
+            frmEnrollees?.Dispose();
+            frmEnrollees = frm;
+            lstEnrollees = frm.SelectedEnrollees;
+            lboEnrollees.DataSource = lstEnrollees;
         }
     }
 }

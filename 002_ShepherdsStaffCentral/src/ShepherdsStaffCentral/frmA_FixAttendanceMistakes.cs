@@ -9,8 +9,8 @@ namespace ShepherdsStaffCentral
 {
     /// <summary>
     /// Fixes an attendance posting made by mistake: for the chosen event and date it shows how
-    /// many attendance records were posted and, when asked, removes them with the event's summary
-    /// for that date, then recalculates the last attended dates and the year totals.
+    /// many attendance records were posted and, when asked, removes them as the attendance grid's
+    /// Delete does, taking each off the event's summary for that date, the person's and the year's.
     /// </summary>
     public class frmA_FixAttendanceMistakes : Form
     {
@@ -79,10 +79,8 @@ namespace ShepherdsStaffCentral
                 using (var cnn = new OleDbConnection(mstrConnString))
                 {
                     cnn.Open();
-                    int intRemoved = PostingCommand(cnn, "DELETE FROM " + SS_DB.T_AttendanceDetail).ExecuteNonQuery();
-                    PostingCommand(cnn, "DELETE FROM " + SS_DB.T_AttEventSummaryByDate).ExecuteNonQuery();
-                    SS_Data.RepairData_AttendanceSummaryLastAttendedDates(in cnn);
-                    SS_Data.RepairData_RecalculateAttendanceYearSummaries(in cnn);
+                    int intRemoved = frmSS_Attendance.DeleteAttendanceDetails(PostingCommand(cnn, "SELECT a.AttendanceDetailID, (SELECT " + SS_DB.SQL_PersonNameLastFirstMiddle +
+                        " FROM " + SS_DB.T_People + " AS p WHERE p.PersonID = a.PersonID) AS PersonName FROM " + SS_DB.T_AttendanceDetail + " AS a"));
                     SS_Security.InsertAuditLogEntry(in cnn, SS_Security.gAuditLog_Attendance, "Removed " + intRemoved.ToString() + " attendance records posted for " + SS_DB.QuoteIt(cboEvent.Text) + " (" + dtpDate.Value.ToShortDateString() + ")", MethodBase.GetCurrentMethod().Name);
                 }
                 ShowCount();

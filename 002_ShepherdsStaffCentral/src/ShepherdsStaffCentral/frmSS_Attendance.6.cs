@@ -290,6 +290,30 @@ namespace ShepherdsStaffCentral
 
         public bool DeleteFromGrid_AttendanceDetail(ref DataGridViewSelectedRowCollection rows)
         {
+            var lstRecords = new System.Collections.Generic.List<SS_Data.SS_KeyValuePair>();
+            foreach (DataGridViewRow row in rows)
+                lstRecords.Add(new SS_Data.SS_KeyValuePair((int)row.Cells["AttendanceDetailID"].Value, (string)row.Cells["PersonName"].Value));
+            return DeleteAttendanceDetails(lstRecords);
+        }
+
+        /// <summary>
+        /// Deletes the attendance records the query names (AttendanceDetailID, PersonName) as DeleteAttendanceDetails
+        /// does; returns how many, or -1 when one could not be deleted.
+        /// </summary>
+        public static int DeleteAttendanceDetails(OleDbCommand cmdRecords)
+        {
+            var lstRecords = new System.Collections.Generic.List<SS_Data.SS_KeyValuePair>();
+            using (OleDbDataReader rdr = cmdRecords.ExecuteReader())
+                while (rdr.Read()) lstRecords.Add(new SS_Data.SS_KeyValuePair((int)rdr["AttendanceDetailID"], TypeExtensions.ConvertNullToString(rdr, "PersonName")));
+            return DeleteAttendanceDetails(lstRecords) ? lstRecords.Count : -1;
+        }
+
+        /// <summary>
+        /// Deletes the attendance records (each an AttendanceDetailID with the person's name for the audit log) and
+        /// takes each off its event, person and year summaries: the grid's Delete, and the Fix and Clean up tools.
+        /// </summary>
+        public static bool DeleteAttendanceDetails(System.Collections.Generic.List<SS_Data.SS_KeyValuePair> rows)
+        {
             try
             {
                 var oAttDetail = new Cls_AttendanceDetail();
@@ -319,8 +343,8 @@ namespace ShepherdsStaffCentral
                         // transaction objects passed to the calls below take part in the deletes.
                         cnn.CreateCommand().Transaction = oTransaction;
 
-                        iAttendanceDetailID = (int)rows[i].Cells["AttendanceDetailID"].Value;
-                        sPersonName = (string)rows[i].Cells["PersonName"].Value;
+                        iAttendanceDetailID = rows[i].Key;
+                        sPersonName = rows[i].Value;
 
                         // Read in the attendance detail that is selected to delete...
                         oAttDetail.DB_Read(cnn, iAttendanceDetailID, oTransaction);
@@ -373,7 +397,7 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                SS_ErrorHandling.ProcessError(this, ex, (string)string.Empty, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                SS_ErrorHandling.ProcessError(ex, (string)string.Empty, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name);
                 return false;
             }
         }
