@@ -131,6 +131,7 @@ namespace ShepherdsStaffCentral
                     clsEvent.Type3 = chkTypes[2].Checked;
                     clsEvent.Type4 = chkTypes[3].Checked;
                     clsEvent.Type5 = chkTypes[4].Checked;
+                    clsEvent.EnrolleeCount = lstEnrollees.Count;
                     if (AddEditMode == (byte)SS_UI.AddEditMode.Edit)
                     {
                         clsEvent.DB_Update(cnn, RecordID);
