@@ -3,6 +3,7 @@ using System;
 using ssc::System.Data.OleDb;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ssc::ShepherdsStaffCentral;
@@ -77,6 +78,241 @@ namespace Tests
                 var cmd = new OleDbCommand("SELECT COUNT(*) FROM AttendanceDetail WHERE PersonID = 7 AND EventID = 3 AND Type1 = True", cnn);
                 Assert.Equal(1, Convert.ToInt32(cmd.ExecuteScalar()));
             }
+        }
+            // Runs act while a timer hands each dialog it opens to answer; an error report fails the test.
+        private static void WithDialogs(Action act, Action<Form> answer)
+        {
+            bool bError = false;
+            using (var tmr = new Timer { Interval = 150 })
+            {
+                tmr.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                        if (f is frmU_ErrorReport) { bError = true; f.Close(); }
+                        else try { answer(f); } catch { bError = true; f.Close(); }
+                };
+                tmr.Start();
+                act();
+            }
+            Assert.False(bError);
+        }
+
+        private static void Click(Form f, string strText) => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == strText).PerformClick();
+
+        // A batch of event 3 on 3/1/2026 holding Mary (Worship); John, of her household, is not in it.
+        private static StaffDatabase CreateBatch()
+        {
+            StaffDatabase db = CreateDatabase();
+            db.Run("INSERT INTO Households (HouseID, HouseholdName) VALUES (1, 'Smith')");
+            db.Run("INSERT INTO People (PersonID, HouseID, HouseholdPosition, LastName, FirstName) VALUES (8, 1, 2, 'Smith', 'John')");
+            db.Run("INSERT INTO AttendanceBatch (BatchID, EventID, EventDate, UserID) VALUES (1, 3, '2026-03-01 00:00:00', 'SYSADMIN')");
+            db.Run("INSERT INTO Attendance (BatchID, PersonID, Type1) VALUES (1, 7, -1)");
+            return db;
+        }
+
+        // Advanced batch entry (its batch grid reads a bracketed join) lists the batch's people and the possible attendees.
+        [Fact]
+        public void AdvancedBatchEntry_ListsTheBatchAndThePossibleAttendees()
+        {
+            using StaffDatabase db = CreateBatch();
+            using (var frm = new frmA_BatchEntryAdvanced(1))
+                WithDialogs(() =>
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    DataGridView grdBatch = Field<DataGridView>(frm, "grdAttendeesInBatch"), grdPossible = Field<DataGridView>(frm, "grdPossibleAttendees");
+                    Assert.Equal(new[] { "Smith, Mary" }, grdBatch.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Full Name"].Value.ToString().Trim()));
+                    Assert.Equal(new[] { "Smith, John" }, grdPossible.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Full Name"].Value.ToString().Trim()));
+                    Assert.Equal("Smith", grdBatch.Rows[0].Cells["Household"].Value);
+                    frm.Close();
+                }, f => f.Close());
+        }
+
+        // Basic batch entry lists the household with Mary ticked and John, who is not in the batch yet, unticked.
+        [Fact]
+        public void BasicBatchEntry_ListsThePeopleWithTheirTicks()
+        {
+            using StaffDatabase db = CreateBatch();
+            using (var frm = new frmA_BatchEntryBasic(1))
+                WithDialogs(() =>
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    DataGridViewRow row = Field<DataGridView>(frm, "grdBatchEntry").Rows[0];
+                    Assert.Equal(new object[] { "Smith", "Mary", "✔", "John" }, new[] { "HHName", "PersonFirstName01", "PersonHasType101", "PersonFirstName02" }.Select(c => row.Cells[c].Value));
+                    Assert.True(row.Cells["PersonHasType102"].Value is DBNull || row.Cells["PersonHasType102"].Value == null);
+                    frm.Close();
+                }, f => f.Close());
+        }
+
+        // A batch exported to a folder is listed when a file of that folder is chosen for import, and imported back.
+        [Fact]
+        public void BatchExportThenImport_BringsTheBatchBack()
+        {
+            using StaffDatabase db = CreateBatch();
+            db.Run("UPDATE Version SET DatabaseID = ?", StaffDatabase.Guid32);
+            string strFolder = Path.Combine(db.Dir, "batches");
+            Directory.CreateDirectory(strFolder);
+            using (var frm = new frmA_BatchImportExport(200))
+                WithDialogs(() =>
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Field<CtlSSButton>(frm, "btnOK").PerformClick();
+                    Assert.Single(Directory.GetFiles(strFolder, "AttBatch_3_03-01-2026_1_*.CTS.XML"));
+                    db.Run("DELETE FROM Attendance");
+                    db.Run("DELETE FROM AttendanceBatch");
+                    Field<RadioButton>(frm, "rdoActionImport").Checked = true;
+                    CheckedListBox lbo = Field<CheckedListBox>(frm, "lboImportBatches");
+                    Assert.Equal(1, lbo.Items.Count);
+                    lbo.SetItemChecked(0, true);
+                    Field<CtlSSButton>(frm, "btnOK").PerformClick();
+                }, f =>
+                {
+                    // The folder and file dialogs (Mono's) are given the folder and its file; the export's "open the location?" is answered No.
+                    var dlg = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f);
+                    if (dlg is FolderBrowserDialog fbd) fbd.SelectedPath = strFolder;
+                    if (dlg is OpenFileDialog) f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = Directory.GetFiles(strFolder)[0];
+                    Click(f, dlg is FolderBrowserDialog ? "OK" : dlg is OpenFileDialog ? "Open" : "No");
+                });
+            Assert.Equal("3|2026-03-01 00:00:00|7|-1", db.Run("SELECT b.EventID || '|' || b.EventDate || '|' || a.PersonID || '|' || a.Type1 FROM AttendanceBatch AS b INNER JOIN Attendance AS a ON a.BatchID = b.BatchID"));
+        }
+
+        // The event form enrolls people through the enrollee window: two people in two events, which the Enrollees grid's view lists.
+        [Fact]
+        public void EventForm_EnrollsTwoPeopleInTwoEvents()
+        {
+            using StaffDatabase db = CreateDatabase();
+            db.Run("INSERT INTO People (PersonID, HouseID, HouseholdPosition, LastName, FirstName) VALUES (8, 1, 2, 'Smith', 'John')");
+            db.Run("INSERT INTO Event (EventID, EventName, IsActive, Type1) VALUES (4, 'Bible Study', True, True)");
+            foreach (int intEventID in new[] { 3, 4 })
+                using (var frm = new frmA_EventAddEditCopy((byte)SS_UI.AddEditMode.Edit, intEventID))
+                    WithDialogs(() =>
+                    {
+                        frm.Show();
+                        Application.DoEvents();
+                        Field<CtlSSButton>(frm, "btnEnrollees").PerformClick();
+                        Field<CtlSSButton>(frm, "btnSave").PerformClick();
+                        Assert.Equal(DialogResult.OK, frm.DialogResult);
+                    }, f =>
+                    {
+                        if (f is frmA_EnrolleeAddWindow)
+                        {
+                            ListBox lbo = Field<CtlSSListBox>(f, "lboPossibleEnrolleeList").ListBoxControl;
+                            while (lbo.Items.Count > 0)
+                            {
+                                lbo.SelectedIndex = 0;
+                                Field<CtlSSButton>(f, "btnAddOne").PerformClick();
+                            }
+                            Field<CtlSSButton>(f, "btnContinue").PerformClick();
+                        }
+                    });
+            Assert.Equal("Bible Study: Smith, John|Bible Study: Smith, Mary|Sunday Worship: Smith, John|Sunday Worship: Smith, Mary",
+                db.Run("SELECT group_concat(EventName || ': ' || PersonName, '|') FROM (SELECT * FROM AttEventEnrolleesGrid_vw ORDER BY EventName, PersonName)"));
+            Assert.Equal(2, Convert.ToInt32(db.Run("SELECT EnrolleeCount FROM Event WHERE EventID = 4")));
+        }
+
+        // By person / event opens on the first event by name.
+        [Fact]
+        public void ByPersonByEvent_OpensOnTheFirstEvent()
+        {
+            using StaffDatabase db = CreateDatabase();
+            db.Run("INSERT INTO Event (EventID, EventName, IsActive, Type1) VALUES (4, 'Bible Study', True, True)");
+            using (var frm = new frmSS_Attendance(0))
+            {
+                frm.Show();
+                Application.DoEvents();
+                Assert.Equal(4, ((SS_Data.SS_KeyValuePair)Field<ComboBox>(frm, "cboEventByPersonByEvent").SelectedItem).Key);
+                frm.Close();
+            }
+        }
+    
+
+        // Fix posting mistakes and Clean up take each record they remove off its event's, person's and year's summaries.
+        [Fact]
+        public void FixAndCleanUp_TakeTheRecordsOffTheSummaries()
+        {
+            using StaffDatabase db = CreateDatabase();
+            db.Run("INSERT INTO People (PersonID, HouseID, HouseholdPosition, LastName, FirstName) VALUES (8, 1, 2, 'Smith', 'John')");
+            foreach (var (intPersonID, strDate) in new[] { (7, "3/1/2026"), (8, "3/1/2026"), (8, "3/8/2026") })
+                using (var frm = new frmA_AttendanceDetailAddEditCopy(0, (byte)SS_UI.AddEditMode.Add))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    ComboBox cboPerson = Field<ComboBox>(frm, "cboPersonNames"), cboEvent = Field<ComboBox>(frm, "cboEventNames");
+                    SS_UI.FindKeyInKeyValuePairComboBox(ref cboPerson, intPersonID);
+                    SS_UI.FindKeyInKeyValuePairComboBox(ref cboEvent, 3);
+                    Field<CtlSSDateBox>(frm, "ctlDatebox1").DateBoxText = strDate;
+                    Field<CheckBox>(frm, "chkType1").Checked = true;
+                    Field<CtlSSButton>(frm, "btnSave").PerformClick();
+                }
+            string Summaries() => (string)db.Run("SELECT (SELECT group_concat(PersonID || ':' || Total || ':' || ifnull(LastAttendedType1, ''), ',') FROM AttendanceSummary) || '|' || " +
+                "(SELECT group_concat(TotalType1, ',') FROM (SELECT TotalType1 FROM EventSummary ORDER BY [Date])) || '|' || (SELECT TotalType1 FROM AttendanceYearSummary)");
+            Assert.Equal("7:1:2026-03-01 00:00:00,8:2:2026-03-08 00:00:00|2,1|3", Summaries());
+
+            using (var frm = new frmA_FixAttendanceMistakes(SS_Project.Cls_Project.DbConnString))
+                WithDialogs(() =>
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    ComboBox cboEvent = Field<ComboBox>(frm, "cboEvent");
+                    SS_UI.FindKeyInKeyValuePairComboBox(ref cboEvent, 3);
+                    Field<DateTimePicker>(frm, "dtpDate").Value = new DateTime(2026, 3, 1);
+                    Field<CtlSSButton>(frm, "btnRemove").PerformClick();
+                }, f => Click(f, "Yes"));
+            Assert.Equal("7:0:,8:1:2026-03-08 00:00:00|0,1|1", Summaries());
+
+            db.Run("DELETE FROM People WHERE PersonID = 8");
+            using (var frm = new frmA_CleanUpAttendanceDetailRecords(SS_Project.Cls_Project.DbConnString))
+                WithDialogs(() =>
+                {
+                    frm.Show();
+                    Field<CtlSSButton>(frm, "btnCleanUp").PerformClick();
+                }, f => f.Close());
+            Assert.Equal("7:0:,8:0:|0,0|0", Summaries());
+            Assert.Equal(0, Convert.ToInt32(db.Run("SELECT COUNT(*) FROM AttendanceDetail")));
+        }
+
+        // A fresh database holds the attendance type names, so a rename is read back at the next start, and the visitor definition (Visitor).
+        [Fact]
+        public void FreshDatabase_KeepsARenamedAttendanceTypeAndDefinesVisitors()
+        {
+            using StaffDatabase db = new StaffDatabase();
+            try
+            {
+                Assert.True(SS_Project.Cls_Project.UpdateAttendanceTypeName(4, "Youth Group"));
+                SS_Project.Cls_Project.UDF_AttendanceType4 = "Other 1";
+                using (var cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
+                {
+                    cnn.Open();
+                    Assert.True(SS_Project.Cls_Project.DB_Read(cnn));
+                    Assert.Equal("('Visitor')", SS_Project.Cls_Project.GetUserDefinedVisitorsDefinitionINClause(cnn));
+                }
+                Assert.Equal("Youth Group", SS_Project.Cls_Project.GetAttendanceTypeName(4));
+            }
+            finally
+            {
+                SS_Project.Cls_Project.UDF_AttendanceType4 = "Other 1";
+            }
+        }
+
+        // The year summary form saves the non-visitors and visitors of a type, and their sum as its total.
+        [Fact]
+        public void YearSummaryForm_SavesNonVisitorsAndVisitors()
+        {
+            using StaffDatabase db = new StaffDatabase();
+            using (var frm = new frmA_YearSummaryAddEditCopy(0, (byte)SS_UI.AddEditMode.Add))
+            {
+                frm.Show();
+                Application.DoEvents();
+                Field<NumericUpDown>(frm, "updnYear").Value = 2025;
+                Field<NumericUpDown[]>(frm, "updnNonV")[0].Value = 120;
+                Field<NumericUpDown[]>(frm, "updnV")[0].Value = 15;
+                Field<NumericUpDown[]>(frm, "updnEvents")[0].Value = 52;
+                Field<CtlSSButton>(frm, "btnSave").PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            Assert.Equal("135|120|15|52", db.Run("SELECT TotalType1 || '|' || TotalType1NonV || '|' || TotalType1V || '|' || EventsType1 FROM AttendanceYearSummary WHERE [Year] = 2025"));
         }
     }
 }
