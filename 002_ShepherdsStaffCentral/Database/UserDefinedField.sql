@@ -56,3 +56,10 @@ INSERT INTO [UserDefinedField] ([FieldID], [DisplayText], [FieldName]) VALUES
   (601671, 'Assistant', 'RouteSummaryOption2'),
   (601680, 'Summary text 1', 'RouteSummaryText1'),
   (601681, 'Summary text 2', 'RouteSummaryText2');
+-- The names of the five attendance types (SS_Project reads them by FieldID; Tools/Settings renames them).
+INSERT INTO [UserDefinedField] ([FieldID], [DisplayText], [FieldName]) VALUES
+  (499001, 'Worship', 'AttendanceType1'),
+  (499002, 'Communion', 'AttendanceType2'),
+  (499003, 'Sunday School', 'AttendanceType3'),
+  (499004, 'Other 1', 'AttendanceType4'),
+  (499005, 'Other 2', 'AttendanceType5');
