@@ -44,5 +44,42 @@ namespace Tests
                 Assert.Equal("Grace Chapel", db.Run("SELECT ChurchName FROM ParishInfo"));
             }
         }
+
+        [Fact]
+        public void PhotoBackup_ZipsPhotosAndAttachments_RestoreOnlyMissingBringsADeletedPhotoBack()
+        {
+            using (var db = new StaffDatabase())
+            using (var closer = new Timer { Interval = 100 })
+            {
+                closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) if (f.GetType().Name == "MessageBoxForm") f.Close(); };
+                closer.Start();
+                System.IO.Directory.CreateDirectory(db.Dir + "/SS-Photos");
+                System.IO.Directory.CreateDirectory(db.Dir + "/SS-Attachments");
+                System.IO.File.WriteAllText(db.Dir + "/SS-Photos/P-mary.jpg", "photo of Mary");
+                System.IO.File.WriteAllText(db.Dir + "/SS-Attachments/letter.txt", "a letter");
+                db.Run("INSERT INTO People (PersonID, FirstName, LastName, PhotoFilename) VALUES (1, 'Mary', 'Smith', 'P-mary.jpg')");
+                db.Run("INSERT INTO Attachment (RecordID, TableName, FileName) VALUES (1, 'People', 'letter.txt')");
+                string strZip = db.Dir + "\\photos_" + StaffDatabase.Guid32 + ".PTS";
+                using (var frm = new frmU_BackupRestore(0, 2))
+                {
+                    Call(frm, "frmBackUpForm_Shown", null, EventArgs.Empty);
+                    Field<RadioButton>(frm, "rdoPreviousPhotosLocations").Checked = true;
+                    Field<Label>(frm, "lblZipFileName4Photos").Text = strZip;
+                    Call(frm, "btnBackupPhotos_Click", null, EventArgs.Empty);
+                    Assert.StartsWith("BACKUP PHOTOS\t1\t", frm.mstrBackupStatus);
+                }
+                using (ZipFile zip = ZipFile.Read(db.Dir + "/photos_" + StaffDatabase.Guid32 + ".PTS"))
+                    Assert.Equal(new[] { "LETTER.TXT", "P-MARY.JPG" }, zip.Entries.Select(e => e.FileName.ToUpper()).Where(n => !n.EndsWith(".HVTXT")).OrderBy(n => n));
+
+                System.IO.File.Delete(db.Dir + "/SS-Photos/P-mary.jpg");
+                using (var frm = new frmU_BackupRestore(0, 2))
+                {
+                    Call(frm, "frmBackUpForm_Shown", null, EventArgs.Empty);
+                    Field<RadioButton>(frm, "rdoRestoreOnlyMissingImages").Checked = true;
+                    Call(frm, "btnRestorePhotos_Click", null, EventArgs.Empty);
+                }
+                Assert.Equal("photo of Mary", System.IO.File.ReadAllText(db.Dir + "/SS-Photos/P-mary.jpg"));
+            }
+        }
     }
 }

@@ -68,12 +68,6 @@ namespace ShepherdsStaffCentral
                     }
                 }
             }
-            // Leaves the shared connection closed whatever state it was in on entry. Callers that
-            // need mcnn afterwards must reopen it.
-            if (mcnn.State.ToString().ToUpper() == "OPEN")
-            {
-                mcnn.Close();
-            }
         }
         #endregion
     private byte mbytComparisonBetweenBackupAndCurrentDatabase = 1;
