@@ -135,10 +135,30 @@ namespace ShepherdsStaffCentral
             }
         }
 
+        /// <summary>
+        /// Keeps the edition picked in General.Edition, which the program reads at start, and in
+        /// Cls_Project.SoftwareEdition; the dialog then closes with OK so the caller shows it.
+        /// </summary>
         private bool ChangeEdition()
         {
             try
             {
+                geSoftwareEdition eEdition = rdoEditionLutheran.Checked ? geSoftwareEdition.Lutheran
+                    : rdoEditionUnitedMethodist.Checked ? geSoftwareEdition.UnitedMethodist
+                    : rdoEditionSouthernBaptist.Checked ? geSoftwareEdition.SouthernBaptist
+                    : rdoEditionPresbyterian.Checked ? geSoftwareEdition.Presbyterian
+                    : rdoEditionAssemblyOfGod.Checked ? geSoftwareEdition.AssemblyOfGod
+                    : rdoEditionCatholic.Checked ? geSoftwareEdition.Catholic
+                    : geSoftwareEdition.Standard;
+                using (var cnn = new System.Data.OleDb.OleDbConnection(Cls_Project.DbConnString))
+                {
+                    cnn.Open();
+                    var cmd = new System.Data.OleDb.OleDbCommand("UPDATE [General] SET Edition = @Edition;", cnn);
+                    cmd.Parameters.AddWithValue("@Edition", (byte)eEdition);
+                    cmd.ExecuteNonQuery();
+                }
+                Cls_Project.SoftwareEdition = (byte)eEdition;
+                DialogResult = DialogResult.OK;
                 return true;
             }
             catch (Exception ex)

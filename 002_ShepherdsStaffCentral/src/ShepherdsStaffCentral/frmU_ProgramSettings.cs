@@ -267,6 +267,7 @@ namespace ShepherdsStaffCentral
             txtChurchAddress2.Text = SS_Project.Cls_Project.ChurchAddress2;
             txtChurchCity.Text = SS_Project.Cls_Project.ChurchCity;
             txtChurchState.Text = SS_Project.Cls_Project.ChurchState;
+            txtChurchPostalCode.Text = SS_Project.Cls_Project.ChurchPostalCode;
             txtChurchCountry.Text = SS_Project.Cls_Project.ChurchCountry;
             txtChurchPhone.Text = SS_Project.Cls_Project.ChurchPhone;
             txtChurchEmailAddress.Text = SS_Project.Cls_Project.ChurchEmail;
