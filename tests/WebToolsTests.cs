@@ -82,5 +82,36 @@ namespace Tests
                 }
             }
         }
+
+        // The main window's Utilities > WebTools opens the manager modal, so its Close closes it; the menu no longer
+        // holds the routes made for the other version's postal and caller-list classes, nor the denomination repeats.
+        [Fact]
+        public void MainMenu_WebToolsOpensModalAndClosesWithClose_RepeatedRoutesAreGone()
+        {
+            using (var db = new StaffDatabase())
+            using (var frm = new frmMDI_Central("", "", 0))
+            using (var closer = new Timer { Interval = 100 })
+            {
+                var menu = (MenuStrip)typeof(frmMDI_Central).GetField("menuMain", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+                var lstItems = menu.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).Select(i => i.Text).ToList();
+                foreach (string strGone in new[] { "Member caller lists", "Postal import/export", "United Methodist report", "WELS report" })
+                    Assert.False(lstItems.Contains(strGone), strGone);
+                bool bolWasModal = false;
+                closer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        if (f.GetType().Name == "MessageBoxForm") f.Close();
+                        else if (f is frmWebToolsManager mgr && mgr.Visible)
+                        {
+                            bolWasModal = mgr.Modal;
+                            mgr.BeginInvoke(new System.Action(((Button)typeof(frmWebToolsManager).GetField("btnClose", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(mgr)).PerformClick));
+                        }
+                };
+                closer.Start();
+                ((ToolStripMenuItem)menu.Items.Cast<ToolStripMenuItem>().Single(m => m.Text == "&Utilities").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "&WebTools")).PerformClick();
+                Assert.True(bolWasModal);
+                Assert.Empty(Application.OpenForms.OfType<frmWebToolsManager>());
+            }
+        }
     }
 }

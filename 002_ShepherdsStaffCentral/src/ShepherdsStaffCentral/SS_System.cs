@@ -433,11 +433,13 @@ namespace ShepherdsStaffCentral
         {
             try
             {
-                var startInfo = new ProcessStartInfo(strProgFilePath);
+                // The program and the files it is handed get this system's separator (the code's paths use
+                // backslashes, which only this process maps).
+                var startInfo = new ProcessStartInfo(strProgFilePath.Replace('\\', Path.DirectorySeparatorChar));
                 // Shell execute is needed for the "open" verb and for opening documents by their
                 // file association rather than only running executables.
                 startInfo.UseShellExecute = true;
-                startInfo.Arguments = strArgs;
+                startInfo.Arguments = strArgs.Replace('\\', Path.DirectorySeparatorChar);
                 startInfo.Verb = "open";
                 System.Diagnostics.Process.Start(startInfo);
                 return string.Empty;

@@ -238,17 +238,13 @@ namespace ShepherdsStaffCentral
             AddScreen(mnuReports, "&Subgroups", () => new frmSubgroupsGrid());
             AddScreen(mnuReports, "&Labels", () => new frmR_Labels(HeightAdjustment));
             AddScreen(mnuReports, "&Report writer", () => new frmR_ReportWriter(HeightAdjustment));
-            AddScreen(mnuReports, "United Methodist report", () => new frmR_DenominationUM());
-            AddScreen(mnuReports, "WELS report", () => new frmR_DenominationWELS());
             menuMain.Items.Add(mnuReports);
 
             var mnuUtilities = new ToolStripMenuItem("&Utilities");
             AddScreen(mnuUtilities, "Program settings", () => new frmU_ProgramSettings(0));
-            AddScreen(mnuUtilities, "Member caller lists", () => new frmU_MemberCallerLists());
-            AddScreen(mnuUtilities, "Postal import/export", () => new frmU_PostalImportExport());
             AddScreen(mnuUtilities, "Unite sync", () => new frmU_UniteSync());
             AddScreen(mnuUtilities, "Upper case names and addresses", () => new frmU_UpperCase());
-            AddScreen(mnuUtilities, "&WebTools", () => new frmWebToolsManager());
+            AddScreen(mnuUtilities, "&WebTools", () => new frmWebToolsManager(), true);
             AddScreen(mnuUtilities, "&Backup and Restore Database", () => new frmU_BackupRestore(0, 1));
             AddScreen(mnuUtilities, "Backup and Restore &Photos", () => new frmU_BackupRestore(0, 2));
             AddScreen(mnuUtilities, "&E-mail", () => new frmU_Email_Main());
@@ -257,13 +253,20 @@ namespace ShepherdsStaffCentral
             menuMain.Items.Add(mnuUtilities);
         }
 
-        private void AddScreen(ToolStripMenuItem mnu, string strText, Func<Form> createForm)
+        /// <param name="bModal">For a dialog whose Close only sets its DialogResult: shown modal, over this window.</param>
+        private void AddScreen(ToolStripMenuItem mnu, string strText, Func<Form> createForm, bool bModal = false)
         {
             mnu.DropDownItems.Add(strText, null, (s, e) =>
             {
                 try
                 {
                     Form frm = createForm();
+                    if (bModal)
+                    {
+                        using (frm)
+                            frm.ShowDialog(this);
+                        return;
+                    }
                     frm.MdiParent = this;
                     frm.Show();
                 }

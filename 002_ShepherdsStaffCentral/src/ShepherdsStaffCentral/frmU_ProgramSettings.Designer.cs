@@ -66,6 +66,7 @@ namespace ShepherdsStaffCentral
         private CtlSSButton btnCheckForUpdates;
         private CtlSSButton btnAltSpreadsheetProgramSet;
         private CtlSSButton btnAltSpreadsheetProgramClear;
+        private CtlSSButton btnRunAction;
         private CtlSSTextBox txtLocationWorkDatabase;
         private System.Windows.Forms.Label lblLocationWorkDatabase;
         private CtlSSTextBox txtLocationProgramFiles;
@@ -108,6 +109,7 @@ namespace ShepherdsStaffCentral
             this.imgList16 = new System.Windows.Forms.ImageList(this.components);
             this.btnAltSpreadsheetProgramSet = new ShepherdsStaffCentral.CtlSSButton();
             this.btnAltSpreadsheetProgramClear = new ShepherdsStaffCentral.CtlSSButton();
+            this.btnRunAction = new ShepherdsStaffCentral.CtlSSButton();
             this.tabSettings = new ShepherdsStaffCentral.CtlSSTabControl();
             this.pgChurch = new System.Windows.Forms.TabPage();
             this.txtSoftwareEdition = new ShepherdsStaffCentral.CtlSSTextBox();
@@ -246,6 +248,7 @@ namespace ShepherdsStaffCentral
             this.toolTip1.SetToolTip(this.btnAltSpreadsheetProgramSet, "Select an alternate spreadsheet program");
             this.btnAltSpreadsheetProgramSet.UseMouseOverBackColorAsSet = false;
             this.btnAltSpreadsheetProgramSet.UseVisualStyleBackColor = false;
+            this.btnAltSpreadsheetProgramSet.Click += new System.EventHandler(this.btnAltSpreadsheetProgramSet_Click);
             // 
             // btnAltSpreadsheetProgramClear
             // 
@@ -267,6 +270,7 @@ namespace ShepherdsStaffCentral
             this.toolTip1.SetToolTip(this.btnAltSpreadsheetProgramClear, "Clear the alternate spreadsheet program");
             this.btnAltSpreadsheetProgramClear.UseMouseOverBackColorAsSet = false;
             this.btnAltSpreadsheetProgramClear.UseVisualStyleBackColor = false;
+            this.btnAltSpreadsheetProgramClear.Click += new System.EventHandler(this.btnAltSpreadsheetProgramClear_Click);
             // 
             // tabSettings
             // 
@@ -1091,12 +1095,25 @@ namespace ShepherdsStaffCentral
             // pgToolsAndUtilities
             // 
             this.pgToolsAndUtilities.Controls.Add(this.groupBox1);
+            this.pgToolsAndUtilities.Controls.Add(this.btnRunAction);
             this.pgToolsAndUtilities.ImageIndex = 5;
             this.pgToolsAndUtilities.Location = new System.Drawing.Point(4, 43);
             this.pgToolsAndUtilities.Name = "pgToolsAndUtilities";
             this.pgToolsAndUtilities.Size = new System.Drawing.Size(947, 413);
             this.pgToolsAndUtilities.TabIndex = 6;
             this.pgToolsAndUtilities.Text = "Utilities";
+            // 
+            // btnRunAction
+            // 
+            this.btnRunAction.BackColor = System.Drawing.Color.Transparent;
+            this.btnRunAction.FlatAppearance.BorderColor = System.Drawing.Color.DarkGray;
+            this.btnRunAction.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnRunAction.Location = new System.Drawing.Point(31, 290);
+            this.btnRunAction.Name = "btnRunAction";
+            this.btnRunAction.Size = new System.Drawing.Size(114, 36);
+            this.btnRunAction.TabIndex = 52;
+            this.btnRunAction.Text = "Run";
+            this.btnRunAction.Click += new System.EventHandler(this.btnRunAction_Click);
             // 
             // groupBox1
             // 

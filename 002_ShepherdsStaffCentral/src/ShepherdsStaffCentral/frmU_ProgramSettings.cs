@@ -137,6 +137,10 @@ namespace ShepherdsStaffCentral
 
                 // security
                 grdSecurity.GridResetColumns_ButtonClicked += DoGridColumnReset_ButtonClicked;
+                grdSecurity.GridAdd_ButtonClicked += (s, e) => AddEditOrCopyUser((byte)SS_UI.AddEditMode.Add);
+                grdSecurity.GridEdit_ButtonClicked += (s, e) => AddEditOrCopyUser((byte)SS_UI.AddEditMode.Edit);
+                grdSecurity.GridCopy_ButtonClicked += (s, e) => AddEditOrCopyUser((byte)SS_UI.AddEditMode.Copy);
+                grdSecurity.GridDelete_ButtonClicked += DoGridDelete_ButtonClicked;
             }
             catch (Exception ex)
             {
@@ -145,8 +149,103 @@ namespace ShepherdsStaffCentral
             }
         }
 
+        /// <summary>Opens the user dialog on the current user (or on none, to add one) and reloads the grid after a save.</summary>
+        private void AddEditOrCopyUser(byte bytAddEditMode)
+        {
+            string strUserID = grdSecurity.GetCurrentRowDisplayText();
+            if (bytAddEditMode != (byte)SS_UI.AddEditMode.Add && strUserID.Length == 0)
+            {
+                SS_Messaging.DisplayNoGridSelectionMsg();
+                return;
+            }
+            using (var frm = new frmU_UserSecurityAddEdit(bytAddEditMode, strUserID))
+                if (frm.ShowDialog(this) == DialogResult.OK)
+                    LoadGrid_UserSecurity(0, 0, ref grdSecurity);
+        }
+
+        /// <summary>Deletes the current user, after asking; the signed-in user cannot delete himself.</summary>
+        private void DoGridDelete_ButtonClicked(object sender, EventArgs e)
+        {
+            try
+            {
+                string strUserID = grdSecurity.GetCurrentRowDisplayText();
+                if (strUserID.Length == 0)
+                {
+                    SS_Messaging.DisplayNoGridSelectionMsg();
+                    return;
+                }
+                if (strUserID.Trim().Equals(SS_UserInfo.Cls_UserDetail.UserID, StringComparison.OrdinalIgnoreCase))
+                {
+                    SS_Messaging.DisplayInfoMsg("You cannot delete yourself.", "Delete user...");
+                    return;
+                }
+                if (!SS_Messaging.DisplaySanityCheckMsg("Delete the user " + strUserID + "?"))
+                    return;
+                using (var cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
+                {
+                    cnn.Open();
+                    var cmd = new OleDbCommand("DELETE FROM " + SS_DB.T_UserSecurity + " WHERE UserID = ?", cnn);
+                    cmd.Parameters.AddWithValue("@UserID", strUserID);
+                    cmd.ExecuteNonQuery();
+                    SS_Security.InsertAuditLogEntry(in cnn, SS_Security.gAuditLog_SystemMaintenance, "Deleted the user " + strUserID, MethodBase.GetCurrentMethod().Name);
+                }
+                LoadGrid_UserSecurity(0, 0, ref grdSecurity);
+            }
+            catch (Exception ex)
+            {
+                SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name,
+                    MethodBase.GetCurrentMethod().Name);
+            }
+        }
+
+        /// <summary>
+        /// Runs the action the "I want to" choice names: check for updates, register with WebTools, change the
+        /// spreadsheet program. The error log, compact and re-apply choices have no code behind them.
+        /// </summary>
         private void btnRunAction_Click(object sender, EventArgs e)
         {
+            if (radioButton12.Checked)
+                btnCheckForUpdates_Click(sender, e);
+            else if (radioButton11.Checked)
+                using (var frm = new frmWebToolsManager())
+                    frm.ShowDialog(this);
+            else if (radioButton10.Checked)
+                btnAltSpreadsheetProgramSet_Click(sender, e);
+            else
+                SS_Messaging.DisplayUnderDevelopmentMsg();
+        }
+
+        /// <summary>Picks the program each grid's Export opens its spreadsheet file with (the INI's AltSpreadsheetProgram).</summary>
+        private void btnAltSpreadsheetProgramSet_Click(object sender, EventArgs e)
+        {
+            using (var dlg = new OpenFileDialog { Title = "Select an alternate spreadsheet program" })
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                    SetAlternateSpreadsheetProgram(dlg.FileName);
+        }
+
+        private void btnAltSpreadsheetProgramClear_Click(object sender, EventArgs e)
+        {
+            SetAlternateSpreadsheetProgram(string.Empty);
+        }
+
+        /// <summary>Writes the AltSpreadsheetProgram line of the INI file (none when empty) and shows it.</summary>
+        private void SetAlternateSpreadsheetProgram(string strProgram)
+        {
+            try
+            {
+                var lstLines = new List<string>(System.IO.File.ReadAllLines(SS_System.SysINIFilePathAndName));
+                lstLines.RemoveAll(l => l.StartsWith(SS_System.SysINIKey_AltSpreadsheetProgram));
+                if (strProgram.Length > 0)
+                    lstLines.Add(SS_System.SysINIKey_AltSpreadsheetProgram + strProgram);
+                System.IO.File.WriteAllText(SS_System.SysINIFilePathAndName, string.Join("\r\n", lstLines) + "\r\n");
+                var s = string.Empty;
+                txtAlternateSpreadsheetProgram.Text = SS_System.GetAlternateSpreadsheetProgram(ref s);
+            }
+            catch (Exception ex)
+            {
+                SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name,
+                    MethodBase.GetCurrentMethod().Name);
+            }
         }
 
         private void btnCheckForUpdates_Click(object sender, EventArgs e)
