@@ -127,6 +127,42 @@ namespace Tests
             }
         }
 
+        // Tools > Postal export/import: the export's file, with the street as the post office corrects it, imported
+        // again: the street stays on line 1 and the apartment on line 2.
+        [Fact]
+        public void PostalImport_ReadsTheExportsAddressLinesInPlace()
+        {
+            using (var db = new StaffDatabase())
+            using (var frm = new frmU_POExportImport())
+            using (var tmr = new Timer { Interval = 200 })
+            {
+                db.Run("INSERT INTO Households (HouseID, HouseholdName, PrimaryAddressID) VALUES (1, 'Smith', 1)");
+                db.Run("INSERT INTO Addresses (AddressID, SourceHouseID, Line1, Line2, City, State, PostalCode) VALUES (1, 1, '12 Elm Street', 'Apt 3', 'Springfield', 'IL', '62701')");
+                db.Run("INSERT INTO People (PersonID, HouseID, HouseholdPosition, FirstName, LastName) VALUES (1, 1, 1, 'John', 'Smith')");
+                string strFile = System.IO.Path.Combine(db.Dir, "po.csv");
+                tmr.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != frm && f.Visible && f.Tag == null).ToList())
+                    {
+                        f.Tag = 1;
+                        if (f.GetType().Name != "DialogForm") { f.BeginInvoke(new System.Action(f.Close)); continue; }
+                        var ctls = new System.Collections.Generic.List<Control>();
+                        void Walk(Control c) { foreach (Control x in c.Controls) { ctls.Add(x); Walk(x); } }
+                        Walk(f);
+                        ctls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = strFile;
+                        f.BeginInvoke(new System.Action(ctls.OfType<Button>().Single(b => b.Text == "Save" || b.Text == "Open").PerformClick));
+                    }
+                };
+                frm.Show();
+                tmr.Start();
+                frm.GetType().GetMethod("btnExport_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, System.EventArgs.Empty });
+                System.IO.File.WriteAllText(strFile, System.IO.File.ReadAllText(strFile).Replace("12 Elm Street", "12 Elm St"));
+                frm.GetType().GetMethod("btnImport_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, System.EventArgs.Empty });
+                Assert.Equal("12 Elm St", db.Run("SELECT Line1 FROM Addresses"));
+                Assert.Equal("Apt 3", db.Run("SELECT Line2 FROM Addresses"));
+            }
+        }
+
         // People > Anniversaries: each birthday and wedding date is a row (the grid's first filter).
         [Fact]
         public void Anniversaries_ListTheBirthdaysAndWeddings()

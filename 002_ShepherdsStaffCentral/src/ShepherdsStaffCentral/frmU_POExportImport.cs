@@ -1028,8 +1028,8 @@ namespace ShepherdsStaffCentral
             {
                 try
                 {
-                    // This holds the same array the parser returned, not a copy. The padding and
-                    // swap below therefore also show up in gValuesArray.
+                    // This holds the same array the parser returned, not a copy. The padding
+                    // below therefore also shows up in gValuesArray.
                     gValuesArray = strAddressArray;
                     // Rows with 7 or fewer fields leave every address field and gMD5Comparer null.
                     if (strAddressArray.Length > 7)
@@ -1047,15 +1047,6 @@ namespace ShepherdsStaffCentral
                             // strAddressArray(0) is the address id so I just skipped it
                         }
 
-                        // Since the USPS does not automatically put your directional
-                        // before the street name, we will do this for them. 
-                        string strFixDirectionalOnStreetName = strAddressArray[2];
-                        // The file's second and third columns are swapped on the way in: the
-                        // "Address2" column becomes gAddressLine1 and "Address1" becomes
-                        // gAddressLine2. Example: the row "17","1 A St","Apt 4",... gives
-                        // gAddressLine1 "Apt 4" and gAddressLine2 "1 A St".
-                        strAddressArray[2] = strAddressArray[1];
-                        strAddressArray[1] = strFixDirectionalOnStreetName;
 
                         gAddressLine1 = strAddressArray[1];
                         gAddressLine2 = strAddressArray[2];
@@ -1130,8 +1121,7 @@ namespace ShepherdsStaffCentral
                     string strModifiedData = "UPDATE Addresses SET ";
                     string SQL_WhereClause = " WHERE AddressID = " + intAddressID2Update;
                     // Values come from this object's fields, not from gValuesArray. For a file row
-                    // that means the swapped Line1/Line2 and any two-space padding are what gets
-                    // stored.
+                    // that means any two-space padding is what gets stored.
                     OleDbParameter[] parOLEDB_CommandArray = { new OleDbParameter("@A1", this.gAddressLine1), new OleDbParameter("@A2", this.gAddressLine2), new OleDbParameter("@A3", this.gCity), new OleDbParameter("@A4", this.gState), new OleDbParameter("@A5", this.gPostalCode), new OleDbParameter("@A6", this.gDP), new OleDbParameter("@A7", this.gCarrier), new OleDbParameter("@D1", System.DateTime.Now.ToString()) };
                     // Splitting the listing gives index 0 "AddressID", then " Line1" through "
                     // CarrierRoute ". So column index n pairs with parameter @An only while
