@@ -61,7 +61,7 @@ namespace Tests
 
         // Opens Reports, selects report intReport and runs its command; each dialog it opens is handed to
         // handle (which closes it), on a timer, as a user would answer it.
-        private static void RunReport(int intReport, string strButton, System.Action<Form> handle)
+        private static void RunReport(int intReport, string strButton, System.Action<Form> handle, int intFormat = 0)
         {
             using (var frm = OpenMembership())
             using (var tmr = new Timer { Interval = 200 })
@@ -71,6 +71,7 @@ namespace Tests
                 Application.DoEvents();
                 Ctl<ListBox>(frm, "lboReportsList").SelectedIndex = intReport;
                 if (intReport == 2) Ctl<ComboBox>(frm, "cboReportCombo1").SelectedIndex = 0;   // the beginning month
+                if (intFormat > 0) Ctl<ComboBox>(frm, "cboReportType").SelectedItem = Ctl<ComboBox>(frm, "cboReportType").Items.Cast<SS_Data.SS_KeyValuePair>().Single(i => i.Key == intFormat);
                 tmr.Start();
                 Ctl<CtlSSButton>(frm, strButton).PerformClick();
                 frm.Close();
@@ -124,6 +125,37 @@ namespace Tests
                     else if (f.GetType().Name != "DialogForm") f.Close();
                 });
                 Assert.StartsWith("Smith,John & Mary,,12 Elm Street,Springfield,IL,62701,", System.IO.File.ReadAllLines(strFile)[1]);
+            }
+        }
+
+        // Reports > Export membership information > BatchGeo compatible, saved as a .txt: each active address once, the
+        // household's primary and alternate under the family's name, a person's own under the person's name.
+        [Fact]
+        public void ExportBatchGeo_WritesEachActiveAddressOnce()
+        {
+            using (var db = new StaffDatabase())
+            {
+                db.Run("INSERT INTO Households (HouseID, HouseholdName, PrimaryAddressID, AlternateAddress1ID) VALUES (1, 'Smith', 1, 2)");
+                db.Run("INSERT INTO Addresses (AddressID, SourceHouseID, Line1, Line2, City, State, PostalCode, Phone1) VALUES (1, 1, '12 Elm Street', 'Apt 3', 'Springfield', 'IL', '62701', '217-555-0101'), (2, 1, '88 Cabin Lane', NULL, 'Lake Geneva', 'WI', '53147', NULL)");
+                db.Run("INSERT INTO Addresses (AddressID, SourcePersonID, Line1, City, State, PostalCode, EndDate) VALUES (3, 2, '1 College Ave', 'Urbana', 'IL', '61801', '2020-05-31 00:00:00'), (4, 1, '9 Lake Road', 'Peoria', 'IL', '61602', NULL)");
+                db.Run("INSERT INTO People (PersonID, HouseID, HouseholdPosition, FirstName, LastName, IsMember, ChurchParticipation, AlternateAddress1ID) VALUES (1, 1, 1, 'John', 'Smith', -1, 'Active', 4), (2, 1, 2, 'Mary', 'Smith', -1, 'Active', 3)");
+                string strFile = System.IO.Path.Combine(db.Dir, "batchgeo.txt");
+                RunReport(3, "btnReportType_Select", f =>
+                {
+                    if (f.GetType().Name == "DialogForm" && f.Tag == null)   // Mono's save-file dialog: type the name, Save
+                    {
+                        f.Tag = 1;
+                        var ctls = new System.Collections.Generic.List<Control>();
+                        void Walk(Control c) { foreach (Control x in c.Controls) { ctls.Add(x); Walk(x); } }
+                        Walk(f);
+                        ctls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = strFile;
+                        ctls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                    }
+                    else if (f.GetType().Name != "DialogForm") f.Close();
+                }, 54);
+                Assert.Equal(new[] { "Address\tCity\tState\tZip\tName\tPhone Number", "12 Elm Street Apt 3\tSpringfield\tIL\t62701\tSmith Family\t217-555-0101",
+                                     "88 Cabin Lane \tLake Geneva\tWI\t53147\tSmith Family\t", "9 Lake Road \tPeoria\tIL\t61602\tJohn Smith\t" },
+                             System.IO.File.ReadAllLines(strFile));
             }
         }
 

@@ -23,5 +23,22 @@ SELECT p.*,
   (SELECT Country FROM Addresses WHERE AddressID = h.MailingAddressID) AS MailingCountry,
   iif(p.MinistryGroup IS NULL, h.MinistryGroup, p.MinistryGroup) AS PrimaryMinistryGroup,
   iif(p.PersonAssigned IS NULL, h.PersonAssigned, p.PersonAssigned) AS PrimaryPersonAssigned,
-  iif(p.Sex = 'M', 'Male', iif(p.Sex = 'F', 'Female', 'Unknown')) AS Sex2
-FROM People AS p LEFT JOIN Households AS h ON p.HouseID = h.HouseID;
+  iif(p.Sex = 'M', 'Male', iif(p.Sex = 'F', 'Female', 'Unknown')) AS Sex2,
+  ifnull(h.PrimaryAddressID, 0) AS PrimaryAddressID,
+  (SELECT Line3 FROM Addresses WHERE AddressID = h.PrimaryAddressID) AS PrimaryAddress3,
+  iif(h.PrimaryPhoneSource = 0, (SELECT Phone1 FROM Addresses WHERE AddressID = h.PrimaryAddressID), (SELECT CellPhone FROM People WHERE PersonID = h.PrimaryPhoneSourceID)) AS HomePhone1,
+  ifnull(h.AlternateAddress1ID, 0) AS HouseAlt1Address1ID, (SELECT COUNT(*) FROM Addresses AS x WHERE x.AddressID = h.AlternateAddress1ID AND (x.BeginDate IS NULL OR x.BeginDate <= datetime('now', 'localtime')) AND (x.EndDate IS NULL OR x.EndDate >= date('now', 'localtime'))) * -1 AS HouseAlt1IsActive,
+  ha1.Line1 AS HouseAlt1Address1, ha1.Line2 AS HouseAlt1Address2, ha1.Line3 AS HouseAlt1Address3, ha1.City AS HouseAlt1City, ha1.State AS HouseAlt1State,
+  ha1.PostalCode AS HouseAlt1PostalCode, ha1.Country AS HouseAlt1Country, ha1.Phone1 AS HouseAlt1Phone1,
+  ifnull(h.AlternateAddress2ID, 0) AS HouseAlt2Address2ID, (SELECT COUNT(*) FROM Addresses AS x WHERE x.AddressID = h.AlternateAddress2ID AND (x.BeginDate IS NULL OR x.BeginDate <= datetime('now', 'localtime')) AND (x.EndDate IS NULL OR x.EndDate >= date('now', 'localtime'))) * -1 AS HouseAlt2IsActive,
+  ha2.Line1 AS HouseAlt2Address1, ha2.Line2 AS HouseAlt2Address2, ha2.Line3 AS HouseAlt2Address3, ha2.City AS HouseAlt2City, ha2.State AS HouseAlt2State,
+  ha2.PostalCode AS HouseAlt2PostalCode, ha2.Country AS HouseAlt2Country, ha2.Phone1 AS HouseAlt2Phone1,
+  ifnull(p.AlternateAddress1ID, 0) AS PersonAlt1AddressID, (SELECT COUNT(*) FROM Addresses AS x WHERE x.AddressID = p.AlternateAddress1ID AND (x.BeginDate IS NULL OR x.BeginDate <= datetime('now', 'localtime')) AND (x.EndDate IS NULL OR x.EndDate >= date('now', 'localtime'))) * -1 AS PersonAlt1IsActive,
+  pa1.Line1 AS PersonAlt1Address1, pa1.Line2 AS PersonAlt1Address2, pa1.Line3 AS PersonAlt1Address3, pa1.City AS PersonAlt1City, pa1.State AS PersonAlt1State,
+  pa1.PostalCode AS PersonAlt1PostalCode, pa1.Country AS PersonAlt1Country, pa1.Phone1 AS PersonAlt1Phone1,
+  ifnull(p.AlternateAddress2ID, 0) AS PersonAlt2AddressID, (SELECT COUNT(*) FROM Addresses AS x WHERE x.AddressID = p.AlternateAddress2ID AND (x.BeginDate IS NULL OR x.BeginDate <= datetime('now', 'localtime')) AND (x.EndDate IS NULL OR x.EndDate >= date('now', 'localtime'))) * -1 AS PersonAlt2IsActive,
+  pa2.Line1 AS PersonAlt2Address1, pa2.Line2 AS PersonAlt2Address2, pa2.Line3 AS PersonAlt2Address3, pa2.City AS PersonAlt2City, pa2.State AS PersonAlt2State,
+  pa2.PostalCode AS PersonAlt2PostalCode, pa2.Country AS PersonAlt2Country, pa2.Phone1 AS PersonAlt2Phone1
+FROM ((((People AS p LEFT JOIN Households AS h ON p.HouseID = h.HouseID)
+  LEFT JOIN Addresses AS ha1 ON ha1.AddressID = h.AlternateAddress1ID) LEFT JOIN Addresses AS ha2 ON ha2.AddressID = h.AlternateAddress2ID)
+  LEFT JOIN Addresses AS pa1 ON pa1.AddressID = p.AlternateAddress1ID) LEFT JOIN Addresses AS pa2 ON pa2.AddressID = p.AlternateAddress2ID;
