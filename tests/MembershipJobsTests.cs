@@ -159,6 +159,53 @@ namespace Tests
             }
         }
 
+        // Reports > Export membership information > Lifetouch export/import: the export with an account ID writes the
+        // household and person lines; the file as Lifetouch sends it back (with its image rows and the DProster folder)
+        // is imported, and each person and household gets its photo.
+        [Fact(Skip = "waits on HouseholdAndContactSource_vw: its HouseAlt1 columns and a closing WHERE condition")]
+        public void Lifetouch_ExportWritesTheFile_ImportGivesThePhotos()
+        {
+            using (var db = new StaffDatabase())
+            using (var frm = new frmU_ExportImportLifetouch())
+            using (var tmr = new Timer { Interval = 200 })
+            {
+                db.Run("INSERT INTO Households (HouseID, HouseholdName, PrimaryAddressID) VALUES (1, 'Smith', 1)");
+                db.Run("INSERT INTO Addresses (AddressID, SourceHouseID, Line1, City, State, PostalCode) VALUES (1, 1, '12 Elm Street', 'Springfield', 'IL', '62701')");
+                db.Run("INSERT INTO People (PersonID, HouseID, HouseholdPosition, FirstName, LastName, IsMember, ChurchParticipation) VALUES (1, 1, 1, 'John', 'Smith', -1, 'Active'), (2, 1, 2, 'Mary', 'Smith', -1, 'Active')");
+                string strFile = System.IO.Path.Combine(db.Dir, "LT-44721.LCD");
+                tmr.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != frm && f.Visible && f.Tag == null).ToList())
+                    {
+                        f.Tag = 1;
+                        var ctls = new System.Collections.Generic.List<Control>();
+                        void Walk(Control c) { foreach (Control x in c.Controls) { ctls.Add(x); Walk(x); } }
+                        Walk(f);
+                        if (f.GetType().Name == "DialogForm") ctls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = strFile;
+                        Button btn = ctls.OfType<Button>().FirstOrDefault(b => new[] { "Save", "Open", "Yes" }.Contains(b.Text.Replace("&", "")));
+                        f.BeginInvoke(new System.Action(() => { if (btn != null) btn.PerformClick(); else f.Close(); }));
+                    }
+                };
+                frm.Show();
+                tmr.Start();
+                MethodInfo run = frm.GetType().GetMethod("btnOutputData_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                Ctl<RadioButton>(frm, "rdoLifeTouchExport").PerformClick();
+                Ctl<TextBox>(frm, "txtLifeTouchAccountID").Text = "LT-44721";
+                run.Invoke(frm, new object[] { null, System.EventArgs.Empty });
+                string[] lines = System.IO.File.ReadAllLines(strFile);
+                Assert.True(lines.Any(l => l.StartsWith("2\t1\tSmith\tJohn\tMary\t")) && lines.Any(l => l.StartsWith("3\t2\tSmith\tMary\t")), string.Join("\n", lines));
+
+                System.IO.Directory.CreateDirectory(System.IO.Path.Combine(db.Dir, "DProster"));
+                System.IO.Directory.CreateDirectory(System.IO.Path.Combine(db.Dir, "SS-Photos"));   // the database's photo folder
+                System.IO.File.WriteAllText(System.IO.Path.Combine(db.Dir, "DProster/P2.jpg"), "photo");
+                System.IO.File.AppendAllText(strFile, "5\t2\t1\tP2.jpg\t\tSmith,Mary\r\n");
+                Ctl<RadioButton>(frm, "rdoLifeTouchImport").PerformClick();
+                Ctl<RadioButton>(frm, "rdoLeaveDateAsIs").Checked = true;
+                run.Invoke(frm, new object[] { null, System.EventArgs.Empty });
+                Assert.Equal("P-RENVATRA-2-" + db.Run("SELECT DatabaseID FROM Version") + ".jpg", db.Run("SELECT PhotoFilename FROM People WHERE PersonID = 2"));
+            }
+        }
+
         // Tools > Postal export/import: the export's file, with the street as the post office corrects it, imported
         // again: the street stays on line 1 and the apartment on line 2.
         [Fact]

@@ -234,6 +234,9 @@ namespace System.Data.OleDb
                         if (next != null && next.Text == "(") while (e < t.Count - 1 && t[e].Text != ")") e++;
                         t[e].Text += " COLLATE NOCASE";
                         break;
+                    case "DATE":            // Jet's Date() takes nothing; date(x, ...) is SQLite's own, as a view's SQL has it
+                        if (next != null && next.Text == "(" && First(t, t.IndexOf(next) + 1)?.Text != ")") break;
+                        goto default;
                     default:
                         if (next != null && next.Text == "(" && Functions.Contains(t[i].Up)) t[i].Text = "JET_" + t[i].Up;
                         break;

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.IO;
+using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
@@ -115,9 +116,24 @@ namespace System.Data.OleDb
             switch (collectionName.ToUpperInvariant())
             {
                 case "TABLES": return Tables(r[2], r[3]);
-                case "VIEWS": return Tables(r[2], "VIEW");
+                case "VIEWS": return Views(r[2]);
                 default: throw new NotSupportedException("Schema collection " + collectionName);
             }
+        }
+
+        // Jet's Views collection: each saved select query with its SQL in VIEW_DEFINITION (here the view's SELECT).
+        DataTable Views(string name)
+        {
+            DataTable t = new DataTable("Views");
+            foreach (string c in new[] { "TABLE_CATALOG", "TABLE_SCHEMA", "TABLE_NAME", "VIEW_DEFINITION" }) t.Columns.Add(c, typeof(string));
+            using (SqliteCommand cmd = new SqliteCommand("SELECT name, sql FROM sqlite_master WHERE type = 'view' AND (@n IS NULL OR name = @n COLLATE NOCASE) ORDER BY name", Sqlite))
+            {
+                cmd.Parameters.AddWithValue("@n", (object)name ?? DBNull.Value);
+                using (SqliteDataReader rdr = cmd.ExecuteReader())
+                    while (rdr.Read())
+                        t.Rows.Add(null, null, rdr.GetString(0), Regex.Replace(rdr.GetString(1), @"^\s*CREATE\s+VIEW\s+(\[[^\]]*\]|""[^""]*""|\S+)\s+AS\s+", "", RegexOptions.IgnoreCase) + ";");
+            }
+            return t;
         }
 
         DataTable Tables(string name, string type)

@@ -1,3 +1,4 @@
+-- Ends in a WHERE condition: the Lifetouch export reads this SQL (GetSchema "Views") and extends it with AND/OR conditions.
 CREATE VIEW [PersonAndContactSource_vw] AS
 SELECT p.*,
   ifnull(p.LastName, '') || ', ' || ifnull(p.FirstName, '') || ifnull(iif(trim('' || ifnull(p.MiddleName, '')) = '', '', ' ' || ifnull(substr(p.MiddleName, 1, 1), '') || '.'), '') || ifnull(iif(trim('' || ifnull(p.NameSuffix, '')) = '', '', ', ' || ifnull(p.NameSuffix, '')), '') || ifnull(iif(trim('' || ifnull(p.PreferredName, '')) = '', '', ' (' || ifnull(p.PreferredName, '') || ')'), '') AS PersonName,
@@ -6,6 +7,7 @@ SELECT p.*,
   CASE p.HouseholdPosition WHEN 1 THEN 'Head of Household' WHEN 2 THEN 'Spouse' WHEN 3 THEN 'Child' WHEN 4 THEN 'Other Person' WHEN 5 THEN 'Deceased' ELSE '(unknown)' END AS HouseholdPositionText,
   iif(p.CellPhoneIsPrivate, '(private)', p.CellPhone) AS VisibleCellPhone,
   iif(p.PersonalEmailIsPrivate, '(private)', p.PersonalEmailAddress) AS VisiblePersonalEmail,
+  iif(p.WorkEmailIsPrivate, '(private)', p.WorkEmailAddress) AS VisibleWorkEmail,
   (SELECT Line1 FROM Addresses WHERE AddressID = h.PrimaryAddressID) AS PrimaryAddress1,
   (SELECT Line2 FROM Addresses WHERE AddressID = h.PrimaryAddressID) AS PrimaryAddress2,
   (SELECT City FROM Addresses WHERE AddressID = h.PrimaryAddressID) AS PrimaryCity,
@@ -41,4 +43,5 @@ SELECT p.*,
   pa2.PostalCode AS PersonAlt2PostalCode, pa2.Country AS PersonAlt2Country, pa2.Phone1 AS PersonAlt2Phone1
 FROM ((((People AS p LEFT JOIN Households AS h ON p.HouseID = h.HouseID)
   LEFT JOIN Addresses AS ha1 ON ha1.AddressID = h.AlternateAddress1ID) LEFT JOIN Addresses AS ha2 ON ha2.AddressID = h.AlternateAddress2ID)
-  LEFT JOIN Addresses AS pa1 ON pa1.AddressID = p.AlternateAddress1ID) LEFT JOIN Addresses AS pa2 ON pa2.AddressID = p.AlternateAddress2ID;
+  LEFT JOIN Addresses AS pa1 ON pa1.AddressID = p.AlternateAddress1ID) LEFT JOIN Addresses AS pa2 ON pa2.AddressID = p.AlternateAddress2ID
+WHERE p.PersonID > 0;

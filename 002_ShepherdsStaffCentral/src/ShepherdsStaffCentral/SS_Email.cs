@@ -296,6 +296,9 @@ namespace ShepherdsStaffCentral
                     else
                         strTemp = "";
                     }
+                //----a path from this system's root is on the drive named by the root----
+                else if (str1.StartsWith("/"))
+                    strTemp = "/";
                 else
                     strTemp = "";
                 }

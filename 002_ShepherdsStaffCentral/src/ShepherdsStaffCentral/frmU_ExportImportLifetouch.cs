@@ -1050,9 +1050,9 @@ namespace ShepherdsStaffCentral
                 {
                     if (dialog.ShowDialog() == DialogResult.OK)
                     {
-                        mstrImportLCD_File = dialog.FileName;
+                        mstrImportLCD_File = dialog.FileName.Replace('/', '\\');
                         // The images are expected in the DProster folder beside the chosen file.
-                        mstrBaseDirect2Images = SS_Email.CombineOrSplitApartPaths(dialog.FileName, null, RETURN_PATH_OR_FIRST_PART, false);
+                        mstrBaseDirect2Images = SS_Email.CombineOrSplitApartPaths(mstrImportLCD_File, null, RETURN_PATH_OR_FIRST_PART, false);
                         fileSelected = true;
                     }
                 }
@@ -1601,7 +1601,8 @@ namespace ShepherdsStaffCentral
                 {
                     if (dialog.ShowDialog() == DialogResult.OK)
                     {
-                        mstrLCD_FileName = dialog.FileName;
+                        // The code splits paths at backslashes: a path this system's dialog gives with / is put in that form.
+                        mstrLCD_FileName = dialog.FileName.Replace('/', '\\');
                         fileSelected = true;
                     }
                 }
