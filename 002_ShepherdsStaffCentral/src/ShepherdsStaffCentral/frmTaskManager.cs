@@ -1901,12 +1901,7 @@ namespace ShepherdsStaffCentral
 							frm.ShowDialog();
                             if (frm.DialogResult == DialogResult.OK)
 							{
-								using (OleDbConnection cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
-								{
-									cnn.Open();
-									LoadTasksToDoGrid(cnn);
-									LoadCompletedTasksGrid(cnn);
-								}
+								ReloadTaskGridsAfterTheEdit();
 							} else
                             {
                                 // DoEvents lets the grid repaint the cleared tick before the
@@ -1922,6 +1917,34 @@ namespace ShepherdsStaffCentral
             {
                 SS_ErrorHandling.ProcessError(this, ex, "0", MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, "");
             }
+        }
+
+        /// <summary>
+        /// Reloads both task grids once the tick's click, commit and focus moves are over: reloading from inside
+        /// them takes away the rows the grid's current cell is in. Until then the tick, committed again as the
+        /// focus moves, is no new change.
+        /// </summary>
+        private void ReloadTaskGridsAfterTheEdit()
+        {
+            SuspendDataSourceRefreshFlag = true;
+            BeginInvoke(new Action(() =>
+            {
+                try
+                {
+                    grdTasksToDo.EndEdit();
+                    grdTasksCompleted.EndEdit();
+                    using (OleDbConnection cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
+                    {
+                        cnn.Open();
+                        LoadTasksToDoGrid(cnn);
+                        LoadCompletedTasksGrid(cnn);
+                    }
+                }
+                finally
+                {
+                    SuspendDataSourceRefreshFlag = false;
+                }
+            }));
         }
 
         /// <summary>
@@ -1966,8 +1989,7 @@ namespace ShepherdsStaffCentral
                                 clsInstance.DB_Read(cnn, int.Parse(grd.CurrentRow.Cells["ID"].Value.ToString()));
                                 clsInstance.IsCompleted = false;
                                 clsInstance.DB_Update(cnn, int.Parse(grd.CurrentRow.Cells["ID"].Value.ToString()));
-                                LoadTasksToDoGrid(cnn);
-                                LoadCompletedTasksGrid(cnn);
+                                ReloadTaskGridsAfterTheEdit();
                             }
 
                         } else
