@@ -158,9 +158,17 @@ namespace ShepherdsStaffCentral
                 SS_Messaging.DisplayNoGridSelectionMsg();
                 return;
             }
-            using (var frm = new frmU_UserSecurityAddEdit(bytAddEditMode, strUserID))
-                if (frm.ShowDialog(this) == DialogResult.OK)
-                    LoadGrid_UserSecurity(0, 0, ref grdSecurity);
+            try
+            {
+                using (var frm = new frmU_UserSecurityAddEdit(bytAddEditMode, strUserID))
+                    if (frm.ShowDialog(this) == DialogResult.OK)
+                        LoadGrid_UserSecurity(0, 0, ref grdSecurity);
+            }
+            catch (Exception ex)
+            {
+                SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name,
+                    MethodBase.GetCurrentMethod().Name);
+            }
         }
 
         /// <summary>Deletes the current user, after asking; the signed-in user cannot delete himself.</summary>

@@ -72,34 +72,41 @@ namespace ShepherdsStaffCentral
                     SS_Messaging.DisplayInfoMsg("Please enter a user ID and a password.", SS_Messaging.Msg_RequiredInfoMissing);
                     return;
                 }
-                using (var cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
+                try
                 {
-                    cnn.Open();
-                    var cmd = new OleDbCommand(bytAddEditMode == (byte)SS_UI.AddEditMode.Edit
-                        ? "UPDATE " + SS_DB.T_UserSecurity + " SET FirstName = ?, LastName = ?, [Password] = ?, IsActive = ?, AccessMembership = ?, AccessAttendance = ?, AccessContributions = ?, AccessFinance = ?, AccessScheduler = ? WHERE UserID = ?"
-                        : "INSERT INTO " + SS_DB.T_UserSecurity + " (FirstName, LastName, [Password], IsActive, AccessMembership, AccessAttendance, AccessContributions, AccessFinance, AccessScheduler, UserID) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", cnn);
-                    if (bytAddEditMode != (byte)SS_UI.AddEditMode.Edit)
+                    using (var cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
                     {
-                        var cmdExists = new OleDbCommand("SELECT COUNT(*) FROM " + SS_DB.T_UserSecurity + " WHERE UserID = ?", cnn);
-                        cmdExists.Parameters.AddWithValue("@UserID", strNewUserID);
-                        if (Convert.ToInt32(cmdExists.ExecuteScalar()) > 0)
+                        cnn.Open();
+                        var cmd = new OleDbCommand(bytAddEditMode == (byte)SS_UI.AddEditMode.Edit
+                            ? "UPDATE " + SS_DB.T_UserSecurity + " SET FirstName = ?, LastName = ?, [Password] = ?, IsActive = ?, AccessMembership = ?, AccessAttendance = ?, AccessContributions = ?, AccessFinance = ?, AccessScheduler = ? WHERE UserID = ?"
+                            : "INSERT INTO " + SS_DB.T_UserSecurity + " (FirstName, LastName, [Password], IsActive, AccessMembership, AccessAttendance, AccessContributions, AccessFinance, AccessScheduler, UserID) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", cnn);
+                        if (bytAddEditMode != (byte)SS_UI.AddEditMode.Edit)
                         {
-                            SS_Messaging.DisplayInfoMsg("The user ID " + strNewUserID + " is already in use.", Text);
-                            return;
+                            var cmdExists = new OleDbCommand("SELECT COUNT(*) FROM " + SS_DB.T_UserSecurity + " WHERE UserID = ?", cnn);
+                            cmdExists.Parameters.AddWithValue("@UserID", strNewUserID);
+                            if (Convert.ToInt32(cmdExists.ExecuteScalar()) > 0)
+                            {
+                                SS_Messaging.DisplayInfoMsg("The user ID " + strNewUserID + " is already in use.", Text);
+                                return;
+                            }
                         }
+                        cmd.Parameters.AddWithValue("@FirstName", txtFirstName.Text.Trim());
+                        cmd.Parameters.AddWithValue("@LastName", txtLastName.Text.Trim());
+                        cmd.Parameters.AddWithValue("@Password", SS_UserInfo.Cls_Login.EncodePassword(txtLastName.Text.Trim(), txtPassword.Text));
+                        cmd.Parameters.AddWithValue("@IsActive", chkIsActive.Checked);
+                        // The text typed (Mono's box does not take it into Value), else the arrows' value.
+                        foreach (NumericUpDown nud in nudAccess)
+                            cmd.Parameters.AddWithValue("@Access", short.TryParse(nud.Text, out short shtAccess) && shtAccess >= 0 ? shtAccess : (short)nud.Value);
+                        cmd.Parameters.AddWithValue("@UserID", strNewUserID);
+                        cmd.ExecuteNonQuery();
+                        SS_Security.InsertAuditLogEntry(in cnn, SS_Security.gAuditLog_SystemMaintenance, SS_Data.GetAuditLogAction(bytAddEditMode) + " the user " + strNewUserID, MethodBase.GetCurrentMethod().Name);
                     }
-                    cmd.Parameters.AddWithValue("@FirstName", txtFirstName.Text.Trim());
-                    cmd.Parameters.AddWithValue("@LastName", txtLastName.Text.Trim());
-                    cmd.Parameters.AddWithValue("@Password", SS_UserInfo.Cls_Login.EncodePassword(txtLastName.Text.Trim(), txtPassword.Text));
-                    cmd.Parameters.AddWithValue("@IsActive", chkIsActive.Checked);
-                    // The text typed (Mono's box does not take it into Value), else the arrows' value.
-                    foreach (NumericUpDown nud in nudAccess)
-                        cmd.Parameters.AddWithValue("@Access", short.TryParse(nud.Text, out short shtAccess) && shtAccess >= 0 ? shtAccess : (short)nud.Value);
-                    cmd.Parameters.AddWithValue("@UserID", strNewUserID);
-                    cmd.ExecuteNonQuery();
-                    SS_Security.InsertAuditLogEntry(in cnn, SS_Security.gAuditLog_SystemMaintenance, SS_Data.GetAuditLogAction(bytAddEditMode) + " the user " + strNewUserID, MethodBase.GetCurrentMethod().Name);
+                    DialogResult = DialogResult.OK;
                 }
-                DialogResult = DialogResult.OK;
+                catch (Exception ex)
+                {
+                    SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
+                }
             };
         }
     }
