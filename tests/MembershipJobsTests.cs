@@ -90,7 +90,7 @@ namespace Tests
 
         // Opens Reports, selects report intReport and runs its command; each dialog it opens is handed to
         // handle (which closes it), on a timer, as a user would answer it.
-        private static void RunReport(int intReport, string strButton, System.Action<Form> handle)
+        private static void RunReport(int intReport, string strButton, System.Action<Form> handle, int intFormat = 0)
         {
             using (var frm = OpenMembership())
             using (var tmr = new Timer { Interval = 200 })
@@ -99,6 +99,7 @@ namespace Tests
                 Ctl<CtlSSTabControl>(frm, "tabSS_Membership").SelectedIndex = 3;
                 Application.DoEvents();
                 Ctl<ListBox>(frm, "lboReportsList").SelectedIndex = intReport;
+                if (intFormat > 0) Ctl<ComboBox>(frm, "cboReportType").SelectedItem = Ctl<ComboBox>(frm, "cboReportType").Items.Cast<SS_Data.SS_KeyValuePair>().Single(i => i.Key == intFormat);
                 tmr.Start();
                 Ctl<CtlSSButton>(frm, strButton).PerformClick();
                 frm.Close();
@@ -153,6 +154,120 @@ namespace Tests
                     else if (f.GetType().Name != "DialogForm") f.Close();
                 });
                 Assert.StartsWith("\"Smith, John and Mary\",John & Mary,,12 Elm Street,Springfield,IL,62701,217-555-0100", System.IO.File.ReadAllLines(strFile)[1]);
+            }
+        }
+
+        // Reports > Export membership information > BatchGeo compatible, saved as a .txt: each active address once, the
+        // household's primary and alternate under the family's name, a person's own under the person's name.
+        [Fact]
+        public void ExportBatchGeo_WritesEachActiveAddressOnce()
+        {
+            using (var db = new StaffDatabase())
+            {
+                db.Run("INSERT INTO Households (HouseID, HouseholdName, PrimaryAddressID, AlternateAddress1ID) VALUES (1, 'Smith', 1, 2)");
+                db.Run("INSERT INTO Addresses (AddressID, SourceHouseID, Line1, Line2, City, State, PostalCode, Phone1) VALUES (1, 1, '12 Elm Street', 'Apt 3', 'Springfield', 'IL', '62701', '217-555-0101'), (2, 1, '88 Cabin Lane', NULL, 'Lake Geneva', 'WI', '53147', NULL)");
+                db.Run("INSERT INTO Addresses (AddressID, SourcePersonID, Line1, City, State, PostalCode, EndDate) VALUES (3, 2, '1 College Ave', 'Urbana', 'IL', '61801', '2020-05-31 00:00:00'), (4, 1, '9 Lake Road', 'Peoria', 'IL', '61602', NULL)");
+                db.Run("INSERT INTO People (PersonID, HouseID, HouseholdPosition, FirstName, LastName, IsMember, ChurchParticipation, AlternateAddress1ID) VALUES (1, 1, 1, 'John', 'Smith', -1, 'Active', 4), (2, 1, 2, 'Mary', 'Smith', -1, 'Active', 3)");
+                string strFile = System.IO.Path.Combine(db.Dir, "batchgeo.txt");
+                RunReport(3, "btnReportType_Select", f =>
+                {
+                    if (f.GetType().Name == "DialogForm" && f.Tag == null)   // Mono's save-file dialog: type the name, Save
+                    {
+                        f.Tag = 1;
+                        var ctls = new System.Collections.Generic.List<Control>();
+                        void Walk(Control c) { foreach (Control x in c.Controls) { ctls.Add(x); Walk(x); } }
+                        Walk(f);
+                        ctls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = strFile;
+                        ctls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                    }
+                    else if (f.GetType().Name != "DialogForm") f.Close();
+                }, 54);
+                Assert.Equal(new[] { "Address\tCity\tState\tZip\tName\tPhone Number", "12 Elm Street Apt 3\tSpringfield\tIL\t62701\tSmith Family\t217-555-0101",
+                                     "88 Cabin Lane \tLake Geneva\tWI\t53147\tSmith Family\t", "9 Lake Road \tPeoria\tIL\t61602\tJohn Smith\t" },
+                             System.IO.File.ReadAllLines(strFile));
+            }
+        }
+
+        // Reports > Export membership information > Lifetouch export/import: the export with an account ID writes the
+        // household and person lines; the file as Lifetouch sends it back (with its image rows and the DProster folder)
+        // is imported, and each person and household gets its photo.
+        [Fact(Skip = "waits on HouseholdAndContactSource_vw: its HouseAlt1 columns and a closing WHERE condition")]
+        public void Lifetouch_ExportWritesTheFile_ImportGivesThePhotos()
+        {
+            using (var db = new StaffDatabase())
+            using (var frm = new frmU_ExportImportLifetouch())
+            using (var tmr = new Timer { Interval = 200 })
+            {
+                db.Run("INSERT INTO Households (HouseID, HouseholdName, PrimaryAddressID) VALUES (1, 'Smith', 1)");
+                db.Run("INSERT INTO Addresses (AddressID, SourceHouseID, Line1, City, State, PostalCode) VALUES (1, 1, '12 Elm Street', 'Springfield', 'IL', '62701')");
+                db.Run("INSERT INTO People (PersonID, HouseID, HouseholdPosition, FirstName, LastName, IsMember, ChurchParticipation) VALUES (1, 1, 1, 'John', 'Smith', -1, 'Active'), (2, 1, 2, 'Mary', 'Smith', -1, 'Active')");
+                string strFile = System.IO.Path.Combine(db.Dir, "LT-44721.LCD");
+                tmr.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != frm && f.Visible && f.Tag == null).ToList())
+                    {
+                        f.Tag = 1;
+                        var ctls = new System.Collections.Generic.List<Control>();
+                        void Walk(Control c) { foreach (Control x in c.Controls) { ctls.Add(x); Walk(x); } }
+                        Walk(f);
+                        if (f.GetType().Name == "DialogForm") ctls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = strFile;
+                        Button btn = ctls.OfType<Button>().FirstOrDefault(b => new[] { "Save", "Open", "Yes" }.Contains(b.Text.Replace("&", "")));
+                        f.BeginInvoke(new System.Action(() => { if (btn != null) btn.PerformClick(); else f.Close(); }));
+                    }
+                };
+                frm.Show();
+                tmr.Start();
+                MethodInfo run = frm.GetType().GetMethod("btnOutputData_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                Ctl<RadioButton>(frm, "rdoLifeTouchExport").PerformClick();
+                Ctl<TextBox>(frm, "txtLifeTouchAccountID").Text = "LT-44721";
+                run.Invoke(frm, new object[] { null, System.EventArgs.Empty });
+                string[] lines = System.IO.File.ReadAllLines(strFile);
+                Assert.True(lines.Any(l => l.StartsWith("2\t1\tSmith\tJohn\tMary\t")) && lines.Any(l => l.StartsWith("3\t2\tSmith\tMary\t")), string.Join("\n", lines));
+
+                System.IO.Directory.CreateDirectory(System.IO.Path.Combine(db.Dir, "DProster"));
+                System.IO.Directory.CreateDirectory(System.IO.Path.Combine(db.Dir, "SS-Photos"));   // the database's photo folder
+                System.IO.File.WriteAllText(System.IO.Path.Combine(db.Dir, "DProster/P2.jpg"), "photo");
+                System.IO.File.AppendAllText(strFile, "5\t2\t1\tP2.jpg\t\tSmith,Mary\r\n");
+                Ctl<RadioButton>(frm, "rdoLifeTouchImport").PerformClick();
+                Ctl<RadioButton>(frm, "rdoLeaveDateAsIs").Checked = true;
+                run.Invoke(frm, new object[] { null, System.EventArgs.Empty });
+                Assert.Equal("P-RENVATRA-2-" + db.Run("SELECT DatabaseID FROM Version") + ".jpg", db.Run("SELECT PhotoFilename FROM People WHERE PersonID = 2"));
+            }
+        }
+
+        // Tools > Postal export/import: the export's file, with the street as the post office corrects it, imported
+        // again: the street stays on line 1 and the apartment on line 2.
+        [Fact]
+        public void PostalImport_ReadsTheExportsAddressLinesInPlace()
+        {
+            using (var db = new StaffDatabase())
+            using (var frm = new frmU_POExportImport())
+            using (var tmr = new Timer { Interval = 200 })
+            {
+                db.Run("INSERT INTO Households (HouseID, HouseholdName, PrimaryAddressID) VALUES (1, 'Smith', 1)");
+                db.Run("INSERT INTO Addresses (AddressID, SourceHouseID, Line1, Line2, City, State, PostalCode) VALUES (1, 1, '12 Elm Street', 'Apt 3', 'Springfield', 'IL', '62701')");
+                db.Run("INSERT INTO People (PersonID, HouseID, HouseholdPosition, FirstName, LastName) VALUES (1, 1, 1, 'John', 'Smith')");
+                string strFile = System.IO.Path.Combine(db.Dir, "po.csv");
+                tmr.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != frm && f.Visible && f.Tag == null).ToList())
+                    {
+                        f.Tag = 1;
+                        if (f.GetType().Name != "DialogForm") { f.BeginInvoke(new System.Action(f.Close)); continue; }
+                        var ctls = new System.Collections.Generic.List<Control>();
+                        void Walk(Control c) { foreach (Control x in c.Controls) { ctls.Add(x); Walk(x); } }
+                        Walk(f);
+                        ctls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = strFile;
+                        f.BeginInvoke(new System.Action(ctls.OfType<Button>().Single(b => b.Text == "Save" || b.Text == "Open").PerformClick));
+                    }
+                };
+                frm.Show();
+                tmr.Start();
+                frm.GetType().GetMethod("btnExport_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, System.EventArgs.Empty });
+                System.IO.File.WriteAllText(strFile, System.IO.File.ReadAllText(strFile).Replace("12 Elm Street", "12 Elm St"));
+                frm.GetType().GetMethod("btnImport_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, System.EventArgs.Empty });
+                Assert.Equal("12 Elm St", db.Run("SELECT Line1 FROM Addresses"));
+                Assert.Equal("Apt 3", db.Run("SELECT Line2 FROM Addresses"));
             }
         }
 
