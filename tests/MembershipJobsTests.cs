@@ -191,7 +191,7 @@ namespace Tests
         // Reports > Export membership information > Lifetouch export/import: the export with an account ID writes the
         // household and person lines; the file as Lifetouch sends it back (with its image rows and the DProster folder)
         // is imported, and each person and household gets its photo.
-        [Fact(Skip = "waits on HouseholdAndContactSource_vw: its HouseAlt1 columns and a closing WHERE condition")]
+        [Fact]
         public void Lifetouch_ExportWritesTheFile_ImportGivesThePhotos()
         {
             using (var db = new StaffDatabase())

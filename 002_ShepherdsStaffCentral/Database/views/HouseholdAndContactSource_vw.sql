@@ -26,6 +26,8 @@ SELECT h.*,
   iif(h.SecondaryPhoneSource = 0, (SELECT iif(Phone2IsPrivate, '(private)', Phone2) FROM Addresses WHERE AddressID = h.PrimaryAddressID), (SELECT iif(p.CellPhoneIsPrivate, '(private)', p.CellPhone) FROM People AS p WHERE p.PersonID = h.SecondaryPhoneSourceID)) AS VisibleHomePhone2,
   iif(h.EmailAddressIsPrivate, '(private)', h.EmailAddress) AS VisibleHomeEmail,
   iif(ifnull(h.NoteID, 0) > 0, 'Yes', '') AS NoteFlag,
-  iif(h.PhotoFilename IS NULL OR h.PhotoFilename = '', 0, -1) AS HasPhoto
-FROM Households AS h
+  iif(h.PhotoFilename IS NULL OR h.PhotoFilename = '', 0, -1) AS HasPhoto,
+  ha1.Line1 AS HouseAlt1Address1, ha1.Line2 AS HouseAlt1Address2, ha1.City AS HouseAlt1City, ha1.State AS HouseAlt1State,
+  ha1.PostalCode AS HouseAlt1PostalCode, ha1.Country AS HouseAlt1Country, ha1.Phone1 AS HouseAlt1Phone1
+FROM Households AS h LEFT JOIN Addresses AS ha1 ON ha1.AddressID = h.AlternateAddress1ID
 WHERE h.ArchivalDateTime IS NULL;
