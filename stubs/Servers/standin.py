@@ -7,6 +7,9 @@
   version questions answer "nothing newer" and a registered account's support answers "not active".
 - the WebTools site's batch entry (attendance and offering batches that members enter online), as
   POST /webtools/batch with a JSON batch; SSWS then lists and hands out the stored batches.
+- Vanco's online giving web service (what SS_Vanco calls: POST /cgi-bin/ws2.vps with a <VancoWS> request, Login
+  and EFTTransactionFundHistory), answered from the transactions stored in STATE/ssws.json; a giver's transaction is
+  stored by POST /vanco/transaction with a JSON transaction (as Vanco takes it when someone gives online).
 - the Unite people API at http://127.0.0.1:PORT/ss-api/v1/db/<database>/people (PUT stores, GET .../updated
   gives back what is stored).
 - an SMTP server (Debian's python3-aiosmtpd) that keeps each message as a .eml file in STATE/mail, and an
@@ -213,6 +216,40 @@ op_SetAttendanceBatchSyncDate = lambda db, p: batch_synced(db, p, "ATT")
 op_SetOfferingBatchSyncDate = lambda db, p: batch_synced(db, p, "OFF")
 
 
+# --- Vanco: sessions for any user ID and password given, and the transactions posted for each client ID
+VANCO_TAGS = ["TransactionRef", "CustomerID", "CustomerRef", "PaymentMethodRef", "Credit", "DepositDate", "ProcessDate", "SettlementDate"]
+
+
+def vanco_request(db, xml):
+    v = db.setdefault("vanco", {"sessions": {}, "transactions": []})
+    req = ET.fromstring(xml)
+    kind, rv = req.findtext("Auth/RequestType", ""), {c.tag: (c.text or "") for c in req.iterfind("Request/RequestVars/*")}
+
+    def error(code, text):
+        return "<Errors><Error><ErrorCode>%d</ErrorCode><ErrorDescription>%s</ErrorDescription></Error></Errors>" % (code, escape(text))
+    if kind == "Login":
+        if not rv.get("UserID") or not rv.get("Password"):
+            body = error(378, "Invalid login")
+        else:
+            sid = token()
+            v["sessions"][sid] = rv["UserID"]
+            body = "<SessionID>%s</SessionID>" % sid
+    elif kind == "EFTTransactionFundHistory":
+        if req.findtext("Auth/SessionID", "") not in v["sessions"]:
+            body = error(380, "Invalid session ID")
+        elif not any(t["ClientID"] == rv.get("ClientID") for t in v["transactions"]):
+            body = error(381, "Invalid client ID")
+        else:
+            found = [t for t in v["transactions"] if t["ClientID"] == rv["ClientID"] and rv.get("FromDate", "") <= t["ProcessDate"][:10] <= rv.get("ToDate", "9999")]
+            body = "<Transactions>%s</Transactions>" % "".join("<Transaction>%s<Funds>%s</Funds></Transaction>" % (
+                "".join("<%s>%s</%s>" % (k, escape(str(t[k])), k) for k in VANCO_TAGS),
+                "".join("<Fund>%s</Fund>" % "".join("<%s>%s</%s>" % (k, escape(str(x)), k) for k, x in f.items()) for f in t["Funds"])) for t in found)
+    else:
+        body = error(999, "The stand-in does not answer " + kind)
+    return "<VancoWS><Auth><RequestType>%s</RequestType><RequestID>%s</RequestID><Version>2</Version></Auth><Response>%s</Response></VancoWS>" % (
+        escape(kind), escape(req.findtext("Auth/RequestID", "")), body)
+
+
 def value(v):
     if isinstance(v, bool):
         return "true" if v else "false"
@@ -271,6 +308,17 @@ class Handler(BaseHTTPRequestHandler):
     def do_POST(self):
         if self.path == "/webtools/batch":
             return self.enter_batch()
+        if self.path == "/vanco/transaction":
+            return self.enter_vanco_transaction()
+        if self.path.startswith("/cgi-bin/ws2.vps"):
+            with lock:
+                db = load()
+                try:
+                    answer = vanco_request(db, self.body().decode("ascii"))
+                except ET.ParseError as e:
+                    return self.reply(400, "bad request: %s" % e, "text/plain")
+                save(db)
+            return self.reply(200, answer)
         if not self.path.startswith("/SSWebService.svc"):
             return self.reply(404, "")
         try:
@@ -308,6 +356,25 @@ class Handler(BaseHTTPRequestHandler):
             db["batches"].append(batch)
             save(db)
         self.reply(200, json.dumps({"WBID": batch["WBID"]}), "application/json")
+
+    def enter_vanco_transaction(self):
+        """{"ClientID", "CustomerID", "Funds": [{"FundID", "FundName", "FundAmount"[, "FundTransactionFee", "FundNote"]}][, "ProcessDate": "YYYY-MM-DD",
+        "CustomerRef", "PaymentMethodRef", "Credit", "DepositDate", "SettlementDate"]}; the reply names its TransactionRef."""
+        try:
+            t = json.loads(self.body().decode("utf-8"))
+            assert t["ClientID"] and t["CustomerID"] and t["Funds"] and all(f["FundID"] and f["FundName"] and f["FundAmount"] for f in t["Funds"])
+        except (ValueError, KeyError, TypeError, AssertionError) as e:
+            return self.reply(400, "bad transaction: %s" % e, "text/plain")
+        with lock:
+            db = load()
+            v = db.setdefault("vanco", {"sessions": {}, "transactions": []})
+            t["TransactionRef"] = 1 + max([x["TransactionRef"] for x in v["transactions"]] or [0])
+            t.setdefault("ProcessDate", time.strftime("%Y-%m-%d"))
+            for k, d in (("CustomerRef", t["CustomerID"]), ("PaymentMethodRef", ""), ("Credit", "N"), ("DepositDate", t["ProcessDate"]), ("SettlementDate", t["ProcessDate"])):
+                t.setdefault(k, d)
+            v["transactions"].append(t)
+            save(db)
+        self.reply(200, json.dumps({"TransactionRef": t["TransactionRef"]}), "application/json")
 
     def log_message(self, fmt, *args):
         sys.stderr.write("http: " + fmt % args + "\n")

@@ -142,8 +142,15 @@ namespace ShepherdsStaffCentral
             try
             {
                 string strURL = "";
-                // bIsTest chooses the test host over the live one.
-                if (bIsTest)
+                // bIsTest chooses the test host over the live one; a site the INI names under VancoURL=
+                // (such as this machine's stand-in) takes the place of both.
+                string strINIError = string.Empty;
+                string strSiteURL = SS_System.ReadINIKeyAndValue("VancoURL=", ref strINIError).Trim();
+                if (strSiteURL.Length > 0)
+                {
+                    strURL = strSiteURL + "cgi-bin/ws2.vps?xml=";
+                }
+                else if (bIsTest)
                 {
                     strURL = "https://uat.vancopayments.com/cgi-bin/ws2.vps?xml=";
                 }

@@ -276,6 +276,13 @@ namespace ShepherdsStaffCentral
                             }
                         }
                         break;
+                    case 311:
+                        using (var frmFundAdd = new frmC_FundAddEdit((byte)SS_UI.AddEditMode.Add, 0))
+                        {
+                            SS_UI.CenterFormToParent(frmFundAdd, this);
+                            if (frmFundAdd.ShowDialog(this) == DialogResult.OK) LoadGrid_Funds(frmFundAdd.FundID, intLastRowIndex, ref dataGrid);
+                        }
+                        break;
                     case 312:
                         // Modal add dialogs are disposed by using. The contributor grid reloads
                         // when a contributor was saved (DataChangesMade: the dialog closes with
@@ -483,6 +490,13 @@ namespace ShepherdsStaffCentral
                             }
                         }
                         break;
+                    case 311:
+                        using (var frmFundEdit = new frmC_FundAddEdit((byte)SS_UI.AddEditMode.Edit, intRecordID))
+                        {
+                            SS_UI.CenterFormToParent(frmFundEdit, this);
+                            if (frmFundEdit.ShowDialog(this) == DialogResult.OK) LoadGrid_Funds(frmFundEdit.FundID, intLastRowIndex, ref dataGrid);
+                        }
+                        break;
                     case 312:
                         //...only allow one wizard form to be open at a time...//
                         if (((frmMDI_Central)this.Parent.Parent).mbFormContributorDetailsOpen == false)
@@ -608,6 +622,51 @@ namespace ShepherdsStaffCentral
                 int intRecordID = dataGrid.GetCurrentRowRecordID();
                 int intLastRowIndex = dataGrid.GetCurrentRowDisplayPosition();
 
+                // Copy mode opens the chosen record's dialog as the template of a new one; the grid
+                // then shows the copy.
+                if (intRecordID <= 0) return;
+                switch (dataGrid.DataGridID)
+                {
+                    case 311:
+                        using (var frm = new frmC_FundAddEdit((byte)SS_UI.AddEditMode.Copy, intRecordID))
+                        {
+                            SS_UI.CenterFormToParent(frm, this);
+                            if (frm.ShowDialog(this) == DialogResult.OK) LoadGrid_Funds(frm.FundID, intLastRowIndex, ref dataGrid);
+                        }
+                        break;
+                    case 313:
+                        using (var frm = new frmC_PledgeAddEdit((byte)SS_UI.AddEditMode.Copy, intRecordID))
+                        {
+                            SS_UI.CenterFormToParent(frm, this);
+                            frm.ShowDialog(this);
+                            if (frm.DataHasChanged) LoadGrid_Pledges(frm.PledgeID, intLastRowIndex, ref dataGrid);
+                        }
+                        break;
+                    case 314:
+                        using (var frm = new frmC_OfferingDetailAddEdit(0, intRecordID, (byte)SS_UI.AddEditMode.Copy))
+                        {
+                            SS_UI.CenterFormToParent(frm, this);
+                            frm.ShowDialog(this);
+                            if (frm.DataHasChanged) LoadGrid_Offerings(frm.ContributionID, intLastRowIndex, ref dataGrid);
+                        }
+                        break;
+                    case 315:
+                        using (var frm = new frmC_GiftsInKindAddEdit(0, intRecordID, (byte)SS_UI.AddEditMode.Copy))
+                        {
+                            SS_UI.CenterFormToParent(frm, this);
+                            frm.ShowDialog(this);
+                            if (frm.DataHasChanged) LoadGrid_GiftInKind(frm.GIK_ID, intLastRowIndex, ref dataGrid);
+                        }
+                        break;
+                    case 316:
+                        using (var frm = new frmC_RecurrentOfferingAddEdit(0, intRecordID, (byte)SS_UI.AddEditMode.Copy))
+                        {
+                            SS_UI.CenterFormToParent(frm, this);
+                            frm.ShowDialog(this);
+                            if (frm.DataHasChanged) LoadGrid_RecurrentOfferings(frm.ro_id, intLastRowIndex, ref dataGrid);
+                        }
+                        break;
+                }
             }
             catch (Exception ex)
             {
@@ -636,6 +695,54 @@ namespace ShepherdsStaffCentral
                 int intLastRowIndex = dataGrid.GetCurrentRowDisplayPosition();
                 //...get the current RecordDisplayText for the confirmation message...
                 string strDisplayText = dataGrid.GetCurrentRowDisplayText();
+                if (strSelectedRows.Count == 0) return;
+
+                using (OleDbConnection cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
+                {
+                    cnn.Open();
+                    if (dataGrid.DataGridID == 310)
+                    {
+                        // A batch in use by someone is not deleted (see IsBatchInUseMessageShown).
+                        if (!IsBatchInUseMessageShown(cnn, intRecordID, "deleted", "deleting", ref dataGrid, intLastRowIndex) && DeleteFromGrid_OfferingBatch(cnn, intRecordID))
+                            LoadGrid_OffBatch(cnn, 0, intLastRowIndex, ref dataGrid);
+                        return;
+                    }
+                    // The grid's table, its key (the grid's first column) and what a row is called. A fund
+                    // or contributor that giving still refers to is not deleted, as an attendance event is not.
+                    string[] astrGrid = dataGrid.DataGridID == 311 ? new[] { SS_DB.T_ContributionFunds, "FundID", "fund" } : dataGrid.DataGridID == 312 ? new[] { SS_DB.T_Contributors, "ContributorID", "contributor" }
+                        : dataGrid.DataGridID == 313 ? new[] { SS_DB.T_ContribPledges, "PledgeID", "pledge" } : dataGrid.DataGridID == 314 ? new[] { SS_DB.T_Contributions, "ContributionID", "offering" }
+                        : dataGrid.DataGridID == 315 ? new[] { SS_DB.T_ContribGiftInKind, "GIK_ID", "gift in kind" } : new[] { SS_DB.T_ContribRecurrentOfferings, "RecurrentOfferingID", "recurrent offering" };
+                    string[] astrReferencedBy = dataGrid.DataGridID == 311 ? new[] { SS_DB.T_Contributions, SS_DB.T_ContribPledges, SS_DB.T_ContribBatchDetail }
+                        : dataGrid.DataGridID == 312 ? new[] { SS_DB.T_Contributions, SS_DB.T_ContribPledges, SS_DB.T_ContribBatchDetail, SS_DB.T_ContribGiftInKind, SS_DB.T_ContribRecurrentOfferings } : new string[0];
+                    if (!SS_Messaging.DisplayYesNoMessage("You are about to delete " + (strSelectedRows.Count == 1 ? "the " + astrGrid[2] + " " + strDisplayText : strSelectedRows.Count + " " + astrGrid[2] + "s") + "."
+                        + Environment.NewLine + Environment.NewLine + "Do you wish to continue?", SS_Messaging.Msg_AreYouSure, MessageBoxDefaultButton.Button2))
+                        return;
+                    int intDeleted = 0;
+                    foreach (DataGridViewRow row in strSelectedRows)
+                    {
+                        bool bReferenced = false;
+                        foreach (string strTable in astrReferencedBy)
+                        {
+                            using (var cmd = new OleDbCommand("SELECT COUNT(*) FROM " + strTable + " WHERE " + astrGrid[1] + " = ?", cnn))
+                            {
+                                cmd.Parameters.AddWithValue("@ID", row.Cells[0].Value);
+                                bReferenced |= Convert.ToInt32(cmd.ExecuteScalar()) > 0;
+                            }
+                        }
+                        if (bReferenced)
+                        {
+                            SS_Messaging.DisplayInfoMsg("You cannot delete the " + astrGrid[2] + " " + row.Cells[dataGrid.ColumnNameForDisplayText].Value + " as there is other data that references it.", SS_Messaging.Msg_CannotContinue);
+                            continue;
+                        }
+                        using (var cmd = new OleDbCommand("DELETE FROM " + astrGrid[0] + " WHERE " + astrGrid[1] + " = ?", cnn))
+                        {
+                            cmd.Parameters.AddWithValue("@ID", row.Cells[0].Value);
+                            intDeleted += cmd.ExecuteNonQuery();
+                        }
+                    }
+                    SS_Security.InsertAuditLogEntry(cnn, SS_Security.gAuditLog_Contributions, "Deleted " + intDeleted + " " + astrGrid[2] + "(s)", MethodBase.GetCurrentMethod().Name);
+                }
+                LoadGridDataByGridID(ref dataGrid);
             }
             catch (Exception ex)
             {
@@ -647,7 +754,7 @@ namespace ShepherdsStaffCentral
             }
         }
 
-        //...btnCustom1 (btnPrint)...//
+        //...btnCustom1 (WebTools, on the Batches grid: the offering batches members entered online)...//
         public void DoGridCustom1_ButtonClicked(object sender, EventArgs e)
         {
             try
@@ -658,6 +765,17 @@ namespace ShepherdsStaffCentral
                 //...Get user's selected record's ID...//
                 CtlSSDataGrid dataGrid = (CtlSSDataGrid)sender;
                 int intRecordID = dataGrid.GetCurrentRowDisplayPosition();
+                if (dataGrid.DataGridID != 310) return;
+                using (frmWebToolsReceive dlg = new frmWebToolsReceive(SS_Project.Cls_Project.DatabaseWebToken, "OFF", 2, 0, SS_System.SysFolderUserLocalAppDataSSTemp))
+                {
+                    dlg.ShowDialog(this);
+                }
+                using (OleDbConnection cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
+                {
+                    cnn.Open();
+                    LoadGrid_OffBatch(cnn, 0, intRecordID, ref grdOffBatch);
+                    SS_Security.InsertAuditLogEntry(cnn, SS_Security.gAuditLog_Contributions, "Accessed the WebTools batch import utility", MethodBase.GetCurrentMethod().Name);
+                }
             }
             catch (Exception ex)
             {
@@ -669,7 +787,7 @@ namespace ShepherdsStaffCentral
             }
         }
 
-        //...btnCustom2 (btnCorrespondence)...//
+        //...btnCustom2 (Import, on the Batches grid: the offerings given through Vanco, into a new batch)...//
         public void DoGridCustom2_ButtonClicked(object sender, EventArgs e)
         {
             try
@@ -680,6 +798,18 @@ namespace ShepherdsStaffCentral
                 //...Get user's selected record's ID...//
                 CtlSSDataGrid dataGrid = (CtlSSDataGrid)sender;
                 int intRecordID = dataGrid.GetCurrentRowDisplayPosition();
+                if (dataGrid.DataGridID != 310) return;
+                using (var frm = new frmC_VancoImport())
+                {
+                    SS_UI.CenterFormToParent(frm, this);
+                    if (frm.ShowDialog(this) != DialogResult.OK) return;
+                    using (OleDbConnection cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
+                    {
+                        cnn.Open();
+                        LoadGrid_OffBatch(cnn, frm.BatchID, intRecordID, ref grdOffBatch);
+                        SS_Security.InsertAuditLogEntry(cnn, SS_Security.gAuditLog_Contributions, "Imported " + frm.OfferingCount + " offering(s) from Vanco into batch " + frm.BatchNumber, MethodBase.GetCurrentMethod().Name);
+                    }
+                }
             }
             catch (Exception ex)
             {
@@ -691,7 +821,7 @@ namespace ShepherdsStaffCentral
             }
         }
 
-        //...btnCustom3...//
+        //...btnCustom3 (Post, on the Batches grid)...//
         public void DoGridCustom3_ButtonClicked(object sender, EventArgs e)
         {
             try
@@ -703,7 +833,30 @@ namespace ShepherdsStaffCentral
                 CtlSSDataGrid dataGrid = (CtlSSDataGrid)sender;
                 int intRecordID = dataGrid.GetCurrentRowRecordID();
                 int intLastRowIndex = dataGrid.GetCurrentRowDisplayPosition();
-
+                if (dataGrid.DataGridID != 310) return;
+                if (dataGrid.DataGridViewControl.SelectedRows.Count != 1)
+                {
+                    SS_Messaging.DisplayInfoMsg("Please select a batch.", SS_Messaging.Msg_NoRowSelected);
+                    return;
+                }
+                using (OleDbConnection cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
+                {
+                    cnn.Open();
+                    if (IsBatchInUseMessageShown(cnn, intRecordID, "posted", "posting", ref dataGrid, intLastRowIndex)
+                        || !SS_Messaging.DisplaySanityCheckMsg("You are about to post this batch:" + Environment.NewLine + Environment.NewLine + dataGrid.GetCurrentRowDisplayText()
+                        + Environment.NewLine + Environment.NewLine + Convert.ToDateTime(dataGrid.DataGridViewControl.CurrentRow.Cells["BatchDate"].Value).ToLongDateString()
+                        + Environment.NewLine + Environment.NewLine + "Do you want to continue?", "Are you sure...?", MessageBoxDefaultButton.Button2))
+                        return;
+                    // The batch is marked in use while it posts, so no one else posts, edits or deletes it meanwhile.
+                    Batches_SetInUseFlag(cnn, intRecordID);
+                    Control ctlCurrentControl = ActiveControl;
+                    Form_PreventUserInput();
+                    PostOfferingBatch(cnn, intRecordID);
+                    Form_AllowUserInput();
+                    ActiveControl = ctlCurrentControl;
+                    Batches_ClearInUseFlag(cnn, intRecordID);
+                    LoadGrid_OffBatch(cnn, 0, intLastRowIndex, ref grdOffBatch);
+                }
             }
             catch (Exception ex)
             {
@@ -715,7 +868,7 @@ namespace ShepherdsStaffCentral
             }
         }
 
-        //...btnCustom4...//
+        //...btnCustom4 (Unlock, on the Batches grid)...//
         public void DoGridCustom4_ButtonClicked(object sender, EventArgs e)
         {
             try
@@ -727,7 +880,16 @@ namespace ShepherdsStaffCentral
                 CtlSSDataGrid dataGrid = (CtlSSDataGrid)sender;
                 int intRecordID = dataGrid.GetCurrentRowRecordID();
                 int intLastRowIndex = dataGrid.GetCurrentRowDisplayPosition();
-
+                if (dataGrid.DataGridID != 310 || dataGrid.DataGridViewControl.SelectedRows.Count != 1) return;
+                using (OleDbConnection cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
+                {
+                    cnn.Open();
+                    string strUserID = string.Empty;
+                    if (!Batches_IsBatchInUse(cnn, intRecordID, ref strUserID))
+                        SS_Messaging.DisplayInfoMsg("This batch is not currently locked by anyone.", "Batch is not locked...");
+                    else if (DisplayBatchUnlockMessage(cnn, intRecordID, strUserID, string.Empty))
+                        LoadGrid_OffBatch(cnn, intRecordID, intLastRowIndex, ref dataGrid);
+                }
             }
             catch (Exception ex)
             {
@@ -744,6 +906,44 @@ namespace ShepherdsStaffCentral
         {
             try
             {
+                Cursor.Current = Cursors.WaitCursor;
+                DimTheForm(true);
+                CtlSSDataGrid dataGrid = (CtlSSDataGrid)sender;
+
+                // The people of the grid's contributors (both of a shared envelope), each once: the
+                // Offerings grid's rows are gifts, the others' contributors.
+                var lstIDs = new List<string>();
+                dataGrid.GetUniqueColumnValues(dataGrid.DataGridID == 314 ? "ContributionID" : "ContributorID", ref lstIDs);
+                var lstPersonIDs = new List<int>();
+                using (OleDbConnection cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
+                using (var cmd = new OleDbCommand("SELECT c.Person1ID, c.Person2ID FROM " + SS_DB.T_Contributors + " AS c WHERE c.ContributorID = " +
+                    (dataGrid.DataGridID == 314 ? "(SELECT o.ContributorID FROM " + SS_DB.T_Contributions + " AS o WHERE o.ContributionID = ?)" : "?"), cnn))
+                {
+                    cnn.Open();
+                    foreach (string strID in lstIDs)
+                    {
+                        cmd.Parameters.Clear();
+                        cmd.Parameters.AddWithValue("@ID", int.Parse(strID));
+                        using (OleDbDataReader rdr = cmd.ExecuteReader())
+                            while (rdr.Read())
+                                lstPersonIDs.AddRange(new[] { Convert.ToInt32(rdr[0]), Convert.ToInt32(rdr[1]) }.Where(i => i > 0 && !lstPersonIDs.Contains(i)).Distinct());
+                    }
+                }
+                if (lstPersonIDs.Count == 0)
+                {
+                    SS_Messaging.DisplayInfoMsg("No values were returned.", "No data found...");
+                    return;
+                }
+                using (var frmNewSubgroup = new frmSubgroupStaticAddEdit(SS_UserInfo.Cls_UserDetail.UserID, 0, 0, lstPersonIDs, (dataGrid.GridDisplayName + " - " + DateTime.Now.ToShortDateString()).TruncateText(40),
+                    dataGrid.GetSearchAndFilterCaption().TruncateText(255), "Contributions"))
+                {
+                    SS_UI.CenterFormToParent(frmNewSubgroup, this, 0, 0);
+                    frmNewSubgroup.ShowDialog(this);
+                }
+            }
+            catch (Exception ex)
+            {
+                SS_ErrorHandling.ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
             }
             finally
             {
@@ -764,6 +964,13 @@ namespace ShepherdsStaffCentral
                 List<SS_Reporting.Cls_CrystalReportsParameter> colReportParameters = new List<SS_Reporting.Cls_CrystalReportsParameter>();
                 CtlSSDataGrid dataGrid = (CtlSSDataGrid)sender;
 
+                // A batch prints its lines (one chosen batch); every other grid prints its rows.
+                if (dataGrid.DataGridID != 310)
+                    PrintReportForGrid(ref dataGrid, dataGrid.GridDisplayName, "C-Grid-" + dataGrid.GridDisplayName.Replace(" ", "").Replace(",", "") + ".rpt", string.Empty, in colReportParameters);
+                else if (dataGrid.DataGridViewControl.SelectedRows.Count == 1)
+                    PrintReport_OfferingBatch(dataGrid.GetCurrentRowRecordID());
+                else
+                    SS_Messaging.DisplayInfoMsg("Please select a batch.", SS_Messaging.Msg_NoRowSelected);
             }
             catch (Exception ex)
             {

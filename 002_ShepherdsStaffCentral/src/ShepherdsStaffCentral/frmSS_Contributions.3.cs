@@ -150,10 +150,10 @@ namespace ShepherdsStaffCentral
                 {
                     bUnlocked = true;
                     var sbSql = new StringBuilder();
-                    // This clears the lock by setting InUseByUserID to NULL for this batch id
+                    // This clears the lock by setting BeingEditedByUserID to NULL for this batch id
                     // only. The id is an int, so concatenating it cannot change the shape of the
                     // statement.
-                    sbSql.Append("UPDATE " + SS_DB.T_AttendanceBatchHeader + " SET InUseByUserID = NULL WHERE BatchID = " + intBatchID + ";");
+                    sbSql.Append("UPDATE " + SS_DB.T_ContribBatchHeader + " SET BeingEditedByUserID = NULL WHERE BatchID = " + intBatchID + ";");
 
                     var cmd = new OleDbCommand(sbSql.ToString(), cnn);
                     cmd.ExecuteNonQuery();

@@ -303,7 +303,14 @@ namespace ShepherdsStaffCentral
                 cboReportSortBy.ValueMember = "Key";
                 cboReportSortBy.DisplayMember = "Value";
 
+                // The reports that list givers sort by envelope or name; the top givers also by amount.
                 Dictionary<int, string> SortByValues = new Dictionary<int, string> { };
+                if (intReportID == 300) SortByValues.Add(3, "Amount given (largest first)");
+                if (!new[] { 303, 307, 308, 309 }.Contains(intReportID))
+                {
+                    SortByValues.Add(1, "Envelope number");
+                    SortByValues.Add(2, "Name");
+                }
 
                 cbo.DataSource = new BindingSource(SortByValues, null);
 
@@ -315,14 +322,24 @@ namespace ShepherdsStaffCentral
             }
         }
         /// <summary>
-        /// Clears the combo box and sets its value and display members to the shared key and value
-        /// field names. It does not add any items.
+        /// The givers a report may be for: every contributor, those whose people are members of a kind,
+        /// or those of a subgroup, list, person or household chosen (SS_Reporting.geDataFilterType keys).
         /// </summary>
         private void LoadCombo_Who(ref System.Windows.Forms.ComboBox cbo, int intReportID, int intReportType = 0)
         {
             cbo.Items.Clear();
             cbo.ValueMember = SS_Data.SS_KeyFieldName;
             cbo.DisplayMember = SS_Data.SS_ValueFieldName;
+            cbo.Items.Add(new SS_Data.SS_KeyValuePair(30, "(all contributors)"));
+            cbo.Items.Add(new SS_Data.SS_KeyValuePair(10, "Current members"));
+            cbo.Items.Add(new SS_Data.SS_KeyValuePair(11, "Inactive members"));
+            cbo.Items.Add(new SS_Data.SS_KeyValuePair(13, "All members"));
+            cbo.Items.Add(new SS_Data.SS_KeyValuePair(15, "All non-members"));
+            cbo.Items.Add(new SS_Data.SS_KeyValuePair(1, "* For a subgroup"));
+            cbo.Items.Add(new SS_Data.SS_KeyValuePair(2, "* For a list or grade"));
+            cbo.Items.Add(new SS_Data.SS_KeyValuePair(4, "* For one household"));
+            cbo.Items.Add(new SS_Data.SS_KeyValuePair(3, "* For one person"));
+            cbo.SelectedIndex = 0;
         }
         /// <summary>
         /// Loads only the grid on the giving tab that is currently selected, so hidden tabs do not

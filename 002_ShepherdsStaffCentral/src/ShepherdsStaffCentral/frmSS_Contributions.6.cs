@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Data.OleDb;
@@ -850,25 +851,301 @@ namespace ShepherdsStaffCentral
                 lblReportWhoDisplayText.Visible = true;
                 cboReportWho.Visible = true;
 
+                // Each report but the fund list is for the chosen givers; the lists, the fund summary
+                // (a range of years) and the templates take no dates; the reports that list givers sort.
+                bool bWho = intReportID != 307, bDates = !new[] { 304, 307, 309, 313 }.Contains(intReportID);
+                LoadCombo_Who(ref cboReportWho, intReportID);
+                pnlReportFilters.Visible = pnlReportWho.Visible = bWho;
+                pnlReportFilter1.Visible = pnlReportAttRoster.Visible = pnlReportSearchBy.Visible = pnlReportInclude.Visible = pnlReportLayout.Visible = btnReportCreateSubgroup.Visible = false;
+                lblReportDateFrom.Text = "Given from";
+                lblReportDate1To.Text = "to";
+                if (bDates && !(txtReportDateFrom.DateBoxText.IsDate() && txtReportDateTo.DateBoxText.IsDate()))
+                {
+                    txtReportDateFrom.DateBoxText = new DateTime(DateTime.Today.Year, 1, 1).ToShortDateString();
+                    txtReportDateTo.DateBoxText = DateTime.Today.ToShortDateString();
+                }
+                pnlReportDate.Visible = bDates;
+                pnlReportYear.Visible = intReportID == 309;
+                pnlReportDateOrYearRange.Visible = bDates || intReportID == 309;
+                LoadCombo_ReportSortBy(ref cboReportSortBy, intReportID);
+                pnlReportSortingGrouping.Visible = cboReportSortBy.Items.Count > 0;
+                pnlReportSortingAndFormatting.Visible = true;
             }
 
+        }
+
+        /// <summary>
+        /// Runs the report of the list: the rows its name, dates (or years) and Who choice select from the
+        /// contribution tables, in the report preview. c is the contributor in each query, so the Who choice
+        /// (anyone of a contributor's one or two people) and the sort apply to it.
+        /// </summary>
+        private void PrintReport_Contributions(int intReportID)
+        {
+            DateTime dteFrom = txtReportDateFrom.GetDate() ?? DateTime.Today, dteTo = txtReportDateTo.GetDate() ?? DateTime.Today;
+            int intWho = pnlReportWho.Visible && cboReportWho.SelectedItem is SS_KeyValuePair kvpWho ? kvpWho.Key : (int)geDataFilterType.AllContributors;
+            RefreshReportWhoSource(intWho);
+            string strWho = BuildSQL_WhoFilter(intWho, ref mstrReport_SubgroupTempTable, mbytReport_ListType, ref mstrReport_ListName, ref mstrReport_ListCategory, ref mstrVisitorDefINClause, mintReport_PersonID, mintReport_HouseholdID, new StringBuilder());
+            if (strWho.Length > 0) strWho = " AND EXISTS (SELECT 1 FROM " + V_PersonAndContactSource + " AS p WHERE (p.PersonID = c.Person1ID OR p.PersonID = c.Person2ID) AND " + strWho + ")";
+            int intSort = cboReportSortBy.SelectedItem is KeyValuePair<int, string> kvpSort ? kvpSort.Key : 1;
+            string strSort = intSort == 2 ? "c.EnvelopeName" : intSort == 3 ? "SUM(o.ContributionAmount) DESC" : "c.EnvelopeNumber";
+            string strGifts = "((" + T_Contributions + " AS o INNER JOIN " + T_Contributors + " AS c ON o.ContributorID = c.ContributorID) LEFT JOIN " + T_ContributionFunds + " AS f ON o.FundID = f.FundID)";
+            string strPledges = "((" + T_ContribPledges + " AS l INNER JOIN " + V_ContributorsGrid_vw + " AS c ON l.ContributorID = c.ContributorID) LEFT JOIN " + T_ContributionFunds + " AS f ON l.FundID = f.FundID)";
+            string strPledgeColumns = "c.EnvelopeNumber, c.EnvelopeName, f.FundName, l.PledgeAmount, (SELECT pf.DisplayText FROM " + T_ContribPledgeFrequency + " AS pf WHERE pf.FrequencyID = l.FrequencyID) AS Frequency, l.BeginDate, l.EndDate";
+            string strGiven = " WHERE o.ContributionDate BETWEEN ? AND ?" + strWho;
+            string strInEffect = " WHERE l.BeginDate <= ? AND (l.EndDate IS NULL OR l.EndDate >= ?)" + strWho;
+            object[] aobjGiven = { dteFrom, dteTo }, aobjInEffect = { dteTo, dteFrom };
+            string strSQL = null;
+            object[] aobjValues = aobjGiven;
+            switch (intReportID)
+            {
+                case 300: // analysis and top givers
+                    strSQL = "SELECT c.EnvelopeNumber, c.EnvelopeName, COUNT(*) AS GiftCount, SUM(o.ContributionAmount) AS TotalGiven, MAX(o.ContributionAmount) AS LargestGift, MAX(o.ContributionDate) AS LastGift FROM " + strGifts +
+                        strGiven + " GROUP BY c.ContributorID, c.EnvelopeNumber, c.EnvelopeName ORDER BY " + strSort;
+                    break;
+                case 301: // given against pledged, by giver and fund
+                    strSQL = "SELECT c.EnvelopeNumber, c.EnvelopeName, f.FundName, SUM(o.ContributionAmount) AS TotalGiven, SUM(IIF(o.PledgeID > 0, o.ContributionAmount, 0)) AS GivenOnPledges, Nz((SELECT SUM(l.PledgeAmount) FROM " + T_ContribPledges +
+                        " AS l WHERE l.ContributorID = c.ContributorID AND l.FundID = o.FundID AND l.BeginDate <= ? AND (l.EndDate IS NULL OR l.EndDate >= ?)), 0) AS Pledged FROM " + strGifts + strGiven +
+                        " GROUP BY c.ContributorID, c.EnvelopeNumber, c.EnvelopeName, o.FundID, f.FundName ORDER BY " + strSort + ", f.FundName";
+                    aobjValues = aobjInEffect.Concat(aobjGiven).ToArray();
+                    break;
+                case 302: // by giver, fund and household
+                    strSQL = "SELECT h.HouseholdName, c.EnvelopeNumber, c.EnvelopeName, f.FundNumber, f.FundName, o.ContributionDate, o.ContributionAmount, o.DocumentNumber, o.SpecialDescription FROM " + strGifts + " LEFT JOIN (" + T_People +
+                        " AS pe INNER JOIN " + T_Households + " AS h ON pe.HouseID = h.HouseID) ON c.Person1ID = pe.PersonID" + strGiven + " ORDER BY " + strSort + ", f.FundNumber, o.ContributionDate";
+                    break;
+                case 303: // by week and fund
+                    strSQL = "SELECT o.ContributionYear, DatePart('ww', o.ContributionDate) AS WeekOfYear, MIN(o.ContributionDate) AS FirstDate, f.FundNumber, f.FundName, COUNT(*) AS GiftCount, SUM(o.ContributionAmount) AS TotalGiven FROM " + strGifts +
+                        strGiven + " GROUP BY o.ContributionYear, DatePart('ww', o.ContributionDate), f.FundNumber, f.FundName ORDER BY o.ContributionYear, 2, f.FundNumber";
+                    break;
+                case 304: // contributor list / envelope box labels
+                    strSQL = "SELECT c.EnvelopeNumber, c.EnvelopeName, c.StatementNameOverride, c.MailingAddress, c.MailingCityStatePostal, c.MailingCountry, c.PreferredStatementMethodText FROM " + V_ContributorsGrid_vw + " AS c WHERE 1 = 1" + strWho + " ORDER BY " + strSort;
+                    aobjValues = new object[0];
+                    break;
+                case 305: // contributors who gave nothing in the dates
+                    strSQL = "SELECT c.EnvelopeNumber, c.EnvelopeName, (SELECT MAX(o.ContributionDate) FROM " + T_Contributions + " AS o WHERE o.ContributorID = c.ContributorID) AS LastGift FROM " + T_Contributors +
+                        " AS c WHERE NOT EXISTS (SELECT 1 FROM " + T_Contributions + " AS o WHERE o.ContributorID = c.ContributorID AND o.ContributionDate BETWEEN ? AND ?)" + strWho + " ORDER BY " + strSort;
+                    break;
+                case 306: // daily giving
+                    strSQL = "SELECT o.ContributionDate, c.EnvelopeNumber, c.EnvelopeName, f.FundName, o.ContributionAmount, o.DocumentNumber FROM " + strGifts + strGiven + " ORDER BY o.ContributionDate, " + strSort;
+                    break;
+                case 307: // fund list
+                    strSQL = "SELECT f.FundNumber, f.FundName, IIF(f.IsInactive, 'Inactive', 'Active') AS Status, f.AllowPledgeRenewal, a.[Name] AS IncomeAccount FROM " + T_ContributionFunds + " AS f LEFT JOIN " + T_FinanceAccounts +
+                        " AS a ON f.IncomeAccountID = a.AccountID ORDER BY f.FundNumber";
+                    aobjValues = new object[0];
+                    break;
+                case 308: // fund statements
+                    strSQL = "SELECT f.FundNumber, f.FundName, COUNT(*) AS GiftCount, SUM(o.ContributionAmount) AS TotalGiven, SUM(IIF(o.PledgeID > 0, o.ContributionAmount, 0)) AS PledgedAmount, SUM(IIF(o.PledgeID = 0, o.ContributionAmount, 0)) AS UnPledgedAmount FROM " +
+                        strGifts + strGiven + " GROUP BY f.FundNumber, f.FundName ORDER BY f.FundNumber";
+                    break;
+                case 309: // fund summary by year
+                    strSQL = "SELECT f.FundNumber, f.FundName, o.ContributionYear, COUNT(*) AS GiftCount, SUM(o.ContributionAmount) AS TotalGiven, SUM(IIF(o.PledgeID > 0, o.ContributionAmount, 0)) AS PledgedAmount FROM " + strGifts +
+                        " WHERE o.ContributionYear BETWEEN ? AND ?" + strWho + " GROUP BY f.FundNumber, f.FundName, o.ContributionYear ORDER BY f.FundNumber, o.ContributionYear";
+                    aobjValues = new object[] { (int)updnReportYearFrom.Value, (int)updnReportYearTo.Value };
+                    break;
+                case 310: // pledge analysis: given on each pledge in effect
+                    strSQL = "SELECT " + strPledgeColumns + ", Nz((SELECT SUM(o.ContributionAmount) FROM " + T_Contributions + " AS o WHERE o.PledgeID = l.PledgeID), 0) AS AmountGiven, Nz((SELECT SUM(g.PledgeValue) FROM " +
+                        T_ContribGiftInKind + " AS g WHERE g.PledgeID = l.PledgeID), 0) AS GiftInKindValue FROM " + strPledges + strInEffect + " ORDER BY " + strSort + ", f.FundName";
+                    aobjValues = aobjInEffect;
+                    break;
+                case 311: // pledge listing
+                case 312: // pledge mail merge: with the giver's mailing address
+                    strSQL = "SELECT " + strPledgeColumns + (intReportID == 312 ? ", c.StatementNameOverride, c.MailingAddress, c.MailingCityStatePostal, c.MailingCountry" : "") + " FROM " + strPledges + strInEffect + " ORDER BY " + strSort + ", f.FundName";
+                    aobjValues = aobjInEffect;
+                    break;
+                case 313: // recurrent offering templates
+                    strSQL = "SELECT c.EnvelopeNumber, c.EnvelopeName, r.TotalAmount, (SELECT q.DisplayText FROM " + T_ContribROFrequency + " AS q WHERE q.FrequencyID = r.FrequencyID) AS Frequency, r.BeginDate, r.EndDate, r.LastDateApplied, " +
+                        "f.FundName AS Fund1, r.FundAmount1 FROM (" + T_ContribRecurrentOfferings + " AS r INNER JOIN " + T_Contributors + " AS c ON r.ContributorID = c.ContributorID) LEFT JOIN " + T_ContributionFunds +
+                        " AS f ON r.FundID1 = f.FundID WHERE 1 = 1" + strWho + " ORDER BY " + strSort;
+                    aobjValues = new object[0];
+                    break;
+                case 314: // statements: each giver's gifts with the mailing address
+                    strSQL = "SELECT c.EnvelopeNumber, c.EnvelopeName, v.StatementNameOverride, v.MailingAddress, v.MailingCityStatePostal, v.MailingCountry, o.ContributionDate, f.FundName, o.ContributionAmount, o.NonDeductibleAmount, o.DocumentNumber FROM " +
+                        strGifts + " INNER JOIN " + V_ContributorsGrid_vw + " AS v ON c.ContributorID = v.ContributorID" + strGiven + " ORDER BY " + strSort + ", o.ContributionDate";
+                    break;
+            }
+            if (strSQL == null) return;
+            string strTitle = lblReportName.Text.Trim().Length > 0 ? lblReportName.Text.Trim() : lboReports.Text;
+            PrintReport_FromSQL(strTitle, "C-" + new string(lboReports.Text.Where(char.IsLetterOrDigit).ToArray()) + ".rpt", strSQL, aobjValues);
         }
 
         #endregion
 
 
 
+        /// <summary>
+        /// Posts the batch's lines not yet posted, in one transaction: each becomes a gift in Contributions
+        /// (dated the batch's date, on the contributor's pledge for that fund and date, if any), is added to
+        /// the fund's day and the contributor's year summaries, and is marked posted. A line whose contributor
+        /// or fund is no longer there is refused and stays in the batch; the batch is marked posted once all its
+        /// lines are. Returns true after commit, false after the error has been reported.
+        /// </summary>
         private bool PostOfferingBatch(in OleDbConnection cnn, int intBatchID)
         {
+            try
+            {
+                Cursor.Current = Cursors.WaitCursor;
+                DataTable tblLines = new DataTable();
+                using (var da = new OleDbDataAdapter(new OleDbCommand("SELECT d.*, c.EnvelopeNumber, c.ContributorID AS ContributorFound, f.FundID AS FundFound FROM (" + T_ContribBatchDetail + " AS d LEFT JOIN " + T_Contributors +
+                    " AS c ON d.ContributorID = c.ContributorID) LEFT JOIN " + T_ContributionFunds + " AS f ON d.FundID = f.FundID WHERE d.BatchID = ? AND d.PostedDateTime IS NULL ORDER BY d.DetailID", cnn)))
+                {
+                    da.SelectCommand.Parameters.AddWithValue("@BatchID", intBatchID);
+                    da.Fill(tblLines);
+                }
+                if (tblLines.Rows.Count == 0)
+                {
+                    DisplayInfoMsg("There are no offerings in this batch to post.", Msg_CannotContinue);
+                    return true;
+                }
 
-            return true;
+                OleDbTransaction trx = cnn.BeginTransaction();
+                var clsHeader = new Cls_GivingBatchHeader();
+                clsHeader.DB_Read(cnn, intBatchID, trx);
+                DateTime dteGiven = clsHeader.BatchDate ?? DateTime.Today, dteNow = DateTime.Now;
+                var sbRefused = new StringBuilder();
+                InitProgressBar(tblLines.Rows.Count, false);
+                foreach (DataRow row in tblLines.Rows)
+                {
+                    ctlSSProgressBarWpf1.ProgressBarValue++;
+                    if (row["ContributorFound"] == DBNull.Value || row["FundFound"] == DBNull.Value)
+                    {
+                        sbRefused.AppendLine((row["ContributorFound"] == DBNull.Value ? "no contributor " + row["ContributorID"] : "envelope " + row["EnvelopeNumber"]) +
+                            (row["FundFound"] == DBNull.Value ? ", no fund " + row["FundID"] : "") + ": " + Convert.ToDouble(row["GivingAmount"]).ToString("c"));
+                        continue;
+                    }
+                    var clsGift = new Cls_Contribution { ContributorID = (int)row["ContributorID"], FundID = (int)row["FundID"], ContributionDate = dteGiven, ContributionMonth = dteGiven.Month, ContributionYear = dteGiven.Year,
+                        ContributionAmount = Convert.ToDouble(row["GivingAmount"]), DocumentNumber = row["DocumentNumber"] as string, SpecialDescription = row["SpecialDescription"] as string, BatchID = intBatchID,
+                        SourceType = Convert.ToByte(row["SourceType"]) > 0 ? Convert.ToByte(row["SourceType"]) : (byte)geOfferingEntrySource.BatchEntry, SourceID = Convert.ToInt32(row["SourceID"]),
+                        TransactionRef = Convert.ToInt32(row["TransactionRef"]), TransactionFundFee = Convert.ToDouble(row["TransactionFundFee"]), TransactionType = Convert.ToInt16(row["TransactionType"]),
+                        EnteredByUserID = clsHeader.EnteredByUserID, PostedByUserID = Cls_UserDetail.UserID, PostDateTime = dteNow, CreationDateTime = dteNow, RevisionDateTime = dteNow };
+                    using (var cmd = new OleDbCommand("SELECT TOP 1 PledgeID FROM " + T_ContribPledges + " WHERE ContributorID = ? AND FundID = ? AND BeginDate <= ? AND (EndDate IS NULL OR EndDate >= ?) ORDER BY BeginDate DESC", cnn, trx))
+                    {
+                        foreach (object v in new object[] { clsGift.ContributorID, clsGift.FundID, dteGiven, dteGiven }) cmd.Parameters.AddWithValue("@p", v);
+                        clsGift.PledgeID = Convert.ToInt32(cmd.ExecuteScalar() ?? 0);
+                    }
+                    clsGift.DB_Insert(cnn, false, trx);
+                    AddToContributionSummaries(cnn, trx, clsGift);
+                    using (var cmd = new OleDbCommand("UPDATE " + T_ContribBatchDetail + " SET PostedByUserID = ?, PostedDateTime = ? WHERE DetailID = ?", cnn, trx))
+                    {
+                        foreach (object v in new object[] { Cls_UserDetail.UserID, dteNow, row["DetailID"] }) cmd.Parameters.AddWithValue("@p", v);
+                        cmd.ExecuteNonQuery();
+                    }
+                }
+                if (sbRefused.Length == 0)
+                {
+                    clsHeader.PostedByUserID = Cls_UserDetail.UserID;
+                    clsHeader.PostedDateTime = clsHeader.RevisionDateTime = dteNow;
+                    clsHeader.DB_Update(cnn, intBatchID, trx);
+                }
+                trx.Commit();
+
+                SS_Security.InsertAuditLogEntry(cnn, SS_Security.gAuditLog_Contributions, "Posted offering batch " + clsHeader.BatchNumber + " for " + dteGiven.ToShortDateString(), MethodBase.GetCurrentMethod().Name);
+                if (sbRefused.Length > 0)
+                    DisplayInfoMsg("These offerings were not posted and stay in the batch:" + Environment.NewLine + Environment.NewLine + sbRefused, Msg_CannotContinue);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                ProcessError(this, ex, "0", MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
+                return false;
+            }
+            finally
+            {
+                ResetProgressBar();
+                Cursor.Current = Cursors.Default;
+            }
         }
 
+        /// <summary>
+        /// Adds a posted gift to the summaries the contribution tables keep: its fund's total for the day
+        /// (ContributionFundSummary, given and pledged) and its contributor's total for the fund and year
+        /// (ContributorYearlyFundSummary). A missing summary row is made.
+        /// </summary>
+        private static void AddToContributionSummaries(OleDbConnection cnn, OleDbTransaction trx, Cls_Contribution clsGift)
+        {
+            double dblPledged = clsGift.PledgeID > 0 ? clsGift.ContributionAmount : 0;
+            foreach (var sql in new[] {
+                new { Update = "UPDATE " + T_ContributionFundSummary + " SET AmountGiven = AmountGiven + ?, AmountPledged = AmountPledged + ?, RevisionDateTime = ? WHERE FundID = ? AND SummaryDate = ?",
+                      Insert = "INSERT INTO " + T_ContributionFundSummary + " (AmountGiven, AmountPledged, RevisionDateTime, FundID, SummaryDate, CreationDateTime) VALUES (?, ?, ?, ?, ?, ?)",
+                      Values = new object[] { clsGift.ContributionAmount, dblPledged, DateTime.Now, clsGift.FundID, clsGift.ContributionDate.Value } },
+                new { Update = "UPDATE " + T_ContributorYearlyFundSummary + " SET TotalAmountGiven = TotalAmountGiven + ?, RevisionDateTime = ? WHERE ContributorID = ? AND FundID = ? AND SummaryYear = ?",
+                      Insert = "INSERT INTO " + T_ContributorYearlyFundSummary + " (TotalAmountGiven, RevisionDateTime, ContributorID, FundID, SummaryYear, CreationDateTime) VALUES (?, ?, ?, ?, ?, ?)",
+                      Values = new object[] { clsGift.ContributionAmount, DateTime.Now, clsGift.ContributorID, clsGift.FundID, (short)clsGift.ContributionYear } } })
+            {
+                using (var cmd = new OleDbCommand(sql.Update, cnn, trx))
+                {
+                    foreach (object v in sql.Values) cmd.Parameters.AddWithValue("@p", v);
+                    if (cmd.ExecuteNonQuery() > 0) continue;
+                    cmd.CommandText = sql.Insert;
+                    cmd.Parameters.AddWithValue("@Creation", DateTime.Now);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        /// <summary>The batch's lines (posted or not) with their contributors and funds, in the report preview.</summary>
         private void PrintReport_OfferingBatch(int intBatchID)
         {
+            PrintReport_FromSQL("Offering Batch", "C-OfferingBatch.rpt", "SELECT h.BatchNumber, h.BatchDate, h.EnteredByUserID, h.PostedByUserID, h.PostedDateTime, c.EnvelopeNumber, c.EnvelopeName, f.FundNumber, f.FundName, " +
+                "d.GivingAmount, d.DocumentNumber, d.SpecialDescription, d.PostedDateTime AS LinePostedDateTime FROM ((" + T_ContribBatchHeader + " AS h INNER JOIN " + T_ContribBatchDetail + " AS d ON h.BatchID = d.BatchID) LEFT JOIN " +
+                T_Contributors + " AS c ON d.ContributorID = c.ContributorID) LEFT JOIN " + T_ContributionFunds + " AS f ON d.FundID = f.FundID WHERE h.BatchID = ? ORDER BY d.DetailID", intBatchID);
+        }
 
-
-
+        /// <summary>
+        /// Copies the rows a query of the Staff database gives into the report work table Rpt_Contributions (made
+        /// anew) and shows them in the report preview under the title and report file given; the work table is
+        /// cleared when the preview closes. No rows: the user is told and nothing is shown.
+        /// </summary>
+        private void PrintReport_FromSQL(string strTitle, string strRPTFileName, string strSQL, params object[] aobjValues)
+        {
+            string strTable = "Rpt_Contributions";
+            DataTable tbl = new DataTable();
+            using (var cnn = new OleDbConnection(Cls_Project.DbConnString))
+            using (var da = new OleDbDataAdapter(new OleDbCommand(strSQL, cnn)))
+            {
+                foreach (object v in aobjValues) da.SelectCommand.Parameters.AddWithValue("@p", v);
+                da.Fill(tbl);
+            }
+            if (tbl.Rows.Count == 0)
+            {
+                DisplayNoDataFoundMsg();
+                return;
+            }
+            using (var cnn = new OleDbConnection(Cls_Project.ReportDbConnString))
+            {
+                cnn.Open();
+                if (DoesTableOrViewExist(in cnn, ref strTable)) new OleDbCommand("DROP TABLE [" + strTable + "]", cnn).ExecuteNonQuery();
+                var columns = tbl.Columns.Cast<DataColumn>();
+                new OleDbCommand("CREATE TABLE [" + strTable + "] (" + string.Join(", ", columns.Select(c => "[" + c.ColumnName + "] " + (c.DataType == typeof(string) ? "MEMO" : c.DataType == typeof(DateTime) ? "DATETIME" :
+                    c.DataType == typeof(double) || c.DataType == typeof(decimal) ? "DOUBLE" : c.DataType == typeof(bool) ? "YESNO" : "LONG"))) + ")", cnn).ExecuteNonQuery();
+                using (var cmd = new OleDbCommand("INSERT INTO [" + strTable + "] VALUES (" + string.Join(", ", columns.Select(c => "?")) + ")", cnn))
+                {
+                    foreach (DataRow row in tbl.Rows)
+                    {
+                        cmd.Parameters.Clear();
+                        foreach (object v in row.ItemArray) cmd.Parameters.AddWithValue("@p", v);
+                        cmd.ExecuteNonQuery();
+                    }
+                }
+            }
+            using (var clsSettings = new Cls_CrystalReportViewerSettings())
+            {
+                clsSettings.ReportDBLocation = Cls_Project.ReportDbLocation;
+                clsSettings.ReportDefaultTitle = strTitle;
+                clsSettings.ReportFileName = strRPTFileName;
+                clsSettings.ReportFontName = cboReportFont.Text;
+                clsSettings.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ChurchName", typeof(string), SS_System.Global_ChurchName));
+                clsSettings.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ReportTitle", typeof(string), strTitle));
+                Screen scr = Screen.FromControl(this);
+                using (var frmPreview = new frmReportPreview(clsSettings, ref scr))
+                {
+                    CenterFormToParent(frmPreview, this);
+                    frmPreview.ShowDialog();
+                }
+            }
+            using (var cnn = new OleDbConnection(Cls_Project.ReportDbConnString))
+            {
+                cnn.Open();
+                ClearWorkTable(cnn, strTable);
+            }
         }
 
         /// <summary>
@@ -1044,9 +1321,61 @@ namespace ShepherdsStaffCentral
 
         private void ProcessWho_Reports()
         {
+            try
+            {
+                int intWho = ((SS_KeyValuePair)cboReportWho.SelectedItem).Key;
+                string strCaption = string.Empty;
+                bool bSelected;
 
+                DimTheForm(true);
+                switch (intWho)
+                {
+                    case (int)geDataFilterType.Subgroup:
+                        bSelected = ShowSubgroupSelectionWindow(this, ref mintReport_SubgroupID, ref strCaption, ref mstrReport_SubgroupTempTable);
+                        break;
+                    case (int)geDataFilterType.List:
+                        bSelected = ShowListSelectionWindow(this, ref mbytReport_ListType, ref mstrReport_ListName, ref mstrReport_ListCategory);
+                        strCaption = CreateListDisplayCaption(mbytReport_ListType, mstrReport_ListName, mstrReport_ListCategory);
+                        break;
+                    case (int)geDataFilterType.OnePerson:
+                        bSelected = ShowRecordSelectionWindow(this, frmSelectARecord.RecordType_Person, ref mintReport_PersonID, ref strCaption, mintReport_PersonID);
+                        break;
+                    case (int)geDataFilterType.OneHousehold:
+                        bSelected = ShowRecordSelectionWindow(this, frmSelectARecord.RecordType_Household, ref mintReport_HouseholdID, ref strCaption, mintReport_HouseholdID);
+                        break;
+                    default:
+                        // a Who that needs no choice: what was chosen before goes
+                        ResetAllReportVars();
+                        DimTheForm(false);
+                        return;
+                }
 
-
+                if (bSelected)
+                {
+                    // only the new choice stays
+                    if (intWho != (int)geDataFilterType.Subgroup) { mintReport_SubgroupID = 0; mstrReport_SubgroupTempTable = string.Empty; }
+                    if (intWho != (int)geDataFilterType.List) mstrReport_ListName = string.Empty;
+                    if (intWho != (int)geDataFilterType.OnePerson) mintReport_PersonID = 0;
+                    if (intWho != (int)geDataFilterType.OneHousehold) mintReport_HouseholdID = 0;
+                    lblReportWhoDisplayText.Text = strCaption;
+                }
+                else if (lblReportWhoDisplayText.Text.Length == 0)
+                {
+                    cboReportWho.SelectedIndex = 0;
+                }
+                else
+                {
+                    // cancelled: back to the choice that was there
+                    mbIsFavoriteLoading = true;
+                    SetWhoFilterSelectedIndex(ref cboReportWho, mintReport_SubgroupID, mstrReport_ListName, mintReport_PersonID, mintReport_HouseholdID);
+                    mbIsFavoriteLoading = false;
+                }
+                DimTheForm(false);
+            }
+            catch (Exception ex)
+            {
+                ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
+            }
         }
     }
     #endregion

@@ -30,10 +30,12 @@ grdOffBatch.GridCustom4_ButtonClicked += DoGridCustom4_ButtonClicked;
 grdOffBatch.GridReports_ButtonClicked += DoGridReports_ButtonClicked;
 grdOffBatch.GridResetColumns_ButtonClicked += DoGridColumnReset_ButtonClicked;
 
-// Funds and contributors get filter and favorites but no copy button. Copy is wired only for
-// pledges, offerings, gifts in kind and recurring gifts.
+// Contributors get filter and favorites but no copy button. Copy is wired for funds, pledges,
+// offerings, gifts in kind and recurring gifts; Subgroup for the grids that show it (contributors,
+// offerings and the two contributor summaries).
 grdFunds.GridAdd_ButtonClicked += DoGridAdd_ButtonClicked;
 grdFunds.GridEdit_ButtonClicked += DoGridEdit_ButtonClicked;
+grdFunds.GridCopy_ButtonClicked += DoGridCopy_ButtonClicked;
 grdFunds.GridDelete_ButtonClicked += DoGridDelete_ButtonClicked;
 grdFunds.GridFilter1_Changed += DoGridFilter1_Changed;
 grdFunds.GridReports_ButtonClicked += DoGridReports_ButtonClicked;
@@ -43,6 +45,7 @@ grdFunds.GridAddToFavorites_ButtonClicked += DoGridAddToFavorites_ButtonClicked;
 grdContributors.GridAdd_ButtonClicked += DoGridAdd_ButtonClicked;
 grdContributors.GridEdit_ButtonClicked += DoGridEdit_ButtonClicked;
 grdContributors.GridDelete_ButtonClicked += DoGridDelete_ButtonClicked;
+grdContributors.GridSubgroup_ButtonClicked += DoGridSubgroup_ButtonClicked;
 grdContributors.GridFilter1_Changed += DoGridFilter1_Changed;
 grdContributors.GridReports_ButtonClicked += DoGridReports_ButtonClicked;
 grdContributors.GridResetColumns_ButtonClicked += DoGridColumnReset_ButtonClicked;
@@ -61,6 +64,7 @@ grdOfferings.GridAdd_ButtonClicked += DoGridAdd_ButtonClicked;
 grdOfferings.GridEdit_ButtonClicked += DoGridEdit_ButtonClicked;
 grdOfferings.GridCopy_ButtonClicked += DoGridCopy_ButtonClicked;
 grdOfferings.GridDelete_ButtonClicked += DoGridDelete_ButtonClicked;
+grdOfferings.GridSubgroup_ButtonClicked += DoGridSubgroup_ButtonClicked;
 grdOfferings.GridFilter1_Changed += DoGridFilter1_Changed;
 grdOfferings.GridReports_ButtonClicked += DoGridReports_ButtonClicked;
 grdOfferings.GridResetColumns_ButtonClicked += DoGridColumnReset_ButtonClicked;
@@ -84,7 +88,7 @@ grdRecurrentOfferings.GridReports_ButtonClicked += DoGridReports_ButtonClicked;
 grdRecurrentOfferings.GridResetColumns_ButtonClicked += DoGridColumnReset_ButtonClicked;
 grdRecurrentOfferings.GridAddToFavorites_ButtonClicked += DoGridAddToFavorites_ButtonClicked;
 
-// The summary grids wire only reports, column reset and favorites, with no add, edit, copy, delete
+// The summary grids wire reports, column reset and favorites, with no add, edit, copy, delete
 // or filter.
 grdByFundYear.GridReports_ButtonClicked += DoGridReports_ButtonClicked;
 grdByFundYear.GridResetColumns_ButtonClicked += DoGridColumnReset_ButtonClicked;
@@ -107,10 +111,12 @@ grdByYearMonth.GridResetColumns_ButtonClicked += DoGridColumnReset_ButtonClicked
 grdByYearMonth.GridAddToFavorites_ButtonClicked += DoGridAddToFavorites_ButtonClicked;
 
 grdByContributorYear.GridReports_ButtonClicked += DoGridReports_ButtonClicked;
+grdByContributorYear.GridSubgroup_ButtonClicked += DoGridSubgroup_ButtonClicked;
 grdByContributorYear.GridResetColumns_ButtonClicked += DoGridColumnReset_ButtonClicked;
 grdByContributorYear.GridAddToFavorites_ButtonClicked += DoGridAddToFavorites_ButtonClicked;
 
 grdByContributorFundYear.GridReports_ButtonClicked += DoGridReports_ButtonClicked;
+grdByContributorFundYear.GridSubgroup_ButtonClicked += DoGridSubgroup_ButtonClicked;
 grdByContributorFundYear.GridResetColumns_ButtonClicked += DoGridColumnReset_ButtonClicked;
 grdByContributorFundYear.GridAddToFavorites_ButtonClicked += DoGridAddToFavorites_ButtonClicked;
 

@@ -375,7 +375,7 @@ namespace ShepherdsStaffCentral
                 // Without posting access the third and fourth custom buttons are hidden, so only
                 // users with that right can post or unlock batches.
                 if (SS_UserInfo.Cls_UserDetail.HasContribBatchPostingAccess == true)
-                    grd.SetupCustomButton(grd.Button_Custom3, "Post", Properties.Resources.BatchPosting, "Post the selected attendance batch");
+                    grd.SetupCustomButton(grd.Button_Custom3, "Post", Properties.Resources.BatchPosting, "Post the selected offering batch");
                 else
                     grd.ShowCustom3Button = false;
 

@@ -469,7 +469,76 @@ namespace ShepherdsStaffCentral
         }
 
         /// <summary>
-        /// Sets InUseByUserID to NULL for the batch. Errors are reported through ProcessError and
+        /// True when someone has the batch open (BeingEditedByUserID), whose user ID strUserID then holds; a
+        /// failed check counts as in use.
+        /// </summary>
+        private bool Batches_IsBatchInUse(in OleDbConnection cnn, int intBatchID, ref string strUserID)
+        {
+            try
+            {
+                using (var clsHeader = new Cls_GivingBatchHeader())
+                {
+                    clsHeader.DB_Read(cnn, intBatchID);
+                    strUserID = clsHeader.BeingEditedByUserID;
+                    return !TypeExtensions.IsBlankEmptyOrWhiteSpace(strUserID);
+                }
+            }
+            catch (Exception ex)
+            {
+                ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// For Post and Delete on the Batches grid: when the batch is in use, says so and returns true. The
+        /// third try in a row on the same batch offers to force it to unlock (and reloads the grid if it was).
+        /// </summary>
+        private bool IsBatchInUseMessageShown(in OleDbConnection cnn, int intBatchID, string strAction, string strActioning, ref CtlSSDataGrid grd, int intDisplayPosition)
+        {
+            string strUserID = string.Empty;
+            if (!Batches_IsBatchInUse(cnn, intBatchID, ref strUserID)) return false;
+            if (intBatchID == mintLastAttemptedBatchID) msiBatchInUseMessageCounter++;
+            else
+            {
+                mintLastAttemptedBatchID = intBatchID;
+                msiBatchInUseMessageCounter = 0;
+            }
+            if (msiBatchInUseMessageCounter <= mucMaxLockedBatchAttempts)
+                DisplayBatchInUseMessage(strUserID, strAction);
+            else if (DisplayBatchUnlockMessage(cnn, intBatchID, strUserID, strActioning))
+                LoadGrid_OffBatch(cnn, intBatchID, intDisplayPosition, ref grd);
+            return true;
+        }
+
+        /// <summary>Deletes the batch, its lines and its note once the user confirms; the audit log tells of it.</summary>
+        private bool DeleteFromGrid_OfferingBatch(in OleDbConnection cnn, int intBatchID)
+        {
+            using (var clsHeader = new Cls_GivingBatchHeader())
+            {
+                clsHeader.DB_Read(cnn, intBatchID);
+                if (!DisplaySanityCheckMsg("Are you sure you would like to delete the batch " + clsHeader.BatchNumber + " of " + clsHeader.BatchDate?.ToShortDateString() + "?", "Are you sure...?", MessageBoxDefaultButton.Button2))
+                    return false;
+                using (OleDbTransaction trx = cnn.BeginTransaction())
+                {
+                    foreach (string strTable in new[] { T_ContribBatchDetail, T_ContribBatchHeader })
+                    {
+                        using (var cmd = new OleDbCommand("DELETE FROM " + strTable + " WHERE BatchID = ?", cnn, trx))
+                        {
+                            cmd.Parameters.AddWithValue("@BatchID", intBatchID);
+                            cmd.ExecuteNonQuery();
+                        }
+                    }
+                    if (clsHeader.NoteID > 0) new Cls_Note().DB_Delete(cnn, clsHeader.NoteID, trx);
+                    trx.Commit();
+                }
+                SS_Security.InsertAuditLogEntry(cnn, SS_Security.gAuditLog_Contributions, "Deleted offering batch " + clsHeader.BatchNumber + " of " + clsHeader.BatchDate?.ToShortDateString(), MethodBase.GetCurrentMethod().Name);
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// Sets BeingEditedByUserID to NULL for the batch. Errors are reported through ProcessError and
         /// not rethrown, so the caller keeps going.
         /// </summary>
         private void Batches_ClearInUseFlag(in OleDbConnection cnn, int intBatchID)
@@ -478,7 +547,7 @@ namespace ShepherdsStaffCentral
 
             try
             {
-                string strSQL = "UPDATE " + T_AttendanceBatchHeader + " SET InUseByUserID = NULL WHERE BatchID = @BatchID;";
+                string strSQL = "UPDATE " + T_ContribBatchHeader + " SET BeingEditedByUserID = NULL WHERE BatchID = @BatchID;";
 
                 var cmd = new OleDbCommand(strSQL, cnn);
                 cmd.Parameters.AddWithValue("BatchID", intBatchID);
@@ -501,8 +570,8 @@ namespace ShepherdsStaffCentral
 
             try
             {
-                string strSQL = "UPDATE " + T_AttendanceBatchHeader +
-                                " SET InUseByUserID = @InUseByUserID WHERE BatchID = @BatchID;";
+                string strSQL = "UPDATE " + T_ContribBatchHeader +
+                                " SET BeingEditedByUserID = @InUseByUserID WHERE BatchID = @BatchID;";
 
                 var cmd = new OleDbCommand(strSQL, cnn);
 

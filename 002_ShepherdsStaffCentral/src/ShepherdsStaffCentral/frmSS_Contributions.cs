@@ -423,9 +423,7 @@ namespace ShepherdsStaffCentral
                 // below reports that error, and the finally still resets the progress bar and
                 // cursor.
                 var rpt = (SS_KeyValuePair)lboReports.SelectedItem;
-                switch (rpt.Key)
-                {
-                }
+                PrintReport_Contributions(rpt.Key);
             }
             catch (Exception ex)
             {
