@@ -30,7 +30,7 @@ namespace ShepherdsStaffCentral
             AddEditMode = bytAddEditMode;
             FundID = intFundID;
             Text = AddEditMode == (byte)SS_UI.AddEditMode.Edit ? "Edit fund" : "Add fund";
-            frmC_DialogLayout.BuildFields(this, new[] { "Fund number:", "Fund name:", "Income account:", "Bank account:", "", "FASB 116 account:", "", "" },
+            frmC_DialogLayout.BuildFields(this, new[] { "Fund number:", "Fund name:", "Income account:", "Bank account:", "", "FASB account:", "", "" },
                 new Control[] { txtFundNumber, txtFundName, cboIncomeAccount, cboBankAccount, chkUseFASB116, cboFASB116Account, chkAllowPledgeRenewal, chkIsInactive }, SaveData);
             Load += frmC_FundAddEdit_Load;
         }

@@ -312,7 +312,8 @@ namespace ShepherdsStaffCentral
                     SortByValues.Add(2, "Name");
                 }
 
-                cbo.DataSource = new BindingSource(SortByValues, null);
+                // Mono's BindingSource cannot bind an empty dictionary: a report with no sort leaves the list empty.
+                cbo.DataSource = SortByValues.Count > 0 ? new BindingSource(SortByValues, null) : null;
 
                 if (cbo.Items.Count > 0) cbo.SelectedIndex = 0;
             }

@@ -903,8 +903,8 @@ namespace ShepherdsStaffCentral
                         strGiven + " GROUP BY c.ContributorID, c.EnvelopeNumber, c.EnvelopeName ORDER BY " + strSort;
                     break;
                 case 301: // given against pledged, by giver and fund
-                    strSQL = "SELECT c.EnvelopeNumber, c.EnvelopeName, f.FundName, SUM(o.ContributionAmount) AS TotalGiven, SUM(IIF(o.PledgeID > 0, o.ContributionAmount, 0)) AS GivenOnPledges, Nz((SELECT SUM(l.PledgeAmount) FROM " + T_ContribPledges +
-                        " AS l WHERE l.ContributorID = c.ContributorID AND l.FundID = o.FundID AND l.BeginDate <= ? AND (l.EndDate IS NULL OR l.EndDate >= ?)), 0) AS Pledged FROM " + strGifts + strGiven +
+                    strSQL = "SELECT c.EnvelopeNumber, c.EnvelopeName, f.FundName, SUM(o.ContributionAmount) AS TotalGiven, SUM(IIF(o.PledgeID > 0, o.ContributionAmount, 0)) AS GivenOnPledges, (SELECT SUM(l.PledgeAmount) FROM " + T_ContribPledges +
+                        " AS l WHERE l.ContributorID = c.ContributorID AND l.FundID = o.FundID AND l.BeginDate <= ? AND (l.EndDate IS NULL OR l.EndDate >= ?)) AS Pledged FROM " + strGifts + strGiven +
                         " GROUP BY c.ContributorID, c.EnvelopeNumber, c.EnvelopeName, o.FundID, f.FundName ORDER BY " + strSort + ", f.FundName";
                     aobjValues = aobjInEffect.Concat(aobjGiven).ToArray();
                     break;
@@ -942,8 +942,8 @@ namespace ShepherdsStaffCentral
                     aobjValues = new object[] { (int)updnReportYearFrom.Value, (int)updnReportYearTo.Value };
                     break;
                 case 310: // pledge analysis: given on each pledge in effect
-                    strSQL = "SELECT " + strPledgeColumns + ", Nz((SELECT SUM(o.ContributionAmount) FROM " + T_Contributions + " AS o WHERE o.PledgeID = l.PledgeID), 0) AS AmountGiven, Nz((SELECT SUM(g.PledgeValue) FROM " +
-                        T_ContribGiftInKind + " AS g WHERE g.PledgeID = l.PledgeID), 0) AS GiftInKindValue FROM " + strPledges + strInEffect + " ORDER BY " + strSort + ", f.FundName";
+                    strSQL = "SELECT " + strPledgeColumns + ", (SELECT SUM(o.ContributionAmount) FROM " + T_Contributions + " AS o WHERE o.PledgeID = l.PledgeID) AS AmountGiven, (SELECT SUM(g.PledgeValue) FROM " +
+                        T_ContribGiftInKind + " AS g WHERE g.PledgeID = l.PledgeID) AS GiftInKindValue FROM " + strPledges + strInEffect + " ORDER BY " + strSort + ", f.FundName";
                     aobjValues = aobjInEffect;
                     break;
                 case 311: // pledge listing
@@ -964,7 +964,9 @@ namespace ShepherdsStaffCentral
             }
             if (strSQL == null) return;
             string strTitle = lblReportName.Text.Trim().Length > 0 ? lblReportName.Text.Trim() : lboReports.Text;
-            PrintReport_FromSQL(strTitle, "C-" + new string(lboReports.Text.Where(char.IsLetterOrDigit).ToArray()) + ".rpt", strSQL, aobjValues);
+            string strSubtitle = (pnlReportWho.Visible ? cboReportWho.Text + (lblReportWhoDisplayText.Text.Length > 0 ? ": " + lblReportWhoDisplayText.Text : "") + "; " : "")
+                + (intReportID == 309 ? updnReportYearFrom.Value + " - " + updnReportYearTo.Value : pnlReportDate.Visible ? dteFrom.ToShortDateString() + " - " + dteTo.ToShortDateString() : "");
+            PrintReport_FromSQL(strTitle, strSubtitle, "C-" + new string(lboReports.Text.Where(char.IsLetterOrDigit).ToArray()) + ".rpt", strSQL, aobjValues);
         }
 
         #endregion
@@ -1007,8 +1009,8 @@ namespace ShepherdsStaffCentral
                     ctlSSProgressBarWpf1.ProgressBarValue++;
                     if (row["ContributorFound"] == DBNull.Value || row["FundFound"] == DBNull.Value)
                     {
-                        sbRefused.AppendLine((row["ContributorFound"] == DBNull.Value ? "no contributor " + row["ContributorID"] : "envelope " + row["EnvelopeNumber"]) +
-                            (row["FundFound"] == DBNull.Value ? ", no fund " + row["FundID"] : "") + ": " + Convert.ToDouble(row["GivingAmount"]).ToString("c"));
+                        sbRefused.AppendLine((row["ContributorFound"] == DBNull.Value ? "no contributor" : "envelope " + row["EnvelopeNumber"]) + (row["FundFound"] == DBNull.Value ? ", no fund" : "") + ": " +
+                            Convert.ToDouble(row["GivingAmount"]).ToString("c") + " " + row["SpecialDescription"]);
                         continue;
                     }
                     var clsGift = new Cls_Contribution { ContributorID = (int)row["ContributorID"], FundID = (int)row["FundID"], ContributionDate = dteGiven, ContributionMonth = dteGiven.Month, ContributionYear = dteGiven.Year,
@@ -1084,7 +1086,7 @@ namespace ShepherdsStaffCentral
         /// <summary>The batch's lines (posted or not) with their contributors and funds, in the report preview.</summary>
         private void PrintReport_OfferingBatch(int intBatchID)
         {
-            PrintReport_FromSQL("Offering Batch", "C-OfferingBatch.rpt", "SELECT h.BatchNumber, h.BatchDate, h.EnteredByUserID, h.PostedByUserID, h.PostedDateTime, c.EnvelopeNumber, c.EnvelopeName, f.FundNumber, f.FundName, " +
+            PrintReport_FromSQL("Offering Batch", "Batch of " + grdOffBatch.GetCurrentRowDisplayText(), "C-OfferingBatch.rpt", "SELECT h.BatchNumber, h.BatchDate, h.EnteredByUserID, h.PostedByUserID, h.PostedDateTime, c.EnvelopeNumber, c.EnvelopeName, f.FundNumber, f.FundName, " +
                 "d.GivingAmount, d.DocumentNumber, d.SpecialDescription, d.PostedDateTime AS LinePostedDateTime FROM ((" + T_ContribBatchHeader + " AS h INNER JOIN " + T_ContribBatchDetail + " AS d ON h.BatchID = d.BatchID) LEFT JOIN " +
                 T_Contributors + " AS c ON d.ContributorID = c.ContributorID) LEFT JOIN " + T_ContributionFunds + " AS f ON d.FundID = f.FundID WHERE h.BatchID = ? ORDER BY d.DetailID", intBatchID);
         }
@@ -1094,7 +1096,7 @@ namespace ShepherdsStaffCentral
         /// anew) and shows them in the report preview under the title and report file given; the work table is
         /// cleared when the preview closes. No rows: the user is told and nothing is shown.
         /// </summary>
-        private void PrintReport_FromSQL(string strTitle, string strRPTFileName, string strSQL, params object[] aobjValues)
+        private void PrintReport_FromSQL(string strTitle, string strSubtitle, string strRPTFileName, string strSQL, params object[] aobjValues)
         {
             string strTable = "Rpt_Contributions";
             DataTable tbl = new DataTable();
@@ -1134,6 +1136,7 @@ namespace ShepherdsStaffCentral
                 clsSettings.ReportFontName = cboReportFont.Text;
                 clsSettings.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ChurchName", typeof(string), SS_System.Global_ChurchName));
                 clsSettings.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ReportTitle", typeof(string), strTitle));
+                clsSettings.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ReportSubtitle1", typeof(string), strSubtitle));
                 Screen scr = Screen.FromControl(this);
                 using (var frmPreview = new frmReportPreview(clsSettings, ref scr))
                 {
