@@ -72,6 +72,23 @@ namespace Tests
             }
         }
 
+        // Answers each message box as a user would (strButton, else OK) and keeps its text.
+        static Timer Answering(string strButton, System.Collections.Generic.List<string> lstSeen)
+        {
+            var tmr = new Timer { Interval = 100 };
+            tmr.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    lstSeen.Add((string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f));
+                    Button[] abtn = (Button[])f.GetType().GetField("buttons", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+                    (abtn.FirstOrDefault(b => b != null && b.Text.Replace("&", "") == strButton) ?? abtn.First(b => b != null)).PerformClick();
+                }
+            };
+            tmr.Start();
+            return tmr;
+        }
+
         static void SelectRow(CtlSSDataGrid grd, string strColumn, object value)
         {
             DataGridView dgv = grd.DataGridViewControl;
@@ -359,6 +376,151 @@ namespace Tests
 
                 Assert.Equal(new[] { "400", "150", "30" }, new[] { "ctlQ52a", "ctlQ52b", "ctlQ52c" }.Select(q => DenominationReportTests.Value(frm, q)));
                 Assert.Equal(new[] { "3", "1", "2" }, new[] { "txtQ51Envelopes", "txtQ51EnvWithPledge", "txtQ51EnvThatGave" }.Select(t => frm.Controls.Find(t, true).Single().Text));
+            }
+        }
+
+        [Fact]
+        public void BatchesGrid_PostWritesTheLinesToContributionsAndSummariesRefusesALineWithoutContributorAndPostsNothingTwice()
+        {
+            Sql("INSERT INTO ContribPledges (PledgeID, ContributorID, FundID, PledgeAmount, FrequencyID, BeginDate, EndDate) VALUES (1, 1, 1, 600, 70, #1/1/2026#, #12/31/2026#)");
+            Sql("INSERT INTO ContribBatchHeader (BatchID, BatchNumber, BatchDate, EnteredByUserID) VALUES (7, 'B-7', #12/6/2026#, 'MARY')");
+            // Ruth Anderson 50.00 to the General Fund, Paul Baker 40.00 to the Building Fund, and 10.00 from a giver with no contributor.
+            Sql("INSERT INTO ContribBatchDetail (DetailID, BatchID, ContributorID, FundID, GivingAmount, DocumentNumber) VALUES (1, 7, 1, 1, 50, '1001'), (2, 7, 2, 2, 40, NULL), (3, 7, 0, 1, 10, NULL)");
+            var lstSeen = new System.Collections.Generic.List<string>();
+            using (var frm = new frmSS_Contributions(0))
+            using (Answering("Yes", lstSeen))
+            {
+                frm.Show();
+                Application.DoEvents();
+                var grdBatches = Find<CtlSSDataGrid>(frm, "grdOffBatch");
+                GridButton(grdBatches, "Post").PerformClick();
+
+                Assert.True(lstSeen.Any(m => m.Contains("no contributor") && m.Contains("10.00")), string.Join(" | ", lstSeen));
+                Assert.Equal(2L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM Contributions WHERE BatchID = 7")));
+                Assert.Equal(1, Scalar("SELECT PledgeID FROM Contributions WHERE ContributorID = 1 AND FundID = 1 AND ContributionAmount = 50 AND ContributionYear = 2026 AND ContributionMonth = 12"));
+                Assert.Equal(50.0, Scalar("SELECT AmountPledged FROM ContributionFundSummary WHERE FundID = 1"));
+                Assert.Equal(40.0, Scalar("SELECT TotalAmountGiven FROM ContributorYearlyFundSummary WHERE ContributorID = 2 AND FundID = 2 AND SummaryYear = 2026"));
+                Assert.Equal(DBNull.Value, Scalar("SELECT PostedDateTime FROM ContribBatchHeader WHERE BatchID = 7"));
+
+                // Mended, the line left is posted alone, and the batch is then posted; a third Post posts nothing.
+                Sql("UPDATE ContribBatchDetail SET ContributorID = 3 WHERE DetailID = 3");
+                GridButton(grdBatches, "Post").PerformClick();
+                GridButton(grdBatches, "Post").PerformClick();
+                Assert.Equal(3L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM Contributions WHERE BatchID = 7")));
+                Assert.Equal(60.0, Scalar("SELECT AmountGiven FROM ContributionFundSummary WHERE FundID = 1"));
+                Assert.NotEqual(DBNull.Value, Scalar("SELECT PostedDateTime FROM ContribBatchHeader WHERE BatchID = 7"));
+                Assert.True(lstSeen.Any(m => m.Contains("no offerings in this batch")), string.Join(" | ", lstSeen));
+            }
+        }
+
+        [Fact]
+        public void BatchesGrid_PostRefusesABatchInUse()
+        {
+            Sql("INSERT INTO ContribBatchHeader (BatchID, BatchNumber, BatchDate, BeingEditedByUserID) VALUES (7, 'B-7', #12/6/2026#, 'PAUL')");
+            Sql("INSERT INTO ContribBatchDetail (BatchID, ContributorID, FundID, GivingAmount) VALUES (7, 1, 1, 50)");
+            var lstSeen = new System.Collections.Generic.List<string>();
+            using (var frm = new frmSS_Contributions(0))
+            using (Answering("Yes", lstSeen))
+            {
+                frm.Show();
+                Application.DoEvents();
+                GridButton(Find<CtlSSDataGrid>(frm, "grdOffBatch"), "Post").PerformClick();
+
+                Assert.True(lstSeen.Any(m => m.Contains("in use by PAUL")), string.Join(" | ", lstSeen));
+                Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM Contributions")));
+            }
+        }
+
+        [Fact]
+        public void FundsGrid_AddRefusesAnEmptyNameEditSavesAndDeleteKeepsAFundThatGivingRefersTo()
+        {
+            var lstSeen = new System.Collections.Generic.List<string>();
+            using (var frm = new frmSS_Contributions(0))
+            using (Answering("Yes", lstSeen))
+            {
+                frm.Show();
+                Find<TabControl>(frm, "tabGiving").SelectedIndex = 1;
+                Application.DoEvents();
+                var grdFunds = Find<CtlSSDataGrid>(frm, "grdFunds");
+                WithDialog<frmC_FundAddEdit>(GridButton(grdFunds, "Add"), frmAdd =>
+                {
+                    TextBox[] atxt = frmAdd.Controls.OfType<TextBox>().ToArray();
+                    atxt[0].Text = "3";
+                    Button btnSave = frmAdd.Controls.OfType<Button>().First(b => b.Text == "Save");
+                    btnSave.PerformClick();
+                    Assert.NotEqual(DialogResult.OK, frmAdd.DialogResult);
+                    atxt[1].Text = "Missions";
+                    btnSave.PerformClick();
+                });
+                Assert.Equal("Missions", Scalar("SELECT FundName FROM ContributionFunds WHERE FundNumber = 3"));
+                Assert.Equal("Missions", grdFunds.DataGridViewControl.CurrentRow.Cells["FundName"].Value);
+
+                WithDialog<frmC_FundAddEdit>(GridButton(grdFunds, "Edit"), frmEdit =>
+                {
+                    frmEdit.Controls.OfType<TextBox>().ElementAt(1).Text = "World Missions";
+                    frmEdit.Controls.OfType<CheckBox>().Last().Checked = true;
+                    frmEdit.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                });
+                Assert.True(Convert.ToBoolean(Scalar("SELECT IsInactive FROM ContributionFunds WHERE FundName = 'World Missions'")));
+
+                Sql("INSERT INTO Contributions (ContributorID, FundID, ContributionAmount) VALUES (1, 1, 5)");
+                SelectRow(grdFunds, "FundName", "General Fund");
+                GridButton(grdFunds, "Delete").PerformClick();
+                SelectRow(grdFunds, "FundName", "World Missions");
+                GridButton(grdFunds, "Delete").PerformClick();
+                Assert.Equal(new[] { "Building Fund", "General Fund" }, grdFunds.DataGridViewControl.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["FundName"].Value.ToString()).OrderBy(n => n));
+                Assert.True(lstSeen.Any(m => m.Contains("cannot delete the fund General Fund")), string.Join(" | ", lstSeen));
+            }
+        }
+
+        [Fact]
+        public void ReportsTab_EachReportPreviewsTheRowsItsDatesYearsAndWhoSelect()
+        {
+            Sql("INSERT INTO Households (HouseID, HouseholdName) VALUES (1, 'Baker')");
+            Sql("INSERT INTO People (PersonID, HouseID, FirstName, LastName, IsMember, ChurchParticipation) VALUES (1, 1, 'Paul', 'Baker', True, 'Active')");
+            Sql("UPDATE Contributors SET Person1ID = 1 WHERE ContributorID = 2");
+            Sql("INSERT INTO ContribPledges (PledgeID, ContributorID, FundID, PledgeAmount, FrequencyID, BeginDate, EndDate) VALUES (1, 1, 1, 600, 70, #1/1/2026#, #12/31/2026#)");
+            Sql("INSERT INTO ContribRecurrentOfferings (RecurrentOfferingID, ContributorID, TotalAmount, FrequencyID, BeginDate, FundID1, FundAmount1) VALUES (1, 2, 20, 20, #1/1/2026#, 2, 20)");
+            Sql("INSERT INTO Contributions (ContributorID, FundID, PledgeID, ContributionDate, ContributionMonth, ContributionYear, ContributionAmount) VALUES (1, 1, 1, #3/1/2026#, 3, 2026, 50), (2, 2, 0, #3/8/2026#, 3, 2026, 120), (2, 1, 0, #3/8/2025#, 3, 2025, 7)");
+            var dicRows = new System.Collections.Generic.Dictionary<string, System.Data.DataTable>();
+            using (var frm = new frmSS_Contributions(0))
+            using (var tmr = new Timer { Interval = 100 })
+            {
+                tmr.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.OfType<frmReportPreview>().ToList())
+                    {
+                        var tbl = new System.Data.DataTable();
+                        using (var cnn = new OleDbConnection(SS_Project.Cls_Project.ReportDbConnString))
+                        using (var da = new OleDbDataAdapter(new OleDbCommand("SELECT * FROM Rpt_Contributions", cnn))) da.Fill(tbl);
+                        dicRows[f.Text] = tbl;
+                        f.Close();
+                    }
+                };
+                tmr.Start();
+                frm.Show();
+                Find<TabControl>(frm, "tabSS_Contributions").SelectedIndex = 2;
+                Application.DoEvents();
+                var lboReports = Find<ListBox>(frm, "lboReports");
+                foreach (SS_Data.SS_KeyValuePair kvp in lboReports.Items.Cast<SS_Data.SS_KeyValuePair>().Where(k => k.Key > 0).ToList())
+                {
+                    lboReports.SelectedItem = kvp;
+                    Find<CtlSSDateBox>(frm, "txtReportDateFrom").DateBoxText = "1/1/2026";
+                    Find<CtlSSDateBox>(frm, "txtReportDateTo").DateBoxText = "12/31/2026";
+                    Find<NumericUpDown>(frm, "updnReportYearFrom").Value = Find<NumericUpDown>(frm, "updnReportYearTo").Value = 2026;
+                    Find<Button>(frm, "btnReportRun").PerformClick();
+                }
+                Assert.Equal(new[] { 2, 2, 2, 2, 3, 1, 2, 2, 1, 1, 1, 2, 2, 2, 1 }, lboReports.Items.Cast<SS_Data.SS_KeyValuePair>().Where(k => k.Key > 0).Select(k => dicRows[k.Value].Rows.Count));
+                Assert.Equal(new object[] { "Paul Baker", 120.0 }, new[] { dicRows["Contribution analysis and top givers"].Rows[0]["EnvelopeName"], dicRows["Contribution analysis and top givers"].Rows[0]["TotalGiven"] });
+                Assert.Equal("Lydia Carter", dicRows["Contributor non-participation"].Rows[0]["EnvelopeName"]);
+                Assert.Equal(50.0, dicRows["Pledge analysis"].Rows[0]["AmountGiven"]);
+
+                // The givers whose people are current members: Paul Baker alone.
+                lboReports.SelectedIndex = 0;
+                ComboBox cboWho = Find<ComboBox>(frm, "cboReportWho");
+                cboWho.SelectedItem = cboWho.Items.Cast<SS_Data.SS_KeyValuePair>().First(k => k.Key == 10);
+                Find<Button>(frm, "btnReportRun").PerformClick();
+                Assert.Equal(new object[] { "Paul Baker" }, dicRows["Contribution analysis and top givers"].Rows.Cast<System.Data.DataRow>().Select(r => r["EnvelopeName"]));
             }
         }
     }

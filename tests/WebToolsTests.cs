@@ -82,5 +82,74 @@ namespace Tests
                 }
             }
         }
+
+        [Fact]
+        public void VancoImport_LoadsTheTransactionsGivenOnlineIntoANewBatchOnce()
+        {
+            // Vanco as stubs/Servers runs it on this machine, on ports of its own, with two gifts given online.
+            int intPort = FreePort();
+            var psi = new ProcessStartInfo("/usr/bin/python3", "\"" + Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/Servers/standin.py") + "\" \"" + Path.Combine(Path.GetTempPath(), "vanco-" + intPort) + "\"") { UseShellExecute = false };
+            psi.EnvironmentVariables["SS_STANDIN_HTTP"] = intPort.ToString();
+            psi.EnvironmentVariables["SS_STANDIN_SMTP"] = FreePort().ToString();
+            psi.EnvironmentVariables["SS_STANDIN_FTP"] = FreePort().ToString();
+            using (Process server = Process.Start(psi))
+            using (var db = new StaffDatabase("VancoURL=http://127.0.0.1:" + intPort + "/\r\n"))
+            {
+                try
+                {
+                    for (int i = 0; i < 50 && !Answers(intPort); i++) System.Threading.Thread.Sleep(100);
+                    db.Run("INSERT INTO Contributors (ContributorID, EnvelopeNumber, EnvelopeName, GivingID2) VALUES (1, 101, 'Ruth Anderson', 'G-101')");
+                    db.Run("INSERT INTO ContributionFunds (FundID, FundNumber, FundName) VALUES (1, 1, 'General Fund'), (2, 2, 'Building Fund')");
+                    using (var web = new WebClient())
+                    {
+                        web.UploadString("http://127.0.0.1:" + intPort + "/vanco/transaction", "{\"ClientID\": \"ES1\", \"CustomerID\": \"G-101\", \"ProcessDate\": \"2026-12-10\", \"Funds\": [{\"FundID\": \"2\", \"FundName\": \"Building Fund\", \"FundAmount\": \"25.00\", \"FundTransactionFee\": \"0.75\"}]}");
+                        web.UploadString("http://127.0.0.1:" + intPort + "/vanco/transaction", "{\"ClientID\": \"ES1\", \"CustomerID\": \"G-999\", \"ProcessDate\": \"2026-12-11\", \"Funds\": [{\"FundID\": \"7\", \"FundName\": \"General Fund\", \"FundAmount\": \"10.00\"}]}");
+                    }
+                    using (var frm = new frmSS_Contributions(0))
+                    using (var tmr = new Timer { Interval = 100 })
+                    {
+                        // The church's Vanco sign-in and the dates, as a user enters them in the import dialog.
+                        var lstAnswered = new System.Collections.Generic.List<Form>();
+                        tmr.Tick += (s, e) =>
+                        {
+                            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                            {
+                                if (f.GetType().Name == "MessageBoxForm") f.Close();
+                                if (!(f is frmC_VancoImport) || !f.Visible || lstAnswered.Contains(f)) continue;
+                                lstAnswered.Add(f);
+                                TextBox[] atxt = f.Controls.OfType<TextBox>().ToArray();
+                                atxt[0].Text = "stmarks"; atxt[1].Text = "lamb7"; atxt[2].Text = "ES1";
+                                f.Controls.OfType<CtlSSDateBox>().First().DateBoxText = "12/1/2026";
+                                f.Controls.OfType<CtlSSDateBox>().Last().DateBoxText = "12/13/2026";
+                                // Clicked once the tick is over, so the timer answers the message boxes the import shows.
+                                f.BeginInvoke((System.Action)(() => { f.Controls.OfType<Button>().First(b => b.Text == "Import").PerformClick(); if (f.DialogResult != DialogResult.OK) f.Close(); }));
+                            }
+                        };
+                        tmr.Start();
+                        frm.Show();
+                        Application.DoEvents();
+                        var grdBatches = (CtlSSDataGrid)frm.Controls.Find("grdOffBatch", true).Single();
+                        Button btnImport = grdBatches.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>().Prepend(c)).OfType<Button>().First(b => b.Text == "Import");
+                        btnImport.PerformClick();
+
+                        Assert.Equal(1, System.Convert.ToInt32(db.Run("SELECT COUNT(*) FROM ContribBatchHeader")));
+                        // Ruth Anderson's online giving number and the fund's number; the unknown giver's line has no contributor.
+                        foreach (string[] astr in new[] { new[] { "1", "ContributorID", "1" }, new[] { "1", "FundID", "2" }, new[] { "1", "GivingAmount", "25" }, new[] { "1", "TransactionFundFee", "0.75" },
+                            new[] { "1", "SourceType", "5" }, new[] { "2", "ContributorID", "0" }, new[] { "2", "FundID", "1" }, new[] { "2", "SpecialDescription", "Vanco customer G-999" } })
+                            Assert.Equal(astr[2], System.Convert.ToString(db.Run("SELECT " + astr[1] + " FROM ContribBatchDetail WHERE TransactionRef = " + astr[0]), System.Globalization.CultureInfo.InvariantCulture));
+                        Assert.Equal(db.Run("SELECT BatchID FROM ContribBatchHeader"), grdBatches.DataGridViewControl.CurrentRow.Cells["BatchID"].Value);
+
+                        // The same dates again: the transactions are in a batch already.
+                        btnImport.PerformClick();
+                        Assert.Equal(1, System.Convert.ToInt32(db.Run("SELECT COUNT(*) FROM ContribBatchHeader")));
+                    }
+                }
+                finally
+                {
+                    server.Kill();
+                    server.WaitForExit();
+                }
+            }
+        }
     }
 }

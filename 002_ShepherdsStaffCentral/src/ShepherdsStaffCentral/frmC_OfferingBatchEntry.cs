@@ -116,6 +116,9 @@ namespace ShepherdsStaffCentral
             dgv.Columns.Add("FundAmount", "Amount");
             dgv.Columns.Add("CheckNumber", "Check #");
             dgv.Columns.Add("SpecialDescription", "Description");
+            // Where an imported line came from (its source and the service's transaction), kept when the batch is saved.
+            foreach (string strColumn in new[] { "SourceType", "TransactionRef", "TransactionFundFee" })
+                dgv.Columns[dgv.Columns.Add(strColumn, strColumn)].Visible = false;
             dgv.Columns["ContributorID"].Visible = false;
             dgv.Columns["FundID"].Visible = false;
             dgv.Columns["EnvelopeName"].Width = 200;
@@ -134,12 +137,12 @@ namespace ShepherdsStaffCentral
             grdOfferings.HideExportButton();
         }
 
-        /// <summary>The batch's saved lines, with their contributors' envelopes and funds.</summary>
+        /// <summary>The batch's saved lines not yet posted, with their contributors' envelopes and funds.</summary>
         private void LoadOfferings(OleDbConnection cnn)
         {
-            using (var cmd = new OleDbCommand("SELECT d.ContributorID, c.EnvelopeNumber, c.EnvelopeName, d.FundID, f.FundNumber, f.FundName, d.GivingAmount, d.DocumentNumber, d.SpecialDescription " +
+            using (var cmd = new OleDbCommand("SELECT d.ContributorID, c.EnvelopeNumber, c.EnvelopeName, d.FundID, f.FundNumber, f.FundName, d.GivingAmount, d.DocumentNumber, d.SpecialDescription, d.SourceType, d.TransactionRef, d.TransactionFundFee " +
                 "FROM (" + SS_DB.T_ContribBatchDetail + " AS d LEFT JOIN " + SS_DB.T_Contributors + " AS c ON d.ContributorID = c.ContributorID) " +
-                "LEFT JOIN " + SS_DB.T_ContributionFunds + " AS f ON d.FundID = f.FundID WHERE d.BatchID = ? ORDER BY d.DetailID", cnn))
+                "LEFT JOIN " + SS_DB.T_ContributionFunds + " AS f ON d.FundID = f.FundID WHERE d.BatchID = ? AND d.PostedDateTime IS NULL ORDER BY d.DetailID", cnn))
             {
                 cmd.Parameters.AddWithValue("@BatchID", BatchID);
                 using (OleDbDataReader rdr = cmd.ExecuteReader())
@@ -183,7 +186,7 @@ namespace ShepherdsStaffCentral
             OfferingGrid_Changed?.Invoke(this, EventArgs.Empty);
         }
 
-        /// <summary>Replaces the batch's detail rows with the grid's lines and stamps the header.</summary>
+        /// <summary>Replaces the batch's detail rows not yet posted with the grid's lines and stamps the header.</summary>
         public bool SaveBatch()
         {
             try
@@ -193,7 +196,7 @@ namespace ShepherdsStaffCentral
                     cnn.Open();
                     using (OleDbTransaction trx = cnn.BeginTransaction())
                     {
-                        using (var cmd = new OleDbCommand("DELETE FROM " + SS_DB.T_ContribBatchDetail + " WHERE BatchID = ?", cnn, trx))
+                        using (var cmd = new OleDbCommand("DELETE FROM " + SS_DB.T_ContribBatchDetail + " WHERE BatchID = ? AND PostedDateTime IS NULL", cnn, trx))
                         {
                             cmd.Parameters.AddWithValue("@BatchID", BatchID);
                             cmd.ExecuteNonQuery();
@@ -209,6 +212,9 @@ namespace ShepherdsStaffCentral
                             clsDetail.TotalAmount = clsDetail.GivingAmount;
                             clsDetail.DocumentNumber = Convert.ToString(row.Cells["CheckNumber"].Value);
                             clsDetail.SpecialDescription = Convert.ToString(row.Cells["SpecialDescription"].Value);
+                            clsDetail.SourceType = Convert.ToByte(row.Cells["SourceType"].Value ?? 0);
+                            clsDetail.TransactionRef = Convert.ToInt32(row.Cells["TransactionRef"].Value ?? 0);
+                            clsDetail.TransactionFundFee = Convert.ToDouble(row.Cells["TransactionFundFee"].Value ?? 0);
                             clsDetail.LastUpdateDateTime = DateTime.Now;
                             clsDetail.DB_Insert(cnn, false, trx);
                         }
