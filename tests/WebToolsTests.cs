@@ -83,6 +83,57 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void ReceiveOffering_WritesTheBatchTheBatchesGridReads_ContributorByEnvelopeFundByNumber()
+        {
+            int intPort = FreePort();
+            string strState = Path.Combine(Path.GetTempPath(), "ssws-" + intPort);
+            var psi = new ProcessStartInfo("/usr/bin/python3", "\"" + Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/Servers/standin.py") + "\" \"" + strState + "\"") { UseShellExecute = false };
+            psi.EnvironmentVariables["SS_STANDIN_HTTP"] = intPort.ToString();
+            psi.EnvironmentVariables["SS_STANDIN_SMTP"] = FreePort().ToString();
+            psi.EnvironmentVariables["SS_STANDIN_FTP"] = FreePort().ToString();
+            using (Process server = Process.Start(psi))
+            using (var db = new StaffDatabase("WebToolsURL=http://127.0.0.1:" + intPort + "/\r\n"))
+            using (var closer = new Timer { Interval = 100 })
+            {
+                try
+                {
+                    for (int i = 0; i < 50 && !Answers(intPort); i++) System.Threading.Thread.Sleep(100);
+                    closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) if (f.GetType().Name == "MessageBoxForm") f.Close(); };
+                    closer.Start();
+                    db.Run("UPDATE ParishInfo SET ChurchName = 'Grace Chapel'");
+                    SS_Project.Cls_Project.CustomerWebToken = SS_Project.Cls_Project.DatabaseWebToken = "";
+                    using (var frm = new frmWebToolsManager())
+                    {
+                        frm.Show();
+                        frm.Controls.Find("txtRegisterCustomerNumber", true)[0].Text = "40712553";
+                        frm.Controls.Find("txtRegisterOrderNumber", true)[0].Text = "INV-2291";
+                        frm.GetType().GetMethod("btnRegisterGo_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, System.EventArgs.Empty });
+                    }
+                    db.Run("INSERT INTO Contributors (ContributorID, EnvelopeNumber, EnvelopeName) VALUES (7, 101, 'Ruth Anderson')");
+                    db.Run("INSERT INTO ContributionFunds (FundID, FundNumber, FundName) VALUES (3, 1, 'General Fund')");
+                    // Two lines entered on the WebTools site: Ruth's envelope by check, and an envelope no contributor has.
+                    using (var web = new WebClient())
+                        web.UploadString("http://127.0.0.1:" + intPort + "/webtools/batch", "{\"db\": \"" + SS_Project.Cls_Project.DatabaseWebToken + "\", \"kind\": \"OFF\", \"UID\": \"USHER1\", \"Msg\": \"\", \"BDate\": \"12/6/2026\", \"rows\": [" +
+                            "{\"RID\": 1, \"EN\": 101, \"FN\": 1, \"AMT\": \"25.50\", \"CHK\": \"1234\", \"D\": \"\"}, {\"RID\": 2, \"EN\": 555, \"FN\": 1, \"AMT\": \"10\", \"CHK\": \"\", \"D\": \"Loose plate\"}]}");
+                    using (var dlg = new frmWebToolsReceive(SS_Project.Cls_Project.DatabaseWebToken, "OFF", 2, 0, strState))
+                    {
+                        dlg.Show();
+                        dlg.GetType().GetMethod("btnProcessBatchesSelected_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { null, System.EventArgs.Empty });
+                    }
+                    Assert.Equal("USHER1 2026-12-06", db.Run("SELECT EnteredByUserID || ' ' || date(BatchDate) FROM ContribBatchHeader"));
+                    Assert.Equal("7 3 25.5 1234  | 0 3 10.0  Loose plate", db.Run("SELECT group_concat(ContributorID || ' ' || FundID || ' ' || GivingAmount || ' ' || ifnull(DocumentNumber, '') || ' ' || ifnull(SpecialDescription, ''), ' | ') " +
+                        "FROM (SELECT d.* FROM ContribBatchDetail d INNER JOIN ContribBatchHeader h ON d.BatchID = h.BatchID ORDER BY d.DetailID)"));
+                }
+                finally
+                {
+                    server.Kill();
+                    server.WaitForExit();
+                    Directory.Delete(strState, true);
+                }
+            }
+        }
+
         // The main window's Utilities > WebTools opens the manager modal, so its Close closes it; the menu no longer
         // holds the routes made for the other version's postal and caller-list classes, nor the denomination repeats.
         [Fact]

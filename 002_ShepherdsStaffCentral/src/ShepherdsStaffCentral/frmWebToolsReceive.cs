@@ -77,10 +77,10 @@ namespace ShepherdsStaffCentral
 
             public static string[,] OffTagsDetail = new string[,] { { "WBID", "BatchID", "I", "" },
                                                                     { "RID", "", "I", "" },
-                                                                    { "EN", "Envelope", "I", null },
-                                                                    { "FN", "FundNumber", "I", null },
-                                                                    { "AMT", "Amount", "DC", null },
-                                                                    { "CHK", "CheckNumber", "S", null },
+                                                                    { "EN", "ContributorID", "I", ":FID_ContributorID_" + SS_DB.T_Contributors + "_EnvelopeNumber" },
+                                                                    { "FN", "FundID", "I", ":FID_FundID_" + SS_DB.T_ContributionFunds + "_FundNumber" },
+                                                                    { "AMT", "GivingAmount", "DC", null },
+                                                                    { "CHK", "DocumentNumber", "S", null },
                                                                     { "D", "SpecialDescription", "S", null} };
 
         #endregion
@@ -97,6 +97,7 @@ namespace ShepherdsStaffCentral
                 public string WorkingTableLocation {get; set;}
                 public string HeaderTableName {get; set;}
                 public string DetailTableName {get; set;}
+                public string DetailDateFieldNames {get; set;} = "CreationDateTime,RevisionDateTime";
                 public string NoteTableName {get; set;}
                 public string KeyField {get; set;}
                 public string ServerXML {get; set;}
@@ -134,8 +135,9 @@ namespace ShepherdsStaffCentral
                             SetUpArray();
                             break;
                         case OFFERING_BATCH:
-                            DetailTableName = "Offering";
-                            HeaderTableName = "OfferingBatch";
+                            DetailTableName = SS_DB.T_ContribBatchDetail;
+                            HeaderTableName = SS_DB.T_ContribBatchHeader;
+                            DetailDateFieldNames = "LastUpdateDateTime";
                             TagNamesForHeaderArray = frmWebToolsReceive.OffTags;
                             TagNamesForDetailArray = frmWebToolsReceive.OffTagsDetail;
                             SetUpArray();
@@ -616,7 +618,7 @@ namespace ShepherdsStaffCentral
                             case OFFERING_BATCH:
                                 iResults = wt.GetOfferingBatchDetailXML(SS_WebTools.gbytWebToolsXMLVersion, SS_Project.Cls_Project.DatabaseWebToken, (int)mclsReceived.bcBatches[indxPtr].iBatchIDFromWeb, ref sXMLtemp, ref sError);
                                 strTagName4BathDate = "BDate";
-                                strColumnName4BatchDate = "OfferingDate";
+                                strColumnName4BatchDate = "BatchDate";
                                 if (sXMLtemp.Contains("&"))
                                 {
                                     sXMLtemp = LookForAndReplaceAmpersandsInXMLText(sXMLtemp);
@@ -869,6 +871,19 @@ namespace ShepherdsStaffCentral
                     }
                     strReturnValue = blnTempValue == true ? "V" : "";
                 }
+                else if (strDetermineValueProcess.Split('_')[0] == ":FID")
+                {
+                    // :FID_IDColumn_Table_NumberColumn: the ID of the record holding this number (an envelope's contributor, a fund
+                    // number's fund), as SS_DbUpdate.ConvertData_ContribBatchDetail finds it; 0, which posting refuses, when none does.
+                    string[] astrLookUp = strDetermineValueProcess.Split('_');
+                    using (OleDbConnection cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
+                    using (OleDbCommand cmd = new OleDbCommand("SELECT TOP 1 " + astrLookUp[1] + " FROM " + astrLookUp[2] + " WHERE " + astrLookUp[3] + " = ?", cnn))
+                    {
+                        cnn.Open();
+                        cmd.Parameters.AddWithValue("@Number", long.TryParse(strOriginalValue.Trim(), out long lngNumber) ? lngNumber : -1);
+                        strReturnValue = Convert.ToString(cmd.ExecuteScalar() ?? 0);
+                    }
+                }
 
                 return strReturnValue;
             }
@@ -900,7 +915,7 @@ namespace ShepherdsStaffCentral
                             strTempDetail = strTempDetail + mclsReceived.TagNamesForDetailArray[i, miFieldPosInArray] + ",";
                         }
                     }
-                    strTempDetail = strTempDetail + "CreationDateTime,RevisionDateTime) VALUES(";
+                    strTempDetail = strTempDetail + mclsReceived.DetailDateFieldNames + ") VALUES(";
 
                     string strTempSQL = "";
                     List<string> lstParameterValues = new List<string>();
@@ -971,7 +986,7 @@ namespace ShepherdsStaffCentral
                                 }
                                 DateTime dteTemp = System.DateTime.Now;
 
-                                strTempSQL = strTempSQL + "#" + dteTemp.ToString() + "#,#" + dteTemp.ToString() + "#)";
+                                strTempSQL = strTempSQL + string.Join(",", mclsReceived.DetailDateFieldNames.Split(',').Select(f => "#" + dteTemp.ToString() + "#")) + ")";
 
                                 string sAttSQL = strTempDetail + strTempSQL;
 
@@ -1080,8 +1095,8 @@ namespace ShepherdsStaffCentral
 
                 if (mclsReceived.DataToRetrieve == OFFERING_BATCH)
                 {
-                    strSQL = "UPDATE " + mclsReceived.HeaderTableName + " SET UserID=?, "
-                             + "OfferingDate=#" + sDate + "#, " + "NoteID=" + iNoteID.ToString() + " WHERE BatchID=" + iBatchID.ToString();
+                    strSQL = "UPDATE " + mclsReceived.HeaderTableName + " SET EnteredByUserID=?, "
+                             + "BatchDate=#" + sDate + "#, " + "NoteID=" + iNoteID.ToString() + " WHERE BatchID=" + iBatchID.ToString();
                 }
                 else if (mclsReceived.DataToRetrieve == ATTENDANCE_BATCH)
                 {
