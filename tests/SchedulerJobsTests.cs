@@ -176,6 +176,31 @@ namespace Tests
             }
         }
 
+        // Contacts > Edit of a contact linked to a member shows the member's address, phones and e-mail, read from
+        // PersonAndContactSource_vw (PrimaryAddressID, HomePhone1), not the contact row's own.
+        [Fact]
+        public void EditLinkedContact_ShowsTheMembersAddressPhonesAndEmail()
+        {
+            using (var db = CreateDatabase())
+            {
+                db.Run("INSERT INTO Households (HouseID, HouseholdName, PrimaryAddressID) VALUES (1, 'Smith', 1)");
+                db.Run("INSERT INTO Addresses (AddressID, SourceHouseID, Line1, City, State, PostalCode, Phone1) VALUES (1, 1, '12 Oak Street', 'Springfield', 'IL', '62704', '217-555-0101')");
+                db.Run("INSERT INTO People (PersonID, HouseID, HouseholdPosition, LastName, FirstName, CellPhone, PersonalEmailAddress) VALUES (1, 1, 1, 'Smith', 'John', '217-555-0199', 'john@example.org')");
+                db.Run("INSERT INTO SchedulerContact (ContactID, PersonID, ContactName) VALUES (1, 1, 'old name')");
+                using (var frm = new frmS_ContactAddEdit((byte)SS_UI.AddEditMode.Edit, 1))
+                using (Answer(frm, f => { f.DialogResult = DialogResult.OK; }))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Assert.Equal("12 Oak Street", Field<CtlSSTextBox>(frm, "txtAddress1").Text);
+                    Assert.Equal("Springfield ,IL ,62704", Field<CtlSSTextBox>(frm, "txtCityStatePostal").Text);
+                    Assert.Equal("217-555-0101", Field<CtlSSTextBox>(frm, "txtHomePhone").Text);
+                    Assert.Equal("217-555-0199", Field<CtlSSTextBox>(frm, "txtCellPhone").Text);
+                    Assert.Equal("john@example.org", Field<CtlSSTextBox>(frm, "txtEmail").Text);
+                }
+            }
+        }
+
         // Tools / Settings > Customize field names lists the Scheduler's fields a fresh database holds.
         [Fact]
         public void CustomizeFieldNames_ListsTheSchedulerFields()
