@@ -94,6 +94,27 @@ namespace Tests
             }
         }
 
+        // On a fresh database (its own visitor definition), the dashboard opens without an error, and Counts > At least
+        // 1 visitor lists the household with its two home phones (HouseholdAndContactSource_vw).
+        [Fact]
+        public void Dashboard_FreshDatabase_VisitorHouseholdWithItsHomePhones()
+        {
+            string strDb = CreateDatabaseWithHousehold();
+            Exec(strDb, "INSERT INTO Addresses (AddressID, SourceHouseID, Line1, Phone1, Phone2) VALUES (1, 1, '12 Elm Street', '217-555-0101', '217-555-0102')");
+            Exec(strDb, "UPDATE Households SET PrimaryAddressID = 1");
+            Exec(strDb, "UPDATE People SET ChurchParticipation = 'Visitor'");
+            var lstShown = new List<string>();
+            using (Closer(lstShown))
+            using (var frm = new frmR_Dashboard(0, false))
+            {
+                frm.Show();
+                Ctl<RadioButton>(frm, "rdoM_Count_HH1Visitor").Checked = true;
+                DataGridViewRow row = Ctl<CtlSSDataGrid>(frm, "grdM_Counts").DataGridViewControl.Rows[0];
+                Assert.Equal("217-555-0101|217-555-0102", row.Cells["PhoneA"].Value + "|" + row.Cells["PhoneB"].Value);
+            }
+            Assert.Empty(lstShown);
+        }
+
         // Runs one of the form's own methods, as its controls do.
         private static object Run(Form frm, string strMethod) =>
             frm.GetType().GetMethod(strMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, null);
