@@ -296,6 +296,38 @@ namespace Tests
             }
         }
 
+        // In the contributor window, the copy an offering's Copy saves is the row the window selects, and Edit then
+        // opens and saves that copy (not the grid's first row).
+        [Fact]
+        public void ContributorWindow_EditAfterCopyActsOnTheCopy()
+        {
+            Sql("INSERT INTO Households (HouseID, HouseholdName) VALUES (1, 'Smith')");
+            Sql("INSERT INTO People (PersonID, HouseID, HouseholdPosition, FirstName, LastName) VALUES (1, 1, 1, 'John', 'Smith')");
+            Sql("INSERT INTO Contributors (ContributorID, EnvelopeNumber, EnvelopeName, Person1ID) VALUES (4, 104, 'Smith, John', 1)");
+            Sql("INSERT INTO Contributions (ContributionID, ContributorID, FundID, ContributionDate, ContributionMonth, ContributionYear, ContributionAmount) VALUES (1, 4, 1, #2/1/2026#, 2, 2026, 50), (2, 4, 2, #3/1/2026#, 3, 2026, 75)");
+            using (var frmMain = new frmMDI_Central("", "", 0) { mbFormContributorDetailsOpen = true })
+            {
+                var frm = new frmC_ContributorDetails(4);
+                frm.Show();
+                Application.DoEvents();
+                var grdOfferings = Find<CtlSSDataGrid>(frm, "grdOfferings");
+                SelectRow(grdOfferings, "Amount", 50.0);
+                WithDialog<frmC_OfferingDetailAddEdit>(GridButton(grdOfferings, "Copy"), frmCopy =>
+                {
+                    Find<CtlSSMoneyTextbox>(frmCopy, "txtAmount").SetAmountFromDecimal(20m);
+                    Find<CtlSSDateBox>(frmCopy, "dteDate").DateBoxText = "1/15/2026";
+                    Find<Button>(frmCopy, "btnSave").PerformClick();
+                });
+                WithDialog<frmC_OfferingDetailAddEdit>(GridButton(grdOfferings, "Edit"), frmEdit =>
+                {
+                    Find<CtlSSMoneyTextbox>(frmEdit, "txtAmount").SetAmountFromDecimal(22m);
+                    Find<Button>(frmEdit, "btnSave").PerformClick();
+                });
+                Assert.Equal("50|75|22", string.Join("|", new[] { 1, 2, 3 }.Select(i => Scalar("SELECT ContributionAmount FROM Contributions WHERE ContributionID = " + i))));
+                frm.Close();
+            }
+        }
+
         [Fact]
         public void GiftInKind_ValueThatIsNotANumberIsRefused()
         {

@@ -526,9 +526,13 @@ namespace ShepherdsStaffCentral
             dgv.FirstDisplayedScrollingRowIndex = Math.Max(0, intRow - Math.Max(0, intDisplayedRowPosition));
         }
 
+        // The row the grid's buttons act on: the current row, unless the code selected another (callers select a
+        // reloaded row with row.Selected = true, which leaves the current row where it was).
+        private DataGridViewRow ActedOnRow => dgv.SelectedRows.Count == 0 || (dgv.CurrentRow?.Selected ?? false) ? dgv.CurrentRow : dgv.SelectedRows[0];
+
         public int GetCurrentRowRecordID()
         {
-            object val = dgv.CurrentRow?.Cells[0].Value;
+            object val = ActedOnRow?.Cells[0].Value;
             return (val == null || val == DBNull.Value) ? 0 : Convert.ToInt32(val);
         }
 
@@ -539,8 +543,8 @@ namespace ShepherdsStaffCentral
 
         public string GetCurrentRowDisplayText()
         {
-            if (dgv.CurrentRow == null || !dgv.Columns.Contains(ColumnNameForDisplayText)) return string.Empty;
-            return Convert.ToString(dgv.CurrentRow.Cells[ColumnNameForDisplayText].Value);
+            if (ActedOnRow == null || !dgv.Columns.Contains(ColumnNameForDisplayText)) return string.Empty;
+            return Convert.ToString(ActedOnRow.Cells[ColumnNameForDisplayText].Value);
         }
 
         public DataGridViewSelectedRowCollection GetSelectedRows()
