@@ -2,6 +2,7 @@ extern alias ssc;
 using System;
 using ssc::System.Data.OleDb;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -141,6 +142,10 @@ namespace Tests
                     DataGridViewRow row = Field<DataGridView>(frm, "grdBatchEntry").Rows[0];
                     Assert.Equal(new object[] { "Smith", "Mary", "✔", "John" }, new[] { "HHName", "PersonFirstName01", "PersonHasType101", "PersonFirstName02" }.Select(c => row.Cells[c].Value));
                     Assert.True(row.Cells["PersonHasType102"].Value is DBNull || row.Cells["PersonHasType102"].Value == null);
+                    // Each name has room inside its cell's padding (Mono draws no text that does not fit whole).
+                    DataGridViewCellStyle style = row.Cells["PersonFirstName01"].InheritedStyle;
+                    Size szText = TextRenderer.MeasureText("Mary", style.Font);
+                    Assert.True(row.Height > szText.Height + style.Padding.Vertical && row.Cells["PersonFirstName01"].OwningColumn.Width > szText.Width + style.Padding.Horizontal, row.Height + "x" + row.Cells["PersonFirstName01"].OwningColumn.Width + " for " + szText);
                     frm.Close();
                 }, f => f.Close());
         }

@@ -33,6 +33,8 @@ namespace ShepherdsStaffCentral
         private const string mucNumFormat = "00";             // for all numeric literal constructs
         private const string mucCheckMark = "✔";              // marks a checked attendance type
         private const string mucTagged = "X";             // marks a person who attends
+        private static readonly Font mfntCheckMark = new Font("Arial", 12, FontStyle.Bold);     // shows a checked attendance type
+        private static readonly bool mbIsMono = Type.GetType("Mono.Runtime") != null;
 
         private int mintEventID;                        // selected event ID
         /// <summary>
@@ -82,6 +84,13 @@ namespace ShepherdsStaffCentral
 
             // double-buffering - better quality display
             typeof(DataGridView).InvokeMember("DoubleBuffered", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.SetProperty, null, grdBatchEntry, new object[] { true });
+
+            // Mono's AutoResizeRows and AutoResizeColumn size a cell by its text alone (rows 20 px), without the cells'
+            // padding and divider, and Mono draws no text line that does not fit whole, so the names and check marks did
+            // not show: there a row keeps room for its tallest font, the padding and 6 px (the divider, the cell's border
+            // and the line's spacing), and a column gets its padding back (LoadData).
+            if (mbIsMono)
+                grdBatchEntry.RowHeightChanged += (s, e) => e.Row.Height = Math.Max(e.Row.Height, Math.Max(grdBatchEntry.RowsDefaultCellStyle.Font.Height, mfntCheckMark.Height) + grdBatchEntry.RowsDefaultCellStyle.Padding.Vertical + 6);
         }
 
         private void frmA_BatchEntry_Load(object sender, EventArgs e)
@@ -798,7 +807,10 @@ namespace ShepherdsStaffCentral
                 for (int i = 0; i < grdBatchEntry.Columns.Count; i++)
                 {
                     if (grdBatchEntry.Columns[i].Visible)
+                    {
                         grdBatchEntry.AutoResizeColumn(i);
+                        if (mbIsMono) grdBatchEntry.Columns[i].Width += grdBatchEntry.RowsDefaultCellStyle.Padding.Horizontal;
+                    }
                 }
 
                 // auto height on the entire grid
@@ -1197,7 +1209,7 @@ namespace ShepherdsStaffCentral
                                 {
                                     grdBatchEntry.Rows[e.RowIndex].Cells[mucPrefix_HasType + (j + 1).ToString() + i.ToString(mucNumFormat)].Style.BackColor = Color.FloralWhite;
                                     grdBatchEntry.Rows[e.RowIndex].Cells[mucPrefix_HasType + (j + 1).ToString() + i.ToString(mucNumFormat)].Style.SelectionBackColor = Color.OldLace;
-                                    grdBatchEntry.Rows[e.RowIndex].Cells[mucPrefix_HasType + (j + 1).ToString() + i.ToString(mucNumFormat)].Style.Font = new Font("Arial", 12, FontStyle.Bold);
+                                    grdBatchEntry.Rows[e.RowIndex].Cells[mucPrefix_HasType + (j + 1).ToString() + i.ToString(mucNumFormat)].Style.Font = mfntCheckMark;
 
                                     bHasOtherAttendanceTypes = true;
                                 }
