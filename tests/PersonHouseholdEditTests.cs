@@ -116,7 +116,7 @@ namespace Tests
                 Run(Ctl<CtlSSButton>(frm, "btnFormAddNewPerson").PerformClick);
                 Assert.Equal("1|4|Ruth", db.Run("SELECT HouseID || '|' || HouseholdPosition || '|' || FirstName FROM People WHERE PersonID = 3"));
                 Assert.Equal("Ruth", Ctl<CtlSSTextBox>(frm, "txtPersonPersonalInfoFirstName").Text);
-                Assert.Equal(-1, Ctl<ComboBox>(frm, "cboPersonPersonalInformationSex").SelectedIndex);     // not John's
+                Assert.Equal(2, Ctl<ComboBox>(frm, "cboPersonPersonalInformationSex").SelectedIndex);     // Unknown, not John's
                 Assert.StartsWith("This person has no valid church participation", strWarning);
             }
         }

@@ -459,7 +459,7 @@ namespace ShepherdsStaffCentral
 
                         progStep = 130;
                         // The combo order is M=0, F=1, U=2. A person with no sex stored (as the
-                        // add dialog leaves a new one) shows none, not the previous person's.
+                        // add dialog leaves a new one) shows Unknown, not the previous person's.
                         switch (rd["Sex"].ToStringOrEmptyStringIfNull())
                         {
                             case "U":
@@ -472,7 +472,7 @@ namespace ShepherdsStaffCentral
                                 cboPersonPersonalInformationSex.SelectedIndex = 1;
                                 break;
                             default:
-                                cboPersonPersonalInformationSex.SelectedIndex = -1;
+                                cboPersonPersonalInformationSex.SelectedIndex = 2;
                                 break;
                         }
 
