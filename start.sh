@@ -38,5 +38,7 @@ case "${1:-}" in
 esac
 [ -f "$exe" ] || dotnet build "$here/ShepherdsStaff.sln" -c Release -nologo -v q
 export MONO_IOMAP=all
+# Mono takes the culture from LANG: C gives the invariant culture, whose currency sign is not "$".
+case "${LANG:-C}" in C|C.*|POSIX) export LANG=en_US.UTF-8 ;; esac
 if [ -z "${DISPLAY:-}" ]; then exec xvfb-run -a -s "-screen 0 1280x1024x24" mono "$exe"; fi
 exec mono "$exe"
