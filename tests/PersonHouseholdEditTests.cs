@@ -61,6 +61,22 @@ namespace Tests
             }
         }
 
+        // The first start stores the editor's layout row; a start after an editor that was not closed through its
+        // save (the program ended, or its changes were discarded) reads that row back and opens the person.
+        [Fact]
+        public void SecondStart_AfterAnEditorThatSavedNoLayout_OpensThePerson()
+        {
+            using (Smiths())
+            {
+                using (var frm = new frmM_PersonHouseholdEdit(0, 1)) Run(frm.Show);
+                using (var frm = new frmM_PersonHouseholdEdit(0, 2))
+                {
+                    Run(frm.Show);
+                    Assert.Equal("Mary", Ctl<CtlSSTextBox>(frm, "txtPersonPersonalInfoFirstName").Text);
+                }
+            }
+        }
+
         [Fact]
         public void ChangedCellPhone_IsSavedToThePerson()
         {
@@ -223,6 +239,25 @@ namespace Tests
                 Run(frm.Controls.OfType<Button>().First(b => b.Text == "&Save").PerformClick);
                 Assert.Equal(new[] { "8", "letter.txt", "Welcome letter" }, frm.NewRow);
                 Assert.Equal("1|letter.txt", db.Run("SELECT RecordID || '|' || FileName FROM Attachment WHERE AttachmentID = 8"));
+            }
+        }
+
+        // A person with no participation stored: the pick of the list's first item (the one Visitor is) shows it,
+        // and Save stores it.
+        [Fact]
+        public void PersonWithNoParticipation_PickFromTheList_IsSaved()
+        {
+            using (var db = Smiths())
+            using (var frm = new frmM_PersonHouseholdEdit(0, 2))
+            {
+                db.Run("UPDATE People SET ChurchParticipation = NULL WHERE PersonID = 2");
+                Run(frm.Show);
+                ComboBox cbo = Ctl<CtlSSComboList>(frm, "cboPersonChurchParticipation").ComboBoxControl;
+                cbo.SelectedIndex = 0; // what the list's click does: the item selected, then the selection committed
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(cbo, new object[] { EventArgs.Empty });
+                Assert.Equal("Visitor", cbo.Text);
+                Run(Ctl<CtlSSButton>(frm, "btnFormSave").PerformClick);
+                Assert.Equal("Visitor", db.Run("SELECT ChurchParticipation FROM People WHERE PersonID = 2"));
             }
         }
     }

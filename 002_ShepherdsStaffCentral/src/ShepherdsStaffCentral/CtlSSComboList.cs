@@ -19,7 +19,16 @@ namespace ShepherdsStaffCentral
         public CtlSSComboList()
         {
             cboOptions.SelectedIndexChanged += (s, e) => ComboBox_SelectedIndexChanged?.Invoke(this, e);
-            Enter += (s, e) => btnEditComboItems.Visible = !ReadOnly && !IsDropDownList;
+            // A pick from the list shows its item, as on Windows: Mono leaves the text as it is when the item picked is
+            // the one still selected from before the text was set to another (a person loaded with no participation).
+            cboOptions.SelectionChangeCommitted += (s, e) => { if (cboOptions.SelectedIndex >= 0) cboOptions.Text = cboOptions.GetItemText(cboOptions.SelectedItem); };
+            // The edit button is shown once the click that focused the box is handled: shown at once, it narrows the box
+            // under that click (Mono handles the click after Enter), and a click on the arrow did not open the list.
+            Enter += (s, e) =>
+            {
+                btnEditComboItems.Visible = false;
+                BeginInvoke((Action)(() => btnEditComboItems.Visible = ContainsFocus && !ReadOnly && !IsDropDownList));
+            };
         }
 
         public int Text_MaxLength { get { return cboOptions.MaxLength; } set { cboOptions.MaxLength = value; } }

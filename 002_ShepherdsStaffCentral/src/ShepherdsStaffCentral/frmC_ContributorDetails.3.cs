@@ -265,6 +265,8 @@ namespace ShepherdsStaffCentral
 			clsFormSettings.Setting5 = false.ToString();
 			clsFormSettings.Setting6 = false.ToString();
 			clsFormSettings.Setting7 = false.ToString();
+			// The default panel order, read back at the next start when this form ends without its closing save.
+			clsFormSettings.LargeSetting1 = string.Join("-", PanelOrder);
 			// Saves the defaults for this form, module and user.
 			clsFormSettings.DB_Insert(cnn);
 		}

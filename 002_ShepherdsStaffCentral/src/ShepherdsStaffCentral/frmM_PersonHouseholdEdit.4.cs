@@ -229,6 +229,9 @@ namespace ShepherdsStaffCentral
             mclsFormSettings.Setting16 = false.ToString(); // Column Visibility: Birth Date                    
             // Setting17 controls whether column order is saved; it starts off.
             mclsFormSettings.Setting17 = false.ToString(); // save ColumnOrder
+            // The default panel orders, read back at the next start when this form ends without its closing save.
+            mclsFormSettings.LargeSetting1 = string.Join("-", HouseholdPanelOrder);
+            mclsFormSettings.LargeSetting2 = string.Join("-", PersonPanelOrder);
 
             // Inserts rather than updates, so this is meant to run only when no row yet exists for
             // this form and user.
