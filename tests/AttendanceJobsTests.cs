@@ -125,6 +125,8 @@ namespace Tests
                     Assert.Equal(new[] { "Smith, Mary" }, grdBatch.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Full Name"].Value.ToString().Trim()));
                     Assert.Equal(new[] { "Smith, John" }, grdPossible.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Full Name"].Value.ToString().Trim()));
                     Assert.Equal("Smith", grdBatch.Rows[0].Cells["Household"].Value);
+                    // The columns FormatGrids hides stay hidden after the sort the start applies.
+                    Assert.Equal(new[] { "Household", "Full Name", "Sunday School Grade", "Age" }, grdPossible.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name));
                     frm.Close();
                 }, f => f.Close());
         }

@@ -2729,6 +2729,16 @@ namespace ShepherdsStaffCentral
             public class MultiSelectDataGridView : DataGridView
             {
                 /// <summary>
+                /// The bound table's own view, given after the table (the sort), is the list the grid shows already: the
+                /// grid keeps its columns as FormatGrids left them (Mono would make them anew, hidden columns shown).
+                /// </summary>
+                public new object DataSource
+                {
+                    get { return base.DataSource; }
+                    set { if (!(value is DataView dv && base.DataSource is DataTable dt && dt.DefaultView == dv)) base.DataSource = value; }
+                }
+
+                /// <summary>
                 /// Allow multiselect without CTRL when the clicked cell is already selected
                 /// </summary>
                 /// <param name="e"></param>
