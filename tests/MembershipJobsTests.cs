@@ -106,6 +106,21 @@ namespace Tests
             }
         }
 
+        // Answers Mono's save-file dialog with strFile (typed as the name, then Save) and closes any other window.
+        private static System.Action<Form> SaveAs(string strFile) => f =>
+        {
+            if (f.GetType().Name == "DialogForm" && f.Tag == null)
+            {
+                f.Tag = 1;
+                var ctls = new System.Collections.Generic.List<Control>();
+                void Walk(Control c) { foreach (Control x in c.Controls) { ctls.Add(x); Walk(x); } }
+                Walk(f);
+                ctls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = strFile;
+                ctls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+            }
+            else if (f.GetType().Name != "DialogForm") f.Close();
+        };
+
         // Reports > Church Statistics (with the labels the program's start reads) > Print: the preview lists
         // the members from the work table.
         [Fact]
@@ -140,19 +155,7 @@ namespace Tests
                 db.Run("INSERT INTO Addresses (AddressID, SourceHouseID, Line1, City, State, PostalCode, Phone1) VALUES (1, 1, '12 Elm Street', 'Springfield', 'IL', '62701', '217-555-0100')");
                 db.Run("INSERT INTO People (PersonID, HouseID, HouseholdPosition, FirstName, LastName, IsMember, ChurchParticipation) VALUES (1, 1, 1, 'John', 'Smith', -1, 'Active'), (2, 1, 2, 'Mary', 'Smith', -1, 'Active')");
                 string strFile = System.IO.Path.Combine(db.Dir, "export.csv");
-                RunReport(3, "btnReportType_Select", f =>
-                {
-                    if (f.GetType().Name == "DialogForm" && f.Tag == null)   // Mono's save-file dialog: type the name, Save
-                    {
-                        f.Tag = 1;
-                        var ctls = new System.Collections.Generic.List<Control>();
-                        void Walk(Control c) { foreach (Control x in c.Controls) { ctls.Add(x); Walk(x); } }
-                        Walk(f);
-                        ctls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = strFile;
-                        ctls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
-                    }
-                    else if (f.GetType().Name != "DialogForm") f.Close();
-                });
+                RunReport(3, "btnReportType_Select", SaveAs(strFile));
                 Assert.StartsWith("\"Smith, John and Mary\",John & Mary,,12 Elm Street,Springfield,IL,62701,217-555-0100", System.IO.File.ReadAllLines(strFile)[1]);
             }
         }
@@ -169,19 +172,7 @@ namespace Tests
                 db.Run("INSERT INTO Addresses (AddressID, SourcePersonID, Line1, City, State, PostalCode, EndDate) VALUES (3, 2, '1 College Ave', 'Urbana', 'IL', '61801', '2020-05-31 00:00:00'), (4, 1, '9 Lake Road', 'Peoria', 'IL', '61602', NULL)");
                 db.Run("INSERT INTO People (PersonID, HouseID, HouseholdPosition, FirstName, LastName, IsMember, ChurchParticipation, AlternateAddress1ID) VALUES (1, 1, 1, 'John', 'Smith', -1, 'Active', 4), (2, 1, 2, 'Mary', 'Smith', -1, 'Active', 3)");
                 string strFile = System.IO.Path.Combine(db.Dir, "batchgeo.txt");
-                RunReport(3, "btnReportType_Select", f =>
-                {
-                    if (f.GetType().Name == "DialogForm" && f.Tag == null)   // Mono's save-file dialog: type the name, Save
-                    {
-                        f.Tag = 1;
-                        var ctls = new System.Collections.Generic.List<Control>();
-                        void Walk(Control c) { foreach (Control x in c.Controls) { ctls.Add(x); Walk(x); } }
-                        Walk(f);
-                        ctls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = strFile;
-                        ctls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
-                    }
-                    else if (f.GetType().Name != "DialogForm") f.Close();
-                }, 54);
+                RunReport(3, "btnReportType_Select", SaveAs(strFile), 54);
                 Assert.Equal(new[] { "Address\tCity\tState\tZip\tName\tPhone Number", "12 Elm Street Apt 3\tSpringfield\tIL\t62701\tSmith Family\t217-555-0101",
                                      "88 Cabin Lane \tLake Geneva\tWI\t53147\tSmith Family\t", "9 Lake Road \tPeoria\tIL\t61602\tJohn Smith\t" },
                              System.IO.File.ReadAllLines(strFile));

@@ -83,23 +83,7 @@ namespace Tests
         {
             using var db = CreateDatabase();
             db.Run("INSERT INTO ReportWriterLibrary (ReportID, ReportName, ReportWho, FieldID1, FieldID2, ColumnHeading1, SortBy1, ReportLayout) VALUES (1, 'Ages', 0, 101, 301, 'Name', 2, 0)");
-            string[] strPrinted = null;
-            using (var frm = new frmR_ReportWriter(0))
-            using (var tmrPreview = new Timer { Interval = 100 })
-            {
-                frm.Show();
-                tmrPreview.Tick += delegate
-                {
-                    Form frmPreview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is frmReportPreview);
-                    if (frmPreview == null) return;
-                    tmrPreview.Stop();
-                    DataTable tbl = Controls(frmPreview).OfType<DataGridView>().Select(g => ((DataView)g.DataSource).Table).Single(t => t.TableName == "RW_Detail");
-                    strPrinted = tbl.DefaultView.Cast<DataRowView>().Select(r => r["Column1"] + " " + r["Column2"]).ToArray();
-                    frmPreview.Close();
-                };
-                tmrPreview.Start();
-                Ctl<CtlSSButton>(frm, "btnPreview").PerformClick();
-            }
+            string[] strPrinted = PreviewedDetail().Rows.Cast<DataRow>().Select(r => r["Column1"] + " " + r["Column2"]).ToArray();
             Assert.Equal(new[] { "Mary Smith " + Age(1972, 8, 9), "John Smith " + Age(1970, 5, 1) }, strPrinted);
         }
 
@@ -112,7 +96,15 @@ namespace Tests
             db.Run("UPDATE People SET ChurchSchoolGrade = 'Grade 8' WHERE PersonID = 2");
             // name, Worship: last attended, Worship: times attended this year, church school grade
             db.Run("INSERT INTO ReportWriterLibrary (ReportID, ReportName, ReportWho, FieldID1, FieldID2, FieldID3, FieldID4, SortBy1, ReportLayout) VALUES (1, 'Attendance', 0, 101, 600, 630, 405, 0, 0)");
-            string[] strPrinted = null;
+            string[] strPrinted = PreviewedDetail().Rows.Cast<DataRow>().OrderBy(r => r["PersonID"]).Select(r => r["Column1"] + "|" + r["Column2"] + "|" + r["Column3"] + "|" + r["Column4"]).ToArray();
+            string strDate = dteLast.ToString(SS_UI.GetWindowsShortDatePattern(), System.Globalization.CultureInfo.InvariantCulture);
+            Assert.Equal(new[] { "John Smith|" + strDate + "|3|", "Mary Smith|||Grade 8" }, strPrinted);
+        }
+
+        // The saved report 1 previewed from the report writer: the RW_Detail rows its preview shows, in their order.
+        private static DataTable PreviewedDetail()
+        {
+            DataTable tblPrinted = null;
             using (var frm = new frmR_ReportWriter(0))
             using (var tmrPreview = new Timer { Interval = 100 })
             {
@@ -122,15 +114,13 @@ namespace Tests
                     Form frmPreview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is frmReportPreview);
                     if (frmPreview == null) return;
                     tmrPreview.Stop();
-                    DataTable tbl = Controls(frmPreview).OfType<DataGridView>().Select(g => ((DataView)g.DataSource).Table).Single(t => t.TableName == "RW_Detail");
-                    strPrinted = tbl.Rows.Cast<DataRow>().OrderBy(r => r["PersonID"]).Select(r => r["Column1"] + "|" + r["Column2"] + "|" + r["Column3"] + "|" + r["Column4"]).ToArray();
+                    tblPrinted = Controls(frmPreview).OfType<DataGridView>().Select(g => ((DataView)g.DataSource).Table).Single(t => t.TableName == "RW_Detail").DefaultView.ToTable();
                     frmPreview.Close();
                 };
                 tmrPreview.Start();
                 Ctl<CtlSSButton>(frm, "btnPreview").PerformClick();
             }
-            string strDate = dteLast.ToString(SS_UI.GetWindowsShortDatePattern(), System.Globalization.CultureInfo.InvariantCulture);
-            Assert.Equal(new[] { "John Smith|" + strDate + "|3|", "Mary Smith|||Grade 8" }, strPrinted);
+            return tblPrinted;
         }
 
         private static int Age(int intYear, int intMonth, int intDay)

@@ -22,6 +22,19 @@ namespace Tests
             return port;
         }
 
+        // The stand-in servers of stubs/Servers, started on this machine on ports of their own (HTTP on intPort) with their
+        // state in strState; returns once the HTTP port answers.
+        static Process StartStandIn(int intPort, string strState)
+        {
+            var psi = new ProcessStartInfo("/usr/bin/python3", "\"" + Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/Servers/standin.py") + "\" \"" + strState + "\"") { UseShellExecute = false };
+            psi.EnvironmentVariables["SS_STANDIN_HTTP"] = intPort.ToString();
+            psi.EnvironmentVariables["SS_STANDIN_SMTP"] = FreePort().ToString();
+            psi.EnvironmentVariables["SS_STANDIN_FTP"] = FreePort().ToString();
+            Process server = Process.Start(psi);
+            for (int i = 0; i < 50 && !Answers(intPort); i++) System.Threading.Thread.Sleep(100);
+            return server;
+        }
+
         static bool Answers(int intPort)
         {
             try { using (new TcpClient("127.0.0.1", intPort)) return true; }
@@ -34,16 +47,11 @@ namespace Tests
             // The maker's web service as stubs/Servers runs it on this machine, on ports of its own.
             int intPort = FreePort();
             string strState = Path.Combine(Path.GetTempPath(), "ssws-" + intPort);
-            var psi = new ProcessStartInfo("/usr/bin/python3", "\"" + Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/Servers/standin.py") + "\" \"" + strState + "\"") { UseShellExecute = false };
-            psi.EnvironmentVariables["SS_STANDIN_HTTP"] = intPort.ToString();
-            psi.EnvironmentVariables["SS_STANDIN_SMTP"] = FreePort().ToString();
-            psi.EnvironmentVariables["SS_STANDIN_FTP"] = FreePort().ToString();
-            using (Process server = Process.Start(psi))
+            using (Process server = StartStandIn(intPort, strState))
             using (var db = new StaffDatabase("WebToolsURL=http://127.0.0.1:" + intPort + "/\r\n"))
             {
                 try
                 {
-                    for (int i = 0; i < 50 && !Answers(intPort); i++) System.Threading.Thread.Sleep(100);
                     db.Run("UPDATE ParishInfo SET ChurchName = 'Grace Chapel'");
                     db.Run("INSERT INTO Households (HouseID, HouseholdName) VALUES (1, 'The Smith Family')");
                     db.Run("INSERT INTO People (PersonID, HouseID, FirstName, LastName, IsWebSyncRequired) VALUES (1, 1, 'Mary', 'Smith', True)");
@@ -88,17 +96,12 @@ namespace Tests
         {
             int intPort = FreePort();
             string strState = Path.Combine(Path.GetTempPath(), "ssws-" + intPort);
-            var psi = new ProcessStartInfo("/usr/bin/python3", "\"" + Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/Servers/standin.py") + "\" \"" + strState + "\"") { UseShellExecute = false };
-            psi.EnvironmentVariables["SS_STANDIN_HTTP"] = intPort.ToString();
-            psi.EnvironmentVariables["SS_STANDIN_SMTP"] = FreePort().ToString();
-            psi.EnvironmentVariables["SS_STANDIN_FTP"] = FreePort().ToString();
-            using (Process server = Process.Start(psi))
+            using (Process server = StartStandIn(intPort, strState))
             using (var db = new StaffDatabase("WebToolsURL=http://127.0.0.1:" + intPort + "/\r\n"))
             using (var closer = new Timer { Interval = 100 })
             {
                 try
                 {
-                    for (int i = 0; i < 50 && !Answers(intPort); i++) System.Threading.Thread.Sleep(100);
                     closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) if (f.GetType().Name == "MessageBoxForm") f.Close(); };
                     closer.Start();
                     db.Run("UPDATE ParishInfo SET ChurchName = 'Grace Chapel'");
@@ -170,16 +173,11 @@ namespace Tests
         {
             // Vanco as stubs/Servers runs it on this machine, on ports of its own, with two gifts given online.
             int intPort = FreePort();
-            var psi = new ProcessStartInfo("/usr/bin/python3", "\"" + Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/Servers/standin.py") + "\" \"" + Path.Combine(Path.GetTempPath(), "vanco-" + intPort) + "\"") { UseShellExecute = false };
-            psi.EnvironmentVariables["SS_STANDIN_HTTP"] = intPort.ToString();
-            psi.EnvironmentVariables["SS_STANDIN_SMTP"] = FreePort().ToString();
-            psi.EnvironmentVariables["SS_STANDIN_FTP"] = FreePort().ToString();
-            using (Process server = Process.Start(psi))
+            using (Process server = StartStandIn(intPort, Path.Combine(Path.GetTempPath(), "vanco-" + intPort)))
             using (var db = new StaffDatabase("VancoURL=http://127.0.0.1:" + intPort + "/\r\n"))
             {
                 try
                 {
-                    for (int i = 0; i < 50 && !Answers(intPort); i++) System.Threading.Thread.Sleep(100);
                     db.Run("INSERT INTO Contributors (ContributorID, EnvelopeNumber, EnvelopeName, GivingID2) VALUES (1, 101, 'Ruth Anderson', 'G-101')");
                     db.Run("INSERT INTO ContributionFunds (FundID, FundNumber, FundName) VALUES (1, 1, 'General Fund'), (2, 2, 'Building Fund')");
                     using (var web = new WebClient())
