@@ -57,8 +57,7 @@ namespace ShepherdsStaffCentral
                 lstColDef.Add(colDef);
                 colDef = new Cls_DataGridViewColumnDefinition() { Name = "EventWeekday", HeaderText = "Weekday", Width = 70, DatabaseFieldName = "EventWeekday", DataType = typeof(string), IsFilterable = true };
                 lstColDef.Add(colDef);
-                // EventYear has an int data type but is given the "yyyy" format string.
-                colDef = new Cls_DataGridViewColumnDefinition() { Name = "EventYear", HeaderText = "Year", Width = 95, DatabaseFieldName = "EventYear", DataType = typeof(int), Formatting = "yyyy", IsFilterable = true };
+                colDef = new Cls_DataGridViewColumnDefinition() { Name = "EventYear", HeaderText = "Year", Width = 95, DatabaseFieldName = "EventYear", DataType = typeof(int), IsFilterable = true };
                 lstColDef.Add(colDef);
                 colDef = new Cls_DataGridViewColumnDefinition() { Name = "EventNotes", HeaderText = "Notes", Width = 400, DatabaseFieldName = "EventNotes", DataType = typeof(string), DatabaseTextSize = 5000, IsFilterable = true };
                 lstColDef.Add(colDef);
