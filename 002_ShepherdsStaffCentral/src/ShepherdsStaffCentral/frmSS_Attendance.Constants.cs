@@ -7,7 +7,8 @@ namespace ShepherdsStaffCentral
     {
         private enum eSortOrder { Attendance_None = 0, Attendance_Event = 1 }
 
-        private enum cSelectListRosterIndex { CURRENTMONTH = 0, ALLMONTHS = 1 }
+        // Keys of the roster type list (LoadCombo_RosterType): 0 church school, 1 generic, 2 blank form (no people).
+        private enum cSelectListRosterIndex { CURRENTMONTH = 0, ALLMONTHS = 2 }
 
         private enum cAttendanceRosterFormat { SINGLEPAGE, TWOPAGE, SINGLEPAGE_COMBINED_MALE_FEMALE, CHILDREN, MEMBER_SUMMARY }
 
