@@ -492,18 +492,12 @@ namespace ShepherdsStaffCentral
                 clsRoom.RoomType = cboTypeOfRoom.ComboBoxText.Trim();
                 clsRoom.IsActive = chkIsActive.Checked;
 
-                //...Remove any existing contact/inventory attachments.
-                System.Data.OleDb.OleDbCommand cmdTemp = new System.Data.OleDb.OleDbCommand("DELETE FROM " + SS_DB.T_SchedulerRoomContactXRef + " WHERE RoomID = " + RecordID.ToString(), cnn, trx);
-                cmdTemp.ExecuteNonQuery();
-                cmdTemp.CommandText = "DELETE FROM " + SS_DB.T_SchedulerRoomInventoryXRef + " WHERE RoomID = " + RecordID.ToString();
-                cmdTemp.ExecuteNonQuery();
-
                 //...Call the corresponding db class's Insert or Update methods.
                 if (AddEditMode == (byte)SS_UI.AddEditMode.Add)
                 {
                     clsRoom.DB_Insert(cnn, false, trx);
-                    // RecordID must take the new room's id before the cross-reference inserts
-                    // below, or they would be stored under the old value.
+                    // RecordID must take the new room's id before the cross-reference deletes and
+                    // inserts below (a copy holds the source room's id until here).
                     RecordID = clsRoom.RoomID;
                     //...Insert an entry in the audit log.
                     SS_Security.InsertAuditLogEntry(cnn, SS_Security.gAuditLog_Scheduler, "Added a new scheduler room record (" + SS_DB.QuoteIt(clsRoom.RoomName) + ").", System.Reflection.MethodBase.GetCurrentMethod().Name, trx);
@@ -514,6 +508,12 @@ namespace ShepherdsStaffCentral
                     //...Insert an entry in the audit log.
                     SS_Security.InsertAuditLogEntry(cnn, SS_Security.gAuditLog_Scheduler, "Edited a scheduler room record (" + SS_DB.QuoteIt(clsRoom.RoomName) + ").", System.Reflection.MethodBase.GetCurrentMethod().Name, trx);
                 }
+
+                //...Remove any existing contact/inventory attachments.
+                System.Data.OleDb.OleDbCommand cmdTemp = new System.Data.OleDb.OleDbCommand("DELETE FROM " + SS_DB.T_SchedulerRoomContactXRef + " WHERE RoomID = " + RecordID.ToString(), cnn, trx);
+                cmdTemp.ExecuteNonQuery();
+                cmdTemp.CommandText = "DELETE FROM " + SS_DB.T_SchedulerRoomInventoryXRef + " WHERE RoomID = " + RecordID.ToString();
+                cmdTemp.ExecuteNonQuery();
 
                 //.Save contacts.
                 foreach (DataGridViewRow row in grdContacts.DataGridViewControl.Rows)
