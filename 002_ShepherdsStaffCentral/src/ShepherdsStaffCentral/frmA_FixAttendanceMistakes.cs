@@ -10,7 +10,8 @@ namespace ShepherdsStaffCentral
     /// <summary>
     /// Fixes an attendance posting made by mistake: for the chosen event and date it shows how
     /// many attendance records were posted and, when asked, removes them as the attendance grid's
-    /// Delete does, taking each off the event's summary for that date, the person's and the year's.
+    /// Delete does, taking each off the event's summary for that date, the person's and the year's,
+    /// and takes the posted unnamed visitors off that event summary.
     /// </summary>
     public class frmA_FixAttendanceMistakes : Form
     {
@@ -81,6 +82,9 @@ namespace ShepherdsStaffCentral
                     cnn.Open();
                     int intRemoved = frmSS_Attendance.DeleteAttendanceDetails(PostingCommand(cnn, "SELECT a.AttendanceDetailID, (SELECT " + SS_DB.SQL_PersonNameLastFirstMiddle +
                         " FROM " + SS_DB.T_People + " AS p WHERE p.PersonID = a.PersonID) AS PersonName FROM " + SS_DB.T_AttendanceDetail + " AS a"));
+                    // A posted batch's unnamed visitors went onto the date's event summary (PostAttendanceBatch), not onto a record: they go with the posting.
+                    PostingCommand(cnn, "UPDATE " + SS_DB.T_AttEventSummaryByDate + " SET TotalType1 = TotalType1NonV, TotalType2 = TotalType2NonV, TotalType3 = TotalType3NonV, TotalType4 = TotalType4NonV, " +
+                        "TotalType5 = TotalType5NonV, Total = TotalNonV, TotalType1V = 0, TotalType2V = 0, TotalType3V = 0, TotalType4V = 0, TotalType5V = 0, TotalV = 0").ExecuteNonQuery();
                     SS_Security.InsertAuditLogEntry(in cnn, SS_Security.gAuditLog_Attendance, "Removed " + intRemoved.ToString() + " attendance records posted for " + SS_DB.QuoteIt(cboEvent.Text) + " (" + dtpDate.Value.ToShortDateString() + ")", MethodBase.GetCurrentMethod().Name);
                 }
                 ShowCount();
