@@ -7,17 +7,18 @@ using System.Windows.Forms;
 
 namespace ShepherdsStaffCentral
 {
-    /// <summary>Asks how many of an inventory item to assign, limited to what is free when asked.</summary>
+    /// <summary>Asks how many of an inventory item to assign, limited to what is not held elsewhere when asked.</summary>
     public class frmS_PopUpInventoryAmount : Form
     {
         private readonly NumericUpDown numQuantity = new NumericUpDown { Minimum = 1, Maximum = 1000000, Width = 100 };
         public int InventoryQuantity { get; private set; }
 
-        public frmS_PopUpInventoryAmount(Cls_SchedulerInventory clsInventory, bool bLimitToAvailable, int intAvailable, bool bEditing = false, int intCurrentQty = 0, int intQuantity = 0)
+        // intHeldElsewhere: the amount of the item the callers count as held by other rooms (its quantity less what is free).
+        public frmS_PopUpInventoryAmount(Cls_SchedulerInventory clsInventory, bool bLimitToAvailable, int intHeldElsewhere, bool bEditing = false, int intCurrentQty = 0, int intQuantity = 0)
         {
             Text = "How many: " + clsInventory.InventoryName;
             int intStart = bEditing ? intCurrentQty : intQuantity;
-            if (bLimitToAvailable) numQuantity.Maximum = Math.Max(1, intAvailable + (bEditing ? intCurrentQty : 0));
+            if (bLimitToAvailable) numQuantity.Maximum = Math.Max(1, clsInventory.InventoryQuantity - intHeldElsewhere);
             numQuantity.Value = Math.Min(numQuantity.Maximum, Math.Max(1, intStart));
             SS_PopUp.Build(this, numQuantity);
             FormClosing += (s, e) => InventoryQuantity = (int)numQuantity.Value;
