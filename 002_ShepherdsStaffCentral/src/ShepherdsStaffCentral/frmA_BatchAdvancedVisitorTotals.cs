@@ -56,6 +56,7 @@ namespace ShepherdsStaffCentral
         {
             try
             {
+                SS_PopUp.ReadTypedNumbers(this);
                 mclsBatchHeader.VisitorCountType1 = (int)updnCounts[0].Value;
                 mclsBatchHeader.VisitorCountType2 = (int)updnCounts[1].Value;
                 mclsBatchHeader.VisitorCountType3 = (int)updnCounts[2].Value;

@@ -108,6 +108,7 @@ namespace ShepherdsStaffCentral
         {
             try
             {
+                SS_PopUp.ReadTypedNumbers(this);
                 int intYear = (int)updnYear.Value;
                 using (var cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
                 {

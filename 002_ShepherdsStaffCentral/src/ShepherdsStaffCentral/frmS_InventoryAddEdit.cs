@@ -109,6 +109,7 @@ namespace ShepherdsStaffCentral
                 SS_Messaging.DisplayInfoMsg("Please enter a name.", SS_Messaging.Msg_CannotContinue);
                 return;
             }
+            SS_PopUp.ReadTypedNumbers(this);
             TakeData();
             using (OleDbConnection cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
             {

@@ -21,7 +21,7 @@ namespace ShepherdsStaffCentral
             if (bLimitToAvailable) numQuantity.Maximum = Math.Max(1, clsInventory.InventoryQuantity - intHeldElsewhere);
             numQuantity.Value = Math.Min(numQuantity.Maximum, Math.Max(1, intStart));
             SS_PopUp.Build(this, numQuantity);
-            FormClosing += (s, e) => InventoryQuantity = (int)numQuantity.Value;
+            FormClosing += (s, e) => { SS_PopUp.ReadTypedNumbers(this); InventoryQuantity = (int)numQuantity.Value; };
         }
     }
 
@@ -83,6 +83,17 @@ namespace ShepherdsStaffCentral
             frm.Controls.Add(pnl);
             frm.AcceptButton = btnOK;
             frm.CancelButton = btnCancel;
+        }
+
+        /// <summary>
+        /// Gives each number box under ctl the value its text shows, for the dialogs to read: under Mono a box whose
+        /// shown number was set again unchanged keeps its old Value through the next typed edit (7 typed over 0).
+        /// </summary>
+        internal static void ReadTypedNumbers(Control ctl)
+        {
+            foreach (Control c in ctl.Controls)
+                if (c is NumericUpDown n) { if (decimal.TryParse(n.Text, out decimal d)) n.Value = Math.Max(n.Minimum, Math.Min(n.Maximum, d)); }
+                else ReadTypedNumbers(c);
         }
     }
 }
