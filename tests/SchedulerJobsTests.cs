@@ -55,6 +55,7 @@ namespace Tests
                 DataGridView dgv = Field<CtlSSDataGrid>(frm, "grdSchedEvents").DataGridViewControl;
                 Assert.Equal(2, dgv.Rows.Count);
                 Assert.Equal("Fellowship Hall", dgv.Rows[0].Cells["RoomName1"].Value);
+                Assert.Equal("2099", dgv.Rows[0].Cells["EventYear"].FormattedValue);
                 frm.Close();
             }
         }
@@ -134,6 +135,57 @@ namespace Tests
                 }
                 Assert.Equal(1, Convert.ToInt32(db.Run("SELECT COUNT(*) FROM SchedulerRoom r INNER JOIN SchedulerRoomContactXRef c ON c.RoomID = r.RoomID WHERE r.RoomName = 'Chapel' AND c.ContactID = 1")));
                 Assert.Equal(1, Convert.ToInt32(db.Run("SELECT COUNT(*) FROM SchedulerRoom r INNER JOIN SchedulerRoomInventoryXRef i ON i.RoomID = r.RoomID WHERE r.RoomName = 'Chapel' AND i.InventoryID = 1")));
+            }
+        }
+
+        // Rooms > Edit: 60 of 100 chairs go on the room (the amount asked is limited to what other rooms do not hold),
+        // and an edit of that row to 50 keeps 50.
+        [Fact]
+        public void RoomInventory_KeepsTheAmountAndItsEdit()
+        {
+            using (var db = CreateDatabase())
+            {
+                db.Run("INSERT INTO SchedulerInventory (InventoryID, InventoryName, InventoryQuantity) VALUES (1, 'Folding chairs', 100)");
+                foreach (int intAmount in new[] { 60, 50 })
+                    using (var frm = new frmS_RoomAddEdit((byte)SS_UI.AddEditMode.Edit, 1))
+                    using (Answer(frm, f => { var num = Field<NumericUpDown>(f, "numQuantity"); num.Value = Math.Min(num.Maximum, intAmount); f.DialogResult = DialogResult.OK; }))
+                    {
+                        frm.Show();
+                        Application.DoEvents();
+                        if (intAmount == 60)
+                        {
+                            Field<ListBox>(frm, "lboInventory").SelectedIndex = 0;
+                            Field<CtlSSButton>(frm, "btnInsertIntoInventory").PerformClick();
+                        }
+                        else
+                            typeof(frmS_RoomAddEdit).GetMethod("AdjustInventoryAmount", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+                        Assert.Equal("Folding chairs (" + (100 - intAmount) + ")", ((System.Collections.Generic.KeyValuePair<System.Collections.Generic.KeyValuePair<int, int>, string>)Field<ListBox>(frm, "lboInventory").Items[0]).Value);
+                        Field<CtlSSButton>(frm, "btnSave").PerformClick();
+                        Assert.Equal(intAmount, Convert.ToInt32(db.Run("SELECT QtyThisRoom FROM SchedulerRoomInventoryXRef WHERE RoomID = 1 AND InventoryID = 1")));
+                    }
+            }
+        }
+
+        // Rooms > Copy: the new room gets the source's contact and inventory, and the source keeps its own.
+        [Fact]
+        public void CopyRoom_BothRoomsKeepTheirLinks()
+        {
+            using (var db = CreateDatabase())
+            {
+                db.Run("INSERT INTO SchedulerContact (ContactID, ContactName) VALUES (1, 'Joe Usher')");
+                db.Run("INSERT INTO SchedulerInventory (InventoryID, InventoryName, InventoryQuantity) VALUES (1, 'Folding chairs', 100)");
+                db.Run("INSERT INTO SchedulerRoomContactXRef (XRefID, RoomID, ContactID) VALUES (1, 1, 1)");
+                db.Run("INSERT INTO SchedulerRoomInventoryXRef (XRefID, RoomID, InventoryID, QtyThisRoom) VALUES (1, 1, 1, 40)");
+                using (var frm = new frmS_RoomAddEdit((byte)SS_UI.AddEditMode.Copy, 1))
+                using (Answer(frm, f => { f.DialogResult = DialogResult.OK; }))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Field<CtlSSTextBox>(frm, "txtRoomName").Text = "Room 101";
+                    Field<CtlSSButton>(frm, "btnSave").PerformClick();
+                }
+                Assert.Equal("Fellowship Hall:1:40|Room 101:1:40", db.Run("SELECT group_concat(RoomName || ':' || (SELECT group_concat(ContactID) FROM SchedulerRoomContactXRef c WHERE c.RoomID = r.RoomID) || ':' || " +
+                    "(SELECT group_concat(QtyThisRoom) FROM SchedulerRoomInventoryXRef i WHERE i.RoomID = r.RoomID), '|') FROM (SELECT * FROM SchedulerRoom ORDER BY RoomName) AS r"));
             }
         }
 
