@@ -280,6 +280,42 @@ namespace Tests
             Assert.Equal(0, Convert.ToInt32(db.Run("SELECT COUNT(*) FROM AttendanceDetail")));
         }
 
+        // Reports > Attendance Roster: Generic with Who = Enrollees previews the event's enrollees; Blank form previews the empty form.
+        [Fact]
+        public void AttendanceRoster_GenericListsTheEnrolleesAndBlankFormNoOne()
+        {
+            using StaffDatabase db = CreateDatabase();
+            db.Run("INSERT INTO People (PersonID, HouseID, HouseholdPosition, LastName, FirstName) VALUES (8, 1, 2, 'Smith', 'John')");
+            db.Run("INSERT INTO EventEnrollee (EnrolleeID, EventID) VALUES (7, 3)");
+            foreach (int intType in new[] { 1, 2 })
+            {
+                int[] arrPeople = null;
+                using (var frm = new frmSS_Attendance(0))
+                    WithDialogs(() =>
+                    {
+                        frm.Show();
+                        Application.DoEvents();
+                        Field<CtlSSTabControl>(frm, "tabSS_Attendance").SelectedIndex = 2;
+                        Application.DoEvents();
+                        ListBox lbo = Field<ListBox>(frm, "lboReportsList");
+                        lbo.SelectedItem = lbo.Items.Cast<SS_Data.SS_KeyValuePair>().First(i => i.Key == 203);
+                        ComboBox cboType = Field<ComboBox>(frm, "cboReportFilter1"), cboWho = Field<ComboBox>(frm, "cboReportWho"), cboEvent = Field<ComboBox>(frm, "cboReportRosterEvent");
+                        SS_UI.FindKeyInKeyValuePairComboBox(ref cboWho, 23);
+                        SS_UI.FindKeyInKeyValuePairComboBox(ref cboType, intType);
+                        SS_UI.FindKeyInKeyValuePairComboBox(ref cboEvent, 3);
+                        Field<CtlSSButton>(frm, "btnReportRun").PerformClick();
+                        frm.Close();
+                    }, f =>
+                    {
+                        if (f is frmReportPreview)
+                            arrPeople = ((System.Data.DataSet)typeof(frmReportPreview).GetField("mdsReportData", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Tables
+                                .Cast<System.Data.DataTable>().SelectMany(t => t.Rows.Cast<System.Data.DataRow>()).Select(r => Convert.ToInt32(r["PersonID"])).ToArray();
+                        f.Close();
+                    });
+                Assert.Equal(intType == 1 ? new[] { 7 } : new int[0], arrPeople);
+            }
+        }
+
         // A fresh database holds the attendance type names, so a rename is read back at the next start, and the visitor definition (Visitor).
         [Fact]
         public void FreshDatabase_KeepsARenamedAttendanceTypeAndDefinesVisitors()
