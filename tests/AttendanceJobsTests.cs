@@ -316,6 +316,54 @@ namespace Tests
             }
         }
 
+        // Advanced batch > Visitors: 7 typed over the 0 is saved; once the batch is posted, Fix > Remove takes its record
+        // and those 7 unnamed visitors off the date's event summary.
+        [Fact]
+        public void BatchVisitors_SavedAsTypedAndRemovedWithThePosting()
+        {
+            using StaffDatabase db = CreateBatch();
+            var clsHeader = new Cls_AttendanceBatchHeader();
+            using (var cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
+            {
+                cnn.Open();
+                clsHeader.DB_Read(cnn, 1);
+            }
+            using (var frm = new frmA_BatchAdvancedVisitorTotals(new int[5], new[] { true, false, false, false, false }, clsHeader, 1))
+            {
+                frm.Show();
+                Application.DoEvents();
+                Field<NumericUpDown[]>(frm, "updnCounts")[0].Text = "7";
+                Field<CtlSSButton>(frm, "btnSave").PerformClick();
+            }
+            Assert.Equal(7, Convert.ToInt32(db.Run("SELECT VisitorCountType1 FROM AttendanceBatch WHERE BatchID = 1")));
+
+            using (var frm = new frmSS_Attendance(0))
+                WithDialogs(() =>
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    using (var cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
+                    {
+                        cnn.Open();
+                        typeof(frmSS_Attendance).GetMethod("PostAttendanceBatch", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { cnn, 1 });
+                    }
+                    frm.Close();
+                }, f => f.Close());
+            Assert.Equal("8|7", db.Run("SELECT TotalType1 || '|' || TotalType1V FROM EventSummary"));
+
+            using (var frm = new frmA_FixAttendanceMistakes(SS_Project.Cls_Project.DbConnString))
+                WithDialogs(() =>
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    ComboBox cboEvent = Field<ComboBox>(frm, "cboEvent");
+                    SS_UI.FindKeyInKeyValuePairComboBox(ref cboEvent, 3);
+                    Field<DateTimePicker>(frm, "dtpDate").Value = new DateTime(2026, 3, 1);
+                    Field<CtlSSButton>(frm, "btnRemove").PerformClick();
+                }, f => Click(f, "Yes"));
+            Assert.Equal("0|0|0", db.Run("SELECT TotalType1 || '|' || TotalType1V || '|' || Total FROM EventSummary"));
+        }
+
         // A fresh database holds the attendance type names, so a rename is read back at the next start, and the visitor definition (Visitor).
         [Fact]
         public void FreshDatabase_KeepsARenamedAttendanceTypeAndDefinesVisitors()
@@ -339,7 +387,7 @@ namespace Tests
             }
         }
 
-        // The year summary form saves the non-visitors and visitors of a type, and their sum as its total.
+        // The year summary form saves the non-visitors and visitors (typed over the box's 0) of a type, and their sum as its total.
         [Fact]
         public void YearSummaryForm_SavesNonVisitorsAndVisitors()
         {
@@ -350,7 +398,7 @@ namespace Tests
                 Application.DoEvents();
                 Field<NumericUpDown>(frm, "updnYear").Value = 2025;
                 Field<NumericUpDown[]>(frm, "updnNonV")[0].Value = 120;
-                Field<NumericUpDown[]>(frm, "updnV")[0].Value = 15;
+                Field<NumericUpDown[]>(frm, "updnV")[0].Text = "15";
                 Field<NumericUpDown[]>(frm, "updnEvents")[0].Value = 52;
                 Field<CtlSSButton>(frm, "btnSave").PerformClick();
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
