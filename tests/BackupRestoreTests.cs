@@ -72,6 +72,7 @@ namespace Tests
                     Assert.Equal(new[] { "LETTER.TXT", "P-MARY.JPG" }, zip.Entries.Select(e => e.FileName.ToUpper()).Where(n => !n.EndsWith(".HVTXT")).OrderBy(n => n));
 
                 System.IO.File.Delete(db.Dir + "/SS-Photos/P-mary.jpg");
+                System.IO.File.WriteAllText(db.Dir + "/SS-Attachments/letter.txt", "a changed letter");
                 using (var frm = new frmU_BackupRestore(0, 2))
                 {
                     Call(frm, "frmBackUpForm_Shown", null, EventArgs.Empty);
@@ -79,7 +80,29 @@ namespace Tests
                     Call(frm, "btnRestorePhotos_Click", null, EventArgs.Empty);
                 }
                 Assert.Equal("photo of Mary", System.IO.File.ReadAllText(db.Dir + "/SS-Photos/P-mary.jpg"));
+                Assert.Equal("a changed letter", System.IO.File.ReadAllText(db.Dir + "/SS-Attachments/letter.txt"));
             }
+        }
+
+        // Without Finance, Utilities > Backup and Restore Database offers no Finance check-out or Finance restore,
+        // even when the database says Finance is checked out.
+        [Fact]
+        public void MainMenu_BackupAndRestoreDatabase_WithoutFinanceOffersNoFinanceRestore()
+        {
+            using (var db = new StaffDatabase())
+            using (var frmMain = new frmMDI_Central("", "", 0))
+            {
+                db.Run("UPDATE ParishInfo SET Finance = 'F'");
+                SS_System.FinanceIsNotInstalled = true;
+                var menu = Field<MenuStrip>(frmMain, "menuMain");
+                menu.Items.Cast<ToolStripMenuItem>().Single(m => m.Text == "&Utilities").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "&Backup and Restore Database").PerformClick();
+                using (var frm = frmMain.MdiChildren.OfType<frmU_BackupRestore>().Single())
+                {
+                    Assert.False(Field<Button>(frm, "btnRestoreFinanceOnly").Enabled);
+                    Assert.False(Field<CheckBox>(frm, "chkCheckOutFinance").Checked);
+                }
+            }
+            SS_System.FinanceIsNotInstalled = false;
         }
     }
 }

@@ -250,7 +250,7 @@ namespace ShepherdsStaffCentral
             AddScreen(mnuUtilities, "Unite sync", () => new frmU_UniteSync());
             AddScreen(mnuUtilities, "Upper case names and addresses", () => new frmU_UpperCase());
             AddScreen(mnuUtilities, "&WebTools", () => new frmWebToolsManager(), true);
-            AddScreen(mnuUtilities, "&Backup and Restore Database", () => new frmU_BackupRestore(0, 1));
+            AddScreen(mnuUtilities, "&Backup and Restore Database", () => new frmU_BackupRestore(0, 1, SS_System.FinanceIsNotInstalled));
             AddScreen(mnuUtilities, "Backup and Restore &Photos", () => new frmU_BackupRestore(0, 2));
             AddScreen(mnuUtilities, "&E-mail", () => new frmU_Email_Main());
             AddScreen(mnuUtilities, "&Task Manager", () => new frmTaskManager());

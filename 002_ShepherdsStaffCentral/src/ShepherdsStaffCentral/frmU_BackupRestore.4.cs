@@ -247,6 +247,7 @@ namespace ShepherdsStaffCentral
                     {
                         lblExplanationForCheckOutFinance.Visible = false;  // We want to prevent que choice 1487
                         chkCheckOutFinance.Visible = false;  // We want to prevent que choice 1980
+                        btnRestoreFinanceOnly.Visible = false;
                         
                     }
                     else

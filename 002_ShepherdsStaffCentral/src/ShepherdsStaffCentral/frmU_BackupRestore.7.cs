@@ -354,18 +354,17 @@ namespace ShepherdsStaffCentral
             }
         }
 
-        /// <summary>Sets every image's restore flag; returns how many were flagged, or with intReturn 1 their bytes.</summary>
+        /// <summary>Sets every image's restore flag and returns how many images there are; with intReturn 1 it sets
+        /// none and counts the images whose flag is bolRestore (the restore's files, one a progress step).</summary>
         private long FlipFlagInAllDctImageDictionary(bool bolRestore, int intReturn = 0)
         {
-            long lngCount = 0, lngBytes = 0;
+            long lngCount = 0;
             foreach (FileAttributesForFilesToBackUpClass item in mdctImageDictionary.Values)
             {
-                item.bolRestoreThisFile = bolRestore;
-                if (!bolRestore) continue;
-                lngCount++;
-                if (item.lngFileSize > 0) lngBytes += item.lngFileSize;
+                if (intReturn != 1) item.bolRestoreThisFile = bolRestore;
+                if (item.bolRestoreThisFile == bolRestore) lngCount++;
             }
-            return intReturn == 1 ? lngBytes : lngCount;
+            return lngCount;
         }
 
         /// <summary>The image name a record without one would have: its table's prefix, its ID and the database's ID.</summary>
