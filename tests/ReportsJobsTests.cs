@@ -115,6 +115,41 @@ namespace Tests
             Assert.Empty(lstShown);
         }
 
+        // Counts > Subgroup opens one subgroup dialog for the people of the grid.
+        [Fact]
+        public void Dashboard_CountsSubgroup_OpensOneDialog()
+        {
+            CreateDatabaseWithMembers();
+            int intOpened = 0;
+            using (var tmr = new Timer { Interval = 100 })
+            using (var frm = new frmR_Dashboard(0, false))
+            {
+                tmr.Tick += delegate { foreach (var f in Application.OpenForms.OfType<frmSubgroupStaticAddEdit>().Where(f => f.Visible).ToList()) { intOpened++; f.Close(); } };
+                tmr.Start();
+                frm.Show();
+                // the Counts grid's Subgroup button, as its click raises it (its tab is not the one shown)
+                BackupRestoreTests.Call(typeof(CtlSSDataGrid).GetField("btnSubgroup", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Ctl<CtlSSDataGrid>(frm, "grdM_Counts")), "OnClick", EventArgs.Empty);
+            }
+            Assert.Equal(1, intOpened);
+        }
+
+        // The labels' IMb setup dialog is disposed once closed, so no finalizer lays it out after its owner is gone.
+        [Fact]
+        public void Labels_SetupIMb_DisposedWhenClosed()
+        {
+            CreateDatabaseWithMembers();
+            frmU_SetupIMb frmSetup = null;
+            using (var tmr = new Timer { Interval = 100 })
+            using (var frm = new frmR_Labels(0))
+            {
+                tmr.Tick += delegate { foreach (var f in Application.OpenForms.OfType<frmU_SetupIMb>().Where(f => f.Visible).ToList()) { frmSetup = f; f.Close(); } };
+                tmr.Start();
+                frm.Show();
+                BackupRestoreTests.Call(frm, "btnSetupIMB_Click", null, EventArgs.Empty);
+            }
+            Assert.True(frmSetup.IsDisposed);
+        }
+
         // Runs one of the form's own methods, as its controls do.
         private static object Run(Form frm, string strMethod) =>
             frm.GetType().GetMethod(strMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, null);

@@ -229,7 +229,6 @@ namespace ShepherdsStaffCentral
             {
 
                 // Membership
-                grdM_Counts.GridSubgroup_ButtonClicked += DoGridSubgroup_ButtonClicked;
 
                 grdM_BehaviorActivity.GridSubgroup_ButtonClicked += DoGridSubgroup_ButtonClicked;
                 grdM_BehaviorActivity.GridEdit_ButtonClicked += DoGridEdit_ButtonClicked;

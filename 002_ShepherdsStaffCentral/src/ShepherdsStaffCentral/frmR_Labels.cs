@@ -379,8 +379,8 @@ namespace ShepherdsStaffCentral
 
         private void btnSetupIMB_Click(object sender, EventArgs e)
         {
-            frmU_SetupIMb frmSetupIMB = new frmU_SetupIMb();
-            frmSetupIMB.ShowDialog();
+            using (frmU_SetupIMb frmSetupIMB = new frmU_SetupIMb())
+                frmSetupIMB.ShowDialog();
         }
 
         private void btnPreview_Click(object sender, EventArgs e)

@@ -2080,8 +2080,8 @@ namespace ShepherdsStaffCentral
 
         private void btnSetupIMB_Click(object sender, EventArgs e)
         {
-            frmU_SetupIMb frm = new frmU_SetupIMb();
-            frm.ShowDialog();
+            using (frmU_SetupIMb frm = new frmU_SetupIMb())
+                frm.ShowDialog();
         }
 
         private void btnPreview_Click(object sender, EventArgs e)
