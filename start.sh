@@ -18,11 +18,10 @@ if [ ! -f "$db" ] && [ -x "$here/002_ShepherdsStaffCentral/Database/create-datab
   "$here/002_ShepherdsStaffCentral/Database/create-database.sh" "$db"
 fi
 # The outside servers' stand-ins (stubs/Servers: web service, Unite, Vanco, SMTP, FTP) start when not answering,
-# and the settings that point the code at them are added when missing: INI keys, an SMTP server row.
+# and the INI keys that point the code at them are added when missing (the SMTP server is chosen in E-mail's Settings).
 for kv in "WebToolsURL=http://127.0.0.1:8731/" "UniteURL=http://127.0.0.1:8731/" "VancoURL=http://127.0.0.1:8731/" "FTPServer=ftp://127.0.0.1:2121"; do
   grep -q "^${kv%%=*}=" "$ini" || printf '%s\r\n' "$kv" >> "$ini"
 done
-[ ! -f "$db" ] || sqlite3 "$db" "INSERT INTO SMTP_Settings (DefaultSMTP, EnableSSL, SMTP_Port, SMTP_Name, SMTP_Server) SELECT -1, 0, 2525, 'This machine', '127.0.0.1' WHERE NOT EXISTS (SELECT 1 FROM SMTP_Settings WHERE SMTP_Server = '127.0.0.1');" 2>/dev/null || true
 if ! (exec 3<>/dev/tcp/127.0.0.1/8731) 2>/dev/null; then
   nohup /usr/bin/python3 "$here/stubs/Servers/standin.py" "$folder/standin" >"$folder/standin.log" 2>&1 &
   sleep 1
