@@ -137,8 +137,8 @@ namespace Tests
         [Fact]
         public void Labels_SetupIMb_DisposedWhenClosed()
         {
-            CreateDatabaseWithMembers();
             frmU_SetupIMb frmSetup = null;
+            using (var db = new StaffDatabase())
             using (var tmr = new Timer { Interval = 100 })
             using (var frm = new frmR_Labels(0))
             {
