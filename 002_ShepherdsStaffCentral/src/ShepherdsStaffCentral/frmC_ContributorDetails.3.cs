@@ -376,6 +376,7 @@ namespace ShepherdsStaffCentral
 				LoadYearlySummaryGrid(cnn);
 				LoadGiftsInKindGrid(cnn);
 				LoadRecurrentOfferingsGrid(cnn);
+				LoadTotals(cnn);
 			}
 			catch (Exception ex)
 			{
@@ -690,8 +691,9 @@ namespace ShepherdsStaffCentral
 			try
 			{
 				OleDbCommand cmd = new OleDbCommand("", cnn);
-				cmd.CommandText = "SELECT '2020' AS [Year], 0 AS [Total given] FROM " + T_recurrent_offering_OLD + " WHERE Person1ID = ? ORDER BY ro_begin_date DESC";
-				cmd.Parameters.AddWithValue("@Person1ID", clsPerson1.PersonID);
+				// The contributor's giving by year, newest year first, as the yearly summary is.
+				cmd.CommandText = "SELECT ContributionYear AS [Year], SUM(ContributionAmount) AS TotalAmountGiven FROM " + T_Contributions + " WHERE ContributorID = ? GROUP BY ContributionYear ORDER BY ContributionYear DESC";
+				cmd.Parameters.AddWithValue("@ContributorID", clsContributor.ContributorID);
 
 				using (OleDbDataReader reader = cmd.ExecuteReader(CommandBehavior.Default))
 				{
