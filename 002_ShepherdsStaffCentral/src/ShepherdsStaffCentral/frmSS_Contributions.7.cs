@@ -418,8 +418,34 @@ namespace ShepherdsStaffCentral
 			}
 		}
 
+		/// <summary>
+		/// Brings a grid into view by its ID. IDs 310 to 316 select page (ID - 310) of the giving
+		/// tabs on outer page 0; the summary IDs 320 to 326 select their page of the summary tabs
+		/// on outer page 1. Any other ID does nothing.
+		/// </summary>
 		private void SwitchToDataGridView(int intGridID)
 		{
+			try
+			{
+				if (intGridID >= 310 && intGridID <= 316)
+				{
+					// The inner page is chosen before the outer page is shown.
+					tabGiving.SelectedIndex = intGridID - 310;
+					tabSS_Contributions.SelectedIndex = 0;
+					System.Windows.Forms.Application.DoEvents();
+				}
+				else if (intGridID >= 320 && intGridID <= 326)
+				{
+					// The summary pages in tab order: 325, 326, 324, 323, 322, 321, 320.
+					tabSummaries.SelectedIndex = Array.IndexOf(new[] { 325, 326, 324, 323, 322, 321, 320 }, intGridID);
+					tabSS_Contributions.SelectedIndex = 1;
+					System.Windows.Forms.Application.DoEvents();
+				}
+			}
+			catch (Exception ex)
+			{
+				SS_ErrorHandling.ProcessError(this, ex, "", MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, 0, "");
+			}
 		}
 
 		public void TurnMDIParentOnOff()
