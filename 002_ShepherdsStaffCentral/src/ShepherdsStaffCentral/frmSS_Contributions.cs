@@ -299,7 +299,30 @@ namespace ShepherdsStaffCentral
         }
         private void btnSettingOtherSave_Click(object sender, EventArgs e)
         {
-
+            try
+            {
+                if (!chkSettingOther.Checked) return;
+                // The box saves back to the setting it loads (see tabSS_Contributions_SelectedIndexChanged).
+                using (OleDbConnection cnn = new OleDbConnection(Cls_Project.DbConnString))
+                using (OleDbCommand cmd = new OleDbCommand("UPDATE [General] SET DoNotCreateAttBatchFromOffBatch = ?", cnn))
+                {
+                    cnn.Open();
+                    cmd.Parameters.AddWithValue("@DoNotCreateAttBatchFromOffBatch", chkSettingDoNotUseNicknames.Checked);
+                    cmd.ExecuteNonQuery();
+                    SS_Security.InsertAuditLogEntry(cnn, SS_Security.gAuditLog_Contributions, "'" + chkSettingDoNotUseNicknames.Text + "' set to " + chkSettingDoNotUseNicknames.Checked.ToString(), MethodBase.GetCurrentMethod().Name, null);
+                }
+                Cls_Project.DoNotCreateAttBatchFromOffBatch = chkSettingDoNotUseNicknames.Checked;
+            }
+            catch (Exception ex)
+            {
+                ProcessError(this, ex, string.Empty, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
+            }
+            finally
+            {
+                // Editing is switched off again after every save, as on the Attendance screen.
+                chkSettingOther.Checked = false;
+                btnSettingOtherSave.Image = null;
+            }
         }
         private void btnSettingVisitorDefSave_Click(object sender, EventArgs e)
         {
