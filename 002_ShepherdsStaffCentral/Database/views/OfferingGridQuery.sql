@@ -5,7 +5,7 @@ SELECT o.*,
   o.ContributionDate AS [Date],
   o.ContributionAmount AS Amount,
   o.DocumentNumber AS CheckNumber,
-  iif(o.SourceType = 4, -1, 0) AS is_eoi_offering,
+  iif(o.SourceType IN (3, 4, 5), -1, 0) AS is_eoi_offering,
   o.SourceID AS RecurrentOfferingID,
   f.FundNumber AS FundNumber,
   f.FundName AS FundName

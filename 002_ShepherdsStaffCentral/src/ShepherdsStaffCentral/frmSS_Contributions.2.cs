@@ -740,7 +740,7 @@ namespace ShepherdsStaffCentral
                             intDeleted += cmd.ExecuteNonQuery();
                         }
                     }
-                    SS_Security.InsertAuditLogEntry(cnn, SS_Security.gAuditLog_Contributions, "Deleted " + intDeleted + " " + astrGrid[2] + "(s)", MethodBase.GetCurrentMethod().Name);
+                    if (intDeleted > 0) SS_Security.InsertAuditLogEntry(cnn, SS_Security.gAuditLog_Contributions, "Deleted " + intDeleted + " " + astrGrid[2] + "(s)", MethodBase.GetCurrentMethod().Name);
                 }
                 LoadGridDataByGridID(ref dataGrid);
             }
