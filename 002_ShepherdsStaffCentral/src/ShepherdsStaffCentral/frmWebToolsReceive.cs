@@ -81,7 +81,8 @@ namespace ShepherdsStaffCentral
                                                                     { "FN", "FundID", "I", ":FID_FundID_" + SS_DB.T_ContributionFunds + "_FundNumber" },
                                                                     { "AMT", "GivingAmount", "DC", null },
                                                                     { "CHK", "DocumentNumber", "S", null },
-                                                                    { "D", "SpecialDescription", "S", null} };
+                                                                    { "D", "SpecialDescription", "S", null},
+                                                                    { "ST", "SourceType", "I", ((int)SS_Data.geOfferingEntrySource.WebTools).ToString() } };
 
         #endregion
         
