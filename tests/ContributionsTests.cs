@@ -313,6 +313,81 @@ namespace Tests
             }
         }
 
+        // The contributor window's Totals give the contributor's giving by year, newest first; its offerings' Electronic?
+        // is ticked for the giving that came in online (WebTools 3, EOI 4, Vanco 5), not for what was entered by hand.
+        [Fact]
+        public void ContributorWindow_TotalsGiveTheYearsGivingAndElectronicMarksOnlineGiving()
+        {
+            Sql("INSERT INTO Households (HouseID, HouseholdName) VALUES (1, 'Smith')");
+            Sql("INSERT INTO People (PersonID, HouseID, HouseholdPosition, FirstName, LastName) VALUES (1, 1, 1, 'John', 'Smith')");
+            Sql("INSERT INTO Contributors (ContributorID, EnvelopeNumber, EnvelopeName, Person1ID) VALUES (4, 104, 'Smith, John', 1)");
+            Sql("INSERT INTO Contributions (ContributorID, FundID, ContributionDate, ContributionMonth, ContributionYear, ContributionAmount, SourceType) VALUES " +
+                "(4, 1, #3/1/2026#, 3, 2026, 100, 5), (4, 2, #4/5/2026#, 4, 2026, 100, 3), (4, 1, #5/3/2026#, 5, 2026, 12.5, 2), (4, 1, #6/1/2025#, 6, 2025, 30, 1), (1, 1, #6/1/2026#, 6, 2026, 7, 4)");
+            using (var frmMain = new frmMDI_Central("", "", 0) { mbFormContributorDetailsOpen = true })
+            {
+                var frm = new frmC_ContributorDetails(4);
+                frm.Show();
+                Application.DoEvents();
+                Assert.Equal("2026 212.5|2025 30", string.Join("|", Find<CtlSSDataGrid>(frm, "grdTotals").DataGridViewControl.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Year"].Value + " " + r.Cells["TotalGiven"].Value)));
+                Assert.Equal("12.5 False|100 True|100 True|30 False", string.Join("|", Find<CtlSSDataGrid>(frm, "grdOfferings").DataGridViewControl.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Amount"].Value + " " + r.Cells["ElectronicOffering"].Value)));
+                frm.Close();
+            }
+        }
+
+        // A view saved from the Funds grid opens the Funds grid, from another tab, with its search.
+        [Fact]
+        public void MyViews_SavedFundsViewOpensTheFundsGridWithItsSearch()
+        {
+            Sql("INSERT INTO UserViews (UserID, ModuleID, DataGridID, ViewName, Search1Text) VALUES ('MARY', 130, 311, 'Building funds', 'Building')");
+            using (var frm = new frmSS_Contributions(0))
+            {
+                frm.Show();
+                Find<TabControl>(frm, "tabSS_Contributions").SelectedIndex = 1;
+                Application.DoEvents();
+                var lboMyViews = Find<CtlSSFavoritesList>(frm, "lboMyViews");
+                lboMyViews.ListBoxControl.SelectedIndex = 0;
+                frm.DoFavorites_GotoItemHandler(lboMyViews, EventArgs.Empty);
+
+                Assert.Equal(new[] { 0, 1 }, new[] { Find<TabControl>(frm, "tabSS_Contributions").SelectedIndex, Find<TabControl>(frm, "tabGiving").SelectedIndex });
+                Assert.Equal(new[] { "Building Fund" }, Find<CtlSSDataGrid>(frm, "grdFunds").DataGridViewControl.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["FundName"].Value.ToString()));
+            }
+        }
+
+        // Tools / Settings > Other settings > Save stores the ticked box; after a restart (the settings read again) it is ticked.
+        [Fact]
+        public void OtherSettings_SavedBoxIsTickedAgainAfterARestart()
+        {
+            try
+            {
+                using (var frm = new frmSS_Contributions(0))
+                {
+                    frm.Show();
+                    Find<TabControl>(frm, "tabSS_Contributions").SelectedIndex = 3;
+                    Application.DoEvents();
+                    Find<CheckBox>(frm, "chkSettingOther").Checked = true;
+                    Find<CheckBox>(frm, "chkSettingDoNotUseNicknames").Checked = true;
+                    Find<Button>(frm, "btnSettingOtherSave").PerformClick();
+                }
+                SS_Project.Cls_Project.DoNotCreateAttBatchFromOffBatch = false;
+                using (var cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
+                {
+                    cnn.Open();
+                    SS_Project.Cls_Project.DB_Read(cnn);
+                }
+                using (var frm = new frmSS_Contributions(0))
+                {
+                    frm.Show();
+                    Find<TabControl>(frm, "tabSS_Contributions").SelectedIndex = 3;
+                    Application.DoEvents();
+                    Assert.True(Find<CheckBox>(frm, "chkSettingDoNotUseNicknames").Checked);
+                }
+            }
+            finally
+            {
+                SS_Project.Cls_Project.DoNotCreateAttBatchFromOffBatch = false;
+            }
+        }
+
         // In the contributor window, the copy an offering's Copy saves is the row the window selects, and Edit then
         // opens and saves that copy (not the grid's first row).
         [Fact]
@@ -502,6 +577,7 @@ namespace Tests
                 GridButton(grdFunds, "Delete").PerformClick();
                 Assert.Equal(new[] { "Building Fund", "General Fund" }, grdFunds.DataGridViewControl.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["FundName"].Value.ToString()).OrderBy(n => n));
                 Assert.True(lstSeen.Any(m => m.Contains("cannot delete the fund General Fund")), string.Join(" | ", lstSeen));
+                Assert.Equal("Deleted 1 fund(s)", Scalar("SELECT group_concat(Description) FROM AuditLog WHERE Description LIKE 'Deleted%'"));
             }
         }
 

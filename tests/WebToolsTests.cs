@@ -127,6 +127,8 @@ namespace Tests
                     Assert.Equal("USHER1 2026-12-06", db.Run("SELECT EnteredByUserID || ' ' || date(BatchDate) FROM ContribBatchHeader"));
                     Assert.Equal("7 3 25.5 1234  | 0 3 10.0  Loose plate", db.Run("SELECT group_concat(ContributorID || ' ' || FundID || ' ' || GivingAmount || ' ' || ifnull(DocumentNumber, '') || ' ' || ifnull(SpecialDescription, ''), ' | ') " +
                         "FROM (SELECT d.* FROM ContribBatchDetail d INNER JOIN ContribBatchHeader h ON d.BatchID = h.BatchID ORDER BY d.DetailID)"));
+                    // Both lines are marked as WebTools giving, which the contributor window shows as Electronic.
+                    Assert.Equal("3", db.Run("SELECT group_concat(DISTINCT SourceType) FROM ContribBatchDetail"));
                 }
                 finally
                 {
