@@ -55,6 +55,8 @@ namespace Tests
                     db.Run("UPDATE ParishInfo SET ChurchName = 'Grace Chapel'");
                     db.Run("INSERT INTO Households (HouseID, HouseholdName) VALUES (1, 'The Smith Family')");
                     db.Run("INSERT INTO People (PersonID, HouseID, FirstName, LastName, IsWebSyncRequired) VALUES (1, 1, 'Mary', 'Smith', True)");
+                    db.Run("INSERT INTO Contributors (ContributorID, EnvelopeNumber, Person1ID, EnvelopeName) VALUES (1, 117, 1, 'Mary Smith')");
+                    db.Run("INSERT INTO ContributionFunds (FundID, FundNumber, FundName, IsWebSyncRequired) VALUES (1, 10, 'Building Fund', True)");
                     using (var frm = new frmWebToolsManager())
                     using (var closer = new Timer { Interval = 100 })
                     {
@@ -80,7 +82,8 @@ namespace Tests
                     }
                     string strStored = File.ReadAllText(Path.Combine(strState, "ssws.json"));
                     Assert.True(strStored.Contains(StaffDatabase.Guid32) && strStored.Contains("\"LN\": \"Smith\""), strStored);
-                    Assert.Equal(0, System.Convert.ToInt32(db.Run("SELECT COUNT(*) FROM People WHERE IsWebSyncRequired")));
+                    Assert.True(strStored.Contains("\"Env\": \"117\"") && strStored.Contains("\"Name\": \"Building Fund\""), strStored);
+                    Assert.Equal(0, System.Convert.ToInt32(db.Run("SELECT COUNT(*) FROM People WHERE IsWebSyncRequired")) + System.Convert.ToInt32(db.Run("SELECT COUNT(*) FROM ContributionFunds WHERE IsWebSyncRequired")));
                 }
                 finally
                 {

@@ -57,4 +57,4 @@ INSERT INTO [SubgroupField] ([FieldID], [DisplayText], [UserDefinedFieldID], [Fi
   (2001, 'Activity (present)', 0, NULL, 0, 'Activity.Activity', 400, 18),
   (2002, 'Activity (experience)', 0, NULL, 0, 'Activity.Activity', 400, 19),
   (2003, 'Activity (interest)', 0, NULL, 0, 'Activity.Activity', 400, 20),
-  (3504, 'Preferred statement method', 0, NULL, 1, 'Contributor.PreferredStatementMethod', 700, 1);
+  (3504, 'Preferred statement method', 0, NULL, 1, 'Contributors.PreferredStatementMethod', 700, 1);

@@ -3,7 +3,7 @@ CREATE VIEW [AttEventEnrolleesGrid_vw] AS
 SELECT e.EventID,
   e.EventName,
   (SELECT MAX([Date]) FROM AttendanceDetail AS a WHERE a.PersonID = e2.EnrolleeID AND a.EventID = e.EventID AND [Date] < '9999-12-31') AS LastAttendedThisEvent,
-  p.PersonID,
+  p.PersonID AS PersonID,
   p.HouseID,
   ifnull(p.LastName, '') || ', ' || ifnull(p.FirstName, '') || ifnull(iif(trim('' || ifnull(p.MiddleName, '')) = '', '', ' ' || ifnull(substr(p.MiddleName, 1, 1), '') || '.'), '') || ifnull(iif(trim('' || ifnull(p.NameSuffix, '')) = '', '', ', ' || ifnull(p.NameSuffix, '')), '') || ifnull(iif(trim('' || ifnull(p.PreferredName, '')) = '', '', ' (' || ifnull(p.PreferredName, '') || ')'), '') AS PersonName,
   p.IsMember,

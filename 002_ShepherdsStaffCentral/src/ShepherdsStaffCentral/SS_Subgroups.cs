@@ -819,7 +819,7 @@ namespace ShepherdsStaffCentral
                 strMasterTableKeyName = ".HouseID";
                 strDetailTableKeyName = ".HouseID";
             }
-            else if (strTable2Name == "Contributor" || strTable2Name == "ContributionListQ" ||
+            else if (strTable2Name == "Contributors" || strTable2Name == "ContributionListQ" ||
                 strTable2Name == "PledgeListQ")
             {
                 // These three tables use two different field name prefixes (depending on the

@@ -580,7 +580,7 @@ namespace ShepherdsStaffCentral
                             bRetVal = drTemp.HasRows;
                             if (!bRetVal)
                             {   // If Event info wasn't needing a sync, the next would check Church Funds
-                                objCMD.CommandText = "SELECT TOP 1 FundID FROM ContributionFund WHERE IsWebSyncRequired = True;";
+                                objCMD.CommandText = "SELECT TOP 1 FundID FROM ContributionFunds WHERE IsWebSyncRequired = True;";
                                 drTemp.Close();
                                 drTemp = objCMD.ExecuteReader(CommandBehavior.SingleRow);
                                 bRetVal = drTemp.HasRows;

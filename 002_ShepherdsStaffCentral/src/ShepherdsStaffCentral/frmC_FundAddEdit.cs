@@ -81,6 +81,7 @@ namespace ShepherdsStaffCentral
             clsFund.UseFASB116 = chkUseFASB116.Checked;
             clsFund.AllowPledgeRenewal = chkAllowPledgeRenewal.Checked;
             clsFund.IsInactive = chkIsInactive.Checked;
+            clsFund.IsWebSyncRequired = true;   // WebTools' next sync sends the fund's number, name and state
             clsFund.RevisionDateTime = DateTime.Now;
             using (OleDbConnection cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
             {

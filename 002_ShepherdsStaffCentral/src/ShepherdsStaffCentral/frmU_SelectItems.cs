@@ -221,8 +221,8 @@ namespace ShepherdsStaffCentral
                 dctTypesWithInfo4Them.Add(SS_Data.geItemSelectionType.A_EventsIncludingInactive, tcThis);
 
                 //--------------------------------------------------------------------------
-                sSQL = "SELECT ContributionFund.Name & ' (' & FundNumber & ')' AS ListItem, FundID AS ListValue, 0 AS ListValue2 " +
-                    "FROM ContributionFund ORDER BY ContributionFund.Name;";
+                sSQL = "SELECT FundName & ' (' & FundNumber & ')' AS ListItem, FundID AS ListValue, 0 AS ListValue2 " +
+                    "FROM ContributionFunds ORDER BY FundName;";
                 tcThis = new TypeClass(sSQL, "Contribution Funds");
                 dctTypesWithInfo4Them.Add(SS_Data.geItemSelectionType.C_Funds, tcThis);
 

@@ -516,7 +516,7 @@ namespace ShepherdsStaffCentral
                             cmd.ExecuteNonQuery();
                             cmd.CommandText = @"UPDATE Event SET IsEnrolleeWebSyncRequired = True WHERE EventID IN (SELECT EventID FROM EventEnrollee);";
                             cmd.ExecuteNonQuery();
-                            cmd.CommandText = @"UPDATE ContributionFund SET IsWebSyncRequired = True;";
+                            cmd.CommandText = @"UPDATE ContributionFunds SET IsWebSyncRequired = True;";
                             cmd.ExecuteNonQuery();
                             cmd.CommandText = @"UPDATE People SET IsWebSyncRequired = True WHERE (TRIM('' & RemovedBy) = '');";
                             cmd.ExecuteNonQuery();

@@ -333,8 +333,8 @@ namespace ShepherdsStaffCentral
                 {
                     strForFutureCheck = strForFutureCheck.Replace("CONTRIBUTOR|", "");
                     sbTableNames.Append("#NAME:Contributor, #KEYFLD:, #RECS:" + mintHowManyRecordsToProcessInOneShot.ToString() + "\t");
-                    sbFieldNames.Append("#NAME:Envelope, #ALIAS:Env |#NAME:EnvelopeName, #ALIAS:EN \t");
-                    sbSQLinfo.Append("ORDER BY Envelope  \t");
+                    sbFieldNames.Append("#NAME:EnvelopeNumber, #ALIAS:Env |#NAME:EnvelopeName, #ALIAS:EN \t");
+                    sbSQLinfo.Append("ORDER BY EnvelopeNumber|FROM Contributors  \t");
                 }
 
                 if (strTables2Process.ToUpper().IndexOf("|EVENTENROLLEE|") > -1)
@@ -373,9 +373,9 @@ namespace ShepherdsStaffCentral
                 if (strTables2Process.ToUpper().IndexOf("|CONTRIBUTIONFUND|") > -1)
                 {
                     strForFutureCheck = strForFutureCheck.Replace("CONTRIBUTIONFUND|", "");
-                    sbTableNames.Append("#NAME:ContributionFund\t");
-                    sbFieldNames.Append("#NAME:FundID|#NAME:FundNumber|#NAME:Name|#NAME:IsInactive\t");
-                    sbSQLinfo.Append("ORDER BY FundID|WHERE IsWebSyncRequired\t");
+                    sbTableNames.Append("#NAME:ContributionFund, #FLGNTTBL:ContributionFunds\t");
+                    sbFieldNames.Append("#NAME:FundID|#NAME:FundNumber|#NAME:FundName, #ALIAS:Name|#NAME:IsInactive\t");
+                    sbSQLinfo.Append("ORDER BY FundID|WHERE IsWebSyncRequired|FROM ContributionFunds\t");
                 }
 
                 if (strTables2Process.ToUpper().IndexOf("|WEBTOOLSDELETIONS|") > -1)
