@@ -239,6 +239,44 @@ namespace Tests
             }
         }
 
+        // The people a saved dynamic subgroup of one criterion line (field, operator, values) counts.
+        static int DynamicCount(string strDb, int intFieldID, int intOperatorID, string strValue1, string strValue2 = null)
+        {
+            Exec(strDb, "INSERT INTO Subgroup (SubgroupType, SubgroupName) VALUES ('Dynamic', 'Line " + intFieldID + "')");
+            int intSubgroupID = Convert.ToInt32(Scalar(strDb, "SELECT MAX(SubgroupID) FROM Subgroup"));
+            Exec(strDb, "INSERT INTO SubgroupDynamicDetail (SubgroupID, LineNumber, FieldID, OperatorID, SearchValue1, SearchValue2) VALUES (" + intSubgroupID + ", 1, " + intFieldID + ", " + intOperatorID + ", '" + strValue1 + "', " + (strValue2 == null ? "NULL" : "'" + strValue2 + "'") + ")");
+            using (var cnn = new ssc::System.Data.OleDb.OleDbConnection("Data Source=" + strDb))
+            {
+                cnn.Open();
+                return (int)typeof(frmSubgroupDynamicAddEdit).Assembly.GetType("ShepherdsStaffCentral.SS_Subgroups").GetMethod("GetSubgroupPersonCount").Invoke(null, new object[] { cnn, intSubgroupID, "Dynamic", false });
+            }
+        }
+
+        // Contributions > "Preferred statement method = Paper" (key 0): the people whose contributor record sends by paper.
+        [Fact]
+        public void DynamicSubgroup_PreferredStatementMethodPaper_CountsThePaperContributors()
+        {
+            string strDb = CreateDatabaseWithMembers();
+            Exec(strDb, "INSERT INTO Contributors (ContributorID, EnvelopeNumber, Person1ID, PreferredStatementMethod) VALUES (1, 101, 1, 0)");
+            Exec(strDb, "INSERT INTO Contributors (ContributorID, EnvelopeNumber, Person1ID, PreferredStatementMethod) VALUES (2, 102, 2, 1)");
+            Assert.Equal(1, DynamicCount(strDb, 3504, 10, "0"));   // SS_Subgroups' PreferredStatementMethod, EqualTo
+        }
+
+        // The relative dates (Today, F. O. Y., 1 Yr. Ago...) compare with a date column as dates: John born 75 years ago,
+        // Mary 35, Ann two months ago.
+        [Fact]
+        public void DynamicSubgroup_BirthDateAgainstRelativeDates_CountsByDate()
+        {
+            string strDb = CreateDatabaseWithMembers();
+            Exec(strDb, "UPDATE People SET BirthDate = '" + DateTime.Today.AddYears(-75).ToString("yyyy-MM-dd") + "' WHERE PersonID = 1");
+            Exec(strDb, "UPDATE People SET BirthDate = '" + DateTime.Today.AddYears(-35).ToString("yyyy-MM-dd") + "' WHERE PersonID = 2");
+            Exec(strDb, "INSERT INTO People (PersonID, HouseID, HouseholdPosition, FirstName, LastName, Sex, BirthDate) VALUES (3, 1, 3, 'Ann', 'Smith', 'F', '" + DateTime.Today.AddMonths(-2).ToString("yyyy-MM-dd") + "')");
+            // SS_Subgroups' BirthDate field (1216), LessThan (20) and Between (25), the TODAY and 1 YR. AGO keywords
+            Assert.Equal(3, DynamicCount(strDb, 1216, 20, "TODAY"));
+            Assert.Equal(2, DynamicCount(strDb, 1216, 20, "1 YR. AGO"));
+            Assert.Equal(1, DynamicCount(strDb, 1216, 25, "1 YR. AGO", "TODAY"));
+        }
+
         [Fact]
         public void StatisticsAddEdit_AddsAYearThenEditsIt()
         {

@@ -36,6 +36,7 @@ namespace System.Data.OleDb
             { "JET_CCUR", a => Null(a) ? (object)null : Math.Round(Convert.ToDouble(a[0], CultureInfo.InvariantCulture), 4) },
             { "JET_ISNUMERIC", a => !Null(a) && Number(a[0]) != null ? -1 : 0 },
             { "JET_ADD", a => Null(a) ? null : Add(a[0], a[1], 1) },
+            { "JET_DATETEXT", a => Stored(a[1]) != null && ToDate(a[0]) != null ? Text(ToDate(a[0])) : a[0] },
             { "JET_SUB", a => Null(a) ? null : Add(a[0], a[1], -1) },
         };
 
@@ -195,6 +196,7 @@ namespace System.Data.OleDb
     [SqliteFunction(Name = "JET_CDATE", Arguments = 1, FuncType = FunctionType.Scalar)] internal sealed class JetCDate : JetFunction { }
     [SqliteFunction(Name = "JET_DATE", Arguments = 0, FuncType = FunctionType.Scalar)] internal sealed class JetDate : JetFunction { }
     [SqliteFunction(Name = "JET_NOW", Arguments = 0, FuncType = FunctionType.Scalar)] internal sealed class JetNow : JetFunction { }
+    [SqliteFunction(Name = "JET_DATETEXT", Arguments = 2, FuncType = FunctionType.Scalar)] internal sealed class JetDateText : JetFunction { }
     [SqliteFunction(Name = "JET_DATEADD", Arguments = 3, FuncType = FunctionType.Scalar)] internal sealed class JetDateAdd : JetFunction { }
     [SqliteFunction(Name = "JET_DATEDIFF", Arguments = 3, FuncType = FunctionType.Scalar)] internal sealed class JetDateDiff : JetFunction { }
     [SqliteFunction(Name = "JET_DATEPART", Arguments = 2, FuncType = FunctionType.Scalar)] internal sealed class JetDatePart : JetFunction { }

@@ -47,6 +47,7 @@ namespace System.Data.OleDb
             if (First(t, 0) != null && First(t, t.IndexOf(First(t, 0)) + 1)?.Up != "TABLE") Arithmetic(t);     // not in DDL: DEFAULT -1
             Top(t);
             Concatenation(t);
+            DateText(t);
             Between(t);
             SetColumns(t);
             UpdateJoin(t);
@@ -459,6 +460,29 @@ namespace System.Data.OleDb
             }
             return last;
         }
+
+        // a op Format(...), Format(...) op a and a [NOT] BETWEEN Format(...) AND Format(...): Jet compares a date a with the
+        // text as the date it reads as, so the call becomes JET_DATETEXT(Format(...), a), the stored date where a holds one.
+        static void DateText(List<T> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (t[i].Up != "JET_FORMAT") continue;
+                int close = Close(t, Next(t, i + 1)), p = Prev(t, i - 1), n = Next(t, close + 1), op = -1;
+                if (p >= 0 && Compare.Contains(t[p].Text)) op = p;
+                else if (n < t.Count && Compare.Contains(t[n].Text)) op = n;
+                else if (p >= 0 && t[p].Up == "AND") p = Prev(t, Side(t, p, -1) - 1);
+                if (op < 0 && p >= 0 && t[p].Up == "BETWEEN") op = Prev(t, p - 1) >= 0 && t[Prev(t, p - 1)].Up == "NOT" ? Prev(t, p - 1) : p;
+                if (op < 0) continue;
+                string other = op < i ? Join(t.GetRange(Side(t, op, -1), op - Side(t, op, -1))) : Join(t.GetRange(op + 1, Side(t, op, 1) - op));
+                if (other.Contains("JET_FORMAT") || other.Contains("JET_DATETEXT")) continue;     // text with text: Jet compares the texts
+                t.InsertRange(close + 1, new[] { new T(K.Sym, ","), new T(K.Word, other.Trim()), new T(K.Sym, ")") });
+                t.InsertRange(i, new[] { new T(K.Word, "JET_DATETEXT"), new T(K.Sym, "(") });
+                i += 2;
+            }
+        }
+
+        static readonly HashSet<string> Compare = new HashSet<string> { "=", "<", ">", "<>", "<=", ">=" };
 
         // x BETWEEN a AND b: Jet takes the two ends in either order, SQLite only the smaller first, so the ends
         // become min(a, b) AND max(a, b).
