@@ -217,6 +217,9 @@ namespace Tests
             Assert.Equal("Bible Study: Smith, John|Bible Study: Smith, Mary|Sunday Worship: Smith, John|Sunday Worship: Smith, Mary",
                 db.Run("SELECT group_concat(EventName || ': ' || PersonName, '|') FROM (SELECT * FROM AttEventEnrolleesGrid_vw ORDER BY EventName, PersonName)"));
             Assert.Equal(2, Convert.ToInt32(db.Run("SELECT EnrolleeCount FROM Event WHERE EventID = 4")));
+            // The grid's print and subgroup read each enrollee's PersonID; the roster prints PersonShortName.
+            Assert.Equal("7,8", db.Run("SELECT group_concat(PersonID) FROM (SELECT PersonID FROM AttEventEnrolleesGrid_vw WHERE EventID = 4 ORDER BY PersonID)"));
+            Assert.Equal("Mary Smith", db.Run("SELECT PersonShortName FROM PersonAndContactSource_vw WHERE PersonID = 7"));
         }
 
         // By person / event opens on the first event by name.
