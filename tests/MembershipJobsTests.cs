@@ -364,6 +364,20 @@ namespace Tests
             }
         }
 
+        // People > Individuals, Who = Visitors: only the visitor is listed.
+        [Fact]
+        public void Individuals_WhoVisitors_ListsOnlyTheVisitor()
+        {
+            Exec(CreateDatabaseWithMembers(), "UPDATE People SET IsMember = 0, ChurchParticipation = 'Visitor' WHERE PersonID = 2");
+            using (var frm = OpenMembership())
+            {
+                var grd = Ctl<CtlSSDataGrid>(frm, "grdPeople");
+                grd.ComboBox_Filter1.SelectedIndex = grd.ComboBox_Filter1.FindStringExact("Visitors");
+                Assert.Equal("Smith, Mary", Assert.Single(grd.DataGridViewControl.Rows.Cast<DataGridViewRow>()).Cells["PersonNameLF"].Value);
+                frm.Close();
+            }
+        }
+
         // Favorites > Actions > "Add a person" opens the add dialog; "Get a list of birthdays" filters the anniversaries.
         [Fact]
         public void FavoriteActions_AddAPersonOpensTheAddDialog_BirthdaysFilterTheAnniversaries()

@@ -785,6 +785,7 @@ namespace ShepherdsStaffCentral
                 SS_Reporting.LoadListbox_UserActions(cnn, ref lboMyActions, SS_UserInfo.Cls_UserDetail.UserID, mbytThisModuleID, false);
                 SS_Reporting.LoadListbox_UserViews(cnn, ref lboMyViews, SS_UserInfo.Cls_UserDetail.UserID, mbytThisModuleID, false);
                 SS_Reporting.LoadListbox_UserReports(cnn, ref lboMyReports, SS_UserInfo.Cls_UserDetail.UserID, mbytThisModuleID, false);
+                mstrVisitorDefINClause = SS_Project.Cls_Project.GetUserDefinedVisitorsDefinitionINClause(cnn);
             }
 
             // People
