@@ -364,6 +364,35 @@ namespace Tests
             }
         }
 
+        // Tools / Settings > Data entry rules > Save with "membership code" unticked: unticked when the screen next opens.
+        [Fact]
+        public void SettingsDataEntry_SavedAndShownAgain()
+        {
+            using (var db = new StaffDatabase())
+            {
+                for (int i = 0; i < 2; i++)
+                {
+                    using (var cnn = new ssc::System.Data.OleDb.OleDbConnection(SS_Project.Cls_Project.DbConnString))
+                    {
+                        cnn.Open();
+                        SS_Project.Cls_Project.DB_Read(cnn);   // as the program's start reads the settings
+                    }
+                    using (var frm = OpenMembership())
+                    {
+                        CheckBox chkMembCode = Ctl<CheckBox>(frm, "chkDataEntry_RequireMembershipCode");
+                        // The first start shows the stored rules (both on); the second the one saved off.
+                        Assert.Equal(i == 0 ? "True|True" : "False|True", chkMembCode.Checked + "|" + Ctl<CheckBox>(frm, "chkDataEntry_RequireReceivedByAndDate").Checked);
+                        Ctl<CtlSSTabControl>(frm, "tabSS_Membership").SelectedIndex = 4;
+                        Application.DoEvents();
+                        Ctl<CheckBox>(frm, "chkSettings_DataEntry").Checked = true;
+                        chkMembCode.Checked = false;
+                        Ctl<CtlSSButton>(frm, "btnSaveSettings_DataEntry").PerformClick();
+                        frm.Close();
+                    }
+                }
+            }
+        }
+
         // People > Individuals, Who = Visitors: only the visitor is listed.
         [Fact]
         public void Individuals_WhoVisitors_ListsOnlyTheVisitor()

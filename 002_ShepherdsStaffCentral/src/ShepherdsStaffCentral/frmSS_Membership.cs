@@ -850,7 +850,7 @@ namespace ShepherdsStaffCentral
 
     /// <summary>
     /// Tools / Settings, defaults for new people: the stored defaults (Cls_Project) in the boxes and lists that
-    /// btnSetting_SaveDefaults_Click reads back.
+    /// btnSetting_SaveDefaults_Click reads back; the data entry rules that btnSaveSettings_DataEntry_Click reads back.
     /// </summary>
     private void LoadSettings_Defaults()
     {
@@ -860,6 +860,8 @@ namespace ShepherdsStaffCentral
         txtDefaultCountry.Text = SS_Project.Cls_Project.DefaultCountry;
         txtDefaultCountyCode.Text = SS_Project.Cls_Project.DefaultCountyCode;
         chkDefault_IncludeInUnite.Checked = SS_Project.Cls_Project.DefaultIncludeInUnite;
+        chkDataEntry_RequireMembershipCode.Checked = SS_Project.Cls_Project.RequireMembershipCode;
+        chkDataEntry_RequireReceivedByAndDate.Checked = SS_Project.Cls_Project.RequireReceivedByAndDate;
         cboDefaultNewsletterMethod.Items.Clear();
         cboDefaultNewsletterMethod.Items.Add(new SS_Data.SS_KeyValuePair((int)SS_Data.geNewsletterMethod.Print, SS_Data.NewsletterMethod_Print));
         cboDefaultNewsletterMethod.Items.Add(new SS_Data.SS_KeyValuePair((int)SS_Data.geNewsletterMethod.Digital, SS_Data.NewsletterMethod_Digital));
