@@ -125,11 +125,11 @@ namespace Tests
             if (strForm == "frmReportPreview") Assert.Equal(1, Convert.ToInt32(Assert.Single(tblCalendar.Rows.Cast<DataRow>())["MonthNumber"]));
         }
 
-        // Individuals > Move: the households offered name their head.
+        // Individuals > Move: the households offered name their head; an archived household is not offered.
         [Fact]
         public void IndividualsMove_ListsTheHouseholdsWithTheirHead()
         {
-            CreateDatabaseWithMembers();
+            Exec(CreateDatabaseWithMembers(), "INSERT INTO Households (HouseID, HouseholdName, ArchivalDateTime) VALUES (2, 'Gone', '2024-01-01 00:00:00')");
             using (var frm = OpenMembership())
             {
                 List<string> lstHouseholds = null;

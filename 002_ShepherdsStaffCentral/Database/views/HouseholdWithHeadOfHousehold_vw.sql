@@ -7,4 +7,5 @@ SELECT h.HouseID, h.HouseholdName, trim(ifnull(p.FirstName, '') || ' ' || ifnull
   (SELECT ifnull(Line1, '') || ifnull(iif(Line2 IS NULL, '', ', ' || ifnull(Line2, '')), '') || ifnull(iif(Line3 IS NULL, '', ', ' || ifnull(Line3, '')), '') FROM Addresses WHERE AddressID = h.MailingAddressID) AS MailingAddress,
   (SELECT iif(City IS NULL, '', ifnull(City, '') || ', ' || ifnull(State, '') || ' ' || ifnull(PostalCode, '')) FROM Addresses WHERE AddressID = h.MailingAddressID) AS MailingCityStatePostal,
   (SELECT COUNT(*) FROM People AS x WHERE x.HouseID = h.HouseID) AS NumberOfPeople
-FROM Households AS h LEFT JOIN People AS p ON p.HouseID = h.HouseID AND p.HouseholdPosition = 1;
+FROM Households AS h LEFT JOIN People AS p ON p.HouseID = h.HouseID AND p.HouseholdPosition = 1
+WHERE h.ArchivalDateTime IS NULL;
