@@ -242,6 +242,26 @@ namespace Tests
             }
         }
 
+        // Each person's letter.txt is added: the second is stored under a name of its own and both keep their text.
+        [Fact]
+        public void AttachmentAdd_SameFileName_BothKeepTheirOwnFile()
+        {
+            using (var db = Smiths())
+            {
+                foreach (int intPerson in new[] { 1, 2 })
+                    using (var frm = new frmM_PersonHouseholdAttachmentAdd(0, intPerson))
+                    {
+                        string strFile = System.IO.Directory.CreateDirectory(db.Dir + "/from" + intPerson).FullName + "/letter.txt";
+                        System.IO.File.WriteAllText(strFile, "To " + intPerson);
+                        frm.Show();
+                        Ctl<TextBox>(frm, "txtFile").Text = strFile;
+                        Run(frm.Controls.OfType<Button>().First(b => b.Text == "&Save").PerformClick);
+                    }
+                string strError = string.Empty, strFolder = SS_System.ReadINIKeyAndValue(SS_System.SysINIKey_DatabasePath, ref strError) + @"\SS-Attachments\";
+                Assert.Equal(new[] { "letter.txt: To 1", "letter (2).txt: To 2" }, new[] { 1, 2 }.Select(i => (string)db.Run("SELECT FileName FROM Attachment WHERE RecordID = ?", i)).Select(f => f + ": " + System.IO.File.ReadAllText(strFolder + f)));
+            }
+        }
+
         // A person with no participation stored: the pick of the list's first item (the one Visitor is) shows it,
         // and Save stores it.
         [Fact]

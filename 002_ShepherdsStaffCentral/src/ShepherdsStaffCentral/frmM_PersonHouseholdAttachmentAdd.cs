@@ -49,7 +49,10 @@ namespace ShepherdsStaffCentral
                 string strFolder = SS_System.ReadINIKeyAndValue(SS_System.SysINIKey_DatabasePath, ref strError) + @"\SS-Attachments\";
                 string strFileName = Path.GetFileName(txtFile.Text);
                 Directory.CreateDirectory(strFolder);
-                File.Copy(txtFile.Text, strFolder + strFileName, true);
+                // A file of that name in the folder is another attachment's: the copy gets a name of its own, letter (2).txt.
+                for (int i = 2; File.Exists(strFolder + strFileName); i++)
+                    strFileName = Path.GetFileNameWithoutExtension(txtFile.Text) + " (" + i + ")" + Path.GetExtension(txtFile.Text);
+                File.Copy(txtFile.Text, strFolder + strFileName);
                 using (OleDbConnection cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
                 using (var clsAttachment = new Cls_Attachment { RecordID = intRecordID, FileName = strFileName, FileDescription = txtDescription.Text.Trim(),
                     TableName = intPersonHouseholdMode == 0 ? SS_DB.T_People : SS_DB.T_Households })
