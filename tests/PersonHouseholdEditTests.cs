@@ -104,6 +104,23 @@ namespace Tests
             }
         }
 
+        // An address typed in the editor for a household that has none is stored as the household's (the postal
+        // export's Who finds addresses through it).
+        [Fact]
+        public void NewHouseholdAddress_CarriesItsHousehold()
+        {
+            using (var db = Smiths())
+            using (var frm = new frmM_PersonHouseholdEdit(1, 1))
+            {
+                db.Run("DELETE FROM Addresses");
+                db.Run("UPDATE Households SET PrimaryAddressID = 0");
+                Run(frm.Show);
+                Ctl<CtlSSTextBox>(frm, "txtHouseholdAddressAddressLine1").Text = "14 Elm St";
+                Run(Ctl<CtlSSButton>(frm, "btnFormSave").PerformClick);
+                Assert.Equal("14 Elm St|1", db.Run("SELECT a.Line1 || '|' || a.SourceHouseID FROM Households h JOIN Addresses a ON a.AddressID = h.PrimaryAddressID"));
+            }
+        }
+
         // Add person on the editor's bar opens the add dialog on the shown person's household; the person added
         // there joins it and the editor shows the new person.
         [Fact]

@@ -445,16 +445,8 @@ namespace ShepherdsStaffCentral
         private void SavePersonAddressObject()
         {
             // The new object is replaced by the switch whenever CurrentAddressDisplayed matches
-            // one of the four cases. The SourceHouseID and SourcePersonID set below then stay only
-            // on the discarded object. They reach a stored address only if no case matches.
+            // one of the four cases; the address in use then carries its owners.
             Cls_Addresses clsAddressCurrentlyInUse = new Cls_Addresses();
-
-            // Zero is the value LoadAddressFields treats as the home address.
-            if (CurrentAddressDisplayed == 0)
-            {
-                clsAddressCurrentlyInUse.SourceHouseID = clsHousehold.HouseID;
-            }
-            clsAddressCurrentlyInUse.SourcePersonID = clsPerson.PersonID;
 
             switch (CurrentAddressDisplayed)
             {
@@ -479,6 +471,13 @@ namespace ShepherdsStaffCentral
                         break;
                     }
             }
+
+            // Zero is the value LoadAddressFields treats as the home address.
+            if (CurrentAddressDisplayed == 0)
+            {
+                clsAddressCurrentlyInUse.SourceHouseID = clsHousehold.HouseID;
+            }
+            clsAddressCurrentlyInUse.SourcePersonID = clsPerson.PersonID;
 
             clsAddressCurrentlyInUse.Line1 = txtPersonAddressAddress1.Text.TrimSpacesOrNull();
             clsAddressCurrentlyInUse.Line2 = txtPersonAddressAddress2.Text.TrimSpacesOrNull();
@@ -556,11 +555,9 @@ namespace ShepherdsStaffCentral
         /// </summary>
         private void SaveHouseholdAddressObject()
         {
-            // As in the person save, this new object and its SourceHouseID are replaced whenever
-            // CurrentAddressDisplayed matches one of the cases below.
+            // As in the person save, this new object is replaced whenever CurrentAddressDisplayed
+            // matches one of the cases below; the address in use then carries its household.
             Cls_Addresses clsAddressCurrentlyInUse = new Cls_Addresses();
-
-            clsAddressCurrentlyInUse.SourceHouseID = clsHousehold.HouseID;
 
             switch (CurrentAddressDisplayed)
             {
@@ -585,6 +582,8 @@ namespace ShepherdsStaffCentral
                         break;
                     }
             }
+
+            clsAddressCurrentlyInUse.SourceHouseID = clsHousehold.HouseID;
 
             // The home address is compared with the controls before they are copied over it. After
             // the copy the two would always match. Only address fields count here: phones, map
