@@ -1,5 +1,7 @@
 extern alias ssc;
+using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -76,6 +78,34 @@ namespace Tests
             }
             Assert.Equal("Smith, Mary|2|2012-05-06|Pastor Ann", Scalar(strDb, "SELECT group_concat(PersonName || '|' || PersonID || '|' || substr(EventDate, 1, 10) || '|' || Officiant) FROM ChurchRegisterBaptism"));
             File.Delete(strDb);
+        }
+
+        // Baptisms > Certificate > Print: the preview holds the baptism's person, date, place and officiant.
+        [Fact]
+        public void BaptismCertificate_PreviewShowsTheRecord()
+        {
+            using (new ReportsJobsTests())   // gives the report database setting back
+            {
+                Exec(ReportsJobsTests.CreateDatabaseWithMembers(), "INSERT INTO ChurchRegisterBaptism (RegisterID, PersonID, PersonName, EventDate, Location, Officiant) VALUES (2, 2, 'Smith, Mary', '2012-05-06 00:00:00', 'First Church', 'Pastor Ann')");
+                DataTable tblPreviewed = null;
+                using (var tmr = new Timer { Interval = 200 })
+                using (var frm = new frmRptChRegCertificate((short)SS_Reporting.geGrids_Membership.CR_Baptism, 2))
+                {
+                    tmr.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms.OfType<frmReportPreview>().ToList())
+                        {
+                            tblPreviewed = ((DataSet)typeof(frmReportPreview).GetField("mdsReportData", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Tables["Rpt_ChRegCertificate"]?.Copy();
+                            f.Close();
+                        }
+                    };
+                    tmr.Start();
+                    frm.Show();
+                    frm.Controls.OfType<CtlSSButton>().Single(b => b.Text == "Print").PerformClick();
+                }
+                DataRow row = Assert.Single(tblPreviewed.Rows.Cast<DataRow>());
+                Assert.Equal("Smith, Mary|2012-05-06|First Church|Pastor Ann", row["PersonName"] + "|" + ((DateTime)row["EventDate"]).ToString("yyyy-MM-dd") + "|" + row["Location"] + "|" + row["Officiant"]);
+            }
         }
     }
 }

@@ -1,5 +1,8 @@
 using System;
+using System.Data.OleDb;
 using System.Drawing;
+using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using static ShepherdsStaffCentral.SS_Project;
 
@@ -33,6 +36,7 @@ namespace ShepherdsStaffCentral
 
         private void btnPrint_Click(object sender, EventArgs e)
         {
+            if (!FillWorkTable()) return;
             using (var objRptSettings = new SS_Reporting.Cls_CrystalReportViewerSettings())
             {
                 objRptSettings.InitializeClassMembers();
@@ -46,6 +50,49 @@ namespace ShepherdsStaffCentral
                 {
                     frmRptPre.ShowDialog(this);
                 }
+            }
+        }
+
+        /// <summary>
+        /// The report's work table, Rpt_ChRegCertificate: one row of the record the certificate is for, its person
+        /// and each field of the list's register class, as the register's print fills its table.
+        /// </summary>
+        private bool FillWorkTable()
+        {
+            object clsRecord;
+            using (OleDbConnection cnn = new OleDbConnection(Cls_Project.DbConnString))
+            {
+                cnn.Open();
+                switch ((SS_Reporting.geGrids_Membership)mshtListID)
+                {
+                    case SS_Reporting.geGrids_Membership.CR_Baptism: { var cls = new Cls_CR_Baptism(); cls.DB_Read(cnn, mintRecordID); clsRecord = cls; break; }
+                    case SS_Reporting.geGrids_Membership.CR_ChurchDef1: { var cls = new Cls_CR_ChurchDef1(); cls.DB_Read(cnn, mintRecordID); clsRecord = cls; break; }
+                    case SS_Reporting.geGrids_Membership.CR_ChurchDef2: { var cls = new Cls_CR_ChurchDef2(); cls.DB_Read(cnn, mintRecordID); clsRecord = cls; break; }
+                    case SS_Reporting.geGrids_Membership.CR_ChurchDef3: { var cls = new Cls_CR_ChurchDef3(); cls.DB_Read(cnn, mintRecordID); clsRecord = cls; break; }
+                    case SS_Reporting.geGrids_Membership.CR_HistoricalEvents: { var cls = new Cls_CR_HistoricalEvent(); cls.DB_Read(cnn, mintRecordID); clsRecord = cls; break; }
+                    case SS_Reporting.geGrids_Membership.CR_Funeral: { var cls = new Cls_CR_Funeral(); cls.DB_Read(cnn, mintRecordID); clsRecord = cls; break; }
+                    case SS_Reporting.geGrids_Membership.CR_Officers: { var cls = new Cls_CR_Officer(); cls.DB_Read(cnn, mintRecordID); clsRecord = cls; break; }
+                    case SS_Reporting.geGrids_Membership.CR_MinistersClergy: { var cls = new Cls_CR_MinisterClergy(); cls.DB_Read(cnn, mintRecordID); clsRecord = cls; break; }
+                    case SS_Reporting.geGrids_Membership.CR_Wedding: { var cls = new Cls_CR_Wedding(); cls.DB_Read(cnn, mintRecordID); clsRecord = cls; break; }
+                    default: return false;
+                }
+            }
+            var tbl = new SS_DB.Cls_DatabaseTableDefinition("Rpt_ChRegCertificate", Cls_Project.ReportDbLocation);
+            foreach (PropertyInfo pif in clsRecord.GetType().GetProperties())
+            {
+                var fld = new SS_DB.Cls_DatabaseFieldDefinition();
+                fld.InitializeClassMembers(pif.Name, Nullable.GetUnderlyingType(pif.PropertyType) ?? pif.PropertyType, 255);
+                tbl.AddFieldDefinition(ref fld);
+            }
+            if (!SS_Reporting.CreateWorkTableFromTableDef(tbl)) return false;
+            string[] arrFields = SS_Data.GetClassProperties(clsRecord);
+            var sbSQL = new StringBuilder();
+            SS_Data.DB_Build_DoSQL_INSERT(ref sbSQL, tbl.TableName, ref arrFields);
+            using (OleDbConnection cnn = new OleDbConnection(SS_Data.BuildAccessMDBConnectionString(Cls_Project.ReportDbLocation)))
+            using (OleDbCommand cmd = new OleDbCommand(sbSQL.ToString(), cnn))
+            {
+                cnn.Open();
+                return SS_Data.DB_CreateCommandParameters(cmd, ref arrFields, clsRecord) && cmd.ExecuteNonQuery() == 1;
             }
         }
     }
