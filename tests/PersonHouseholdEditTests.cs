@@ -279,6 +279,35 @@ namespace Tests
             }
         }
 
+        // A membership code typed in for each of two members and added to the list (Yes): each is stored with a
+        // number of its own, and Save keeps it on the person.
+        [Fact]
+        public void TypedMembershipCodes_EachHasItsOwnNumberAndIsSaved()
+        {
+            using (var db = Smiths())
+            {
+                db.Run("UPDATE People SET IsMember = -1, ChurchParticipation = 'Active'");
+                foreach (var (intPerson, strCode) in new[] { (1, "Communicant"), (2, "Confirmed") })
+                    using (var tmr = new Timer { Interval = 100 })
+                    using (var frm = new frmM_PersonHouseholdEdit(0, intPerson))
+                    {
+                        tmr.Tick += delegate
+                        {
+                            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                                f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick();
+                        };
+                        tmr.Start();
+                        Run(frm.Show);
+                        CtlSSComboList cbo = Ctl<CtlSSComboList>(frm, "cboPersonChurchMembershipCode");
+                        cbo.ComboBoxControl.Text = strCode;
+                        typeof(CtlSSComboBox).GetMethod("ctlSSComboBox_Leave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(cbo, new object[] { cbo, EventArgs.Empty });
+                        Run(Ctl<CtlSSButton>(frm, "btnFormSave").PerformClick);
+                    }
+                Assert.Equal("Communicant 5|Confirmed 6", db.Run("SELECT group_concat(DisplayText || ' ' || CAST(CodeNumber AS INT), '|') FROM (SELECT * FROM ComboOption WHERE HelpContextID = 2040193 AND DisplayText <> 'Visitor' ORDER BY CodeNumber)"));
+                Assert.Equal("5|6", db.Run("SELECT group_concat(MembershipCode, '|') FROM (SELECT MembershipCode FROM People ORDER BY PersonID)"));
+            }
+        }
+
         // A person with no participation stored: the pick of the list's first item (the one Visitor is) shows it,
         // and Save stores it.
         [Fact]

@@ -228,9 +228,9 @@ namespace ShepherdsStaffCentral
                                     //Build a new combo optionVO and insert the new combo item.
                                     f.HelpContextID = mintComboID;
                                     f.DisplayText = strTestString;
-                                    // A typed option gets empty code text and a code number of 0.
+                                    // A typed option gets empty code text and the code number the list gives it.
                                     f.CodeText = string.Empty;
-                                    f.CodeNumber = 0;
+                                    f.CodeNumber = NewCodeNumber();
                                     f.DB_Insert(myCnn, false, null);
                                 }
 
@@ -333,10 +333,13 @@ namespace ShepherdsStaffCentral
             }
         }
 
+        /// <summary>The code number of an option typed into the box: 0, or the list's own.</summary>
+        protected virtual int NewCodeNumber() => 0;
+
         /// <summary>
         /// Common way to fill in the combobox items.
         /// </summary>
-        private void PopulateComboBoxItems(bool bLoadAutoCompleteSource)
+        protected virtual void PopulateComboBoxItems(bool bLoadAutoCompleteSource)
         {
             try
             {

@@ -43,6 +43,20 @@ namespace ShepherdsStaffCentral
         public SS_Combo.CtlSS_ComboStates ComboState { get; set; }
         /// <summary>The highest CodeNumber among the loaded options.</summary>
         public int HighestCodeNumber { get; set; }
+        private int mintSortOrder;
+
+        /// <summary>An option typed into a list of IDs is numbered after the highest, so each has its own.</summary>
+        protected override int NewCodeNumber() => RetrieveIDs ? HighestCodeNumber + 1 : 0;
+
+        /// <summary>After an option is typed in or the choices are edited: the options again as PopulateComboOptions loaded them.</summary>
+        protected override void PopulateComboBoxItems(bool bLoadAutoCompleteSource)
+        {
+            using (OleDbConnection cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
+            {
+                cnn.Open();
+                PopulateComboOptions(cnn, RetrieveIDs, lstUnChangeableFields, mintSortOrder);
+            }
+        }
 
         /// <summary>Applies ReadOnly and IsDropDownList to the drop-down.</summary>
         public void SetupUI()
@@ -63,6 +77,7 @@ namespace ShepherdsStaffCentral
             {
                 RetrieveIDs = bRetrieveIDs;
                 lstUnChangeableFields = lstUnChangeable;
+                mintSortOrder = intSortOrder;
                 string strText = cboOptions.Text;
                 List<KeyValuePair<string, int>> lstOptions = new List<KeyValuePair<string, int>>();
                 using (OleDbCommand cmd = new OleDbCommand())
