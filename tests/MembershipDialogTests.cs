@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ssc::System.Data.OleDb;
@@ -67,13 +68,16 @@ namespace Tests
             Assert.Equal("P|2|Ann Smith|2024-03-04", Scalar(strDb, "SELECT IDType || '|' || ID || '|' || NameOfDeceased || '|' || substr(DateOfDeath, 1, 10) FROM Death"));
             File.Delete(strDb);
         }
+        // Individuals > Add: the households offered leave out an archived one; a new household's head is stored.
         [Fact]
         public void PersonHouseholdAdd_AddsThePersonAsHeadOfANewHousehold()
         {
             string strDb = CreateDatabaseWithHousehold();
+            Exec(strDb, "INSERT INTO Households (HouseID, HouseholdName, ArchivalDateTime) VALUES (9, 'Gone', '2024-01-01 00:00:00')");
             using (var frm = new frmM_PersonHouseholdAdd((int)SS_General.DatabaseHHInd.Person, -1, false, true, false))
             {
                 frm.Show();
+                Assert.Equal(new[] { "(new household)", "Smith" }, Ctl<ComboBox>(frm, "cboHousehold").Items.Cast<SS_Data.SS_KeyValuePair>().Select(kv => kv.Value));
                 Ctl<TextBox>(frm, "txtFirstName").Text = " Ruth ";
                 Ctl<TextBox>(frm, "txtLastName").Text = "Jones";
                 ((Button)frm.AcceptButton ?? FindButton(frm, "Save")).PerformClick();

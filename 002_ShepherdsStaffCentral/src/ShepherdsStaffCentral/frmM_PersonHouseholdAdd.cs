@@ -43,7 +43,7 @@ namespace ShepherdsStaffCentral
                 using (OleDbConnection cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
                 {
                     cnn.Open();
-                    frmC_DialogLayout.LoadCombo(cnn, cboHousehold, "SELECT HouseID, HouseholdName FROM " + SS_DB.T_Households + " ORDER BY HouseholdName");
+                    frmC_DialogLayout.LoadCombo(cnn, cboHousehold, "SELECT HouseID, HouseholdName FROM " + SS_DB.V_HouseholdWithHeadOfHousehold + " ORDER BY HouseholdName");
                 }
                 cboHousehold.Items.Insert(0, new SS_Data.SS_KeyValuePair(NewHousehold, "(new household)"));
                 cboHousehold.SelectedIndex = 0;
