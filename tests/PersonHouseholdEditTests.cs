@@ -286,7 +286,7 @@ namespace Tests
         {
             using (var db = Smiths())
             {
-                db.Run("UPDATE People SET IsMember = -1, ChurchParticipation = 'Active'");
+                db.Run("UPDATE People SET IsMember = -1, ChurchParticipation = 'Active', ReceivedBy = 'Transfer', ReceivedDate = '2020-01-05 00:00:00'");   // nothing for the data entry rules to ask
                 foreach (var (intPerson, strCode) in new[] { (1, "Communicant"), (2, "Confirmed") })
                     using (var tmr = new Timer { Interval = 100 })
                     using (var frm = new frmM_PersonHouseholdEdit(0, intPerson))
