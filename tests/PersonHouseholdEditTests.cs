@@ -104,6 +104,23 @@ namespace Tests
             }
         }
 
+        // An address typed in the editor for a household that has none is stored as the household's (the postal
+        // export's Who finds addresses through it).
+        [Fact]
+        public void NewHouseholdAddress_CarriesItsHousehold()
+        {
+            using (var db = Smiths())
+            using (var frm = new frmM_PersonHouseholdEdit(1, 1))
+            {
+                db.Run("DELETE FROM Addresses");
+                db.Run("UPDATE Households SET PrimaryAddressID = 0");
+                Run(frm.Show);
+                Ctl<CtlSSTextBox>(frm, "txtHouseholdAddressAddressLine1").Text = "14 Elm St";
+                Run(Ctl<CtlSSButton>(frm, "btnFormSave").PerformClick);
+                Assert.Equal("14 Elm St|1", db.Run("SELECT a.Line1 || '|' || a.SourceHouseID FROM Households h JOIN Addresses a ON a.AddressID = h.PrimaryAddressID"));
+            }
+        }
+
         // Add person on the editor's bar opens the add dialog on the shown person's household; the person added
         // there joins it and the editor shows the new person.
         [Fact]
@@ -239,6 +256,55 @@ namespace Tests
                 Run(frm.Controls.OfType<Button>().First(b => b.Text == "&Save").PerformClick);
                 Assert.Equal(new[] { "8", "letter.txt", "Welcome letter" }, frm.NewRow);
                 Assert.Equal("1|letter.txt", db.Run("SELECT RecordID || '|' || FileName FROM Attachment WHERE AttachmentID = 8"));
+            }
+        }
+
+        // Each person's letter.txt is added: the second is stored under a name of its own and both keep their text.
+        [Fact]
+        public void AttachmentAdd_SameFileName_BothKeepTheirOwnFile()
+        {
+            using (var db = Smiths())
+            {
+                foreach (int intPerson in new[] { 1, 2 })
+                    using (var frm = new frmM_PersonHouseholdAttachmentAdd(0, intPerson))
+                    {
+                        string strFile = System.IO.Directory.CreateDirectory(db.Dir + "/from" + intPerson).FullName + "/letter.txt";
+                        System.IO.File.WriteAllText(strFile, "To " + intPerson);
+                        frm.Show();
+                        Ctl<TextBox>(frm, "txtFile").Text = strFile;
+                        Run(frm.Controls.OfType<Button>().First(b => b.Text == "&Save").PerformClick);
+                    }
+                string strError = string.Empty, strFolder = SS_System.ReadINIKeyAndValue(SS_System.SysINIKey_DatabasePath, ref strError) + @"\SS-Attachments\";
+                Assert.Equal(new[] { "letter.txt: To 1", "letter (2).txt: To 2" }, new[] { 1, 2 }.Select(i => (string)db.Run("SELECT FileName FROM Attachment WHERE RecordID = ?", i)).Select(f => f + ": " + System.IO.File.ReadAllText(strFolder + f)));
+            }
+        }
+
+        // A membership code typed in for each of two members and added to the list (Yes): each is stored with a
+        // number of its own, and Save keeps it on the person.
+        [Fact]
+        public void TypedMembershipCodes_EachHasItsOwnNumberAndIsSaved()
+        {
+            using (var db = Smiths())
+            {
+                db.Run("UPDATE People SET IsMember = -1, ChurchParticipation = 'Active', ReceivedBy = 'Transfer', ReceivedDate = '2020-01-05 00:00:00'");   // nothing for the data entry rules to ask
+                foreach (var (intPerson, strCode) in new[] { (1, "Communicant"), (2, "Confirmed") })
+                    using (var tmr = new Timer { Interval = 100 })
+                    using (var frm = new frmM_PersonHouseholdEdit(0, intPerson))
+                    {
+                        tmr.Tick += delegate
+                        {
+                            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                                f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick();
+                        };
+                        tmr.Start();
+                        Run(frm.Show);
+                        CtlSSComboList cbo = Ctl<CtlSSComboList>(frm, "cboPersonChurchMembershipCode");
+                        cbo.ComboBoxControl.Text = strCode;
+                        typeof(CtlSSComboBox).GetMethod("ctlSSComboBox_Leave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(cbo, new object[] { cbo, EventArgs.Empty });
+                        Run(Ctl<CtlSSButton>(frm, "btnFormSave").PerformClick);
+                    }
+                Assert.Equal("Communicant 5|Confirmed 6", db.Run("SELECT group_concat(DisplayText || ' ' || CAST(CodeNumber AS INT), '|') FROM (SELECT * FROM ComboOption WHERE HelpContextID = 2040193 AND DisplayText <> 'Visitor' ORDER BY CodeNumber)"));
+                Assert.Equal("5|6", db.Run("SELECT group_concat(MembershipCode, '|') FROM (SELECT MembershipCode FROM People ORDER BY PersonID)"));
             }
         }
 
