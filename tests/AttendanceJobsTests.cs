@@ -260,16 +260,7 @@ namespace Tests
                 "(SELECT group_concat(TotalType1, ',') FROM (SELECT TotalType1 FROM EventSummary ORDER BY [Date])) || '|' || (SELECT TotalType1 FROM AttendanceYearSummary)");
             Assert.Equal("7:1:2026-03-01 00:00:00,8:2:2026-03-08 00:00:00|2,1|3", Summaries());
 
-            using (var frm = new frmA_FixAttendanceMistakes(SS_Project.Cls_Project.DbConnString))
-                WithDialogs(() =>
-                {
-                    frm.Show();
-                    Application.DoEvents();
-                    ComboBox cboEvent = Field<ComboBox>(frm, "cboEvent");
-                    SS_UI.FindKeyInKeyValuePairComboBox(ref cboEvent, 3);
-                    Field<DateTimePicker>(frm, "dtpDate").Value = new DateTime(2026, 3, 1);
-                    Field<CtlSSButton>(frm, "btnRemove").PerformClick();
-                }, f => Click(f, "Yes"));
+            RemovePostingOfMarch1();
             Assert.Equal("7:0:,8:1:2026-03-08 00:00:00|0,1|1", Summaries());
 
             db.Run("DELETE FROM People WHERE PersonID = 8");
@@ -319,6 +310,21 @@ namespace Tests
             }
         }
 
+        // Tools > Fix attendance posting mistakes: Remove on event 3's posting of 3/1/2026, answered Yes.
+        private static void RemovePostingOfMarch1()
+        {
+            using (var frm = new frmA_FixAttendanceMistakes(SS_Project.Cls_Project.DbConnString))
+                WithDialogs(() =>
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    ComboBox cboEvent = Field<ComboBox>(frm, "cboEvent");
+                    SS_UI.FindKeyInKeyValuePairComboBox(ref cboEvent, 3);
+                    Field<DateTimePicker>(frm, "dtpDate").Value = new DateTime(2026, 3, 1);
+                    Field<CtlSSButton>(frm, "btnRemove").PerformClick();
+                }, f => Click(f, "Yes"));
+        }
+
         // Advanced batch > Visitors: 7 typed over the 0 is saved; once the batch is posted, Fix > Remove takes its record
         // and those 7 unnamed visitors off the date's event summary.
         [Fact]
@@ -354,16 +360,7 @@ namespace Tests
                 }, f => f.Close());
             Assert.Equal("8|7", db.Run("SELECT TotalType1 || '|' || TotalType1V FROM EventSummary"));
 
-            using (var frm = new frmA_FixAttendanceMistakes(SS_Project.Cls_Project.DbConnString))
-                WithDialogs(() =>
-                {
-                    frm.Show();
-                    Application.DoEvents();
-                    ComboBox cboEvent = Field<ComboBox>(frm, "cboEvent");
-                    SS_UI.FindKeyInKeyValuePairComboBox(ref cboEvent, 3);
-                    Field<DateTimePicker>(frm, "dtpDate").Value = new DateTime(2026, 3, 1);
-                    Field<CtlSSButton>(frm, "btnRemove").PerformClick();
-                }, f => Click(f, "Yes"));
+            RemovePostingOfMarch1();
             Assert.Equal("0|0|0", db.Run("SELECT TotalType1 || '|' || TotalType1V || '|' || Total FROM EventSummary"));
         }
 
