@@ -1,5 +1,5 @@
 CREATE VIEW [DeathsGridSource_vw] AS
-SELECT d.*,
+SELECT d.*, p.PersonID, h.HouseID,
   iif(d.IDType <> 'H', 'Individual', 'Household') AS DeathScope,
   iif(d.IDType <> 'H', ifnull(p.LastName, '') || ', ' || ifnull(p.FirstName, '') || ifnull(iif(trim('' || ifnull(p.MiddleName, '')) = '', '', ' ' || ifnull(substr(p.MiddleName, 1, 1), '') || '.'), '') || ifnull(iif(trim('' || ifnull(p.NameSuffix, '')) = '', '', ', ' || ifnull(p.NameSuffix, '')), '') || ifnull(iif(trim('' || ifnull(p.PreferredName, '')) = '', '', ' (' || ifnull(p.PreferredName, '') || ')'), ''), h.HouseholdName) AS ContactName,
   CAST(strftime('%m', d.DateOfDeath) AS INTEGER) AS DeathMonth,
