@@ -331,6 +331,25 @@ namespace Tests
             }
         }
 
+        // Ministry > Deaths, Who = the list "Activity: Choir" (its filter tests each row's PersonID): only the death of
+        // the person on the list.
+        [Fact]
+        public void Deaths_ListChosen_ShowsOnlyThePersonOnTheList()
+        {
+            string strDb = CreateDatabaseWithMembers();
+            Exec(strDb, "INSERT INTO Death (DeathID, IDType, ID, DateOfDeath) VALUES (1, 'P', 1, '2024-03-04 00:00:00'), (2, 'P', 2, '2024-05-06 00:00:00')");
+            Exec(strDb, "INSERT INTO Activity (ActivityID, PersonID, Activity) VALUES (1, 2, 'Choir')");
+            using (var frm = OpenMembership())
+            {
+                var grd = Ctl<CtlSSDataGrid>(frm, "grdDeaths");
+                grd.SelectedListType = 10;   // as the list window leaves it after "Activity: Choir"
+                grd.SelectedListName = "Choir";
+                PersonHouseholdEditTests.Run(() => { Ctl<CtlSSTabControl>(frm, "tabSS_Membership").SelectedIndex = 1; Ctl<CtlSSTabControl>(frm, "tabMinistry").SelectedIndex = 4; });
+                Assert.Equal("Smith, Mary", Assert.Single(grd.DataGridViewControl.Rows.Cast<DataGridViewRow>()).Cells["ContactName"].Value);
+                frm.Close();
+            }
+        }
+
         // Tools / Settings > Defaults when adding new people > Save: the city, state and postal code are stored and
         // shown again when the screen next opens.
         [Fact]

@@ -24,7 +24,7 @@ namespace Tests
         }
 
         // Runs the editor's action; an error the editor reports (its error window) fails the test.
-        static void Run(Action action)
+        internal static void Run(Action action)
         {
             var lstErrors = new List<string>();
             using (var tmr = new Timer { Interval = 100 })
@@ -193,6 +193,75 @@ namespace Tests
                     Run(Ctl<CtlSSButton>(frm, "btnFormSave").PerformClick);
                 }
                 Assert.Equal("555-0200|555-0300", db.Run("SELECT group_concat(ifnull(a.Phone1, ''), '|') FROM Households h LEFT JOIN Addresses a ON a.AddressID = h.PrimaryAddressID WHERE h.HouseID > 1"));
+            }
+        }
+
+        // The household tree: Show = Current member households lists the Smiths (members), not the Browns (a
+        // visitor); an archived household is in no list.
+        [Fact]
+        public void HouseholdTree_CurrentMemberHouseholds_ListsTheMembersHousehold()
+        {
+            using (var db = Smiths())
+            using (var tmr = new Timer { Interval = 100 })
+            {
+                db.Run("UPDATE People SET IsMember = -1, ChurchParticipation = 'Active', ReceivedBy = 'Transfer', ReceivedDate = '2020-01-05 00:00:00'");
+                db.Run("INSERT INTO Households (HouseID, HouseholdName, ArchivalDateTime) VALUES (2, 'Brown', NULL), (3, 'Gone', '2024-01-01 00:00:00')");
+                db.Run("INSERT INTO People (PersonID, HouseholdPosition, FirstName, HouseID, LastName, ChurchParticipation) VALUES (3, 1, 'Ann', 2, 'Brown', 'Visitor')");
+                string strMessage = null;   // "There are no households for this group!"
+                tmr.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) { strMessage = f.Text; f.Close(); } };
+                tmr.Start();
+                using (var frm = new frmM_PersonHouseholdEdit(0, 1))
+                {
+                    Run(frm.Show);
+                    TreeView tr = Ctl<TreeView>(frm, "trFormHouseholds");
+                    Assert.Equal("Smith (2)|Brown (1)", string.Join("|", tr.Nodes.Cast<TreeNode>().Select(n => n.Text)));
+                    Run(() => Ctl<ComboBox>(frm, "cboFormTreeViewFilters").SelectedIndex = 1);
+                    Assert.Equal("Smith (2)", string.Join("|", tr.Nodes.Cast<TreeNode>().Select(n => n.Text)));
+                    Assert.Null(strMessage);
+                }
+            }
+        }
+
+        // Household editor > Touchpoints: the household's touchpoint and its members' (not another household's), each
+        // with its status and whom it is for; Edit opens a member's touchpoint on that member.
+        [Fact]
+        public void HouseholdTouchpoints_ListTheHouseholdsAndItsMembers_EditOpensThePersons()
+        {
+            using (var db = Smiths())
+            using (var tmr = new Timer { Interval = 100 })
+            {
+                db.Run("INSERT INTO People (PersonID, HouseholdPosition, FirstName, HouseID, LastName) VALUES (3, 1, 'Ann', 2, 'Brown')");
+                db.Run("INSERT INTO Touchpoints (TouchpointID, HouseID, PersonID, PlannedDateTime, CompletedDateTime) VALUES (1, 1, 0, '2026-12-20 00:00:00', NULL), (2, 0, 2, NULL, '2026-11-02 00:00:00'), (3, 0, 3, NULL, '2026-11-03 00:00:00')");
+                string strEdited = null;
+                tmr.Tick += delegate
+                {
+                    Form frmEdit = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is frmM_TouchpointAddEdit && f.Visible);
+                    if (frmEdit != null) { strEdited = Ctl<ComboBox>(frmEdit, "cboPerson").Text; frmEdit.Close(); }
+                };
+                tmr.Start();
+                using (var frm = new frmM_PersonHouseholdEdit(1, 1))
+                {
+                    Run(frm.Show);
+                    CtlSSDataGrid grd = Ctl<CtlSSDataGrid>(frm, "grdHouseholdTouchpoints");
+                    List<DataGridViewRow> lstRows = grd.DataGridViewControl.Rows.Cast<DataGridViewRow>().ToList();
+                    Assert.Equal(new[] { "Planned|Smith|H", "Completed|Mary Smith|P" }, lstRows.Select(r => r.Cells["TouchpointStatus"].Value + "|" + r.Cells["ContactName"].Value + "|" + r.Cells["IDType"].Value));
+                    grd.DataGridViewControl.CurrentCell = lstRows[1].Cells["ContactName"];
+                    Run(((Button)typeof(CtlSSDataGrid).GetField("btnEdit", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(grd)).PerformClick);
+                    Assert.Equal("Smith, Mary", strEdited);
+                }
+            }
+        }
+
+        // A household whose primary phone is a person's cell: the editor's header shows that cell, not the address's.
+        [Fact]
+        public void HouseholdHeader_PhoneFromAPerson_ShowsTheCell()
+        {
+            using (var db = Smiths())
+            using (var frm = new frmM_PersonHouseholdEdit(1, 1))
+            {
+                db.Run("UPDATE Households SET PrimaryPhoneSource = 1, PrimaryPhoneSourceID = 2");
+                Run(frm.Show);
+                Assert.Equal("555-0122", Ctl<Control>(frm, "txtHouseholdHeadPhone1").Text);
             }
         }
 
