@@ -308,6 +308,51 @@ namespace Tests
             }
         }
 
+        // Membership code > edit button > Add "Associate", then Add "Honorary": each gets a number of its own, and a
+        // member given "Honorary" and saved shows "Honorary" when opened again.
+        [Fact]
+        public void MembershipCodesAddedInTheListDialog_KeepTheirOwnNumbers()
+        {
+            using (var db = Smiths())
+            {
+                db.Run("UPDATE People SET IsMember = -1, ChurchParticipation = 'Active', ReceivedBy = 'Transfer', ReceivedDate = '2020-01-05 00:00:00'");
+                var quNames = new Queue<string>(new[] { "Associate", "Honorary" });
+                int intClicks = 0;
+                using (var tmr = new Timer { Interval = 100 })
+                using (var frm = new frmM_PersonHouseholdEdit(0, 1))
+                {
+                    tmr.Tick += delegate
+                    {
+                        Form frmAdd = Application.OpenForms.OfType<frmU_AddOrRenameItem>().FirstOrDefault(f => f.Visible);
+                        Form frmList = Application.OpenForms.OfType<frmU_ComboItemMaintenance>().FirstOrDefault(f => f.Visible);
+                        if (frmAdd != null && frmAdd.Tag == null)
+                        {
+                            frmAdd.Tag = 1;
+                            frmAdd.Controls.OfType<TextBox>().Single().Text = quNames.Dequeue();
+                            frmAdd.BeginInvoke(new Action(((Button)frmAdd.AcceptButton).PerformClick));
+                        }
+                        else if (frmAdd == null && frmList != null && intClicks == 2 - quNames.Count)
+                        {
+                            Button btn = frmList.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().First(b => b.Text == (++intClicks > 2 ? "Close" : "Add"));
+                            frmList.BeginInvoke(new Action(btn.PerformClick));
+                        }
+                    };
+                    tmr.Start();
+                    Run(frm.Show);
+                    CtlSSComboList cbo = Ctl<CtlSSComboList>(frm, "cboPersonChurchMembershipCode");
+                    Run(() => typeof(CtlSSComboBox).GetMethod("btnEditComboItems_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(cbo, new object[] { cbo, EventArgs.Empty }));
+                    cbo.ComboBoxControl.SelectedItem = cbo.ComboBoxControl.Items.Cast<KeyValuePair<int, string>>().Single(kvp => kvp.Value == "Honorary");
+                    Run(Ctl<CtlSSButton>(frm, "btnFormSave").PerformClick);
+                }
+                Assert.Equal("Associate 5|Honorary 6", db.Run("SELECT group_concat(DisplayText || ' ' || CAST(CodeNumber AS INT), '|') FROM (SELECT * FROM ComboOption WHERE HelpContextID = 2040193 AND DisplayText <> 'Visitor' ORDER BY CodeNumber)"));
+                using (var frm = new frmM_PersonHouseholdEdit(0, 1))
+                {
+                    Run(frm.Show);
+                    Assert.Equal("Honorary", Ctl<CtlSSComboList>(frm, "cboPersonChurchMembershipCode").ComboBoxControl.Text);
+                }
+            }
+        }
+
         // A person with no participation stored: the pick of the list's first item (the one Visitor is) shows it,
         // and Save stores it.
         [Fact]

@@ -77,7 +77,7 @@ namespace ShepherdsStaffCentral
                 DimTheControl(true);
 
                 using (var f = new frmU_ComboItemMaintenance(mintComboID, cboOptions.Items.Cast<object>().Select(x => x is KeyValuePair<string, int> kv ? new KeyValuePair<int, string>(kv.Value, kv.Key)
-                    : x is KeyValuePair<int, string> kvi ? kvi : new KeyValuePair<int, string>(0, x.ToString())).ToList()))
+                    : x is KeyValuePair<int, string> kvi ? kvi : new KeyValuePair<int, string>(0, x.ToString())).ToList(), NewCodeNumber()))
                 {
                     //Calculate the proper location for the frmU_ComboItemMaintenance window relevant to the position of the editButton.
                     //Without doing this, the window would pop up relative to the parent control offset, but TO THE LEFT of the parent control,

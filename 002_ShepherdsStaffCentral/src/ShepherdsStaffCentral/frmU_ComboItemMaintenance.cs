@@ -17,10 +17,13 @@ namespace ShepherdsStaffCentral
         private readonly int mintComboID;
         private readonly ListBox lboItems = new ListBox { Dock = DockStyle.Fill, IntegralHeight = false, Sorted = true };
         private bool mbChanged;
+        /// <summary>The code number of the next choice added: 0, or the list's own, counted up for each.</summary>
+        private int mintNewCodeNumber;
 
-        public frmU_ComboItemMaintenance(int intComboID, List<KeyValuePair<int, string>> lstItems)
+        public frmU_ComboItemMaintenance(int intComboID, List<KeyValuePair<int, string>> lstItems, int intNewCodeNumber = 0)
         {
             mintComboID = intComboID;
+            mintNewCodeNumber = intNewCodeNumber;
             Text = "Edit the choices";
             ClientSize = new Size(320, 360);
             FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -57,7 +60,7 @@ namespace ShepherdsStaffCentral
                             opt.HelpContextID = mintComboID;
                             opt.DisplayText = strNewText;
                             opt.CodeText = string.Empty;
-                            opt.CodeNumber = 0;
+                            opt.CodeNumber = mintNewCodeNumber > 0 ? mintNewCodeNumber++ : 0;
                             opt.DB_Insert(cnn, false, null);
                         }
                     }
