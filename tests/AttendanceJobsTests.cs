@@ -405,5 +405,42 @@ namespace Tests
             }
             Assert.Equal("135|120|15|52", db.Run("SELECT TotalType1 || '|' || TotalType1NonV || '|' || TotalType1V || '|' || EventsType1 FROM AttendanceYearSummary WHERE [Year] = 2025"));
         }
+
+        // Batches > Add visitor with an address: the postal export, Who as it opens (everyone except removed), exports it.
+        [Fact]
+        public void QuickAddVisitor_AddressIsExportedByThePostalExport()
+        {
+            using StaffDatabase db = new StaffDatabase();
+            using (var frm = new frmU_VisitorQuickAdd())
+            {
+                frm.Show();
+                Field<CtlSSTextBox>(frm, "txtLastName").Text = "Jones";
+                Field<CtlSSTextBox>(frm, "txtFirstName").Text = "Ann";
+                Field<CtlSSTextBox>(frm, "txtAddress1").Text = "12 Elm Street";
+                Field<CtlSSComboList>(frm, "cboCity").ComboBoxText = "Springfield";
+                Field<CtlSSTextBox>(frm, "txtState").Text = "IL";
+                Field<CtlSSTextBox>(frm, "txtZipCode").Text = "62701";
+                Field<CtlSSButton>(frm, "btnSave").PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            string strFile = Path.Combine(db.Dir, "po.csv");
+            using (var frm = new frmU_POExportImport())
+            {
+                frm.Show();
+                WithDialogs(() => frm.GetType().GetMethod("btnExport_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty }), f =>
+                {
+                    if (f.Tag != null) return;
+                    f.Tag = 1;
+                    if (f.GetType().Name != "DialogForm") { f.BeginInvoke(new Action(f.Close)); return; }
+                    var ctls = new System.Collections.Generic.List<Control>();
+                    void Walk(Control c) { foreach (Control x in c.Controls) { ctls.Add(x); Walk(x); } }
+                    Walk(f);
+                    ctls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = strFile;
+                    f.BeginInvoke(new Action(ctls.OfType<Button>().Single(b => b.Text == "Save").PerformClick));
+                });
+            }
+            string strExported = File.ReadAllText(strFile);
+            Assert.True(strExported.Contains("\"12 Elm Street\",\"\",\"Springfield\""), strExported);
+        }
     }
 }

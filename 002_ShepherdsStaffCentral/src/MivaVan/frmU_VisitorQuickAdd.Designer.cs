@@ -338,6 +338,12 @@ namespace ShepherdsStaffCentral
 
                 clsHousehold.EmailAddress = txtEmail.Text.TrimSpacesOrNull();
                 int iHouseID = clsHousehold.DB_Insert(cnn, true, trx);
+                // The address was saved before its household: it gets its owner now, as the household editor gives it.
+                if (clsHousehold.PrimaryAddressID > 0)
+                {
+                    clsAddr.SourceHouseID = iHouseID;
+                    clsAddr.DB_Update(cnn, clsHousehold.PrimaryAddressID, trx);
+                }
 
                 // Save the head
                 clsPerson.HouseID = iHouseID;
