@@ -353,6 +353,26 @@ namespace Tests
             }
         }
 
+        // Actions, chosen from Tools / Settings: the second action opens the Funds grid and its add dialog.
+        [Fact]
+        public void Actions_FromToolsTabOpenTheFundsGridAndItsAddDialog()
+        {
+            using (var frm = new frmSS_Contributions(0))
+            using (var tmr = new Timer { Interval = 100 })
+            {
+                frm.Show();
+                Find<TabControl>(frm, "tabSS_Contributions").SelectedIndex = 3;
+                Application.DoEvents();
+                bool bOpened = false;
+                tmr.Tick += delegate { foreach (Form f in Application.OpenForms.OfType<frmC_FundAddEdit>().ToList()) { bOpened = true; f.Close(); } };
+                tmr.Start();
+                Find<ComboBox>(frm, "cboActions").SelectedIndex = 1;
+
+                Assert.True(bOpened);
+                Assert.Equal(new[] { 0, 1 }, new[] { Find<TabControl>(frm, "tabSS_Contributions").SelectedIndex, Find<TabControl>(frm, "tabGiving").SelectedIndex });
+            }
+        }
+
         // Tools / Settings > Other settings > Save stores the ticked box; after a restart (the settings read again) it is ticked.
         [Fact]
         public void OtherSettings_SavedBoxIsTickedAgainAfterARestart()

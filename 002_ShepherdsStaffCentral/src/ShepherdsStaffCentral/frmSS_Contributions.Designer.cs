@@ -776,34 +776,34 @@ namespace ShepherdsStaffCentral
                 {
                     case 100:
                         {
-                            SwitchToDataGridView(210);
+                            SwitchToDataGridView(310);
                             grdOffBatch.Button_Add.PerformClick();
                             break;
                         }
 
                     case 101:
                         {
-                            SwitchToDataGridView(211);
+                            SwitchToDataGridView(311);
                             grdFunds.Button_Add.PerformClick();
                             break;
                         }
 
                     case 102:
                         {
-                            SwitchToDataGridView(221);
+                            SwitchToDataGridView(321);
                             grdByContributorYear.Button_Add.PerformClick();
                             break;
                         }
 
                     case 110:
                         {
-                            SwitchToDataGridView(212);
+                            SwitchToDataGridView(312);
                             break;
                         }
 
                     case 111:
                         {
-                            SwitchToDataGridView(213);
+                            SwitchToDataGridView(313);
                             break;
                         }
 
