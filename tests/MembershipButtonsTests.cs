@@ -30,7 +30,7 @@ namespace Tests
         }
 
         // Clicks the button and hands the first form of type T that opens to the reader, then closes it.
-        private static void ClickAndRead<T>(Button btn, Action<T> read) where T : Form
+        internal static void ClickAndRead<T>(Button btn, Action<T> read) where T : Form
         {
             bool bSeen = false;
             using (var tmr = new Timer { Interval = 200 })
