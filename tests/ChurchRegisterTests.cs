@@ -15,6 +15,7 @@ namespace Tests
     // Membership > Church Register: the record dialogs, as the register's Add button opens them.
     public class ChurchRegisterTests
     {
+        // Weddings > Add: the wife's residence is filled from the person picked; each person is saved beside own name.
         [Fact]
         public void WeddingAdd_FillsTheResidenceOfThePersonPickedAndSaves()
         {
@@ -37,7 +38,7 @@ namespace Tests
                 Ctl<CtlSSButton>(frm, "btnSave").PerformClick();
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
-            Assert.Equal("Smith, John|Smith, Mary|12 Oak St Springfield, IL 62701|2020-06-15", Scalar(strDb, "SELECT PersonName1 || '|' || PersonName2 || '|' || PersonResidence2 || '|' || substr(EventDate, 1, 10) FROM ChurchRegisterWedding"));
+            Assert.Equal("Smith, John|Smith, Mary|1|2|12 Oak St Springfield, IL 62701|2020-06-15", Scalar(strDb, "SELECT PersonName1 || '|' || PersonName2 || '|' || Person1ID || '|' || Person2ID || '|' || PersonResidence2 || '|' || substr(EventDate, 1, 10) FROM ChurchRegisterWedding"));
             File.Delete(strDb);
         }
 

@@ -530,12 +530,12 @@ namespace ShepherdsStaffCentral
                 // load class
                 if (cboWifeName.SelectedIndex > -1)
                 {
-                    cls.Person1ID = ((KeyValuePair<int, string>)cboWifeName.SelectedItem).Key;
+                    cls.Person2ID = ((KeyValuePair<int, string>)cboWifeName.SelectedItem).Key;
                 }
 
                 if (cboHusbandName.SelectedIndex > -1)
                 {
-                    cls.Person2ID = ((KeyValuePair<int, string>)cboHusbandName.SelectedItem).Key;
+                    cls.Person1ID = ((KeyValuePair<int, string>)cboHusbandName.SelectedItem).Key;
                 }
 
                 cls.PersonName2 = cboWifeName.Text.TrimSpacesOrNull();
