@@ -240,6 +240,64 @@ namespace Tests
             }
         }
 
+        // The editor's button and the rows (the columns named, joined by "|") of the grid in the window it opens.
+        static List<string> RowsShown<T>(Form frm, string strButton, string strGrid, params string[] astrCols) where T : Form
+        {
+            List<string> lstRows = null;
+            Run(() => MembershipButtonsTests.ClickAndRead<T>(Ctl<CtlSSButton>(frm, strButton), f => lstRows = Ctl<CtlSSDataGrid>(f, strGrid).DataGridViewControl.Rows
+                .Cast<DataGridViewRow>().Select(r => string.Join("|", astrCols.Select(c => r.Cells[c].Value))).ToList()));
+            return lstRows;
+        }
+
+        // Household > All phone numbers: the household's address phones and its people's, each with whose it is;
+        // an archived person's and another household's are left out.
+        [Fact]
+        public void AllPhoneNumbers_ShowsTheHouseholdsAndItsPeoples()
+        {
+            using (var db = Smiths())
+            using (var frm = new frmM_PersonHouseholdEdit(1, 1))
+            {
+                db.Run("UPDATE People SET WorkPhone = '555-0123', WorkPhoneIsPrivate = -1 WHERE PersonID = 2");
+                db.Run("INSERT INTO People (PersonID, HouseID, FirstName, LastName, CellPhone, ArchivalDateTime) VALUES (3, 1, 'Old', 'Smith', '555-0133', '2020-01-01 00:00:00')");
+                db.Run("INSERT INTO People (PersonID, HouseID, FirstName, LastName, CellPhone) VALUES (4, 2, 'Ann', 'Brown', '555-0144')");
+                Run(frm.Show);
+                Assert.Equal(new[] { "555-0100|False|Primary address phone 1|Smith", "555-0111|False|Cell phone|Smith, John", "555-0122|False|Cell phone|Smith, Mary", "555-0123|True|Work phone|Smith, Mary" },
+                    RowsShown<frmU_GenericGrid>(frm, "btnHouseholdContactAllPhoneNumbers", "grdGeneric", "PhNumber", "IsPrivate", "PhType", "PersonName"));
+            }
+        }
+
+        // Person > Church > View church register: each kind of record of the person, by person or by register number.
+        [Fact]
+        public void ViewChurchRegister_ListsThePersonsRecordsOfEachKind()
+        {
+            using (var db = Smiths())
+            using (var frm = new frmM_PersonHouseholdEdit(0, 2))
+            {
+                db.Run("UPDATE People SET RegisterNumber = 'R2' WHERE PersonID = 2");
+                db.Run("INSERT INTO ChurchRegisterBaptism (RegisterID, PersonID, EventDate) VALUES (1, 2, '2000-01-02 00:00:00')");
+                db.Run("INSERT INTO ChurchRegisterConfirm (RegisterID, PersonRegisterNumber, EventDate) VALUES (1, 'R2', '2014-05-04 00:00:00')");
+                db.Run("INSERT INTO ChurchRegisterWedding (RegisterID, Person1ID, Person2ID, PersonRegisterNumber2, EventDate) VALUES (1, 1, 2, 'R2', '2020-06-15 00:00:00')");
+                db.Run("INSERT INTO ChurchRegisterFuneral (RegisterID, PersonID, EventDate) VALUES (1, 1, '2024-03-01 00:00:00')");
+                Run(frm.Show);
+                Assert.Equal(new[] { "2020-06-15|Wedding", "2014-05-04|Church defined 1", "2000-01-02|Baptism" },
+                    RowsShown<frmU_GenericGrid>(frm, "btnPersonChurchViewChurchRegister", "grdGeneric", "EventDate", "EventType").Select(r => DateTime.Parse(r.Split('|')[0]).ToString("yyyy-MM-dd") + "|" + r.Split('|')[1]));
+            }
+        }
+
+        // Person > Church > Activities, skills and training: each row's category and other information.
+        [Fact]
+        public void Ast_ShowsCategoryAndOther()
+        {
+            using (var db = Smiths())
+            using (var frm = new frmM_PersonHouseholdEdit(0, 1))
+            {
+                db.Run("INSERT INTO Activity (ActivityID, PersonID, Activity, Participation, Office) VALUES (1, 1, 'Choir', 'Member', 'Treasurer')");
+                db.Run("INSERT INTO Skill (SkillID, PersonID, Skill, Category) VALUES (1, 1, 'Piano', 'Music')");
+                Run(frm.Show);
+                Assert.Equal(new[] { "Choir|Member|Treasurer", "Piano|Music|" }, RowsShown<frmM_ASTGridPersonEdit>(frm, "btnPersonChurchAST", "grdAST", "ListName", "ListCategory", "ListInfo"));
+            }
+        }
+
         // Adding an attachment records it and hands back its new AttachmentID (SELECT @@IDENTITY).
         [Fact]
         public void AttachmentAdd_HandsBackTheNewAttachment()
