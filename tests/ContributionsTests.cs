@@ -334,6 +334,23 @@ namespace Tests
             }
         }
 
+        // Summaries > By year and month counts each year's contributors once, and those who gave on a pledge.
+        [Fact]
+        public void ByYearMonthSummary_CountsTheYearsDistinctContributors()
+        {
+            Sql("INSERT INTO Contributions (ContributorID, PledgeID, FundID, ContributionDate, ContributionMonth, ContributionYear, ContributionAmount) VALUES " +
+                "(1, 1, 1, #3/1/2026#, 3, 2026, 50), (1, 1, 1, #4/5/2026#, 4, 2026, 50), (1, 0, 2, #5/3/2026#, 5, 2026, 20), (2, 0, 1, #5/3/2026#, 5, 2026, 10), (3, 0, 1, #6/1/2025#, 6, 2025, 30)");
+            using (var frm = new frmSS_Contributions(0))
+            {
+                frm.Show();
+                Find<TabControl>(frm, "tabSS_Contributions").SelectedIndex = 1;
+                Find<TabControl>(frm, "tabSummaries").SelectedIndex = 4;
+                Application.DoEvents();
+                Assert.Equal("2026 Total given 2|2026 Not from pledges 1|2026 From pledges 1|2025 Total given 1|2025 Not from pledges 1|2025 From pledges 0",
+                    string.Join("|", Find<CtlSSDataGrid>(frm, "grdByYearMonth").DataGridViewControl.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ContribYear"].Value + " " + r.Cells["SummaryType"].Value + " " + r.Cells["ContributorCount"].Value)));
+            }
+        }
+
         // A view saved from the Funds grid opens the Funds grid, from another tab, with its search.
         [Fact]
         public void MyViews_SavedFundsViewOpensTheFundsGridWithItsSearch()
