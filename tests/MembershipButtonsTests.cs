@@ -155,22 +155,35 @@ namespace Tests
             Assert.Equal("Smith|12 Elm Street", Scalar(SS_Project.Cls_Project.ReportDbLocation, "SELECT HHName & '|' & MailingAddress FROM Rpt_PersonRecord"));
         }
 
-        // Tools / Settings > View the person archive > Start: the archive window lists the archived person.
+        // Tools / Settings > View the person archive > Start: the archive window lists the archived person, and its
+        // record print gives her; the household record print of the Smiths leaves her out.
         [Fact]
         public void ToolsViewArchive_ListsTheArchivedPerson()
         {
-            Exec(CreateDatabaseWithMembers(), "UPDATE People SET ArchivalDateTime = '2024-01-01 00:00:00' WHERE PersonID = 2");
+            Exec(CreateDatabaseWithMembers(), "UPDATE People SET ArchivalDateTime = '2024-01-01 00:00:00', HouseholdPosition = 0 WHERE PersonID = 2");
             using (var frm = OpenMembership())
             {
                 List<string> lstNames = null;
-                Assert.Equal(new[] { "Smith, John" }, Ctl<CtlSSDataGrid>(frm, "grdPeople").DataGridViewControl.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["PersonNameLF"].Value));
+                var lstPrinted = new List<object>();
+                CtlSSDataGrid grdPeople = Ctl<CtlSSDataGrid>(frm, "grdPeople");
+                Assert.Equal(new[] { "Smith, John" }, grdPeople.DataGridViewControl.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["PersonNameLF"].Value));
                 Ctl<CtlSSTabControl>(frm, "tabSS_Membership").SelectedIndex = 4;
                 Application.DoEvents();
                 Ctl<RadioButton>(frm, "rdoTools_Archives").Checked = true;
-                ClickAndRead<frmM_ArchivedData>(Ctl<CtlSSButton>(frm, "btnToolsOK"),
-                    f => lstNames = Ctl<CtlSSDataGrid>(f, "grdArchived").DataGridViewControl.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["PersonNameLF"].Value).ToList());
+                ClickAndRead<frmM_ArchivedData>(Ctl<CtlSSButton>(frm, "btnToolsOK"), f =>
+                {
+                    CtlSSDataGrid grdArchived = Ctl<CtlSSDataGrid>(f, "grdArchived");
+                    lstNames = grdArchived.DataGridViewControl.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["PersonNameLF"].Value).ToList();
+                    foreach (bool bArchived in new[] { true, false })
+                    {
+                        Assert.NotNull(SS_Reporting.CreateReportWorkTable_PersonHHRecord("Rpt_PersonRecord"));
+                        Assert.True(SS_Reporting.FillReportWorkTable_PersonHHRecord(bArchived ? "P" : "H", ref bArchived ? ref grdArchived : ref grdPeople, "Rpt_PersonRecord", true, bArchived, bArchived ? 2 : 1, false, false, false, false, false));
+                        lstPrinted.Add(Scalar(SS_Project.Cls_Project.ReportDbLocation, "SELECT group_concat(PersonID) FROM Rpt_PersonRecord"));
+                    }
+                });
                 frm.Close();
                 Assert.Equal(new[] { "Smith, Mary" }, lstNames);
+                Assert.Equal(new object[] { "2", "1" }, lstPrinted);
             }
         }
 

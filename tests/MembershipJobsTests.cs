@@ -444,19 +444,46 @@ namespace Tests
             }
         }
 
-        // Ministry > Inactivity and Participation: the adult current members with no attendance or gifts are listed.
+        // Ministry > Inactivity and Participation: the adult current members with no attendance or gifts are listed, not
+        // the archived one (Ann).
         [Theory]
         [InlineData(2, "grdInactivity")]
         [InlineData(5, "grdActivity")]
         public void MinistryGrids_ListTheCurrentMembers(int intPage, string strGrid)
         {
-            Exec(CreateDatabaseWithMembers(), "UPDATE People SET BirthDate = '1970-01-01 00:00:00'");
+            string strDb = CreateDatabaseWithMembers();
+            Exec(strDb, "INSERT INTO People (PersonID, HouseID, HouseholdPosition, FirstName, LastName, IsMember, ChurchParticipation, ArchivalDateTime) VALUES (3, 1, 0, 'Ann', 'Smith', -1, 'Active', '2024-01-01 00:00:00')");
+            Exec(strDb, "UPDATE People SET BirthDate = '1970-01-01 00:00:00'");
             using (var frm = OpenMembership())
             {
                 Ctl<CtlSSTabControl>(frm, "tabSS_Membership").SelectedIndex = 1;
                 Ctl<CtlSSTabControl>(frm, "tabMinistry").SelectedIndex = intPage;
                 Application.DoEvents();
                 Assert.Equal(new[] { "Smith, John", "Smith, Mary" }, Ctl<CtlSSDataGrid>(frm, strGrid).DataGridViewControl.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["PersonNameLF"].Value).OrderBy(s => s));
+                frm.Close();
+            }
+        }
+
+        // Ministry > Follow-up, attendance more than once: the members who attended are listed, not the archived one (Ann).
+        [Fact]
+        public void FollowUp_ListsTheMembersWhoAttended()
+        {
+            using (var db = new StaffDatabase())   // the attendance is read from the database the INI names
+            using (var frm = OpenMembership())
+            {
+                db.Run("INSERT INTO Households (HouseID, HouseholdName) VALUES (1, 'Smith')");
+                db.Run("INSERT INTO People (PersonID, HouseID, HouseholdPosition, FirstName, LastName, IsMember, ChurchParticipation, ArchivalDateTime) VALUES " +
+                    "(1, 1, 1, 'John', 'Smith', -1, 'Active', NULL), (2, 1, 2, 'Mary', 'Smith', -1, 'Active', NULL), (3, 1, 0, 'Ann', 'Smith', -1, 'Active', '2024-01-01 00:00:00')");
+                db.Run("INSERT INTO AttendanceDetail (PersonID, EventID, [Date], Type1) SELECT PersonID, 1, d, -1 FROM People, (SELECT '2023-03-05 00:00:00' AS d UNION SELECT '2023-03-12 00:00:00')");
+                Ctl<CtlSSTabControl>(frm, "tabSS_Membership").SelectedIndex = 1;
+                Ctl<CtlSSTabControl>(frm, "tabMinistry").SelectedIndex = 3;
+                Application.DoEvents();
+                var cboWho = Ctl<ComboBox>(frm, "cboFollowUpWho");
+                cboWho.SelectedIndex = cboWho.FindStringExact("All members");
+                Ctl<ComboBox>(frm, "cboFollowUpWith").SelectedIndex = 2;   // Attendance
+                Ctl<NumericUpDown>(frm, "updnFollowUpTimesAtt").Value = 1;
+                Ctl<CtlSSButton>(frm, "btnFollowUp_Find").PerformClick();
+                Assert.Equal(new[] { "Smith, John", "Smith, Mary" }, Ctl<CtlSSDataGrid>(frm, "grdFollowUp").DataGridViewControl.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["PersonNameLF"].Value).OrderBy(s => s));
                 frm.Close();
             }
         }

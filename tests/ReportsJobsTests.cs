@@ -94,6 +94,40 @@ namespace Tests
             }
         }
 
+        // An archived current member (Ann, of the Jones household archived after her) gets no person or household
+        // label, is not counted on the dashboard and is not offered by the baptism dialog.
+        [Fact]
+        public void ArchivedPerson_LeftOutOfTheLabelsTheDashboardAndThePersonPicker()
+        {
+            string strDb = CreateDatabaseWithMembers();
+            Exec(strDb, "INSERT INTO Households (HouseID, HouseholdName, MailingAddressID, ArchivalDateTime) VALUES (2, 'Jones', 1, '2024-01-01 00:00:00')");
+            Exec(strDb, "INSERT INTO People (PersonID, HouseID, HouseholdPosition, FirstName, LastName, IsMember, ChurchParticipation, ArchivalDateTime) VALUES (3, 2, 0, 'Ann', 'Jones', -1, 'Active', '2024-01-01 00:00:00')");
+            var lstLabels = new List<string>();
+            using (var frm = new frmR_Labels(0))
+            {
+                frm.Show();
+                Assert.NotNull(SS_Labels.CreateWorkTableForMailingLabels("MailingLabelsReport"));
+                MethodInfo fill = typeof(frmR_Labels).GetMethod("FillWorkTableForMailingLabels", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (var addressee in new[] { SS_Labels.geLabelAddressee.PersonFirstLast, SS_Labels.geLabelAddressee.HHAddresseeStyle1 })
+                {
+                    Assert.True((bool)fill.Invoke(frm, new object[] { addressee == SS_Labels.geLabelAddressee.HHAddresseeStyle1, (int)addressee, 0 }));
+                    lstLabels.Add((string)Scalar(SS_Project.Cls_Project.ReportDbLocation, "SELECT group_concat(LabelLine1, ', ') FROM (SELECT LabelLine1 FROM MailingLabelsReport ORDER BY LabelLine1)"));
+                }
+            }
+            Assert.Equal(new[] { "John Smith, Mary Smith", "Smith Residence" }, lstLabels);
+            using (var frm = new frmR_Dashboard(0, false))
+            {
+                frm.Show();
+                Assert.Equal("Current members  (2)", Ctl<RadioButton>(frm, "rdoM_Count_CurrentMembers").Text);
+            }
+            using (var frm = new frmM_CR_Baptism((byte)SS_UI.AddEditMode.Add))
+            {
+                frm.Show();
+                var cboPeople = (ComboBox)typeof(frmM_CR_RecordAddEdit).GetField("cboPeople", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+                Assert.Equal(new[] { "Smith, John", "Smith, Mary" }, cboPeople.Items.Cast<KeyValuePair<int, string>>().Select(kvp => kvp.Value));
+            }
+        }
+
         // On a fresh database (its own visitor definition), the dashboard opens without an error, and Counts > At least
         // 1 visitor lists the household with its two home phones (HouseholdAndContactSource_vw).
         [Fact]

@@ -46,4 +46,5 @@ SELECT p.*,
   (SELECT ifnull(x.City, '') || ', ' || ifnull(x.State, '') || ' ' || ifnull(x.PostalCode, '') FROM Addresses AS x WHERE x.AddressID = p.AlternateAddress2ID) AS PersonAlt2CityStatePostal,
   (SELECT x.Country FROM Addresses AS x WHERE x.AddressID = p.AlternateAddress2ID) AS PersonAlt2Country,
   (SELECT x.PostalCode FROM Addresses AS x WHERE x.AddressID = p.AlternateAddress2ID) AS PersonAlt2PostalCode
-FROM People AS p LEFT JOIN Households AS h ON p.HouseID = h.HouseID;
+FROM People AS p LEFT JOIN Households AS h ON p.HouseID = h.HouseID
+WHERE p.ArchivalDateTime IS NULL;

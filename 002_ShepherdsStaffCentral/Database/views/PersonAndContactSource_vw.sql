@@ -45,4 +45,4 @@ SELECT p.*,
 FROM ((((People AS p LEFT JOIN Households AS h ON p.HouseID = h.HouseID)
   LEFT JOIN Addresses AS ha1 ON ha1.AddressID = h.AlternateAddress1ID) LEFT JOIN Addresses AS ha2 ON ha2.AddressID = h.AlternateAddress2ID)
   LEFT JOIN Addresses AS pa1 ON pa1.AddressID = p.AlternateAddress1ID) LEFT JOIN Addresses AS pa2 ON pa2.AddressID = p.AlternateAddress2ID
-WHERE p.PersonID > 0;
+WHERE p.PersonID > 0 AND p.ArchivalDateTime IS NULL;
