@@ -25,7 +25,7 @@ namespace ShepherdsStaffCentral
             mintComboID = intComboID;
             mintNewCodeNumber = intNewCodeNumber;
             Text = "Edit the choices";
-            ClientSize = new Size(320, 360);
+            ClientSize = new Size(340, 360);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MinimizeBox = MaximizeBox = false;
             lboItems.Items.AddRange(lstItems.Select(x => (object)x.Value).ToArray());
