@@ -1,9 +1,9 @@
 -- SQLite types a UNION's columns as its last SELECT declares them: the address phones' (IsPrivate YESNO) come last.
 CREATE VIEW [AllPhoneNumbersSource_vw] AS
-SELECT HouseID, PersonID, CellPhone AS PhNumber, CellPhoneIsPrivate AS IsPrivate, 'Cell phone' AS PhType, PersonName, CellPhoneDescription AS PhDesc, 4 AS SortOrder FROM PersonAndContactSource_vw WHERE CellPhone <> '' AND ArchivalDateTime IS NULL
-UNION ALL SELECT HouseID, PersonID, WorkPhone, WorkPhoneIsPrivate, 'Work phone', PersonName, WorkPhoneDescription, 5 FROM PersonAndContactSource_vw WHERE WorkPhone <> '' AND ArchivalDateTime IS NULL
-UNION ALL SELECT HouseID, PersonID, EmergencyPhone1, 0, 'Emergency phone 1', PersonName, EmergencyPhone1Description, 6 FROM PersonAndContactSource_vw WHERE EmergencyPhone1 <> '' AND ArchivalDateTime IS NULL
-UNION ALL SELECT HouseID, PersonID, EmergencyPhone2, 0, 'Emergency phone 2', PersonName, EmergencyPhone2Description, 6 FROM PersonAndContactSource_vw WHERE EmergencyPhone2 <> '' AND ArchivalDateTime IS NULL
+SELECT HouseID, PersonID, CellPhone AS PhNumber, CellPhoneIsPrivate AS IsPrivate, 'Cell phone' AS PhType, PersonName, CellPhoneDescription AS PhDesc, 4 AS SortOrder FROM PersonAndContactSource_vw WHERE CellPhone <> ''
+UNION ALL SELECT HouseID, PersonID, WorkPhone, WorkPhoneIsPrivate, 'Work phone', PersonName, WorkPhoneDescription, 5 FROM PersonAndContactSource_vw WHERE WorkPhone <> ''
+UNION ALL SELECT HouseID, PersonID, EmergencyPhone1, 0, 'Emergency phone 1', PersonName, EmergencyPhone1Description, 6 FROM PersonAndContactSource_vw WHERE EmergencyPhone1 <> ''
+UNION ALL SELECT HouseID, PersonID, EmergencyPhone2, 0, 'Emergency phone 2', PersonName, EmergencyPhone2Description, 6 FROM PersonAndContactSource_vw WHERE EmergencyPhone2 <> ''
 UNION ALL SELECT h.HouseID, 0, a.Phone1, a.Phone1IsPrivate, iif(a.AddressID = h.PrimaryAddressID, 'Primary', iif(a.AddressID = h.AlternateAddress1ID, 'Alternate 1', 'Alternate 2')) || ' address phone 1', h.HouseholdName, a.Phone1Description, iif(a.AddressID = h.PrimaryAddressID, 1, iif(a.AddressID = h.AlternateAddress1ID, 2, 3))
 FROM Households AS h INNER JOIN Addresses AS a ON a.AddressID IN (h.PrimaryAddressID, h.AlternateAddress1ID, h.AlternateAddress2ID) WHERE a.Phone1 <> '' AND h.ArchivalDateTime IS NULL
 UNION ALL SELECT h.HouseID, 0, a.Phone2, a.Phone2IsPrivate, iif(a.AddressID = h.PrimaryAddressID, 'Primary', iif(a.AddressID = h.AlternateAddress1ID, 'Alternate 1', 'Alternate 2')) || ' address phone 2', h.HouseholdName, a.Phone2Description, iif(a.AddressID = h.PrimaryAddressID, 1, iif(a.AddressID = h.AlternateAddress1ID, 2, 3))
