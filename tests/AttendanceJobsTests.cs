@@ -53,11 +53,13 @@ namespace Tests
             }
         }
 
-        // Adding an attendance record through its add/edit form writes the row for the chosen person, event and date.
+        // Adding an attendance record through its add/edit form writes the row for the chosen person (an archived one
+        // is not offered), event and date.
         [Fact]
         public void AddAttendanceRecord_SavesTheRow()
         {
             using StaffDatabase db = CreateDatabase();
+            db.Run("INSERT INTO People (PersonID, HouseID, HouseholdPosition, LastName, FirstName, ArchivalDateTime) VALUES (8, 1, 2, 'Smith', 'Ann', '2024-01-01 00:00:00')");
 
             using (var frm = new frmA_AttendanceDetailAddEditCopy(0, (byte)SS_UI.AddEditMode.Add))
             {
@@ -65,6 +67,7 @@ namespace Tests
                 Application.DoEvents();
                 ComboBox cboPerson = Field<ComboBox>(frm, "cboPersonNames");
                 ComboBox cboEvent = Field<ComboBox>(frm, "cboEventNames");
+                Assert.Equal("Smith, Mary", Assert.Single(cboPerson.Items.Cast<SS_Data.SS_KeyValuePair>()).Value);
                 SS_UI.FindKeyInKeyValuePairComboBox(ref cboPerson, 7);
                 SS_UI.FindKeyInKeyValuePairComboBox(ref cboEvent, 3);
                 Field<CtlSSDateBox>(frm, "ctlDatebox1").DateBoxText = "3/1/2026";

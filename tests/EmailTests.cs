@@ -1,5 +1,6 @@
 extern alias ssc;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -52,6 +53,19 @@ namespace Tests
             Assert.True(session.Result.Contains("MAIL FROM:<office@grace.example>"), session.Result);
             Assert.True(session.Result.Contains("RCPT TO:<pastor@grace.example>"), session.Result);
             Assert.True(session.Result.Contains("Subject: Council meeting"), session.Result);
+        }
+
+        // E-mail > To: the people with an address are offered after the given entry, not an archived person.
+        [Fact]
+        public void SelectRecipients_OffersTheCurrentPeople()
+        {
+            using (var db = new StaffDatabase())
+            {
+                db.Run("INSERT INTO People (PersonID, FirstName, LastName, PersonalEmailAddress, ArchivalDateTime) VALUES (1, 'John', 'Smith', 'john@grace.example', NULL), (2, 'Ann', 'Smith', 'ann@grace.example', '2024-01-01 00:00:00')");
+                using (var frm = new frmU_Email_SelectRecipients(new System.Collections.Generic.List<string> { "Pastor\tPASTOR@GRACE.EXAMPLE" }))
+                    Assert.Equal(new[] { "Pastor\tPASTOR@GRACE.EXAMPLE", "John Smith".PadRight(35) + "\tJOHN@GRACE.EXAMPLE" },
+                        frm.Controls.OfType<System.Windows.Forms.CheckedListBox>().Single().Items.Cast<string>());
+            }
         }
     }
 }

@@ -483,6 +483,48 @@ namespace Tests
             }
         }
 
+        // Ministry > Touchpoints planned (0) and completed (1): Mary's touchpoint is listed, not the archived Ann's.
+        [Theory]
+        [InlineData(0, "grdTouchpointsPlanned")]
+        [InlineData(1, "grdTouchpointsCompleted")]
+        public void MinistryTouchpoints_ListTheCurrentPeoples(int intPage, string strGrid)
+        {
+            string strDb = CreateDatabaseWithMembers();
+            Exec(strDb, "INSERT INTO People (PersonID, HouseID, HouseholdPosition, FirstName, LastName, ArchivalDateTime) VALUES (3, 1, 0, 'Ann', 'Smith', '2024-01-01 00:00:00')");
+            Exec(strDb, "INSERT INTO Touchpoints (HouseID, PersonID, PlannedDateTime, CompletedDateTime) SELECT 0, PersonID, '2026-12-20 00:00:00', iif(" + intPage + ", '2026-12-21 00:00:00', NULL) FROM People WHERE PersonID > 1");
+            using (var frm = OpenMembership())
+            {
+                Ctl<CtlSSTabControl>(frm, "tabSS_Membership").SelectedIndex = 1;
+                Ctl<CtlSSTabControl>(frm, "tabMinistry").SelectedIndex = intPage;
+                Application.DoEvents();
+                Assert.Equal("Smith, Mary", Assert.Single(Ctl<CtlSSDataGrid>(frm, strGrid).DataGridViewControl.Rows.Cast<DataGridViewRow>()).Cells["ContactName"].Value);
+                frm.Close();
+            }
+        }
+
+        // John archived, Tom the new head: the Households grid and the household editor's header count and name the
+        // current people only.
+        [Fact]
+        public void Households_CountAndNameTheCurrentPeople()
+        {
+            string strDb = CreateDatabaseWithMembers();
+            Exec(strDb, "UPDATE People SET ArchivalDateTime = '2024-01-01 00:00:00' WHERE PersonID = 1");
+            Exec(strDb, "INSERT INTO People (PersonID, HouseID, HouseholdPosition, FirstName, LastName, IsMember, ChurchParticipation) VALUES (3, 1, 1, 'Tom', 'Smith', -1, 'Active')");
+            using (var frm = OpenMembership())
+            {
+                Ctl<CtlSSTabControl>(frm, "tabPeople").SelectedIndex = 1;
+                Application.DoEvents();
+                DataGridViewRow row = Assert.Single(Ctl<CtlSSDataGrid>(frm, "grdHouseholds").DataGridViewControl.Rows.Cast<DataGridViewRow>());
+                Assert.Equal("Tom|2|2", row.Cells["HeadFirstName"].Value + "|" + row.Cells["NumberOfPeople"].Value + "|" + row.Cells["NumberOfCurrentMembers"].Value);
+                frm.Close();
+            }
+            using (var frm = new frmM_PersonHouseholdEdit(1, 1))
+            {
+                PersonHouseholdEditTests.Run(frm.Show);
+                Assert.Equal("2 members", Ctl<Control>(frm, "lblFormAgeOrMemberCount").Text);
+            }
+        }
+
         // Ministry > Follow-up, attendance more than once: the members who attended are listed, not the archived one (Ann).
         [Fact]
         public void FollowUp_ListsTheMembersWhoAttended()

@@ -197,7 +197,8 @@ namespace Tests
         }
 
         // The household tree: Show = Current member households lists the Smiths (members), not the Browns (a
-        // visitor); an archived household is in no list.
+        // visitor) nor the Grays (their only member archived); an archived household is in no list, an archived
+        // person in no count.
         [Fact]
         public void HouseholdTree_CurrentMemberHouseholds_ListsTheMembersHousehold()
         {
@@ -207,6 +208,9 @@ namespace Tests
                 db.Run("UPDATE People SET IsMember = -1, ChurchParticipation = 'Active', ReceivedBy = 'Transfer', ReceivedDate = '2020-01-05 00:00:00'");
                 db.Run("INSERT INTO Households (HouseID, HouseholdName, ArchivalDateTime) VALUES (2, 'Brown', NULL), (3, 'Gone', '2024-01-01 00:00:00')");
                 db.Run("INSERT INTO People (PersonID, HouseholdPosition, FirstName, HouseID, LastName, ChurchParticipation) VALUES (3, 1, 'Ann', 2, 'Brown', 'Visitor')");
+                db.Run("INSERT INTO Households (HouseID, HouseholdName) VALUES (4, 'Gray')");
+                db.Run("INSERT INTO People (PersonID, HouseholdPosition, FirstName, HouseID, LastName, IsMember, ChurchParticipation, ArchivalDateTime) VALUES " +
+                       "(4, 1, 'Pat', 4, 'Gray', -1, 'Active', '2024-01-01 00:00:00'), (5, 1, 'Sam', 4, 'Gray', 0, 'Visitor', NULL), (6, 3, 'Old', 1, 'Smith', -1, 'Active', '2024-01-01 00:00:00')");
                 string strMessage = null;   // "There are no households for this group!"
                 tmr.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) { strMessage = f.Text; f.Close(); } };
                 tmr.Start();
@@ -214,7 +218,7 @@ namespace Tests
                 {
                     Run(frm.Show);
                     TreeView tr = Ctl<TreeView>(frm, "trFormHouseholds");
-                    Assert.Equal("Smith (2)|Brown (1)", string.Join("|", tr.Nodes.Cast<TreeNode>().Select(n => n.Text)));
+                    Assert.Equal("Smith (2)|Brown (1)|Gray (1)", string.Join("|", tr.Nodes.Cast<TreeNode>().Select(n => n.Text)));
                     Run(() => Ctl<ComboBox>(frm, "cboFormTreeViewFilters").SelectedIndex = 1);
                     Assert.Equal("Smith (2)", string.Join("|", tr.Nodes.Cast<TreeNode>().Select(n => n.Text)));
                     Assert.Null(strMessage);

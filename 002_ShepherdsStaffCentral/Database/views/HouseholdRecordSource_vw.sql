@@ -1,6 +1,6 @@
 CREATE VIEW [HouseholdRecordSource_vw] AS
 SELECT h.*,
-  (SELECT COUNT(*) FROM People AS x WHERE x.HouseID = h.HouseID) AS NumberOfPeople,
+  (SELECT COUNT(*) FROM People AS x WHERE x.HouseID = h.HouseID AND x.ArchivalDateTime IS NULL) AS NumberOfPeople,
   iif(h.PrimaryPhoneSource = 0, (SELECT Phone1 FROM Addresses WHERE AddressID = h.PrimaryAddressID), (SELECT CellPhone FROM People WHERE PersonID = h.PrimaryPhoneSourceID)) AS HomePhone1,
   iif(h.SecondaryPhoneSource = 0, (SELECT Phone2 FROM Addresses WHERE AddressID = h.PrimaryAddressID), (SELECT CellPhone FROM People WHERE PersonID = h.SecondaryPhoneSourceID)) AS HomePhone2,
   (SELECT x.PersonID FROM People AS x WHERE x.HouseID = h.HouseID AND x.HouseholdPosition = 1 AND x.ArchivalDateTime IS NULL LIMIT 1) AS HeadPersonID,

@@ -21,4 +21,4 @@ SELECT t.*,
   (SELECT COUNT(*) FROM Touchpoints AS x WHERE x.TouchpointCategory = t.TouchpointCategory AND x.TouchpointBy = t.TouchpointBy) AS TouchpointCountsByCategoryMadeBy
 FROM (Touchpoints AS t LEFT JOIN People AS p ON t.PersonID = p.PersonID)
   LEFT JOIN Households AS h ON h.HouseID = iif(ifnull(t.PersonID, 0) > 0, p.HouseID, t.HouseID)
-WHERE t.CompletedDateTime IS NOT NULL;
+WHERE t.CompletedDateTime IS NOT NULL AND p.ArchivalDateTime IS NULL;

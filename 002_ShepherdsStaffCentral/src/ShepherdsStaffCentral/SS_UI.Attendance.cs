@@ -11,14 +11,14 @@ namespace ShepherdsStaffCentral
         public enum CBOlist : byte { Membership = 10, AttendanceEvent = 20 }
 
         /// <summary>
-        /// Fills the combo with SS_KeyValuePair items read from the open connection: people
+        /// Fills the combo with SS_KeyValuePair items read from the open connection: current people
         /// (PersonID, "Last, First") or attendance events (EventID, EventName), by name. With
         /// bIncludeBlank a (0, "") item comes first; intSelectID, when listed, is selected.
         /// </summary>
         public static void LoadCombo_WithRecords(in OleDbConnection cnn, ref ComboBox cbo, byte bytWhich, bool bIncludeBlank = false, int intSelectID = 0)
         {
             string strSQL = bytWhich == (byte)CBOlist.Membership
-                ? "SELECT PersonID, LastName & ', ' & FirstName AS FullName FROM " + SS_DB.T_People + " ORDER BY LastName, FirstName"
+                ? "SELECT PersonID, LastName & ', ' & FirstName AS FullName FROM " + SS_DB.T_People + " WHERE ArchivalDateTime IS NULL ORDER BY LastName, FirstName"
                 : "SELECT EventID, EventName FROM " + SS_DB.T_AttendanceEvent + " ORDER BY EventName";
             cbo.Items.Clear();
             cbo.ValueMember = SS_KeyFieldName;

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 namespace ShepherdsStaffCentral
 {
     /// <summary>
-    /// Picks the recipients of an e-mail from the people with a personal e-mail address and the
+    /// Picks the recipients of an e-mail from the current people with a personal e-mail address and the
     /// caller's entries, which start checked. Each entry reads "name (padded to 35)\tADDRESS";
     /// mlstEmailAddresses2Send2 holds the checked ones when the dialog closes.
     /// </summary>
@@ -32,7 +32,7 @@ namespace ShepherdsStaffCentral
             try
             {
                 using (OleDbConnection cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
-                using (OleDbCommand cmd = new OleDbCommand("SELECT FirstName, LastName, PersonalEmailAddress FROM People WHERE PersonalEmailAddress > '' ORDER BY LastName, FirstName;", cnn))
+                using (OleDbCommand cmd = new OleDbCommand("SELECT FirstName, LastName, PersonalEmailAddress FROM People WHERE PersonalEmailAddress > '' AND ArchivalDateTime IS NULL ORDER BY LastName, FirstName;", cnn))
                 {
                     cnn.Open();
                     using (OleDbDataReader rdr = cmd.ExecuteReader())
