@@ -288,6 +288,7 @@ namespace ShepherdsStaffCentral
             string retFileVal = "";
 
             FtpWebRequest ftpWebRequest = (FtpWebRequest)WebRequest.Create(mclsFTP.Server + "/" + mclsFTP.FileName);
+            ftpWebRequest.EnableSsl = true;
             ftpWebRequest.Credentials = new NetworkCredential(mclsFTP.uName(), mclsFTP.psw());
             using (FtpWebResponse ftpWebResponse = (FtpWebResponse)ftpWebRequest.GetResponse())
             {
