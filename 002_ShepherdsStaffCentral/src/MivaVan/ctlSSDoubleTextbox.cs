@@ -153,7 +153,7 @@ namespace ShepherdsStaffCentral
                 }
                 this.txtTextbox.Text = String.Format("{0:0." + (sbPlaceHolders.Length == 0 ? "##" : sbPlaceHolders.ToString()) + "}", d);
                 TextboxContent.Clear();
-                string value = txtTextbox.Text.Trim();
+                string value = txtTextbox.Text.Trim().Replace(System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator, "");
                 for (int i = 0; i < value.Length; i++)
                 {
                     char c = value[i];
