@@ -578,7 +578,7 @@ namespace ShepherdsStaffCentral
             this.btnRecalculate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnRecalculate.BackColor = System.Drawing.Color.Transparent;
             this.btnRecalculate.DefaultBorderColor = System.Drawing.Color.DarkGray;
-            this.btnRecalculate.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnRecalculate.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnRecalculate.DisplayFocusCues = false;
             this.btnRecalculate.FlatAppearance.BorderColor = System.Drawing.Color.DarkGray;
             this.btnRecalculate.FlatAppearance.MouseOverBackColor = System.Drawing.Color.WhiteSmoke;
@@ -596,6 +596,7 @@ namespace ShepherdsStaffCentral
             this.btnRecalculate.Text = "&Recalculate";
             this.btnRecalculate.UseMouseOverBackColorAsSet = false;
             this.btnRecalculate.UseVisualStyleBackColor = false;
+            this.btnRecalculate.Click += new System.EventHandler(this.AddDecimals);
             // 
             // txtTotalOffering
             // 
