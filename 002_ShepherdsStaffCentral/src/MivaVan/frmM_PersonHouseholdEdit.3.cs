@@ -565,10 +565,9 @@ namespace ShepherdsStaffCentral
         {
             trFormHouseholds.BeginUpdate();
             trFormHouseholds.ExpandAll();
-            // The index of the selected node is looked up among the top-level nodes. For a person
-            // node, that shows whichever household has the same index as the person, not the
-            // person's own household.
-            trFormHouseholds.Nodes![trFormHouseholds.SelectedNode!.Index].EnsureVisible();
+            // The index of the selected household node is looked up among the top-level nodes.
+            // For a person node, the person's own household is used.
+            trFormHouseholds.Nodes![(trFormHouseholds.SelectedNode!.Parent ?? trFormHouseholds.SelectedNode).Index].EnsureVisible();
             trFormHouseholds.EndUpdate();
         }
 
@@ -871,9 +870,9 @@ namespace ShepherdsStaffCentral
                 if (cboFormTreeViewFilters.SelectedIndex == 5)
                 {
                     iErrPoint = 15;
-                    if (clsHousehold.IDType != 1)
+                    if (clsHousehold.IDType == 1)
                     {
-                        bDataRemains = false;
+                        bDataRemains = true;
                     }
                 }
                 else
