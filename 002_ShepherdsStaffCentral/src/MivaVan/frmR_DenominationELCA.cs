@@ -1416,8 +1416,8 @@ namespace ShepherdsStaffCentral
                     var r = new SS_DenominationReport.AnniversaryELCA();
                     // gdteBegin and gdteEnd are shared statics. PrintReport builds its title and
                     // subtitle from them, so printing relies on this method having run first.
-                    SS_DenominationReport.gdteBegin = Convert.ToDateTime("01/01/" + updnReportingYear.Value.ToString());
-                    SS_DenominationReport.gdteEnd = Convert.ToDateTime("12/31/" + updnReportingYear.Value.ToString());
+                    SS_DenominationReport.gdteBegin = new DateTime((int)updnReportingYear.Value, 1, 1);
+                    SS_DenominationReport.gdteEnd = new DateTime((int)updnReportingYear.Value, 12, 31);
 
                     // These ten controls must be registered in dctSS_DenomQuestions by SetupUI. A
                     // missing one throws KeyNotFoundException, and the method returns false.
