@@ -1028,7 +1028,7 @@ namespace ShepherdsStaffCentral
                     case 3:          // landscape pictures
                     case 4:
                     case 13:
-                        strReportFilename = "RWPhotoP3";
+                        strReportFilename = "RW-PhotoP3";
                         break;
                     default:
                         break;
