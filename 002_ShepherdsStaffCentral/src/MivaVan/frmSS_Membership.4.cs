@@ -941,7 +941,7 @@ namespace ShepherdsStaffCentral
                             {
                                 mstrActivity_ListName = clsFilter.ListName;
                                 mbytActivity_ListType = clsFilter.ListType;
-                                mstrActivity_ListCategory = clsFilter.ListName;
+                                mstrActivity_ListCategory = clsFilter.ListCategory;
                                 lblDisplayText.Text = SS_UI.CreateListDisplayCaption(mbytActivity_ListType, mstrActivity_ListName, mstrActivity_ListCategory, true);
                                 break;
                             }
@@ -1044,7 +1044,7 @@ namespace ShepherdsStaffCentral
                             {
                                 mstrFollowUp_ListName = clsFilter.ListName;
                                 mbytFollowUp_ListType = clsFilter.ListType;
-                                mstrFollowUp_ListCategory = clsFilter.ListName;
+                                mstrFollowUp_ListCategory = clsFilter.ListCategory;
                                 lblDisplayText.Text = SS_UI.CreateListDisplayCaption(mbytFollowUp_ListType, mstrFollowUp_ListName, mstrFollowUp_ListCategory, true);
                                 break;
                             }
