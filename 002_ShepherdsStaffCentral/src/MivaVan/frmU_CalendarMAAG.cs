@@ -795,11 +795,11 @@ namespace ShepherdsStaffCentral
 
                                 DateTime dtWeddingTemp = new DateTime();
                                 DateTime.TryParse(drReader["AnnivDate"].ToString(), out dtWeddingTemp);
-                                DateTime dtDateTemp = new DateTime(dtStart.Year, dtWeddingTemp.Month, dtWeddingTemp.Day);
+                                DateTime dtDateTemp = new DateTime(dtSetUsingThisWeIgnore.Year, dtWeddingTemp.Month, dtWeddingTemp.Day);
                                 TimeSpan duration = dtDateTemp.Subtract(dtWeddingTemp);
                                 DateTime dtWeddingAnniversaryDate = new DateTime(1, 1, 1);
                                 // The count is the whole years from the wedding date to the same
-                                // month and day in dtStart's year: add the span to 1 January of
+                                // month and day in the grid date's year: add the span to 1 January of
                                 // year 1, then drop 1. Example: a wedding on 10 June 2000, counted
                                 // against 2019, spans 6,939 days. That lands on 1 January of year
                                 // 20, giving 19.
@@ -1585,9 +1585,10 @@ namespace ShepherdsStaffCentral
                                 sbEvent.Clear();
 
                                 CheckPointBOF = 325;
-                                // Once the rows run out, stops adding events to this cell.
+                                // Once the rows run out, stops adding events to this and later cells.
                                 if (!drReader.Read())
                                 {
+                                    boolScheduler = false;
                                     break;
                                 }
                             }
