@@ -724,7 +724,7 @@ namespace ShepherdsStaffCentral
 
                 // Both arrays come from the same type, so index i names the same property on the
                 // source and kept objects.
-                for (int i = 0; i < (sourceProperties.Length - 1); i++)
+                for (int i = 0; i < sourceProperties.Length; i++)
                 {
                     object sourceField = sourceProperties[i].GetValue(clsSourcePerson, null);
                     object keptField = keptProperties[i].GetValue(clsKeptPerson, null);
@@ -761,15 +761,16 @@ namespace ShepherdsStaffCentral
                             }
                             else
                             {
-                                // Finds this field's row with a substring test on the row text
-                                // with spaces removed. For example, "Membership Code: Associate"
-                                // becomes "MembershipCode:Associate", which contains
-                                // "MembershipCode". The row shows text, but the value taken is the
+                                // Finds this field's row by testing whether the row text with
+                                // spaces removed starts with the field name and a colon. For
+                                // example, "Membership Code: Associate" becomes
+                                // "MembershipCode:Associate", which starts with
+                                // "MembershipCode:". The row shows text, but the value taken is the
                                 // chosen side's property value, so for MembershipCode the numeric
                                 // code is copied.
                                 for (int j = 0; j < lboPersonKeptDifferences.Items.Count; j++)
                                 {
-                                    if (lboPersonKeptDifferences.Items[j].ToString().Replace(" ", "").Contains(strSourceFieldName))
+                                    if (lboPersonKeptDifferences.Items[j].ToString().Replace(" ", "").StartsWith(strSourceFieldName + ":"))
                                     {
                                         if (lboPersonKeptDifferences.GetItemChecked(j) == true)
                                         {
@@ -933,8 +934,10 @@ namespace ShepherdsStaffCentral
                 OleDbCommand cmdGetYearSource = new OleDbCommand("", cnn, trx);
                 OleDbCommand cmdGetYearKept = new OleDbCommand("", cnn, trx);
 
+                // Rows entered outside a batch (BatchID 0) all move; batch rows are moved or
+                // dropped below, by batch.
                 cmdUpdate.CommandText = "UPDATE " + T_AttendanceDetail + " SET PersonID = " + clsKeptPerson.PersonID.ToString()
-                    + " WHERE PersonID = " + clsSourcePerson.PersonID.ToString();
+                    + " WHERE PersonID = " + clsSourcePerson.PersonID.ToString() + " AND BatchID = 0";
                 cmdUpdate.ExecuteNonQuery();
 
                 // Enrolments for events the kept person is already in stay with the source and are
@@ -1060,13 +1063,13 @@ namespace ShepherdsStaffCentral
                                 bFlag = true;
                                 bFlag2 = true;
                             }
-                            //If the year of the kept person is higher than the source, then the kept person will not need his attendance record updated.
+                            //If the year of the kept person is higher than the source, then the source's record for that year is moved to the kept person.
                             else if (intYearKept > intYearSource && intYearSource != 0)
                             {
                                 bFlag2 = true;
                                 bFlag = false;
                             }
-                            //If the year of the source person is higher than the kept person, then the kept person will need his attendance record updated
+                            //If the year of the source person is higher than the kept person, then the kept person's record for that year needs no update
                             else if (intYearSource > intYearKept && intYearKept != 0)
                             {
                                 bFlag2 = false;
@@ -1091,13 +1094,13 @@ namespace ShepherdsStaffCentral
                                 bFlag = false;
                             }
 
-                            // Only two outcomes write. bFlag2 false with bFlag true moves the
+                            // Only two outcomes write. bFlag false with bFlag2 true moves the
                             // source's row for intYearSource to the kept person. Both true merges
                             // the two rows for that year into the kept row and deletes the
                             // source's row.
                             if (bFlag || bFlag2)
                             {
-                                if (!bFlag2)
+                                if (!bFlag)
                                 {
                                     cmdUpdate.CommandText = "UPDATE " + T_AttendanceSummary + " SET PersonID = "
                                         + clsKeptPerson.PersonID.ToString() + " WHERE PersonID = " + clsSourcePerson.PersonID.ToString()
@@ -1445,6 +1448,7 @@ namespace ShepherdsStaffCentral
                     cmdUpdate.CommandText = "UPDATE " + strCurrentTable + " SET NoteID = " + intSourceID.ToString().QuoteIt()
                     + " WHERE PersonID = " + clsKeptPerson.PersonID.ToString();
                     cmdUpdate.ExecuteNonQuery();
+                    clsKeptPerson.NoteID = intSourceID;
                 }
                 else if (clsSourceNote.Note.ToStringOrEmptyStringIfNull().Length > 0)
                 {
