@@ -167,6 +167,9 @@ namespace ShepherdsStaffCentral
                         mintReport_PersonID = 0;
 
 
+                        gintSubgroupID_Selected = mintReport_SubgroupID;
+                        gstrListNameSelected = mstrReport_ListName;
+
                         lblReportWhoDisplayText.Text = SS_UI.CreateListDisplayCaption(mbytReport_ListType, mstrReport_ListName, mstrReport_ListCategory, true);
                     }
                     else
@@ -272,6 +275,8 @@ namespace ShepherdsStaffCentral
                     // Keys without a picker clear the stored subgroup, list, person and household
                     // filters along with the label.
                     ResetAllReportVars();
+                    gintSubgroupID_Selected = -2;  //same as initial value
+                    gstrListNameSelected = string.Empty;
                 }
 
 
