@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
 using System.Reflection;
+using System.Globalization;
 
 namespace ShepherdsStaffCentral
 	{
@@ -118,7 +119,7 @@ namespace ShepherdsStaffCentral
 															"'00', '300', 0, ''," +
 															"true, false, false, " +
 															"0, 1, null, '', " +
-														 DateTime.Now.ToString() + ", 'SYSADMIN', " + DateTime.Now.ToString() + ", 'SYSADMIN')";
+														 "'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "', 'SYSADMIN', '" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "', 'SYSADMIN')";
 							// The locals still hold the defaults, so the form fills from them
 							// without reading the new row back.
 							SS_Email.RunExecuteNonQuery(lsSQL, null, null);
