@@ -338,6 +338,7 @@ namespace ShepherdsStaffCentral
 
                 clsHousehold.EmailAddress = txtEmail.Text.TrimSpacesOrNull();
                 int iHouseID = clsHousehold.DB_Insert(cnn, true, trx);
+                HouseIDAdded = iHouseID;
                 // The address was saved before its household: it gets its owner now, as the household editor gives it.
                 if (clsHousehold.PrimaryAddressID > 0)
                 {
