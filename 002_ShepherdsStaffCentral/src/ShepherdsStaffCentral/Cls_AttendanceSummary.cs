@@ -10,7 +10,7 @@ namespace ShepherdsStaffCentral
     /// <summary>
     /// Yearly totals for one person, found by PersonID and Year. Each TypeNDetail holds one digit
     /// per week of the year, with week n at index n - 1, counting that week's attendances of that
-    /// type.
+    /// type. A week past the end of the string is counted in the last digit.
     /// </summary>
     public class Cls_AttendanceSummary : IDisposable
     {
@@ -297,7 +297,7 @@ namespace ShepherdsStaffCentral
         /// <summary>
         /// Adjusts one week's digit in TypeNDetail. A bytAddOrSubtract of 0 adds one, 1 removes
         /// one, and any other value leaves the digit as it is. intTypeNumber must be 1 to 5, and
-        /// intNumberWeek must be 1-based and within the string; otherwise the index below throws.
+        /// intNumberWeek must be 1-based; a week past the end of the string uses the last digit.
         /// </summary>
         public void UpdateTypeDetailString(int intTypeNumber, int intNumberWeek, StringBuilder strbTypeDetail, byte bytAddOrSubtract)
         {
@@ -323,7 +323,8 @@ namespace ShepherdsStaffCentral
             }
 
             // Each week holds a single character, and a non-digit throws FormatException.
-            int intDigit = int.Parse(strbTypeDetail[intNumberWeek - 1].ToString());
+            int intIndex = Math.Min(intNumberWeek, strbTypeDetail.Length) - 1;
+            int intDigit = int.Parse(strbTypeDetail[intIndex].ToString());
 
             if (bytAddOrSubtract == 0)
             {
@@ -346,7 +347,7 @@ namespace ShepherdsStaffCentral
             }
 
             // Convert.ToChar takes a one-character string, which the clamp guarantees.
-            strbTypeDetail[intNumberWeek - 1] = Convert.ToChar(intDigit.ToString());
+            strbTypeDetail[intIndex] = Convert.ToChar(intDigit.ToString());
 
             switch (intTypeNumber)
             {
