@@ -326,15 +326,15 @@ namespace ShepherdsStaffCentral
                     }
                 }
 
-                /* get Labor Day - 1st Sunday in September */
+                /* get Labor Day - 1st Monday in September */
                 intNumSundaysMondays = 0;
                 for (int i = 1; i <= 30; i++)
                 {
                     /* get the calendar date for this day in the month */
                     dteTemp = new DateTime(intYear, 9, i);
 
-                    /* check to see if this day is a Sunday */
-                    if (dteTemp.DayOfWeek == DayOfWeek.Sunday)
+                    /* check to see if this day is a Monday */
+                    if (dteTemp.DayOfWeek == DayOfWeek.Monday)
                         intNumSundaysMondays++;
                     if (intNumSundaysMondays == 1)
                     {
@@ -343,15 +343,15 @@ namespace ShepherdsStaffCentral
                     }
                 }
 
-                /* get Columbus Day - 2nd Sunday in September */
+                /* get Columbus Day - 2nd Monday in October */
                 intNumSundaysMondays = 0;
                 for (int i = 1; i <= 30; i++)
                 {
                     /* get the calendar date for this day in the month */
-                    dteTemp = new DateTime(intYear, 9, i);
+                    dteTemp = new DateTime(intYear, 10, i);
 
-                    /* check to see if this day is a Sunday */
-                    if (dteTemp.DayOfWeek == DayOfWeek.Sunday)
+                    /* check to see if this day is a Monday */
+                    if (dteTemp.DayOfWeek == DayOfWeek.Monday)
                         intNumSundaysMondays++;
                     if (intNumSundaysMondays == 2)
                     {
@@ -370,8 +370,8 @@ namespace ShepherdsStaffCentral
                     /* get the calendar date for this day in the month */
                     dteTemp = new DateTime(intYear, 11, i);
 
-                    /* check to see if this day is a Sunday */
-                    if (dteTemp.DayOfWeek == DayOfWeek.Sunday)
+                    /* check to see if this day is a Thursday */
+                    if (dteTemp.DayOfWeek == DayOfWeek.Thursday)
                         intNumSundaysMondays++;
                     if (intNumSundaysMondays == 4)
                     {
