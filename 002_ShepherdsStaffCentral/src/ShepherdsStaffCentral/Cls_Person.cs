@@ -232,7 +232,7 @@ namespace ShepherdsStaffCentral
                                 + " WHERE HouseID = " + intHouseID.ToString()
                                 + " AND ArchivalDateTime IS NULL AND ((HouseholdPosition = " + (int)emSequenceChoice.Head + " OR HouseholdPosition = " + (int)emSequenceChoice.Spouse + ")"
                                 + " AND NOT HouseholdPosition = " + HouseholdPosition.ToString() + ")";
-                var cmd = new System.Data.OleDb.OleDbCommand(strSQL, cnn);
+                var cmd = new System.Data.OleDb.OleDbCommand(strSQL, cnn, trx);
                 using (var dr = cmd.ExecuteReader())
                 {
                     if (dr.HasRows)
