@@ -73,12 +73,12 @@ namespace ShepherdsStaffCentral
         }
         protected override void OnGotFocus(EventArgs e)
         {
-            base.OnEnter(e);
+            base.OnGotFocus(e);
             this.FlatAppearance.BorderColor = Color.CornflowerBlue;
         }
         protected override void OnLostFocus(EventArgs e)
         {
-            base.OnLeave(e);
+            base.OnLostFocus(e);
             this.FlatAppearance.BorderColor = this.mclrDefaultBorderColor;
         }
 
