@@ -219,10 +219,12 @@ namespace ShepherdsStaffCentral
                 // GetHashCode on the enum passes its integer value, which MoveItem compares by the
                 // same means.
                 MoveItem(BLL_Common.Enum_MoveDirection.Down.GetHashCode());
+                e.Handled = true;
             }
             else if (e.Control && e.KeyCode == Keys.Up)
             {
                 MoveItem(BLL_Common.Enum_MoveDirection.Up.GetHashCode());
+                e.Handled = true;
             }
             else if (e.Shift && e.KeyCode == Keys.F10 && lboFavorites.SelectedIndex > -1)
             {
