@@ -98,7 +98,10 @@ namespace ShepherdsStaffCentral
                         
                     }
 
+                base.OnKeyDown(e);
             }
+            else
+                base.OnKeyDown(e);
         }
 
         protected override void OnKeyPress(KeyPressEventArgs e)
@@ -353,9 +356,9 @@ namespace ShepherdsStaffCentral
         {
             if (this.Text.Length > 0)
             {
-                string strTestForDouble = this.Text.Replace("$", "");
+                string strTestForDouble = this.Text.Replace("$", "").Replace("(", "-").Replace(")", "");
                 if (TypeExtensions.IsNumeric(strTestForDouble))
-                    return double.Parse(this.Text.Trim().Replace("$", ""));
+                    return double.Parse(strTestForDouble.Trim());
                 else
                     return 0;
             }
@@ -369,9 +372,9 @@ namespace ShepherdsStaffCentral
         {
             if (this.Text.Length > 0)
             {
-                string strTestForDecimal = this.Text.Replace("$", "");
+                string strTestForDecimal = this.Text.Replace("$", "").Replace("(", "-").Replace(")", "");
                 if (TypeExtensions.IsNumeric(strTestForDecimal))
-                    return decimal.Parse(this.Text.Trim().Replace("$", ""));
+                    return decimal.Parse(strTestForDecimal.Trim());
                 else
                     return 0;
 
