@@ -83,14 +83,14 @@ namespace ShepherdsStaffCentral
 
         protected override void OnGotFocus(EventArgs e)
         {
-            base.OnEnter(e);
+            base.OnGotFocus(e);
             FlatAppearance.BorderColor = Color.CornflowerBlue;
         }
 
 
         protected override void OnLostFocus(EventArgs e)
         {
-            base.OnLeave(e);
+            base.OnLostFocus(e);
             FlatAppearance.BorderColor = mclrDefaultBorderColor;
         }
 
