@@ -59,13 +59,13 @@ namespace ShepherdsStaffCentral
             {
                 iNewIndex--;
                 if (iNewIndex < 0)
-                    iNewIndex = this.TabCount;
+                    iNewIndex = this.TabCount - 1;
                 this.SelectedIndex = iNewIndex;
             }
             else if (e.KeyCode == Keys.Right)
             {
                 iNewIndex++;
-                if (iNewIndex > this.TabCount)
+                if (iNewIndex >= this.TabCount)
                     iNewIndex = 0;
                 this.SelectedIndex = iNewIndex;
             }
