@@ -488,7 +488,7 @@ namespace ShepherdsStaffCentral
                                 {
                                     // The default is inserted as given, with only single quotes
                                     // doubled, so the caller must include its own quoting.
-                                    bld.Append("DEFAULT " + clsField.DefaultValue.Replace("'", "''") + "");
+                                    bld.Append("DEFAULT " + clsField.DefaultValue.Replace("'", "''") + " ");
                                 }
                                 else if (Type.GetTypeCode(clsField.DataType) == TypeCode.DateTime)
                                 {
