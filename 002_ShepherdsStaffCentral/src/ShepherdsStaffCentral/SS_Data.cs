@@ -1139,10 +1139,10 @@ namespace ShepherdsStaffCentral
                 Cls_EventSummary clsOLD_EventSummary = new Cls_EventSummary();
                 clsOLD_EventSummary.InitializeClassMembers();
 
-                // The old event ID is paired with the new date. Only an event change is detected
-                // here; a date change is handled by the year-keyed summaries.
+                // The old event ID is paired with the old date, so a change of either the event
+                // or the date is detected here.
                 int intOLD_EventSummaryID = clsOLD_EventSummary.GetEventSummaryID(clsOLDAttendanceDetail.EventID,
-                    clsAttendanceDetail.Date, cnn, trx);
+                    clsOLDAttendanceDetail.Date, cnn, trx);
 
                 // If the row is the same, the old values are backed out and the new ones applied
                 // to that one row. This keeps a person from being counted twice.
