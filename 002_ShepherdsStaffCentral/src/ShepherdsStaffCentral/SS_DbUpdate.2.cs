@@ -404,7 +404,7 @@ namespace ShepherdsStaffCentral
                     sb.Append("SELECT * FROM " + sOldTableName + " AS s");
                     if (bOnlyAppendNewData == true)
                     {
-                        sb.Append(" WHERE NOT EXISTS (SELECT 1 FROM " + sNewTableName + " AS d WHERE d.BatchID = s.BatchID)");
+                        sb.Append(" WHERE NOT EXISTS (SELECT 1 FROM " + sNewTableName + " AS d WHERE d.SourceID = s.BatchID)");
                     }
                     sb.Append(";");
                     cmd.CommandText = sb.ToString();
@@ -531,7 +531,7 @@ namespace ShepherdsStaffCentral
                     sb.Append("FROM " + sOldTableName + " AS s INNER JOIN " + SS_DB.T_ContribBatchHeader + " AS h ON s.BatchID = h.SourceID ");
                     if (bOnlyAppendNewData == true)
                     {
-                        sb.Append(" WHERE NOT EXISTS (SELECT 1 FROM " + sNewTableName + " AS d WHERE d.BatchID = s.BatchID)");
+                        sb.Append(" WHERE NOT EXISTS (SELECT 1 FROM " + sNewTableName + " AS d WHERE d.BatchID = h.BatchID)");
                     }
                     sb.Append(";");
                     cmd.CommandText = sb.ToString();
