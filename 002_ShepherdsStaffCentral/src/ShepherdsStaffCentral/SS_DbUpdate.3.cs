@@ -40,7 +40,7 @@ namespace ShepherdsStaffCentral
                 // FirstOrPreferredName below tests only for null, so an empty string passes
                 // through there.
                 sb.Append("IIF(TRIM('' & p.PreferredName) = '', p.FirstName, p.PreferredName) & ' ' & p.LastName AS PersonNameFLStyle2, ");
-                sb.Append("TRIM(p.Title & ' ' & p.FirstName) & IIF(p.MiddleName IS NULL,'', ' ' & LEFT(p.MiddleName,1) & '.') & TRIM(p.LastName & ' ' & p.NameSuffix) AS PersonNameFLStyle3, ");
+                sb.Append("TRIM(p.Title & ' ' & p.FirstName) & IIF(p.MiddleName IS NULL,'', ' ' & LEFT(p.MiddleName,1) & '.') & ' ' & TRIM(p.LastName & ' ' & p.NameSuffix) AS PersonNameFLStyle3, ");
                 sb.Append("IIF(p.PreferredName IS NULL, p.FirstName, p.PreferredName) AS FirstOrPreferredName, ");
                 sb.Append("IIF(p.Sex = 'M', 'Male', IIF(p.Sex = 'F', 'Female', 'Unknown')) AS Sex2, ");
                 // Birthdays:
