@@ -105,12 +105,14 @@ namespace System.Data.OleDb
         public new OleDbCommand CreateCommand() { return new OleDbCommand("", this); }
         protected override DbCommand CreateDbCommand() { return CreateCommand(); }
 
-        // Restrictions as Jet takes them: catalog, schema, table name, table type ("TABLE"/"VIEW").
+        // Restrictions as Jet takes them: catalog, schema, table name, table type ("TABLE"/"VIEW");
+        // for Indexes: catalog, schema, index name, type, table name.
         public DataTable GetOleDbSchemaTable(Guid schema, object[] restrictions)
         {
-            string[] r = new string[4];
-            for (int i = 0; restrictions != null && i < restrictions.Length && i < 4; i++) r[i] = restrictions[i] as string;
+            string[] r = new string[5];
+            for (int i = 0; restrictions != null && i < restrictions.Length && i < 5; i++) r[i] = restrictions[i] as string;
             if (schema == OleDbSchemaGuid.Tables) return Tables(r[2], r[3]);
+            if (schema == OleDbSchemaGuid.Indexes) return Indexes(r[2], r[4]);
             throw new NotSupportedException("Schema " + schema);
         }
 
@@ -137,6 +139,22 @@ namespace System.Data.OleDb
                 using (SqliteDataReader rdr = cmd.ExecuteReader())
                     while (rdr.Read())
                         t.Rows.Add(null, null, rdr.GetString(0), Regex.Replace(rdr.GetString(1), @"^\s*CREATE\s+VIEW\s+(\[[^\]]*\]|""[^""]*""|\S+)\s+AS\s+", "", RegexOptions.IgnoreCase) + ";");
+            }
+            return t;
+        }
+
+        DataTable Indexes(string name, string table)
+        {
+            DataTable t = new DataTable("Indexes");
+            foreach (string c in new[] { "TABLE_NAME", "INDEX_NAME" }) t.Columns.Add(c, typeof(string));
+            // The SQL turns index i on t into SQLite's t_i (JetSql.Index); the Jet name is i again.
+            using (SqliteCommand cmd = new SqliteCommand("SELECT tbl_name, substr(name, length(tbl_name) + 2) AS n FROM sqlite_master WHERE type = 'index' AND name LIKE tbl_name || '\\_%' ESCAPE '\\' AND (@n IS NULL OR n = @n COLLATE NOCASE) AND (@t IS NULL OR tbl_name = @t COLLATE NOCASE) ORDER BY n", Sqlite))
+            {
+                cmd.Parameters.AddWithValue("@n", (object)name ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@t", (object)table ?? DBNull.Value);
+                using (SqliteDataReader rdr = cmd.ExecuteReader())
+                    while (rdr.Read())
+                        t.Rows.Add(rdr.GetString(0), rdr.GetString(1));
             }
             return t;
         }

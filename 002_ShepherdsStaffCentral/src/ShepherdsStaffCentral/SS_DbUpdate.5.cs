@@ -113,26 +113,37 @@ namespace ShepherdsStaffCentral
                         oleComm.ExecuteNonQuery();
                     }
 
-                    // Unlike the column steps, the index statements have no existence check.
-                    // Rerunning against a database that already has these indexes makes CREATE
-                    // INDEX throw, and the method then returns false.
-                    oleComm.CommandText = "CREATE INDEX idxPersonID ON [SchedulerContact] (PersonID);";
-                    oleComm.ExecuteNonQuery();
-                    oleComm.CommandText = "CREATE INDEX idxEventID ON [SchedulerEventContactXRef] (EventID);";
-                    oleComm.ExecuteNonQuery();
+                    // Like the column steps, each index is created only when it is absent, so a
+                    // rerun against a database that already has some of these indexes goes on.
+                    if (!IndexExistsFor88(OleConn, "SchedulerContact", "idxPersonID"))
+                    {
+                        oleComm.CommandText = "CREATE INDEX idxPersonID ON [SchedulerContact] (PersonID);";
+                        oleComm.ExecuteNonQuery();
+                    }
+                    if (!IndexExistsFor88(OleConn, "SchedulerEventContactXRef", "idxEventID"))
+                    {
+                        oleComm.CommandText = "CREATE INDEX idxEventID ON [SchedulerEventContactXRef] (EventID);";
+                        oleComm.ExecuteNonQuery();
+                    }
 
                     // Drop before recreate: a second index named idxPrimaryKey on this table
-                    // cannot be created while the old one exists. This DROP throws if the index is
-                    // absent, so the rebuild is not repeatable on an already upgraded file.
-                    oleComm.CommandText = "DROP INDEX idxPrimaryKey ON SchedulerEventRoomXRef;";
-                    oleComm.ExecuteNonQuery();
+                    // cannot be created while the old one exists. The DROP runs only when the
+                    // index is present.
+                    if (IndexExistsFor88(OleConn, "SchedulerEventRoomXRef", "idxPrimaryKey"))
+                    {
+                        oleComm.CommandText = "DROP INDEX idxPrimaryKey ON SchedulerEventRoomXRef;";
+                        oleComm.ExecuteNonQuery();
+                    }
                     // WITH PRIMARY makes XRefID the table's primary key. Existing rows must
                     // already hold unique, non-null XRefID values or this statement fails after
                     // the old key was dropped, leaving the table without one.
                     oleComm.CommandText = "CREATE UNIQUE INDEX idxPrimaryKey ON [SchedulerEventRoomXRef] (XRefID) WITH PRIMARY;";
                     oleComm.ExecuteNonQuery();
-                    oleComm.CommandText = "CREATE INDEX idxEventIDRoomID ON [SchedulerEventRoomXRef] (EventID, RoomID);";
-                    oleComm.ExecuteNonQuery();
+                    if (!IndexExistsFor88(OleConn, "SchedulerEventRoomXRef", "idxEventIDRoomID"))
+                    {
+                        oleComm.CommandText = "CREATE INDEX idxEventIDRoomID ON [SchedulerEventRoomXRef] (EventID, RoomID);";
+                        oleComm.ExecuteNonQuery();
+                    }
                 }
 
                 return true;
@@ -146,6 +157,15 @@ namespace ShepherdsStaffCentral
                 return false;
             }
 
+        }
+
+        private static bool IndexExistsFor88(OleDbConnection conn, string tableName, string indexName)
+        {
+            using (System.Data.DataTable dt = conn.GetOleDbSchemaTable(OleDbSchemaGuid.Indexes,
+                new object[] { null, null, indexName, null, tableName }))
+            {
+                return dt != null && dt.Rows.Count > 0;
+            }
         }
     }
 }
