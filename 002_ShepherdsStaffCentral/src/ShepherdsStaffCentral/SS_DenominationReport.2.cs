@@ -132,7 +132,9 @@ namespace ShepherdsStaffCentral
                             var intBeginningActiveMembership = 0;
                             // A blank or non-numeric box gives 0, which then falls back to the
                             // calculated figure below.
-                            int.TryParse(txtBeginningActiveMembership.Text, out intBeginningActiveMembership);
+                            int.TryParse(txtBeginningActiveMembership.Text,
+                                System.Globalization.NumberStyles.Integer | System.Globalization.NumberStyles.AllowThousands,
+                                System.Globalization.CultureInfo.CurrentCulture, out intBeginningActiveMembership);
                             if (!dctAllTextBoxes.ContainsKey("txtBeginningActiveMembership"))
                             {
                                 dctAllTextBoxes.Add("txtBeginningActiveMembership", intBeginningActiveMembership);
