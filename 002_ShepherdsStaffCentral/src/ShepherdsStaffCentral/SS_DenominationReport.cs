@@ -199,8 +199,8 @@ namespace ShepherdsStaffCentral
                         rst.Close();
                     }
 
-                    String strWhereBudget = "WHERE ((AccountBudget.Month >= " + gdteBegin.Month.ToString() + " AND AccountBudget.Year = " + gdteBegin.Year.ToString() + ") OR "
-                            + "(AccountBudget.Month <= " + gdteEnd.Month.ToString() + " AND AccountBudget.Year = " + gdteEnd.Year.ToString() + ")) AND (AccountBudget.AccountID IN ("
+                    String strWhereBudget = "WHERE ((AccountBudget.Year * 100 + AccountBudget.Month) >= " + (gdteBegin.Year * 100 + gdteBegin.Month).ToString() + " AND "
+                            + "(AccountBudget.Year * 100 + AccountBudget.Month) <= " + (gdteEnd.Year * 100 + gdteEnd.Month).ToString() + ") AND (AccountBudget.AccountID IN ("
                             + strYTDAccounts + ")) GROUP BY AccountID;";
                     using (OleDbDataReader rst = SS_Email.GetData("SELECT AccountID, SUM(Actual) AS SumAmt FROM AccountBudget " + strWhereBudget, cnn, ref success))
                     {
@@ -397,12 +397,12 @@ namespace ShepherdsStaffCentral
                     }
                     else
                     {
-                        gdteEnd = Convert.ToDateTime(iTempInt.ToString() + "/01/" + intMembYear.ToString());
+                        gdteEnd = new DateTime(intMembYear, iTempInt, 1).AddMonths(1).AddDays(-1);
                     }
                 }
                 else
                 {
-                    gdteEnd = Convert.ToDateTime("12/31/" + intMembYear.ToString());
+                    gdteEnd = new DateTime(intMembYear, 12, 31);
                 }
             }
             catch (Exception ex)
