@@ -117,9 +117,8 @@ namespace ShepherdsStaffCentral
                             {
                                 strPersonName = reader["PersonName"].ToString();
                                 strIssueName = "";
-                                // Int16 conversion bounds the PersonIDs this query can process to
-                                // 32767. The second query uses Int32.
-                                intPersonID = Convert.ToInt16(reader["PersonID"].ToString());
+                                // Converted as Int32, the same as the second query.
+                                intPersonID = Convert.ToInt32(reader["PersonID"].ToString());
                                 int intPersonAge = -1;
                                 // A Null or unconvertible age falls back to -1, which routes the
                                 // person to the "no birth date" bucket below.
