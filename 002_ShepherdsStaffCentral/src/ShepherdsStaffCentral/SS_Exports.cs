@@ -137,7 +137,7 @@ namespace ShepherdsStaffCentral
                     // data lines follow it. Only the MailChimp routine writes a record like this,
                     // so the other exports do not reach this dispatch, and their own constructors
                     // clear the list once they finish.
-                    if (mlstOutputListing.Count > 1 && mlstOutputListing[HH_NAME_LOCATION].Contains("|"))
+                    if (intExportOptionChosen == EXPORT_MAILCHIMP && mlstOutputListing.Count > 1 && mlstOutputListing[HH_NAME_LOCATION].Contains("|"))
                     {
 
                         string[] strTextFileParameters = mlstOutputListing[HH_NAME_LOCATION].Split('|');
