@@ -58,7 +58,7 @@ namespace ShepherdsStaffCentral
                     sb.Append("(FirstName & ' ' & IIF(MiddleName IS NULL, '', LEFT(MiddleName,1) & '. ') & LastName & IIF(NameSuffix IS NULL, '', ' ' & NameSuffix)) ");
                     break;
                 case ((int)geLabelInfo.PersonLastFirstMIPreferred):
-                    sb.Append("(LastName & IIF(NameSuffix IS NULL, '', ' ' & NameSuffix)  & ' ' & FirstName & IIF(MiddleName IS NULL, '', LEFT(MiddleName,1) & '.') & IIF(PreferredName IS NULL, '', ' (' & PreferredName & ')')) ");
+                    sb.Append("(LastName & IIF(NameSuffix IS NULL, '', ' ' & NameSuffix)  & ', ' & FirstName & IIF(MiddleName IS NULL, '', ' ' & LEFT(MiddleName,1) & '.') & IIF(PreferredName IS NULL, '', ' (' & PreferredName & ')')) ");
                     break;
                 case ((int)geLabelInfo.UserText):
                     // The user's text is inlined as an SQL literal. Doubling the single quotes
