@@ -1186,14 +1186,13 @@ namespace ShepherdsStaffCentral
                                         intJustInCaseVariable = 107;
                                         // Begin/end dates are only formatted when the alternate
                                         // address has a city/state/postal or country. In that case
-                                        // both dates are converted with Convert.ToDateTime, so a
-                                        // null begin or end date on a row that has an alternate
-                                        // address raises an error and fails the whole fill.
+                                        // each date that is present is converted with
+                                        // Convert.ToDateTime, and a null date is left blank.
                                         if (strbTemp.ToString().Trim().Length > 0)
                                         {
                                             strbTemp.Clear();
-                                            strbTemp.Append(Convert.ToDateTime(cmdReader["HouseAlt" + i.ToString() + "BeginDate"]).ToShortDateString());
-                                            strbTemp.Append(" - " + Convert.ToDateTime(cmdReader["HouseAlt" + i.ToString() + "EndDate"]).ToShortDateString());
+                                            strbTemp.Append(cmdReader["HouseAlt" + i.ToString() + "BeginDate"] is DBNull ? string.Empty : Convert.ToDateTime(cmdReader["HouseAlt" + i.ToString() + "BeginDate"]).ToShortDateString());
+                                            strbTemp.Append(" - " + (cmdReader["HouseAlt" + i.ToString() + "EndDate"] is DBNull ? string.Empty : Convert.ToDateTime(cmdReader["HouseAlt" + i.ToString() + "EndDate"]).ToShortDateString()));
                                             cmd2.Parameters.AddWithValue("@HHAlt" + i.ToString() + "BeginEndDates", strbTemp.ToString().TrimSpacesOrDBNull());
                                         }
                                         else { cmd2.Parameters.AddWithValue("@HHAlt" + i.ToString() + "BeginEndDates", DBNull.Value); }
@@ -1211,8 +1210,8 @@ namespace ShepherdsStaffCentral
                                         if (strbTemp.ToString().Trim().Length > 0)
                                         {
                                             strbTemp.Clear();
-                                            strbTemp.Append(Convert.ToDateTime(cmdReader["PersonAlt" + i.ToString() + "BeginDate"]).ToShortDateString());
-                                            strbTemp.Append(" - " + Convert.ToDateTime(cmdReader["PersonAlt" + i.ToString() + "EndDate"]).ToShortDateString());
+                                            strbTemp.Append(cmdReader["PersonAlt" + i.ToString() + "BeginDate"] is DBNull ? string.Empty : Convert.ToDateTime(cmdReader["PersonAlt" + i.ToString() + "BeginDate"]).ToShortDateString());
+                                            strbTemp.Append(" - " + (cmdReader["PersonAlt" + i.ToString() + "EndDate"] is DBNull ? string.Empty : Convert.ToDateTime(cmdReader["PersonAlt" + i.ToString() + "EndDate"]).ToShortDateString()));
                                             cmd2.Parameters.AddWithValue("@PAlt" + i.ToString() + "BeginEndDates", strbTemp.ToString().TrimSpacesOrDBNull());
                                         }
                                         else { cmd2.Parameters.AddWithValue("@PAlt" + i.ToString() + "BeginEndDates", DBNull.Value); }
@@ -1514,10 +1513,9 @@ namespace ShepherdsStaffCentral
                         {
                             strbSQL.Clear();
                             strbSQL.Append("SELECT p.PersonID, n.[Note] AS NoteText FROM " + SS_DB.T_People + " AS p INNER JOIN " + SS_DB.T_Note + " AS n ON p.PastoralCareID = n.NoteID WHERE (p.PastoralCareID > 0) AND ");
-                            // The single-record match here always uses PersonID. When printing one
-                            // household, intRecordID is a HouseID and is compared against
-                            // PersonID.
-                            if (bPrintForOne) { strbSQL.Append("(p.PersonID = " + intRecordID.ToString() + ");"); }
+                            // For a household printed on its own, intRecordID is a HouseID, so the
+                            // match switches to p.HouseID.
+                            if (bPrintForOne) { strbSQL.Append("(p." + (strType == "P" ? "PersonID" : "HouseID") + " = " + intRecordID.ToString() + ");"); }
                             else if (!bPrintForOne)
                             {
                                 strbSQL.Append("EXISTS (SELECT 1 FROM " + strWorkTable + " IN " + SS_DB.QuoteIt(SS_Project.Cls_Project.ReportDbLocation) + " WHERE " + strWorkTable);
