@@ -384,7 +384,7 @@ namespace ShepherdsStaffCentral
                     strWHERE += "AND (IsContributions = False OR IsContributions = " + bIsContributionsSuper.ToString() + ") ";
                     // The one "?" placeholder is filled positionally by the single parameter added
                     // below. OLE DB ignores the "@UserIDs" name and binds by order.
-                    strWHERE += "AND (IsRestrictedByUserID = False OR UserIDs LIKE ?) ";
+                    strWHERE += "AND (IsRestrictedByUserID = False OR ('+' & UserIDs) LIKE ?) ";
                 }
 
                 // If a subgroup category and type were specified, or permissions limit the
@@ -401,7 +401,7 @@ namespace ShepherdsStaffCentral
                     // The parameter is added only when the placeholder was put into the SQL. The
                     // two checks of bIsSysAdmin must stay in step.
                     if (!bIsSysAdmin)
-                        cmd.Parameters.AddWithValue("@UserIDs", "%" + strUserID + gucSubgroupsUserIDDelimiter + "%");
+                        cmd.Parameters.AddWithValue("@UserIDs", "%" + gucSubgroupsUserIDDelimiter + strUserID + gucSubgroupsUserIDDelimiter + "%");
                     OleDbDataReader dr = cmd.ExecuteReader(CommandBehavior.Default);
                     
                     // The list is cleared only after the query has opened, so a failed connection
@@ -941,7 +941,7 @@ namespace ShepherdsStaffCentral
                         }
                         else if (bytDataType == (byte)geSubgroupDataType.Date)
                         {
-                            strSQL.Append("(" + strFieldSQL + " = NULL) OR (" + strFieldSQL + " ");
+                            strSQL.Append("(ISNULL(" + strFieldSQL + ") = True) OR " + strFieldSQL + " ");
                         }
                         else
                         {
@@ -1525,15 +1525,13 @@ namespace ShepherdsStaffCentral
                                 }
                                 else if (strSQLOperator == SS_Subgroups.mucIsBlank)
                                 {
-                                    // For a blank test the value is normally empty, so the date
-                                    // case gives "IS NULL". Other types give whatever
-                                    // FormatSubgroupNumericValue or QuoteIt returns for that
-                                    // value.
-                                    strSQLHaving = strSQLHaving + "IS " + SS_Subgroups.DelimitSubgroupSearchValue(strSearchValue1, bytDataType, string.Empty);
+                                    // A blank test on an aggregate always compares against NULL,
+                                    // whatever the data type.
+                                    strSQLHaving = strSQLHaving + "IS NULL";
                                 }
                                 else if (strSQLOperator == SS_Subgroups.mucIsNotBlank)
                                 {
-                                    strSQLHaving = strSQLHaving + "IS NOT " + SS_Subgroups.DelimitSubgroupSearchValue(strSearchValue1, bytDataType, string.Empty);
+                                    strSQLHaving = strSQLHaving + "IS NOT NULL";
                                 }
                                 else
                                 {
@@ -2177,9 +2175,9 @@ namespace ShepherdsStaffCentral
                     {
                         cls_usr = (Cls_SubgroupUserInfo)lbo.Items[i];
                         
-                        // Matching on the ID plus "+" is case-sensitive and avoids a partial
-                        // match, for example "bo" inside "bob+".
-                        if (strUserIDsToSelect.Contains(cls_usr.UserID + SS_Subgroups.gucSubgroupsUserIDDelimiter) == true)
+                        // Matching on the ID with "+" on each side is case-sensitive and avoids a
+                        // partial match, for example "bo" inside "bob+" or "ob" inside "bob+".
+                        if ((SS_Subgroups.gucSubgroupsUserIDDelimiter + strUserIDsToSelect).Contains(SS_Subgroups.gucSubgroupsUserIDDelimiter + cls_usr.UserID + SS_Subgroups.gucSubgroupsUserIDDelimiter) == true)
                         {
                             // Items are sorted, so the position is looked up from the item rather
                             // than reusing i.
