@@ -1151,7 +1151,7 @@ namespace ShepherdsStaffCentral
                 cls.DatabaseIndexType = DatabaseIndexType;
                 cls.IsFilterable = IsFilterable;
                 cls.IsFrozen = IsFrozen;
-
+                cls.ForceColumnDataToExportAsText = ForceColumnDataToExportAsText;
                 cls.IsUsedForReportGrouping = IsUsedForReportGrouping;
                 cls.ExcludeFromReport = ExcludeFromReport;
             }
