@@ -60,7 +60,7 @@ namespace ShepherdsStaffCentral
             try
             {
                 //Create the class that contains the fields to compare with
-                PersonRecordClassFromUnite uniteFieldNames = new PersonRecordClassFromUnite();
+                PersonRecordClassFromUnite uniteFieldNames = new PersonRecordClassFromUnite((byte)0);
 
                 dctUnite.Add("firstName", uniteFieldNames.firstName);
                 dctSS.Add(uniteFieldNames.firstName, "firstName");
@@ -348,6 +348,8 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception excError)
             {
+                // An error status comes as a WebException that holds the response; it is closed.
+                (excError as WebException)?.Response?.Close();
                 // Trace 100 means the failure happened before or during the request; 130 means it
                 // happened while reading the body.
                 return intTraceLocation.ToString() + " : " + excError.Message;
@@ -381,15 +383,15 @@ namespace ShepherdsStaffCentral
 
                 webRequest.Method = "PUT";
                 webRequest.ContentType = "application/json; charset=utf-8";
-                // The body is written as ASCII, one byte per character, so the character count
-                // equals the byte count. The declared length must match the bytes written exactly.
-                webRequest.ContentLength = strData.Length;
+                // The body is written as UTF-8 without a byte order mark, so the length is the
+                // UTF-8 byte count. The declared length must match the bytes written exactly.
+                webRequest.ContentLength = new UTF8Encoding(false).GetByteCount(strData);
 
                 intTraceLocation = 110;
 
                 // Disposing the writer closes the request stream. This must happen before
                 // GetResponse so the request is complete.
-                using (StreamWriter streamWriter = new StreamWriter(webRequest.GetRequestStream(), Encoding.ASCII))
+                using (StreamWriter streamWriter = new StreamWriter(webRequest.GetRequestStream(), new UTF8Encoding(false)))
                 {
                     streamWriter.Write(strData);
                 }
