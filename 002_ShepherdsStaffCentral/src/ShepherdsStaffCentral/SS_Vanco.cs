@@ -49,8 +49,8 @@ namespace ShepherdsStaffCentral
 
                 strOutput = strOutput + "<Request>";
                 strOutput = strOutput + "<RequestVars>";
-                strOutput = strOutput + "<UserID>" + strUserID + "</UserID>";
-                strOutput = strOutput + "<Password>" + strPassword + "</Password>";
+                strOutput = strOutput + "<UserID>" + System.Security.SecurityElement.Escape(strUserID) + "</UserID>";
+                strOutput = strOutput + "<Password>" + System.Security.SecurityElement.Escape(strPassword) + "</Password>";
                 strOutput = strOutput + "</RequestVars></Request></VancoWS>";
 
                 if (VancoSendRequest(strOutput, out strVancoResponse, out strErrorMsg, bIsTest) == true)
@@ -108,7 +108,7 @@ namespace ShepherdsStaffCentral
 
                 strOutput += "<Request>";
                 strOutput += "<RequestVars>";
-                strOutput = strOutput + "<ClientID>" + strClientID + "</ClientID>";
+                strOutput = strOutput + "<ClientID>" + System.Security.SecurityElement.Escape(strClientID) + "</ClientID>";
                 strOutput = strOutput + "<FromDate>" + strFromDate + "</FromDate>";
                 strOutput = strOutput + "<ToDate>" + strToDate + "</ToDate>";
                 strOutput += "</RequestVars></Request></VancoWS>";
