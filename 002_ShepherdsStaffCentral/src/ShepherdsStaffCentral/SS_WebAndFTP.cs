@@ -73,6 +73,11 @@ namespace ShepherdsStaffCentral
             catch (Exception Ex)
             {
                 strError = Ex.Message;
+                WebException webEx = Ex as WebException;
+                if (webEx != null && webEx.Response != null)
+                {
+                    webEx.Response.Close();
+                }
             }
             return 0;
         }
@@ -105,7 +110,7 @@ namespace ShepherdsStaffCentral
         /// <summary>
         /// Replaces spaces with + and drops &amp;, ?, = and . so the text can be appended after the
         /// q= of a map search URL. For example, "12 Main St. Apt 3" becomes "12+Main+St+Apt+3".
-        /// Other characters are passed through unencoded.
+        /// # and % are percent-encoded; other characters are passed through unencoded.
         /// </summary>
         public static string PrepForGoogleMapSearch(string strText)
         {
@@ -124,6 +129,12 @@ namespace ShepherdsStaffCentral
                 {
                     switch (chr)
                     {
+                        case '#':
+                            strBld.Append("%23");
+                            break;
+                        case '%':
+                            strBld.Append("%25");
+                            break;
                         case '&':
                         case '?':
                         case '=':
