@@ -645,8 +645,9 @@ namespace ShepherdsStaffCentral
 
                 // Visitor codes are the combo options of the user-defined visitors field.
                 string strSQL = "SELECT * FROM " + SS_DB.T_ComboOption + " WHERE " + SS_DB.F_ComboOption_OptionID + " = " + SS_Project.Cls_Project.gintFieldID_UserDefinedVisitors.ToString() + ";";
-                OleDbCommand objCMD = new OleDbCommand(strSQL, cnn);
-                OleDbDataReader drGetVisitorPartipCodes = objCMD.ExecuteReader();
+                using (OleDbCommand objCMD = new OleDbCommand(strSQL, cnn))
+                using (OleDbDataReader drGetVisitorPartipCodes = objCMD.ExecuteReader())
+                {
                 if (drGetVisitorPartipCodes.HasRows)
                 {
                     while (drGetVisitorPartipCodes.Read())
@@ -660,6 +661,7 @@ namespace ShepherdsStaffCentral
                             strBldrRetVal.Append(drGetVisitorPartipCodes.ConvertNullToString(SS_DB.F_ComboOption_DisplayText) + strDel);
                         }
                     }
+                }
                 }
 
                 // Returns an empty string when no code is flagged, and also after an error.
