@@ -70,12 +70,12 @@ namespace ShepherdsStaffCentral
 
                 // While open, the list belongs to the top-level control. The close branch must
                 // hand it back.
+                this.ctlParent = this.lstComboOptions.Parent;
                 this.lstComboOptions.Parent = this.lstComboOptions.TopLevelControl;
 
-                var ctlPoint = this.FindForm().PointToClient(this.Parent.PointToScreen(this.Location));
-                var screenPoint = this.ParentForm.PointToScreen(ctlPoint);
+                var ctlPoint = this.lstComboOptions.Parent.PointToClient(this.Parent.PointToScreen(this.Location));
 
-                this.lstComboOptions.Location = new Point(screenPoint.X, screenPoint.Y - 2);
+                this.lstComboOptions.Location = new Point(ctlPoint.X, ctlPoint.Y - 2);
 
                 this.lstComboOptions.Visible = true;
                 this.lstComboOptions.BringToFront();
@@ -100,9 +100,10 @@ namespace ShepherdsStaffCentral
             this.btnEditComboItems.Visible = true;
             this.btnViewOptions.FlatAppearance.BorderColor = SystemColors.Highlight;
 
-            // This shrinks the text box to make room for the edit button shown above. It relies on
-            // EditMode being false at this point.
-            ResizeTextbox();
+            // This shrinks the text box to make room for the edit button shown above, unless an
+            // earlier entry has already shrunk it.
+            if (!this.EditMode)
+                ResizeTextbox();
         }
 
         /// <summary>
@@ -145,7 +146,7 @@ namespace ShepherdsStaffCentral
 
                     // The connection must already be open. Any failure goes to the catch, and the
                     // items added so far stay in the list.
-                    OleDbDataReader reader = cmd.ExecuteReader(CommandBehavior.Default);
+                    using (OleDbDataReader reader = cmd.ExecuteReader(CommandBehavior.Default))
 
                     while (reader.Read())
                     {
