@@ -285,7 +285,7 @@ namespace ShepherdsStaffCentral {
                     // Writes all fifty rows, blank ones included, numbered by position rather than
                     // by StepNumber.
                     foreach (Control c in pnlStepsToComplete.Controls) {
-                        oStreamWriter.WriteLine(intStepNumber.ToString() + "," + ((ctlSSTaskManagerStep)c).txtStep.Text);
+                        oStreamWriter.WriteLine(intStepNumber.ToString() + ",\"" + ((ctlSSTaskManagerStep)c).txtStep.Text.Replace("\"", "\"\"") + "\"");
                         intStepNumber += 1;
                     }
                 }
