@@ -14,6 +14,8 @@ namespace ShepherdsStaffCentral
 
         public Cls_AttendanceSummary cls = new Cls_AttendanceSummary();
 
+        private Image defaultNoteImage;
+
         /// <summary>
         /// intRecordID is the attendance summary row to show. It is read on Load, not here.
         /// </summary>
@@ -22,6 +24,7 @@ namespace ShepherdsStaffCentral
             RecordID = intRecordID;
             HasDataChanged = false;
             InitializeComponent();
+            defaultNoteImage = btnNote.Image;
         }
 
         private void frmA_AttendanceSummaryView_Load(object sender, EventArgs e)
@@ -59,6 +62,10 @@ namespace ShepherdsStaffCentral
                     if (cls.NoteID > 0)
                     {
                         btnNote.Image = Properties.Resources.Note_16x;
+                    }
+                    else
+                    {
+                        btnNote.Image = defaultNoteImage;
                     }
 
                     // OLE DB binds parameters by position, not by name, so any added parameter
