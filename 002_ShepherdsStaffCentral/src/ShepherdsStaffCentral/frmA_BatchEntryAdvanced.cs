@@ -525,6 +525,8 @@ namespace ShepherdsStaffCentral
                         // Any result other than Cancel is taken as a new event and date.
                         if (frmBatchEventSelection.DialogResult != DialogResult.Cancel)
                         {
+                            int intOldEventID = EventID;
+                            DateTime? dtOldEventDate = EventDate;
                             EventID = frmBatchEventSelection.SelectedEventID;
                             EventDate = Convert.ToDateTime(frmBatchEventSelection.SelectedEventDate);
 
@@ -584,6 +586,8 @@ namespace ShepherdsStaffCentral
                                         if (!SS_Messaging.DisplaySanityCheckMsg("You are about to change the batch to an event with fewer attendance types. This could result in a loss of type entry work. Do you wish to continue?", "Are you sure...?", MessageBoxDefaultButton.Button2))
                                         {
                                             bOk = false;
+                                            EventID = intOldEventID;
+                                            EventDate = dtOldEventDate;
                                         }
                                     }
 
@@ -645,7 +649,11 @@ namespace ShepherdsStaffCentral
                                         // table. It therefore has to run while the grid is bound
                                         // to the remapped rows and before both tables are cleared
                                         // below.
-                                        SaveData(cnn);
+                                        if (!SaveData(cnn))
+                                        {
+                                            TryShowSaveIcon();
+                                            return;
+                                        }
                                         // Only rows are cleared. The 1 to 5 and V columns added in
                                         // Setup_UI stay, so SetupGrids refills with the same
                                         // column order.
@@ -699,6 +707,8 @@ namespace ShepherdsStaffCentral
                                 else
                                 {
                                     // Validation failed, so nothing is saved or rebuilt.
+                                    EventID = intOldEventID;
+                                    EventDate = dtOldEventDate;
                                     SS_UI.DimAllFormControls(this, false);
                                 }
                             }
@@ -1000,7 +1010,10 @@ namespace ShepherdsStaffCentral
                                     // first makes the database match the grids. Otherwise a person
                                     // moved back to the possible list but still saved in the batch
                                     // would be missing from both grids.
-                                    SaveData(cnn);
+                                    if (!SaveData(cnn))
+                                    {
+                                        return;
+                                    }
 
                                     // Show this grid has been saved
                                     btnSave.Image = Properties.Resources.Checkmark_16x;
