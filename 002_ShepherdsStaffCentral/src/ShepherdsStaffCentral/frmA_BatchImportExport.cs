@@ -1114,9 +1114,9 @@ namespace ShepherdsStaffCentral
                                     DateTime dtgAttNoteCreationDateTime = DateTime.Now;
 
                                     intNewBatchID = InsertBlankRecordIntoAttendanceBatchTable(ref dtgAttNoteCreationDateTime, cnn, SS_DB.T_AttendanceBatchHeader, "BatchID");
-                                    // -2 means the new header row could not be read back, so no
-                                    // batch ID exists to fill.
-                                    if (intNewBatchID == -2)
+                                    // -1 means the insert failed and -2 means the new header row
+                                    // could not be read back, so no batch ID exists to fill.
+                                    if (intNewBatchID < 0)
                                     {
                                         bolReturn = false;
                                     }
