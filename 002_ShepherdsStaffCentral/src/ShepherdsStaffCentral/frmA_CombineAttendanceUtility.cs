@@ -564,7 +564,7 @@ namespace ShepherdsStaffCentral
                                                 {
                                                     while (rdrSummaryNoteID.Read())
                                                     {
-                                                        if (rdrSummaryNoteID[SS_DB.F_AttendanceSummary_Total] != null)
+                                                        if (rdrSummaryNoteID[SS_DB.F_AttendanceSummary_Total] != DBNull.Value)
                                                         {
                                                             intHolder[intSummaryLoopingIndex] = Int32.Parse(rdrSummaryNoteID[SS_DB.F_AttendanceSummary_Total].ToString());
                                                         }
@@ -635,7 +635,7 @@ namespace ShepherdsStaffCentral
                                                     {
                                                         while (rdrSummaryTotalType.Read())
                                                         {
-                                                            if (rdrSummaryTotalType[SS_DB.F_AttendanceSummary_TotalType + j.ToString()] != null)
+                                                            if (rdrSummaryTotalType[SS_DB.F_AttendanceSummary_TotalType + j.ToString()] != DBNull.Value)
                                                             {
                                                                 intHolder[intSummaryLoopingIndex] += Int32.Parse(rdrSummaryTotalType[SS_DB.F_AttendanceSummary_TotalType + j.ToString()].ToString());
                                                             }
@@ -686,7 +686,7 @@ namespace ShepherdsStaffCentral
                                                 // receiving, and capped at 9 because a position
                                                 // holds one character. Example: 3 + 8 = 11 is stored
                                                 // as "9", and 2 + 4 is stored as "6".
-                                                for (int c = 0; c < 52; c++)
+                                                for (int c = 0; c < 53; c++)
                                                 {
                                                     // Int32.Parse throws on any character that is not a
                                                     // digit. That sends the whole merge to the catch
