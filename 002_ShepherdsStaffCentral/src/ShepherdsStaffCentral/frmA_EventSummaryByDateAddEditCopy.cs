@@ -857,7 +857,7 @@ namespace ShepherdsStaffCentral
             OleDbCommand cmd = new OleDbCommand("SELECT * FROM " + SS_DB.T_AttEventSummaryByDate + " WHERE EventID = @EventID AND [Date] = @Date AND EventSummaryID <> @RecordID", cnn);
             cmd.Parameters.AddWithValue("@EventID", ((SS_Data.SS_KeyValuePair)cboEventNames.SelectedItem).Key);
             cmd.Parameters.AddWithValue("@Date", ctlDatebox1.DateBoxText);
-            cmd.Parameters.AddWithValue("@RecordID", RecordID);
+            cmd.Parameters.AddWithValue("@RecordID", AddEditMode == (byte)SS_UI.AddEditMode.Edit ? RecordID : 0);
 
             using (OleDbDataReader r = cmd.ExecuteReader())
             {
