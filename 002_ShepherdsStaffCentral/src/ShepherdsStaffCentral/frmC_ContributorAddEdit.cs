@@ -609,6 +609,7 @@ namespace ShepherdsStaffCentral
 
                                 //set any specific controls
                                 btnNote.Image                                           = global::ShepherdsStaffCentral.Properties.Resources.NoNote_16x;
+                                clsGlobalContributorRecord.NoteID                       = 0;
                                 grdElectronicOfferingImportNumbers.DataGridViewControl.Rows.Clear();
 
                                 // reload combo lists
