@@ -909,9 +909,8 @@ namespace ShepherdsStaffCentral
         {
             trFormContributors.BeginUpdate();
             trFormContributors.ExpandAll();
-            // Index is taken among the root nodes. This assumes the selected node is a root and
-            // that a node is selected.
-            trFormContributors.Nodes[trFormContributors.SelectedNode.Index].EnsureVisible();
+            // The selected node itself is made visible. This assumes that a node is selected.
+            trFormContributors.SelectedNode.EnsureVisible();
             trFormContributors.EndUpdate();
         }
     }
