@@ -217,7 +217,7 @@ namespace ShepherdsStaffCentral
 
                         OleDbCommand cmd = new OleDbCommand("SELECT BatchNumber FROM " + SS_DB.T_ContribBatchHeader + " WHERE BatchNumber = ?", cnn);
                         // OLE DB binds parameters by position to each ?, not by name.
-                        cmd.Parameters.AddWithValue("@BatchNumber", "[" + txtBatchNumber.Text.Trim() + "]");
+                        cmd.Parameters.AddWithValue("@BatchNumber", txtBatchNumber.Text.Trim());
                         OleDbDataReader dtr = cmd.ExecuteReader();
 
                         // Any returned row counts as a duplicate.
