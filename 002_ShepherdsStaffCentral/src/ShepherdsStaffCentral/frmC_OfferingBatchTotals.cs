@@ -89,7 +89,7 @@ namespace ShepherdsStaffCentral
 
                 // Totals are rebuilt from the entry window's grid each time it raises this static
                 // event. The sender must be a frmC_OfferingBatchEntry or the cast throws.
-                frmC_OfferingBatchEntry.OfferingGrid_Changed += (sender, e) => LoadTotalPanels(sender, e, ((frmC_OfferingBatchEntry)sender).grdOfferings);
+                frmC_OfferingBatchEntry.OfferingGrid_Changed += OfferingBatchEntry_OfferingGridChanged;
 
                 // InitGrids turns the command bar off, so it has to be turned back on after
                 // InitGrids runs, and only the export button is then hidden.
@@ -107,6 +107,11 @@ namespace ShepherdsStaffCentral
             }
 
             return;
+        }
+
+        private void OfferingBatchEntry_OfferingGridChanged(object sender, EventArgs e)
+        {
+            LoadTotalPanels(sender, e, ((frmC_OfferingBatchEntry)sender).grdOfferings);
         }
 
         /// <summary>
@@ -251,6 +256,7 @@ namespace ShepherdsStaffCentral
 
         private void frmC_OfferingBatchTotals_FormClosed(object sender, FormClosedEventArgs e)
         {
+            frmC_OfferingBatchEntry.OfferingGrid_Changed -= OfferingBatchEntry_OfferingGridChanged;
             // This is a static event, so listeners hear about every instance closing and get the
             // closing form as sender.
             if (FormHasClosed != null)
