@@ -200,7 +200,10 @@ namespace ShepherdsStaffCentral
                     if (bHouseholdDataMissing)
                     {
                         // We need to create a household record and attach it to this person.
-                        var strHouseholdName = grd.DataGridViewControl.CurrentRow.Cells["LastName"].Value.ToString();
+                        cmd.CommandText = "SELECT LastName FROM " + SS_DB.T_People + " WHERE PersonID = @PersonID;";
+                        cmd.Parameters.Clear();
+                        cmd.Parameters.AddWithValue("@PersonID", intPersonID);
+                        var strHouseholdName = Convert.ToString(cmd.ExecuteScalar());
                         using (var oHousehold = new Cls_Household())
                         {
                             oHousehold.InitializeClassMembers();
