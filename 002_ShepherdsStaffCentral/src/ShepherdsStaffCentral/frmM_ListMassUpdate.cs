@@ -1843,7 +1843,11 @@ namespace ShepherdsStaffCentral
 				{
 					// A household passes a membership filter when any one of its people meets it.
 					sbSQL.Append("SELECT h.HouseID AS KeyID, h.HouseholdName & ' - ' & HeadFirstName AS ValueText FROM HouseholdAndContactSource_vw AS h WHERE NOT EXISTS (SELECT HouseID FROM Households AS l WHERE l.HouseID = h.HouseID AND l." + strListTable_ListField + " = " + SS_DB.QuoteIt(this.mstrCurrentListName) + strWhere + ") ");
-					if (intWho == 10)
+					if (intWho == 9)
+					{
+						sbSQL.Append("AND EXISTS (SELECT HouseID FROM People AS p WHERE p.RemovedBy IS NULL AND p.HouseID = h.HouseID) ");
+					}
+					else if (intWho == 10)
 					{
 						sbSQL.Append("AND EXISTS (SELECT HouseID FROM People AS p WHERE p.IsMember = True AND p.RemovedBy IS NULL AND UCASE(p.ChurchParticipation) <> 'INACTIVE' AND p.HouseID = h.HouseID) ");
 					}
@@ -1907,7 +1911,11 @@ namespace ShepherdsStaffCentral
 				{
 					sbSQL.Append("SELECT p.PersonID AS KeyID, " + SS_DB.SQL_PersonNameLastFirstMI + " AS ValueText " + "FROM People AS p " + "WHERE NOT EXISTS (SELECT PersonID FROM " + strDataTable + " AS l WHERE l.PersonID = p.PersonID AND l." + strListTable_ListField + " = " + SS_DB.QuoteIt(this.mstrCurrentListName) + strWhere + ") ");
 
-					if (intWho == 10)
+					if (intWho == 9)
+					{
+						sbSQL.Append("AND EXISTS (SELECT PersonID FROM People AS p2 WHERE p2.RemovedBy IS NULL AND p2.PersonID = p.PersonID) ");
+					}
+					else if (intWho == 10)
 					{
 						sbSQL.Append("AND EXISTS (SELECT PersonID FROM People AS p2 WHERE p2.IsMember = True AND p2.RemovedBy IS NULL AND UCASE(p2.ChurchParticipation) <> 'INACTIVE' AND p2.PersonID = p.PersonID) ");
 					}
