@@ -338,7 +338,8 @@ namespace ShepherdsStaffCentral
                     {
                         // The "(blank)" sentinel is stored as NULL, the value BuildWHEREClause
                         // matches with IS NULL.
-                        if (cboToThis.Text.Trim() == mucBlank)
+                        if (cboToThis.Text.Trim() == mucBlank ||
+                            (fld.ComboContentsID == SS_Combo.M_NewsletterMethod && cboToThis.Text.Trim() == SS_Data.NewsletterMethod_None))
                         {
                             cmd.Parameters.AddWithValue("@FieldValue", DBNull.Value);
                         }
@@ -1169,8 +1170,10 @@ namespace ShepherdsStaffCentral
                             }
                         }
 
-                        cboChangeThis.SelectedIndex = 0;
-                        cboToThis.SelectedIndex = 0;
+                        if (cboChangeThis.Items.Count > 0)
+                            cboChangeThis.SelectedIndex = 0;
+                        if (cboToThis.Items.Count > 0)
+                            cboToThis.SelectedIndex = 0;
                     }
                     else if (fld.ComboContentsID == SS_Combo.M_NewsletterMethod) // Special handling
                     {
