@@ -337,8 +337,7 @@ namespace ShepherdsStaffCentral
                 bool DeleteHousehold = false;
                 using (OleDbDataReader dr = cmd.ExecuteReader())
                 {
-                    dr.Read();
-                    if (int.Parse(dr[0].ToString()) == 0)
+                    if (dr.Read() && int.Parse(dr[0].ToString()) == 0)
                     {
                         DeleteHousehold = true;
                     }
