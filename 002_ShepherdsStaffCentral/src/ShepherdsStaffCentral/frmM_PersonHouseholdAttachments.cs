@@ -27,6 +27,7 @@ namespace ShepherdsStaffCentral
         public string NameForTitle { get; set; }
         public int RecordID { get; set; }
         public int NumberOfAttachments { get; set; }
+        private frmM_PersonHouseholdAttachmentAdd currentAddForm;
 
         // ======================================================================================
         //                                          Code
@@ -105,7 +106,8 @@ namespace ShepherdsStaffCentral
         {
             // The add form's event is reached through its type name. The handler casts sender to
             // that form to read NewRow, so it must be raised with the add form as sender.
-            frmM_PersonHouseholdAttachmentAdd.AttachmentGrid_Changed += (sender, e) => InsertAttachmentIntoGrid(sender, e, ((frmM_PersonHouseholdAttachmentAdd)sender).NewRow);
+            frmM_PersonHouseholdAttachmentAdd.AttachmentGrid_Changed -= AttachmentAdd_GridChanged;
+            frmM_PersonHouseholdAttachmentAdd.AttachmentGrid_Changed += AttachmentAdd_GridChanged;
         }
 
         public void FillGrid()
@@ -144,6 +146,8 @@ namespace ShepherdsStaffCentral
         protected void AddAttachment(object sender, EventArgs e)
         {
             var addAttchm = new frmM_PersonHouseholdAttachmentAdd(this.PersonHouseholdMode, this.RecordID);
+            currentAddForm = addAttchm;
+            WireUpEventHandlers();
             // The dialog is modal. A new attachment reaches this grid only through the
             // AttachmentGrid_Changed event, not through a return value.
             addAttchm.ShowDialog();
@@ -235,6 +239,18 @@ namespace ShepherdsStaffCentral
             // match the columns.
             grd.DataGridViewControl.Rows.Add(arr[0], arr[1], arr[2]);
             NumberOfAttachments = grd.DataGridViewControl.RowCount;
+        }
+
+        private void AttachmentAdd_GridChanged(object sender, EventArgs e)
+        {
+            if (sender != null && sender == currentAddForm)
+                InsertAttachmentIntoGrid(sender, e, ((frmM_PersonHouseholdAttachmentAdd)sender).NewRow);
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            frmM_PersonHouseholdAttachmentAdd.AttachmentGrid_Changed -= AttachmentAdd_GridChanged;
+            base.OnFormClosed(e);
         }
 
         private void frmM_PersonHouseholdAttachments_Load(object sender, EventArgs e)
