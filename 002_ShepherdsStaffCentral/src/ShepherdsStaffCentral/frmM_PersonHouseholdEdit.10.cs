@@ -13,12 +13,13 @@ namespace ShepherdsStaffCentral
         {
             // CodeLocationMarker
             int theCode = 10;
+            OleDbTransaction cmdTransaction = null;
             // theCode marks how far the save got and goes to the error handler, so a failure
             // report shows which stage threw.
             try
             {
                 //Are there any special update issues?
-                OleDbTransaction cmdTransaction = cnn.BeginTransaction();
+                cmdTransaction = cnn.BeginTransaction();
                 SetUniteAndWebToolsPushRequiredForHousehold(cnn, cmdTransaction);
                 if (HomeHouseholdAddressChanged)
                 {
@@ -111,7 +112,10 @@ namespace ShepherdsStaffCentral
                     if (IsFullAddressClearedIncludePhones(clsMailingAddress))
                     {
                         //delete the currently mailing address record
-                        clsMailingAddress.DB_Delete(cnn, clsMailingAddress.AddressID, cmdTransaction);
+                        if (clsMailingAddress.AddressID != 0 && clsMailingAddress.AddressID != clsCurrentHHOrPrimaryAddress.AddressID)
+                        {
+                            clsMailingAddress.DB_Delete(cnn, clsMailingAddress.AddressID, cmdTransaction);
+                        }
                         // With the separate mailing address cleared, mail goes back to the primary
                         // address.
                         clsHousehold.MailingAddressID = clsCurrentHHOrPrimaryAddress.AddressID;
@@ -218,6 +222,8 @@ namespace ShepherdsStaffCentral
                 // All address and household writes succeed or commit together. The notice, audit
                 // entry and reload below run only after the commit.
                 cmdTransaction.Commit();
+                cmdTransaction.Dispose();
+                cmdTransaction = null;
 
                 if (TaskByEventAdded)
                 {
@@ -252,6 +258,11 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
+                if (cmdTransaction != null)
+                {
+                    try { cmdTransaction.Rollback(); } catch { }
+                    cmdTransaction.Dispose();
+                }
                 // Any failure is reported with the stage code, and false tells the caller the save
                 // did not complete.
                 SS_ErrorHandling.ProcessError(this, ex, "0", System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name, theCode, "");
