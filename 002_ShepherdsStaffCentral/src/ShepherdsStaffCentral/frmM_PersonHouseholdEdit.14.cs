@@ -58,7 +58,7 @@ namespace ShepherdsStaffCentral
             doesUniteNeedToBeUpdatedForHousehold = doesUniteNeedToBeUpdatedForHousehold || originalAddress.Phone2IsPrivate != clsAlternate1Address.Phone2IsPrivate;
             doesUniteNeedToBeUpdatedForHousehold = doesUniteNeedToBeUpdatedForHousehold || originalAddress.Phone3IsPrivate != clsAlternate1Address.Phone3IsPrivate;
 
-            originalAddress.DB_Read(cnn, clsPerson.AlternateAddress2ID, trx);
+            originalAddress.DB_Read(cnn, clsHousehold.AlternateAddress2ID, trx);
             doesUniteNeedToBeUpdatedForHousehold = doesUniteNeedToBeUpdatedForHousehold || !AreTwoAddressesTheSame(originalAddress, clsAlternate2Address);
 
             doesUniteNeedToBeUpdatedForHousehold = doesUniteNeedToBeUpdatedForHousehold || originalAddress.Phone1 != clsAlternate2Address.Phone1;
@@ -118,19 +118,26 @@ namespace ShepherdsStaffCentral
                 {
                     while (rdr.Read())
                     {
-                        // This reads each member into the form's own person object. After the loop
-                        // it holds the last member read, not necessarily the person being edited.
-                        clsPerson.DB_Read(cnn, int.Parse(rdr[0].ToString()), trx);
+                        // Each member is read into its own object, so the form's person object
+                        // keeps the person being edited.
+                        Cls_Person memberPerson = new Cls_Person();
+                        memberPerson.DB_Read(cnn, int.Parse(rdr[0].ToString()), trx);
                         // Flags are OR-ed, so a push already pending for a member is never cleared
                         // here.
-                        clsPerson.SSUnitePushRequired = clsPerson.SSUnitePushRequired ||
+                        memberPerson.SSUnitePushRequired = memberPerson.SSUnitePushRequired ||
                                                         doesUniteNeedToBeUpdatedForHousehold;
-                        clsPerson.IsWebSyncRequired = clsPerson.IsWebSyncRequired ||
+                        memberPerson.IsWebSyncRequired = memberPerson.IsWebSyncRequired ||
                                                       doesWebToolsNeedToBeUpdatedForHousehold;
 
                         // Written through the same connection and transaction as the rest of the
                         // save.
-                        clsPerson.DB_Update(cnn, clsPerson.PersonID, trx);
+                        memberPerson.DB_Update(cnn, memberPerson.PersonID, trx);
+
+                        if (memberPerson.PersonID == clsPerson.PersonID)
+                        {
+                            clsPerson.SSUnitePushRequired = memberPerson.SSUnitePushRequired;
+                            clsPerson.IsWebSyncRequired = memberPerson.IsWebSyncRequired;
+                        }
                     }
                 }
             }
