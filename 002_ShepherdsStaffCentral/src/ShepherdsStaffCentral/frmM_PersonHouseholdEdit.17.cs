@@ -44,7 +44,7 @@ namespace ShepherdsStaffCentral
             this.picPersonAddressPersonAlternate2.TabStop = false;
             this.toolTip1.SetToolTip(this.picPersonAddressPersonAlternate2, "This address is incomplete.");
             this.picPersonAddressPersonAlternate2.Visible = false;
-            this.picPersonAddressPersonAlternate2.Click += new System.EventHandler(this.rdoPersonAddressAlternate2Address_CheckedChanged);
+            this.rdoPersonAddressAlternate2Address.CheckedChanged += new System.EventHandler(this.rdoPersonAddressAlternate2Address_CheckedChanged);
             // 
             // picPersonAddressPersonAlternate1
             // 
@@ -512,7 +512,7 @@ namespace ShepherdsStaffCentral
             // 
             this.picWarningHeaderPersonFamilyHousehold.BackColor = System.Drawing.Color.WhiteSmoke;
             this.picWarningHeaderPersonFamilyHousehold.Image = global::ShepherdsStaffCentral.Properties.Resources.StatusWarning_exp_16x;
-            this.picWarningHeaderPersonFamilyHousehold.Location = new System.Drawing.Point(PANEL_HEADER_HIGHLIGHT_COLOR, 6);
+            this.picWarningHeaderPersonFamilyHousehold.Location = new System.Drawing.Point(200, 6);
             this.picWarningHeaderPersonFamilyHousehold.Name = "picWarningHeaderPersonFamilyHousehold";
             this.picWarningHeaderPersonFamilyHousehold.Size = new System.Drawing.Size(17, 17);
             this.picWarningHeaderPersonFamilyHousehold.TabIndex = 203;
