@@ -484,7 +484,7 @@ namespace ShepherdsStaffCentral
             // 
             this.picWarningHeaderHHInfo.BackColor = System.Drawing.Color.WhiteSmoke;
             this.picWarningHeaderHHInfo.Image = global::ShepherdsStaffCentral.Properties.Resources.StatusWarning_exp_16x;
-            this.picWarningHeaderHHInfo.Location = new System.Drawing.Point(PANEL_HEADER_HIGHLIGHT_COLOR, 6);
+            this.picWarningHeaderHHInfo.Location = new System.Drawing.Point(200, 6);
             this.picWarningHeaderHHInfo.Name = "picWarningHeaderHHInfo";
             this.picWarningHeaderHHInfo.Size = new System.Drawing.Size(17, 17);
             this.picWarningHeaderHHInfo.TabIndex = 205;
