@@ -68,7 +68,7 @@ namespace ShepherdsStaffCentral
             // 
             this.picWarningHeaderPersonalInformation.BackColor = System.Drawing.Color.WhiteSmoke;
             this.picWarningHeaderPersonalInformation.Image = ((System.Drawing.Image)(Properties.Resources.StatusWarning_exp_16x));
-            this.picWarningHeaderPersonalInformation.Location = new System.Drawing.Point(PANEL_HEADER_HIGHLIGHT_COLOR, 6);
+            this.picWarningHeaderPersonalInformation.Location = new System.Drawing.Point(200, 6);
             this.picWarningHeaderPersonalInformation.Name = "picWarningHeaderPersonalInformation";
             this.picWarningHeaderPersonalInformation.Size = new System.Drawing.Size(17, 17);
             this.picWarningHeaderPersonalInformation.TabIndex = 198;
@@ -696,7 +696,7 @@ namespace ShepherdsStaffCentral
             // 
             this.picWarningHeaderPersonChurch.BackColor = System.Drawing.Color.WhiteSmoke;
             this.picWarningHeaderPersonChurch.Image = ((System.Drawing.Image)(Properties.Resources.StatusWarning_exp_16x));
-            this.picWarningHeaderPersonChurch.Location = new System.Drawing.Point(PANEL_HEADER_HIGHLIGHT_COLOR, 6);
+            this.picWarningHeaderPersonChurch.Location = new System.Drawing.Point(200, 6);
             this.picWarningHeaderPersonChurch.Name = "picWarningHeaderPersonChurch";
             this.picWarningHeaderPersonChurch.Size = new System.Drawing.Size(17, 17);
             this.picWarningHeaderPersonChurch.TabIndex = 146;
