@@ -167,6 +167,7 @@ namespace ShepherdsStaffCentral
                 sb.Append ( SS_Combo.M_PersonCombo3.ToString () + ", " );
 
                 cboHouseholdHouseholdInfoType.ComboID = SS_Combo.M_HouseholdType;
+                sb.Append ( SS_Combo.M_HouseholdType.ToString () + ", " );
 
                 cboHouseholdHouseholdInfoPersonAssigned.ComboID = SS_Combo.M_PersonAssigned_H;
                 sb.Append ( SS_Combo.M_PersonAssigned_H.ToString () + ", " );
@@ -278,6 +279,10 @@ namespace ShepherdsStaffCentral
                         if ( _helpContextId == ( int ) cboPersonFamilyFamilyRelationship.ComboID )
                         {
                             cboPersonFamilyFamilyRelationship.ComboBoxControl.Items.Add ( new KeyValuePair<int, string> ( rdr.ConvertToInt32 ( "CodeNumber" ), comboText.ToString () ) );
+                        }
+                        if ( _helpContextId == ( int ) cboHouseholdHouseholdInfoType.ComboID )
+                        {
+                            cboHouseholdHouseholdInfoType.ComboBoxControl.Items.Add ( new KeyValuePair<int, string> ( rdr.ConvertToInt32 ( "CodeNumber" ), comboText.ToString () ) );
                         }
                         if ( _helpContextId == ( int ) cboHouseholdHouseholdInfoPersonAssigned.ComboID )
                         {
@@ -424,8 +429,7 @@ namespace ShepherdsStaffCentral
                 cboPersonOtherOption3.ComboBoxControl.AutoCompleteSource = AutoCompleteSource.ListItems;
                 cboPersonOtherOption3.ComboBoxControl.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
 
-                // Household type gets the same display settings as the others, although it has no
-                // branch in the read loop above.
+                // Household type gets the same display settings as the others.
                 cboHouseholdHouseholdInfoType.ComboBoxControl.DisplayMember = "Value";
                 cboHouseholdHouseholdInfoType.ComboBoxControl.ValueMember = "Key";
                 cboHouseholdHouseholdInfoType.ComboBoxControl.AutoCompleteSource = AutoCompleteSource.ListItems;
