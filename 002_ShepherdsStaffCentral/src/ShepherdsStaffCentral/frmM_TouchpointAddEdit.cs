@@ -548,12 +548,12 @@ namespace ShepherdsStaffCentral
                     Cls_Note clsNote = new Cls_Note();
 
                     // Edits re-read the linked note so it can be updated or deleted; a plain add
-                    // always starts a new note.
-                    if (AddEditMode != 0)
+                    // or a copy always starts a new note.
+                    if (AddEditMode != 0 && AddEditMode != 2)
                     {
                         clsNote.DB_Read(cnn, clsTouchpoint.NoteID);
                     }
-                    else if (AddEditMode == 0)
+                    else if (AddEditMode == 0 || AddEditMode == 2)
                     {
                         clsTouchpoint.NoteID = 0;
                     }
