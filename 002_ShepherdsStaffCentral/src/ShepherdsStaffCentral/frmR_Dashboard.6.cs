@@ -21,7 +21,7 @@ namespace ShepherdsStaffCentral
         {
             // Only show the Membership tab if the view has Membership access.
             // Only show the Attendance tab if the view has Attendance access.
-            tabM.Visible = SS_UserInfo.Cls_UserDetail.HasMembAccess || SS_UserInfo.Cls_UserDetail.HasAttAccess;
+            tabM.Visible = SS_UserInfo.Cls_UserDetail.HasMembAccess;
             tabA.Visible = SS_UserInfo.Cls_UserDetail.HasAttAccess;
 
             // The image follows ShowOnStartUp, so this must be called again whenever that value
