@@ -212,7 +212,7 @@ namespace ShepherdsStaffCentral
         /// for 'INACTIVE' case-insensitive, so current and inactive members never overlap and
         /// together cover every non-removed member.
         /// </summary>
-        string WHERE_CurrentMember = "(p.IsMember = True) AND (p.RemovedDate IS NULL) AND (UCASE(p.ChurchParticipation) <> 'INACTIVE') ";
+        string WHERE_CurrentMember = "(p.IsMember = True) AND (p.RemovedDate IS NULL) AND ((p.ChurchParticipation IS NULL) OR (UCASE(p.ChurchParticipation) <> 'INACTIVE')) ";
         string WHERE_ChurchDefined1Member = "(p.IsMember = True) AND (p.RemovedDate IS NULL) AND (p.IsChurchDefined1 = True) ";
         string WHERE_InactiveMember = "(p.IsMember = True) AND (p.RemovedDate IS NULL) AND (UCASE(p.ChurchParticipation) = 'INACTIVE') ";
         string WHERE_RemovedMember = "(p.IsMember = True) AND (p.RemovedDate IS NOT NULL) ";
@@ -241,7 +241,7 @@ namespace ShepherdsStaffCentral
         /// The household filters with IDType 0 apply to real households, and IDType 1 picks
         /// non-households. Archived households and archived people are excluded throughout.
         /// </summary>
-        string WHERE_HHWithACurrentMember = "(h.IDType = 0) AND (h.ArchivalDateTime IS NULL) AND EXISTS (SELECT p.HouseID FROM People AS p WHERE (p.HouseID = h.HouseID) AND (p.IsMember = True) AND (p.RemovedDate IS NULL) AND (UCASE(p.ChurchParticipation) <> 'INACTIVE') AND (p.ArchivalDateTime IS NULL)) ";
+        string WHERE_HHWithACurrentMember = "(h.IDType = 0) AND (h.ArchivalDateTime IS NULL) AND EXISTS (SELECT p.HouseID FROM People AS p WHERE (p.HouseID = h.HouseID) AND (p.IsMember = True) AND (p.RemovedDate IS NULL) AND ((p.ChurchParticipation IS NULL) OR (UCASE(p.ChurchParticipation) <> 'INACTIVE')) AND (p.ArchivalDateTime IS NULL)) ";
         string WHERE_HHWithAnInactiveMember = "(h.IDType = 0) AND (h.ArchivalDateTime IS NULL) AND EXISTS (SELECT p.HouseID FROM People AS p WHERE (p.HouseID = h.HouseID) AND (p.IsMember = True) AND (p.RemovedDate IS NULL) AND (UCASE(p.ChurchParticipation) = 'INACTIVE') AND (p.ArchivalDateTime IS NULL)) ";
         string WHERE_NoHeadOfHousehold = "(h.IDType = 0) AND (h.ArchivalDateTime IS NULL) AND NOT EXISTS (SELECT p.HouseID FROM People AS p WHERE (p.HouseID = h.HouseID) AND (p.HouseholdPosition = 1) AND (p.ArchivalDateTime IS NULL)) ";
         /// <summary>
