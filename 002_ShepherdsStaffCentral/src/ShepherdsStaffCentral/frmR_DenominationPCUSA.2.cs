@@ -547,7 +547,7 @@ namespace ShepherdsStaffCentral
                         SS_DenominationReport.AddRptRow(cRpt, strSQLInsert, ref intSortOrder, strSectionB, 0, "", "", txtEthnicTotalM.Text, " Total - Male", false);
                         // The female grand total from the form.
                         SS_DenominationReport.AddRptRow(cRpt, strSQLInsert, ref intSortOrder, strSectionB, 0, "", "", txtEthnicTotalF.Text, " Total - Female", false);
-                        SS_DenominationReport.AddRptRow(cRpt, strSQLInsert, ref intSortOrder, strSectionB, 0, "", "", txtEthnicTotalM.Text, " TOTAL", false);
+                        SS_DenominationReport.AddRptRow(cRpt, strSQLInsert, ref intSortOrder, strSectionB, 0, "", "", txtEthnicTotal.Text, " TOTAL", false);
 
                         // Empty Row
                         SS_DenominationReport.AddRptRow(cRpt, strSQLInsert, ref intSortOrder, strSectionB, 0, "", "", "", "", false);
@@ -634,7 +634,7 @@ namespace ShepherdsStaffCentral
                         SS_DenominationReport.AddRptRow(cRpt, strSQLInsert, ref intSortOrder, strSectionB, 0, "", "", "", "", false);
                         // The closing totals for section B, read from the form.
                         SS_DenominationReport.AddRptRow(cRpt, strSQLInsert, ref intSortOrder, strSectionB, 0, "", "", txtEthnicTotalSession.Text, " TOTAL - Session", false);
-                        SS_DenominationReport.AddRptRow(cRpt, strSQLInsert, ref intSortOrder, strSectionB, 0, "", "", txtEthnicTotalSession.Text, " TOTAL - Deacon", false);
+                        SS_DenominationReport.AddRptRow(cRpt, strSQLInsert, ref intSortOrder, strSectionB, 0, "", "", txtEthnicTotalDeacon.Text, " TOTAL - Deacon", false);
 
                         /********************************************************************************************************************************************* 
                         * Section C
