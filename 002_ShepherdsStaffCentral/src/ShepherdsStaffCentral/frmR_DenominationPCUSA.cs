@@ -542,11 +542,12 @@ namespace ShepherdsStaffCentral
 
             try
             {
-                // Text that does not parse counts as 0 in every TryParse below.
+                // Text that does not parse counts as 0 in every TryParse below; the boxes show
+                // thousands separators, which the parses allow.
                 int iBAMP = 0;
                 int iBASS = 0;
-                int.TryParse(txtBegActiveMembPerSS.Text, out iBAMP);
-                int.TryParse(txtBeginningActiveMembership.Text, out iBASS);
+                int.TryParse(txtBegActiveMembPerSS.Text, System.Globalization.NumberStyles.Integer | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture, out iBAMP);
+                int.TryParse(txtBeginningActiveMembership.Text, System.Globalization.NumberStyles.Integer | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture, out iBASS);
                 // Example: 120 at the beginning per the system and 115 entered give a difference
                 // of 5. Ending membership 130 then becomes 135, and with 20 baptized the adherents
                 // figure is 155.
@@ -557,7 +558,7 @@ namespace ShepherdsStaffCentral
                     lblMembershipDiffs.Visible = true;
 
                     int iATEM = 0;
-                    int.TryParse(txtTotalEndingActiveMembership.Text, out iATEM);
+                    int.TryParse(txtTotalEndingActiveMembership.Text, System.Globalization.NumberStyles.Integer | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture, out iATEM);
                     iATEM = iATEM + iBAMP - iBASS;
                     txtAdjustedMemb.Text = iATEM.ToString();
                     txtAdjustedMemb.Visible = true;
@@ -565,7 +566,7 @@ namespace ShepherdsStaffCentral
 
                     int iBBAP = 0;
                     int iATIM = 0;
-                    int.TryParse(txtBaptizedMembership.Text, out iBBAP);
+                    int.TryParse(txtBaptizedMembership.Text, System.Globalization.NumberStyles.Integer | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture, out iBBAP);
                     int.TryParse(txtAdjustedMemb.Text, out iATIM);
                     txtAdjustedAdherents.Text = (iBBAP + iATIM).ToString();
                     txtAdjustedAdherents.Text = (iBBAP + iATEM).ToString();
@@ -964,8 +965,8 @@ namespace ShepherdsStaffCentral
 					SS_DenominationReport.AnniversaryPCA_USA mySetup = new SS_DenominationReport.AnniversaryPCA_USA();
 					// These dates are static on SS_DenominationReport, so they must be set before
 					// CalculateReportPCA_USA, which runs after them.
-					SS_DenominationReport.gdteBegin = Convert.ToDateTime( "01/01/" + updnReportingYear.Value.ToString());
-					SS_DenominationReport.gdteEnd = Convert.ToDateTime("12/31/" + updnReportingYear.Value.ToString());
+					SS_DenominationReport.gdteBegin = new DateTime((int)updnReportingYear.Value, 1, 1);
+					SS_DenominationReport.gdteEnd = new DateTime((int)updnReportingYear.Value, 12, 31);
                     bool bHasRows = mySetup.CalculateReportPCA_USA(this);
 					
 					return bHasRows;
