@@ -523,9 +523,9 @@ namespace ShepherdsStaffCentral
 
                 if (strEvIDList.Length > 0)
                 {
-                    // The GROUP BY collapses rows that share both a week number and a total into
-                    // one row, so two such events in the same week add only one Total.
-                    StringBuilder sb = new StringBuilder("SELECT DatePart('ww',[Date]) AS EvDateWeek, Total FROM EventSummary WHERE (YEAR([Date]) = @Year) AND (EventID IN " + strEvIDList + ") GROUP BY DatePart('ww',[Date]), Total;");
+                    // The GROUP BY keeps one row per event and date, so events in the same week
+                    // with equal totals each add their own Total.
+                    StringBuilder sb = new StringBuilder("SELECT DatePart('ww',[Date]) AS EvDateWeek, Total FROM EventSummary WHERE (YEAR([Date]) = @Year) AND (EventID IN " + strEvIDList + ") GROUP BY DatePart('ww',[Date]), EventID, [Date], Total;");
 
                     using (OleDbConnection cnn = new OleDbConnection(Cls_Project.DbConnString))
                     {
