@@ -1615,7 +1615,7 @@ namespace ShepherdsStaffCentral
                         // intRowIndex goes by ref so each call can advance it, and it is set back
                         // to 0 at the start of every section.
                         SS_DenominationReport.AddRptRow(activeReportDbConnection, (string)strSQLCmd, ref intRowIndex, (string)strSectionA, 0, "Church Name:", " ", " ", (string)lblChurchName.Text, false);
-                        SS_DenominationReport.AddRptRow(activeReportDbConnection, (string)strSQLCmd, ref intRowIndex, (string)strSectionA, 0, "Church ID:", " ", " ", (string)lblChurchDenomination.Text, false);
+                        SS_DenominationReport.AddRptRow(activeReportDbConnection, (string)strSQLCmd, ref intRowIndex, (string)strSectionA, 0, "Church ID:", " ", " ", (string)lblChurchIDInDenomination.Text, false);
                         SS_DenominationReport.AddRptRow(activeReportDbConnection, (string)strSQLCmd, ref intRowIndex, (string)strSectionA, 0, "Address:", " ", " ", (string)lblChurchAddress.Text, false);
                         SS_DenominationReport.AddRptRow(activeReportDbConnection, (string)strSQLCmd, ref intRowIndex, (string)strSectionA, 0, "City/State/Zip:", " ", " ", (string)lblChurchCityStateZipCountry.Text, false);
                         SS_DenominationReport.AddRptRow(activeReportDbConnection, (string)strSQLCmd, ref intRowIndex, (string)strSectionA, 0, "Phone:", " ", " ", (string)lblChurchPhoneNumber.Text, false);
