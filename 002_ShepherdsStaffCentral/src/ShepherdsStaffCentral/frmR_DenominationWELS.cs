@@ -886,7 +886,7 @@ namespace ShepherdsStaffCentral {
 
                 if (strINClause.Length > 0) {
 
-                    sbSQL = new StringBuilder("SELECT DatePart('ww',[Date]) AS EvDateWeek, Total FROM EventSummary WHERE (YEAR([Date]) = @Year) AND (EventID IN " + strINClause + ") GROUP BY DatePart('ww',[Date]), Total;");
+                    sbSQL = new StringBuilder("SELECT DatePart('ww',[Date]) AS EvDateWeek, SUM(Total) AS EvWeekTotal FROM EventSummary WHERE (YEAR([Date]) = @Year) AND (EventID IN " + strINClause + ") GROUP BY DatePart('ww',[Date]);");
 
 
                     using (OleDbConnection cn = new OleDbConnection(DbConnString)) {
@@ -910,7 +910,7 @@ namespace ShepherdsStaffCentral {
                                 while (r.Read()) {
                                     // The dictionary was pre-filled with weeks 1 to 53, so +=
                                     // finds an entry for each of those week numbers.
-                                    rdicWeeks[r.ConvertToInt32("EvDateWeek")] += r.ConvertToInt32("Total");
+                                    rdicWeeks[r.ConvertToInt32("EvDateWeek")] += r.ConvertToInt32("EvWeekTotal");
                                 }
                             }
                         }
