@@ -918,6 +918,9 @@ namespace ShepherdsStaffCentral
 															}
 															else
 															{
+																// Repeat copies of a person already on this label add no name
+																if (readerCombine.ConvertToInt32("PersonID") == intPersonID || personIDs.Contains(readerCombine.ConvertToInt32("PersonID")))
+																	continue;
 																strWork = string.Empty;
 																if (chkAppendOrCurrentResident.Checked)
 																{
@@ -957,17 +960,16 @@ namespace ShepherdsStaffCentral
 												// Delete the people who are no longer needed
 												if (personIDs.Count > 0)
 												{
-													// The summary count is lowered by one for each
-													// folded-in label. The delete is by PersonID, so
+													// The summary count is lowered by each row the
+													// delete removes. The delete is by PersonID, so
 													// every row for that person is removed, including
 													// repeat copies and any secondary-residence row.
-													intNumRecords -= personIDs.Count;
 													cmdRw.CommandText = "DELETE * FROM MailingLabelsReport WHERE PersonID = @PersonID;";
 													for (int i = 0; i < personIDs.Count; i++)
 													{
 														cmdRw.Parameters.Clear();
 														cmdRw.Parameters.AddWithValue("@PersonID", personIDs[i]);
-														cmdRw.ExecuteNonQuery();
+														intNumRecords -= cmdRw.ExecuteNonQuery();
 													}
 												}
 
