@@ -289,15 +289,15 @@ namespace ShepherdsStaffCentral
 
                 for (int intRecPos = 0; intRecPos < rdr.FieldCount; intRecPos++)
                 {
-                  StripIllegalCharacters(rdr, strLine4CongreationInfo, intRecPos);
+                  string strCleanValue = StripIllegalCharacters(rdr, null, intRecPos);
 
                   if (intRecPos == 0)
                   {
-                    strLine4CongreationInfo += rdr[intRecPos].ToString();
+                    strLine4CongreationInfo += strCleanValue;
                   }
                   else
                   {
-                    strLine4CongreationInfo += ", " + rdr[intRecPos].ToString();
+                    strLine4CongreationInfo += ", " + strCleanValue;
                   }
                 }
 
@@ -505,10 +505,9 @@ namespace ShepherdsStaffCentral
                   strFieldValue4CurrentField = "";
                 }
 
-                // Reads the column named next in the header list (HSGradYear). A DBNull here makes
-                // Convert.ToInt32 throw, and the catch below ends the whole read loop, returning
-                // only the rows already appended.
-                int intHighSchoolGradYear = Convert.ToInt32(rdr[strarFieldNames4Export[(intRec + 1)]]);
+                // Reads the column named next in the header list (HSGradYear). A DBNull here is
+                // treated as 0.
+                int intHighSchoolGradYear = (rdr[strarFieldNames4Export[(intRec + 1)]] is DBNull) ? 0 : Convert.ToInt32(rdr[strarFieldNames4Export[(intRec + 1)]]);
 
                 // A stored 0 falls back to the year derived from the birth date. If there is no
                 // birth date either, it stays 0 and the person is skipped.
