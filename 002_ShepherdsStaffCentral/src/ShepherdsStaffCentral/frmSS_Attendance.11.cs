@@ -713,13 +713,12 @@ namespace ShepherdsStaffCentral
                 Form_PreventUserInput();
 
                 StringBuilder strSql = new StringBuilder("SELECT b.*, IIF(b.NoteID > 0, 'Note', '') AS NoteFlag, e.EventName, ");
-                strSql.Append("IIF(b.VisitorCountType1 > b.VisitorCountType2, b.VisitorCountType1, ");
-                // Each IIF compares a column only with the next one, so OtherVisitors is not
-                // always the largest of the five. With counts 5, 1, 9, 0, 0 the first test (5 > 1)
-                // returns 5, even though type 3 holds 9.
-                strSql.Append("IIF(b.VisitorCountType2 > b.VisitorCountType3, VisitorCountType2, ");
-                strSql.Append("IIF(b.VisitorCountType3 > b.VisitorCountType4, b.VisitorCountType3, ");
-                strSql.Append("IIF(b.VisitorCountType4 > b.VisitorCountType5, b.VisitorCountType4, b.VisitorCountType5)))) AS OtherVisitors, ");
+                strSql.Append("IIF(b.VisitorCountType1 >= b.VisitorCountType2 AND b.VisitorCountType1 >= b.VisitorCountType3 AND b.VisitorCountType1 >= b.VisitorCountType4 AND b.VisitorCountType1 >= b.VisitorCountType5, b.VisitorCountType1, ");
+                // Each IIF compares a column with every later one, so OtherVisitors is the
+                // largest of the five visitor counts.
+                strSql.Append("IIF(b.VisitorCountType2 >= b.VisitorCountType3 AND b.VisitorCountType2 >= b.VisitorCountType4 AND b.VisitorCountType2 >= b.VisitorCountType5, b.VisitorCountType2, ");
+                strSql.Append("IIF(b.VisitorCountType3 >= b.VisitorCountType4 AND b.VisitorCountType3 >= b.VisitorCountType5, b.VisitorCountType3, ");
+                strSql.Append("IIF(b.VisitorCountType4 >= b.VisitorCountType5, b.VisitorCountType4, b.VisitorCountType5)))) AS OtherVisitors, ");
                 strSql.Append("(SELECT COUNT(PersonID) FROM " + T_AttendanceBatchDetail + " WHERE BatchID = b.BatchID) AS PersonCount ");
                 strSql.Append("FROM " + T_AttendanceBatchHeader + " AS b INNER JOIN " + T_AttendanceEvent + " AS e ON b.EventID = e.EventID ");
                 // System administrators and attendance supervisors get every batch. Any other user
