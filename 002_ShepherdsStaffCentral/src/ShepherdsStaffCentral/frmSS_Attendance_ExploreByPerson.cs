@@ -532,9 +532,9 @@ namespace ShepherdsStaffCentral
                                 }
 
                                 sbSQL.Append("PctFirstHalf = ");
-                                // Both halves divide by the halfway point, so with an odd count
-                                // the second half can exceed 100; for 5 occurrences and 3
-                                // second-half marks it is 150.0.
+                                // The first half divides by the halfway point and the second half
+                                // by the remaining column count; for 5 occurrences and 3
+                                // second-half marks it is 100.0.
                                 if (intHalfwayPoint > 0)
                                 {
                                     sbSQL.Append(((double)intFirstHalfOnly / (double)intHalfwayPoint * 100.0).ToString("0.0") + ", ");
@@ -545,9 +545,9 @@ namespace ShepherdsStaffCentral
                                 }
 
                                 sbSQL.Append("PctSecondHalf = ");
-                                if (intHalfwayPoint > 0)
+                                if (intOccurrencesSelected - intHalfwayPoint > 0)
                                 {
-                                    sbSQL.Append(((double)intSecondHalfOnly / (double)intHalfwayPoint * 100.0).ToString("0.0") + " ");
+                                    sbSQL.Append(((double)intSecondHalfOnly / (double)(intOccurrencesSelected - intHalfwayPoint) * 100.0).ToString("0.0") + " ");
                                 }
                                 else
                                 {
