@@ -410,8 +410,9 @@ namespace ShepherdsStaffCentral
                                 for (var i = 1; i <= iMaxYears; i++)
                                 {
                                     // A reader row is written only when its year equals the
-                                    // current year minus i. Rows for other years are skipped.
-                                    if (sdr.ConvertToInt32("ContribYear") == (DateTime.Today.Year - i))
+                                    // current year minus (i - 1), as suffix 1 is the current
+                                    // year. Rows for other years are skipped.
+                                    if (sdr.ConvertToInt32("ContribYear") == (DateTime.Today.Year - (i - 1)))
                                     {
                                         // The WHERE uses FundID only, because each fund has a
                                         // single row in this table.
