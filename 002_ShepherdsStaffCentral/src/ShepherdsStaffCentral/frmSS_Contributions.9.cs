@@ -170,7 +170,7 @@ namespace ShepherdsStaffCentral
         private void tcTabs_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (!this.Visible) { return; }
-            if (!bNotReady) return;
+            if (bNotReady) return;
             TabPage curPage = ((TabControl)sender).SelectedTab;
             m_CurrTab = tcTabs.SelectedIndex;
             PrepareTabs(m_CurrTab, false, true);
@@ -178,13 +178,13 @@ namespace ShepherdsStaffCentral
         private void tcCharts_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (!tcCharts.Visible) { return; }
-            if (!bNotReady) return;
+            if (bNotReady) return;
             PrepareSummaryCharts(false, false, true);
         }
         private void tcBatchesSummaries_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (!tcBatchesSummaries.Visible) { return; }
-            if (!bNotReady) return;
+            if (bNotReady) return;
             TabPage curPage = ((TabControl)sender).SelectedTab;
             m_CurrBatchSummaryTab = tcBatchesSummaries.SelectedIndex;
             PrepareSummaryTabs(m_CurrBatchSummaryTab);
@@ -192,7 +192,7 @@ namespace ShepherdsStaffCentral
         private void tcDataViews_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (!tcDataViews.Visible) { return; }
-            if (!bNotReady) return;
+            if (bNotReady) return;
             TabPage curPage = ((TabControl)sender).SelectedTab;
             m_CurrSubtabMain = tcDataViews.SelectedIndex;
             // SelectedIndex is -1 when no tab is selected. Clamping to 0 keeps PrepareSubTabs on a
@@ -203,14 +203,14 @@ namespace ShepherdsStaffCentral
         private void cmbGivingSubPeriod_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (!this.Visible) { return; }
-            if (!bNotReady) return;
+            if (bNotReady) return;
             PrepareSubTabs(m_CurrSubtabMain, true);
         }
         //DTRANGE
         private void dtpStart_ValueChanged(object sender, EventArgs e)
         {
             if (!this.Visible) { return; }
-            if (!bNotReady) return;
+            if (bNotReady) return;
             // The first edit of either picker switches the view to date-range mode and shows the
             // full date format.
             if (((DateTimePicker)sender) == dtpStart_Rpts && !m_SummByDate)
@@ -249,7 +249,7 @@ namespace ShepherdsStaffCentral
         private void nudSummByYear_ValueChanged(object sender, EventArgs e)
         {
             if (!this.Visible) { return; }
-            if (!bNotReady) { return; }
+            if (bNotReady) { return; }
             // Year mode always spans Jan 1 to Dec 31 of the chosen year. Only the end picker is
             // moved; the start picker keeps its value.
             m_DateRange.Start = new DateTime((int)nudSummByYear_Rpts.Value, 1, 1);
