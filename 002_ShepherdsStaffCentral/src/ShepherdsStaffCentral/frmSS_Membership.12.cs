@@ -380,9 +380,9 @@ namespace ShepherdsStaffCentral
                 // why SetColumnDisplayOrder runs first. The grid's first column is the PersonID
                 // key that is hidden further down.
                 grd.InitDataGrid(ref listColumns);
-                // This names "PersonName", but no column of that name is defined in the list
-                // above, while the anniversaries grid uses "PersonNameLF".
-                grd.ColumnNameForDisplayText = "PersonName";
+                // The name shown for the selected row is taken from PersonNameLF, a column
+                // defined in the list above, as in the anniversaries grid.
+                grd.ColumnNameForDisplayText = "PersonNameLF";
 
                 // GRID USER INTERFACE MODIFICATIONS
 
