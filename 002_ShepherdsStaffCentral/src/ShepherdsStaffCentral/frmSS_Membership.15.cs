@@ -672,7 +672,7 @@ namespace ShepherdsStaffCentral {
 
                 /* OPTIONALS */
 
-                grd.ColumnNameForDisplayText = "PersonName";
+                grd.ColumnNameForDisplayText = "PersonNameLF";
 
                 // Command buttons
                 grd.ShowCloseButton = false;
