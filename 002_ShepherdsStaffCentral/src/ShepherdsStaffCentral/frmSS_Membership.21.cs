@@ -390,19 +390,19 @@ namespace ShepherdsStaffCentral
                     clsCrystalReportViewerSettings.CrystalParameterList.Add(new Cls_CrystalReportsParameter("FieldNameFirstCommunion", typeof(string), SS_Project.Cls_Project.UDF_ChurchDefined2));
                     // The abbreviation is the first four characters plus a dot, for example
                     // "Conf." from a label beginning "Conf". A label shorter than four characters
-                    // makes Substring throw, and the report is not shown.
-                    clsCrystalReportViewerSettings.CrystalParameterList.Add(new Cls_CrystalReportsParameter("FieldNameConfAbbrev", typeof(string), SS_Project.Cls_Project.UDF_ChurchDefined1.Substring(0, 4) + "."));
+                    // is used whole, followed by the dot.
+                    clsCrystalReportViewerSettings.CrystalParameterList.Add(new Cls_CrystalReportsParameter("FieldNameConfAbbrev", typeof(string), SS_Project.Cls_Project.UDF_ChurchDefined1.Substring(0, Math.Min(4, SS_Project.Cls_Project.UDF_ChurchDefined1.Length)) + "."));
                     string strFCAbbrev = string.Empty;
                     // An exact match on "First Communion" gets the short form "FC" instead of
                     // "Firs.". Any other label, including a different capitalisation, is cut to
-                    // four characters plus a dot, with the same four-character minimum as above.
+                    // four characters plus a dot, with shorter labels used whole as above.
                     if (SS_Project.Cls_Project.UDF_ChurchDefined2 == "First Communion")
                     {
                         strFCAbbrev = "FC";
                     }
                     else
                     {
-                        strFCAbbrev = SS_Project.Cls_Project.UDF_ChurchDefined2.Substring(0, 4) + ".";
+                        strFCAbbrev = SS_Project.Cls_Project.UDF_ChurchDefined2.Substring(0, Math.Min(4, SS_Project.Cls_Project.UDF_ChurchDefined2.Length)) + ".";
                     }
                     clsCrystalReportViewerSettings.CrystalParameterList.Add(new Cls_CrystalReportsParameter("FieldNameFCAbbrev", typeof(string), strFCAbbrev));
                     // ShowDetail uses the ToYesNoText overload that takes true. Its text may
