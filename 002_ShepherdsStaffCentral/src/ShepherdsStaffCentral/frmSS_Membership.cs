@@ -524,7 +524,7 @@ namespace ShepherdsStaffCentral
       }
     }
     /// <summary>
-    /// Builds the XML "who" filter for the Inactivity, Follow-Up and Activity grids. Unlike
+    /// Builds the XML "who" filter for the Inactivity, Follow-Up, Activity and Parents grids. Unlike
     /// SerializeWhoFilter, the subgroup and list details come from the form's own fields for each
     /// grid, not from the grid. Any other grid leaves the selected filter's values unchanged before
     /// serializing.
@@ -539,7 +539,7 @@ namespace ShepherdsStaffCentral
         switch (oWhoFilter.FilterType)
         {
           case (byte)SS_Reporting.geDataFilterType.Subgroup:
-            // The match is on DataGridID, so a grid must carry one of these three IDs to have its
+            // The match is on DataGridID, so a grid must carry one of these four IDs to have its
             // stored subgroup written into the filter.
             switch (grdWhich.DataGridID)
             {
@@ -551,6 +551,9 @@ namespace ShepherdsStaffCentral
                 break;
               case (int)SS_Reporting.geGrids_Membership.Activity:
                 oWhoFilter.RecordID = mintActivity_SubgroupID;
+                break;
+              case (int)SS_Reporting.geGrids_Membership.Parents:
+                oWhoFilter.RecordID = mintParents_SubgroupID;
                 break;
             }
             break;
@@ -571,6 +574,11 @@ namespace ShepherdsStaffCentral
                 oWhoFilter.ListType = mbytActivity_ListType;
                 oWhoFilter.ListName = mstrActivity_ListName;
                 oWhoFilter.ListCategory = mstrActivity_ListCategory;
+                break;
+              case (int)SS_Reporting.geGrids_Membership.Parents:
+                oWhoFilter.ListType = mbytParents_ListType;
+                oWhoFilter.ListName = mstrParents_ListName;
+                oWhoFilter.ListCategory = mstrParents_ListCategory;
                 break;
             }
             break;
@@ -1059,7 +1067,7 @@ namespace ShepherdsStaffCentral
                     case 2: // List, simply re-create it
                         mstrInactivity_ListName = clsFilter.ListName;
                         mbytInactivity_ListType = clsFilter.ListType;
-                        mstrInactivity_ListCategory = clsFilter.ListName;
+                        mstrInactivity_ListCategory = clsFilter.ListCategory;
                         lblDisplayText.Text = SS_UI.CreateListDisplayCaption(mbytInactivity_ListType, mstrInactivity_ListName, mstrInactivity_ListCategory, true);
                         break;
                 }
