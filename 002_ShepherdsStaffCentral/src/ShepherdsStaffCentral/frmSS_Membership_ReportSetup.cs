@@ -509,7 +509,7 @@ namespace ShepherdsStaffCentral
                                     // Age (only shown for persons under 18)
                                     // =======
                                     intAge = -1;
-                                    if (bIncludeDetailRecords)
+                                    if (bIncludeDetailsBirthDateAge)
                                     {
                                         if (drWork.ConvertNullToString("BirthMonthDay").Length > 0)
                                         {
@@ -643,10 +643,8 @@ namespace ShepherdsStaffCentral
                                             {
                                                 strPrimaryAddress = drWork.ConvertNullToString("HouseAlt" + n.ToString() + "Address");
                                                 strPrimaryCityStatePostCountry = drWork.ConvertNullToString("HouseAlt" + n.ToString() + "CityStatePostal") + "    " + SS_Reporting.SuppressNativeCountry(drWork.ConvertNullToString("HouseAlt" + n.ToString() + "Country"));
-                                                // When the active-or-future flag is set, both begin
-                                                // and end dates must be present. A DBNull here
-                                                // throws, and the error is reported with step 200.
-                                                sbAuxStringBuilder.Append(Convert.ToDateTime(drWork["HouseAlt" + n.ToString() + "BeginDate"]).ToShortDateString() + " - " + Convert.ToDateTime(drWork["HouseAlt" + n.ToString() + "EndDate"]).ToShortDateString());
+                                                // A missing begin or end date is left blank.
+                                                sbAuxStringBuilder.Append((drWork["HouseAlt" + n.ToString() + "BeginDate"] is DBNull ? string.Empty : Convert.ToDateTime(drWork["HouseAlt" + n.ToString() + "BeginDate"]).ToShortDateString()) + " - " + (drWork["HouseAlt" + n.ToString() + "EndDate"] is DBNull ? string.Empty : Convert.ToDateTime(drWork["HouseAlt" + n.ToString() + "EndDate"]).ToShortDateString()));
                                             }
 
                                             // Fill in db fields.
@@ -671,7 +669,7 @@ namespace ShepherdsStaffCentral
                                             {
                                                 strPrimaryAddress = drWork.ConvertNullToString("PersonAlt" + n.ToString() + "Address");
                                                 strPrimaryCityStatePostCountry = drWork.ConvertNullToString("PersonAlt" + n.ToString() + "CityStatePostal") + "    " + SS_Reporting.SuppressNativeCountry(drWork.ConvertNullToString("PersonAlt" + n.ToString() + "Country"));
-                                                sbAuxStringBuilder.Append(Convert.ToDateTime(drWork["PersonAlt" + n.ToString() + "BeginDate"]).ToShortDateString() + " - " + Convert.ToDateTime(drWork["PersonAlt" + n.ToString() + "EndDate"]).ToShortDateString());
+                                                sbAuxStringBuilder.Append((drWork["PersonAlt" + n.ToString() + "BeginDate"] is DBNull ? string.Empty : Convert.ToDateTime(drWork["PersonAlt" + n.ToString() + "BeginDate"]).ToShortDateString()) + " - " + (drWork["PersonAlt" + n.ToString() + "EndDate"] is DBNull ? string.Empty : Convert.ToDateTime(drWork["PersonAlt" + n.ToString() + "EndDate"]).ToShortDateString()));
                                             }
 
                                             // Fill in db fields.
