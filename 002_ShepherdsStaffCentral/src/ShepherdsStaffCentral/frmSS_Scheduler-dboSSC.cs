@@ -414,12 +414,11 @@ namespace ShepherdsStaffCentral
                                     {
                                         if (intAnnivDay == intDayNumberCalendar[i])
                                         {
-                                            // The stored years value is raised by one when the day
-                                            // is still ahead of today or the calendar year is
-                                            // later than the current year. The check compares only
-                                            // day and year, not month, and is repeated for every
+                                            // The stored years value is raised by one when the
+                                            // anniversary date in the printed year and month is
+                                            // still ahead of today. The check is repeated for every
                                             // grid cell that matches this day.
-                                            if (intAnnivDay > DateTime.Now.Day || intYear > DateTime.Now.Year)
+                                            if (new DateTime(intYear, intMonth, intAnnivDay) > DateTime.Today)
                                             {
                                                 intYearValue += 1;
                                             }
