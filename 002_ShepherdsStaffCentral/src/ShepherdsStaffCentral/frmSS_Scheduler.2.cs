@@ -1007,8 +1007,8 @@ namespace ShepherdsStaffCentral
                                                   System.Reflection.MethodBase.GetCurrentMethod().Name, DbTrans);
 
                   DbTrans.Commit();
-                  // This reload uses LoadGrid_RouteContacts, the same loader as the rider case.
-                  LoadGrid_RouteContacts(0, DisplayPosition, ref Grid);
+                  // This reload uses LoadGrid_RouteWorkers, the same loader as the worker edit case.
+                  LoadGrid_RouteWorkers(0, DisplayPosition, ref Grid);
                 }
               }
             }
