@@ -39,7 +39,7 @@ namespace ShepherdsStaffCentral
 						// The inner join to the cross-reference table keeps only events that have
 						// at least one row there. An event with several cross-reference rows
 						// appears once for each of them.
-						sbCommand.Append("SELECT r.RoomID, r.RoomName, r.RoomType, r.RoomLocation, e.EventID, e.EventName, e.EventType, e.EventDate FROM " + SS_DB.T_SchedulerRoom + " AS r INNER JOIN (" + SS_DB.T_SchedulerEvent + " AS e INNER JOIN " + SS_DB.T_SchedulerEventRoomXRef + " AS x ON e.EventID = x.EventID) ON r.RoomID = e.RoomID ");
+						sbCommand.Append("SELECT r.RoomID, r.RoomName, r.RoomType, r.RoomLocation, e.EventID, e.EventName, e.EventType, e.EventDate FROM " + SS_DB.T_SchedulerRoom + " AS r INNER JOIN (" + SS_DB.T_SchedulerEvent + " AS e INNER JOIN " + SS_DB.T_SchedulerEventRoomXRef + " AS x ON e.EventID = x.EventID) ON r.RoomID = x.RoomID ");
 
 						// Apply Filters
 						System.Text.StringBuilder sbWhere = new System.Text.StringBuilder();
@@ -271,7 +271,7 @@ namespace ShepherdsStaffCentral
 								int intCurrentRouteID = 0;
 
 								System.Text.StringBuilder sbWorkers = new System.Text.StringBuilder();
-								OleDbConnection OleDbConn = new OleDbConnection(Cls_Project.DbConnString);
+								using (OleDbConnection OleDbConn = new OleDbConnection(Cls_Project.DbConnString)) {
 								OleDbConn.Open();
 								OleDbCommand OleDbCmdWorkers = new OleDbCommand("SELECT * FROM SchedulerRouteWorkersGrid_vw WHERE RouteID = @RouteID ORDER BY ContactName;", OleDbConn);
 
@@ -342,6 +342,7 @@ namespace ShepherdsStaffCentral
 									CmdTemp.Parameters.AddWithValue("@Workers", sbWorkers.ToString().TrimSpacesOrDBNull());
 
 									CmdTemp.ExecuteNonQuery();
+								}
 								}
 							}
 						}
