@@ -483,8 +483,8 @@ namespace ShepherdsStaffCentral
                         CRViewerSettings.CrystalParameterList.Add(new Cls_CrystalReportsParameter("ReportSubtitle2", typeof(string), sbtemp.ToString()));
 
                         //Add calendar month and year separate, so that title is easier to create:
-                        CRViewerSettings.CrystalParameterList.Add(new Cls_CrystalReportsParameter("CalendarMonth", typeof(string), cboReportMonth.Text));
-                        CRViewerSettings.CrystalParameterList.Add(new Cls_CrystalReportsParameter("CalendarYear", typeof(string), updnReportYear.Value.ToString()));
+                        CRViewerSettings.CrystalParameterList.Add(new Cls_CrystalReportsParameter("CalendarMonth", typeof(string), txtReportOneDate.Visible ? dtmonthfromdate.ToString("MMMM") : cboReportMonth.Text));
+                        CRViewerSettings.CrystalParameterList.Add(new Cls_CrystalReportsParameter("CalendarYear", typeof(string), iyear.ToString()));
 
                         var dispscreen = System.Windows.Forms.Screen.FromControl(this);
                         // ShowDialog blocks until the preview is closed, so the work table is
