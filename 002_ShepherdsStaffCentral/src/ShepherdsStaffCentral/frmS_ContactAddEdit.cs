@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
+using System.IO;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
@@ -168,7 +169,7 @@ namespace ShepherdsStaffCentral
                             //load straight from contact record
                             txtContactName.Text = clsContact.ContactName;
                             chkIsMember.Checked = clsContact.ContactIsMember;
-                            picContact.Image = TypeExtensions.IsBlankEmptyOrWhiteSpace(clsContact.PhotoFilename) ? null : Image.FromFile(GetPhotoFilePath(ref strPhotoFilePath) + clsContact.PhotoFilename);
+                            picContact.Image = TypeExtensions.IsBlankEmptyOrWhiteSpace(clsContact.PhotoFilename) || !File.Exists(GetPhotoFilePath(ref strPhotoFilePath) + clsContact.PhotoFilename) ? null : Image.FromFile(GetPhotoFilePath(ref strPhotoFilePath) + clsContact.PhotoFilename);
 
                             btnAddressDirections.Image = TypeExtensions.IsBlankEmptyOrWhiteSpace(clsContact.ContactAddressDirections) ? Properties.Resources.NoNote_16x : Properties.Resources.Note_16x;
                             txtAddress1.Text = clsContact.ContactAddress1;
@@ -188,21 +189,21 @@ namespace ShepherdsStaffCentral
 
                             cboPersonChurchSundaySchoolGrade.ComboBoxText = clsContact.ContactSSGrade;
                             cboPersonWorkSchoolGrade.ComboBoxText = clsContact.ContactGrade;
-
-                            cboPersonOtherOption1.ComboBoxText = clsContact.UserCombo1;
-                            cboPersonOtherOption2.ComboBoxText = clsContact.UserCombo2;
-                            cboPersonOtherOption3.ComboBoxText = clsContact.UserCombo3;
-                            txtPersonOtherText1.Text = clsContact.UserText1;
-                            txtPersonOtherText2.Text = clsContact.UserText2;
-                            txtPersonOtherText3.Text = clsContact.UserText3;
-                            chkPersonOtherYesNo1.Checked = clsContact.UserCheckbox1;
-                            chkPersonOtherYesNo2.Checked = clsContact.UserCheckbox2;
-                            chkPersonOtherYesNo3.Checked = clsContact.UserCheckbox3;
                         }
 
                         // These fields come from the contact row whether or not it is linked, and
                         // stay editable either way.
                         cboTypeOfContact.ComboBoxText = clsContact.ContactType;
+
+                        cboPersonOtherOption1.ComboBoxText = clsContact.UserCombo1;
+                        cboPersonOtherOption2.ComboBoxText = clsContact.UserCombo2;
+                        cboPersonOtherOption3.ComboBoxText = clsContact.UserCombo3;
+                        txtPersonOtherText1.Text = clsContact.UserText1;
+                        txtPersonOtherText2.Text = clsContact.UserText2;
+                        txtPersonOtherText3.Text = clsContact.UserText3;
+                        chkPersonOtherYesNo1.Checked = clsContact.UserCheckbox1;
+                        chkPersonOtherYesNo2.Checked = clsContact.UserCheckbox2;
+                        chkPersonOtherYesNo3.Checked = clsContact.UserCheckbox3;
 
                         btnContactNotes.Image = TypeExtensions.IsBlankEmptyOrWhiteSpace(clsContact.ContactNotes) ? Properties.Resources.NoNote_16x : Properties.Resources.Note_16x;
 
