@@ -35,8 +35,8 @@ namespace ShepherdsStaffCentral
         /// <summary>
         /// Runs parallel to lstEndTimesAndIDs, so entry i of both lists is the same occurrence. Key
         /// is the occurrence's date plus the chosen event's time of day, and Value is the
-        /// occurrence's EventID. Continue appends to these lists, and only the Go back handlers
-        /// empty them.
+        /// occurrence's EventID. Continue empties and refills these lists, and the Go back handlers
+        /// also empty them.
         /// </summary>
         private List<KeyValuePair<DateTime, int>> lstBeginTimesAndIDs = new List<KeyValuePair<DateTime, int>>();
         private List<KeyValuePair<DateTime, int>> lstEndTimesAndIDs = new List<KeyValuePair<DateTime, int>>();
@@ -123,7 +123,8 @@ namespace ShepherdsStaffCentral
                     }
                     else
                     {
-                        cmd.CommandText = "SELECT COUNT(*) FROM " + SS_DB.T_SchedulerEvent + " WHERE source_event_id = " + clsGlobalSchedulerEvent.source_event_id.ToString() + " AND EventDate >= CDATE('" + DateTime.Parse(dteBetweenLower.DateBoxText).ToShortDateString() + "') AND EventDate <= CDATE('" + DateTime.Parse(dteBetweenUpper.DateBoxText).ToShortDateString() + "')";
+                        cmd.CommandText = "SELECT COUNT(*) FROM " + SS_DB.T_SchedulerEvent + " WHERE source_event_id = " + clsGlobalSchedulerEvent.source_event_id.ToString() + " AND EventID <> @EventID AND EventDate >= CDATE('" + DateTime.Parse(dteBetweenLower.DateBoxText).ToShortDateString() + "') AND EventDate <= CDATE('" + DateTime.Parse(dteBetweenUpper.DateBoxText).ToShortDateString() + "')";
+                        cmd.Parameters.AddWithValue("@EventID", clsGlobalSchedulerEvent.EventID);
                     }
                     using (OleDbDataReader dr = cmd.ExecuteReader())
                     {
@@ -285,6 +286,9 @@ namespace ShepherdsStaffCentral
                     DateTime dtFutureEventEndTime = new DateTime(1, 1, 1);
                     // Fills the occurrence lists that the room, contact and inventory checks, the
                     // change list and the save all read, so it must run before any of them.
+                    lstBeginTimesAndIDs.Clear();
+                    lstEndTimesAndIDs.Clear();
+                    lstRoomIDsAndDisplayOrder.Clear();
                     GetDateTimesOfFutureEvents(cnn, rdoDateRange.Checked);
 
                     List<int> lstRoomIDs = new List<int>();
@@ -724,7 +728,8 @@ namespace ShepherdsStaffCentral
                 }
                 else
                 {
-                    cmd.CommandText = "SELECT EventID, EventDate, EventBeginTime, EventEndTime FROM " + SS_DB.T_SchedulerEvent + " WHERE source_event_id = " + clsGlobalSchedulerEvent.source_event_id.ToString() + " AND EventDate >= CDATE('" + DateTime.Parse(dteBetweenLower.DateBoxText).ToShortDateString() + "') AND EventDate <= CDATE('" + DateTime.Parse(dteBetweenUpper.DateBoxText).ToShortDateString() + "') ORDER BY EventDate ASC";
+                    cmd.CommandText = "SELECT EventID, EventDate, EventBeginTime, EventEndTime FROM " + SS_DB.T_SchedulerEvent + " WHERE source_event_id = " + clsGlobalSchedulerEvent.source_event_id.ToString() + " AND EventID <> @EventID AND EventDate >= CDATE('" + DateTime.Parse(dteBetweenLower.DateBoxText).ToShortDateString() + "') AND EventDate <= CDATE('" + DateTime.Parse(dteBetweenUpper.DateBoxText).ToShortDateString() + "') ORDER BY EventDate ASC";
+                    cmd.Parameters.AddWithValue("@EventID", clsGlobalSchedulerEvent.EventID);
                 }
             }
             else
@@ -782,6 +787,10 @@ namespace ShepherdsStaffCentral
                         rdoAllFutureEvents.Text = "All " + AmountOfFutureEvents.ToString() + " future events";
                     } // using OleDbDataReader()
                 }// using OleDbConnection()
+                if (!SuspendDataResourceFlag && dteBetweenLower.DateBoxText.IsDate() && dteBetweenUpper.DateBoxText.IsDate())
+                {
+                    LoadRangeCount();
+                } // if()
             } // try()
             catch (Exception ex)
             {
@@ -1025,7 +1034,8 @@ namespace ShepherdsStaffCentral
                     }
                     else
                     {
-                        cmd.CommandText = "SELECT COUNT(*) FROM " + SS_DB.T_SchedulerEvent + " WHERE source_event_id = " + clsGlobalSchedulerEvent.source_event_id.ToString() + " AND EventDate >= CDATE('" + DateTime.Parse(dteBetweenLower.DateBoxText).ToShortDateString() + "') AND EventDate <= CDATE('" + DateTime.Parse(dteBetweenUpper.DateBoxText).ToShortDateString() + "')";
+                        cmd.CommandText = "SELECT COUNT(*) FROM " + SS_DB.T_SchedulerEvent + " WHERE source_event_id = " + clsGlobalSchedulerEvent.source_event_id.ToString() + " AND EventID <> @EventID AND EventDate >= CDATE('" + DateTime.Parse(dteBetweenLower.DateBoxText).ToShortDateString() + "') AND EventDate <= CDATE('" + DateTime.Parse(dteBetweenUpper.DateBoxText).ToShortDateString() + "')";
+                        cmd.Parameters.AddWithValue("@EventID", clsGlobalSchedulerEvent.EventID);
                     }
                     using (OleDbDataReader dr = cmd.ExecuteReader())
                     {
