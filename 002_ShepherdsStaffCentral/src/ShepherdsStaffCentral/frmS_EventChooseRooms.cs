@@ -411,7 +411,19 @@ namespace ShepherdsStaffCentral
                             {
                                 while (RoomReader.Read())
                                 {
-                                    lboRooms.Items.Add(new System.Collections.Generic.KeyValuePair<int, string>(int.Parse(RoomReader[0].ToString()), RoomReader[1].ToString()));
+                                    var intRoomID = int.Parse(RoomReader[0].ToString());
+                                    bool bAssigned = false;
+                                    foreach (DataGridViewRow dgvr in grdRoomsAssigned.DataGridViewControl.Rows)
+                                    {
+                                        if (dgvr.Cells[0].Value != null && dgvr.Cells[0].Value.ToString() == intRoomID.ToString())
+                                        {
+                                            bAssigned = true;
+                                        }
+                                    }
+                                    if (!bAssigned)
+                                    {
+                                        lboRooms.Items.Add(new System.Collections.Generic.KeyValuePair<int, string>(intRoomID, RoomReader[1].ToString()));
+                                    }
                                 }
                             }
 
@@ -435,8 +447,13 @@ namespace ShepherdsStaffCentral
         {
             while(lboRooms.Items.Count > 0)
             {
+                var intCountBefore = lboRooms.Items.Count;
                 lboRooms.SelectedIndex = 0;
                 btnAddRoom.PerformClick();
+                if (lboRooms.Items.Count == intCountBefore)
+                {
+                    break;
+                }
             }
             OrderRoomGrid();
         }
