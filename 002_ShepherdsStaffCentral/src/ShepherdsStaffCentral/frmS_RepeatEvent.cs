@@ -654,10 +654,10 @@ namespace ShepherdsStaffCentral
                 }
             }
 
-            // Stops only when no row is ticked and there are no more planned dates than conflict
-            // rows. Example: 3 planned dates with 2 unticked rows still goes on and creates the
+            // Stops only when no row is ticked and every planned date has a conflict row.
+            // Example: 3 planned dates with 2 unticked rows still goes on and creates the
             // date that had no clash.
-            if (grdConflicts.DataGridViewControl.RowCount - lstIgnoredEvents.Count <= 0 && (lstBeginTimes.Count <= grdConflicts.DataGridViewControl.RowCount))
+            if (grdConflicts.DataGridViewControl.RowCount - lstIgnoredEvents.Count <= 0 && lstBeginTimes.All(dt => lstIgnoredEvents.Contains(dt.Date)))
             {
                 SS_Messaging.DisplayInfoMsg("There are no remaining events to create! You must ignore an event's conflicts to continue! " +
                     "It is recommended that you adjust the repeat pattern or resolve the inventory/contact conflicts before running this utility.",
@@ -768,7 +768,7 @@ namespace ShepherdsStaffCentral
                         dtLoop = dtLoop.AddDays(-7);
                     }
 
-                    lstDates.Add(dtLoop);
+                    lstDates.Add(dtLoop + dtEventDate.TimeOfDay);
                     // The next pass uses only the year and month of dtDateTimeToAdd, so it is
                     // reset to the 1st of the month just found.
                     dtDateTimeToAdd = new DateTime(dtLoop.Year, dtLoop.Month, 1);
