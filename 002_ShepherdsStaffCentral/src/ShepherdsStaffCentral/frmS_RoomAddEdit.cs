@@ -1067,24 +1067,21 @@ namespace ShepherdsStaffCentral
             {
                 if (grdInventory.GetSelectedRows().Count > 0)
                 {
-                    Cls_SchedulerRoomInventoryXRef clsInventory = new Cls_SchedulerRoomInventoryXRef();
-
                     //...Open the db connection.
                     using (var cnn = new System.Data.OleDb.OleDbConnection(Cls_Project.DbConnString))
                     {
                         //.Open the db connection.
                         cnn.Open();
 
-                        // The cross-reference row is deleted in the database at once, outside any
-                        // save transaction, and the free counts are then rebuilt from the
-                        // database.
-                        clsInventory.DB_Delete(cnn, int.Parse(grdInventory.DataGridViewControl.CurrentRow.Cells["XRefID"].Value.ToString()));
+                        // The row is only taken out of the grid here. The cross-reference rows are
+                        // rewritten when the room is saved, and the free counts are rebuilt from
+                        // the other rooms' stored rows plus this room's grid.
                         grdInventory.DataGridViewControl.Rows.Remove(grdInventory.DataGridViewControl.CurrentRow);
                         // The inventory list is rebuilt the same way as in Setup_UI: free count
                         // per item, with zero-free items at the bottom.
                         lboInventory.Items.Clear();
 
-                        System.Data.OleDb.OleDbCommand cmdTemp = new System.Data.OleDb.OleDbCommand("SELECT QtyThisRoom FROM " + SS_DB.T_SchedulerRoomInventoryXRef + " WHERE InventoryID = @InventoryID", cnn);
+                        System.Data.OleDb.OleDbCommand cmdTemp = new System.Data.OleDb.OleDbCommand("SELECT QtyThisRoom FROM " + SS_DB.T_SchedulerRoomInventoryXRef + " WHERE InventoryID = @InventoryID AND RoomID <> @RoomID", cnn);
                         int Qty = 0;
                         List<KeyValuePair<KeyValuePair<int, int>, string>> tempList = new List<KeyValuePair<KeyValuePair<int, int>, string>>();
 
@@ -1096,15 +1093,21 @@ namespace ShepherdsStaffCentral
                             while (dr.Read())
                             {
                                 Qty = 0;
-                                // The parameter is cleared for each item, as in Setup_UI.
+                                // The parameters are cleared for each item, as in Setup_UI.
                                 cmdTemp.Parameters.Clear();
                                 cmdTemp.Parameters.AddWithValue("@InventoryID", dr.ConvertToInt32("InventoryID"));
+                                cmdTemp.Parameters.AddWithValue("@RoomID", RecordID);
                                 using (System.Data.OleDb.OleDbDataReader dr2 = cmdTemp.ExecuteReader())
                                 {
                                     while (dr2.Read())
                                     {
                                         Qty = Qty + (int)dr2.ConvertToInt32("QtyThisRoom");
                                     }
+                                }
+                                foreach (DataGridViewRow row in grdInventory.DataGridViewControl.Rows)
+                                {
+                                    if (int.Parse(row.Cells["InventoryID"].Value.ToString()) == int.Parse(dr[0].ToString()))
+                                        Qty = Qty + int.Parse(row.Cells["InventoryQuantity"].Value.ToString());
                                 }
                                 kvRec = new KeyValuePair<int, int>(int.Parse(dr[0].ToString()), int.Parse(dr["InventoryQuantity"].ToString()) - Qty);
 
