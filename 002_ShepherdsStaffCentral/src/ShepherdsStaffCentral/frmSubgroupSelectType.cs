@@ -30,6 +30,10 @@ namespace ShepherdsStaffCentral {
             this.rdoDynamic.Checked = false;
             this.rdoStatic.Checked = false;
             this.rdoCombined.Checked = false;
+            // A radio button given focus on entry checks itself, so none takes the initial focus.
+            this.rdoDynamic.TabStop = false;
+            this.rdoStatic.TabStop = false;
+            this.rdoCombined.TabStop = false;
         }
         private void MakeSelection() {
             if (rdoDynamic.Checked == true) {
