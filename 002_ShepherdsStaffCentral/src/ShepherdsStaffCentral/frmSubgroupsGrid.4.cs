@@ -534,12 +534,12 @@ namespace ShepherdsStaffCentral
                                         {
                                             bCantSeeSubgroup = true;
                                         }
-                                        // The user ID is matched with a trailing "+" so that one
-                                        // ID does not match inside a longer one; for example,
-                                        // "ANN" matches "ANN+BOB+" but "AN" followed by "+" does
-                                        // not. Both sides are upper-cased, so the match ignores
-                                        // case.
-                                        if (bIsRestrictedByUserID == true && strUserIDs.Contains(mstrUserID.ToUpper() + "+") == false)
+                                        // The user ID is matched with a "+" on each side, and the
+                                        // list is given a leading "+", so that one ID does not
+                                        // match inside a longer one; for example, "ANN" matches
+                                        // "ANN+BOB+" but "NN" does not. Both sides are upper-cased,
+                                        // so the match ignores case.
+                                        if (bIsRestrictedByUserID == true && ("+" + strUserIDs).Contains("+" + mstrUserID.ToUpper() + "+") == false)
                                         {
                                             bCantSeeSubgroup = true;
                                         }
