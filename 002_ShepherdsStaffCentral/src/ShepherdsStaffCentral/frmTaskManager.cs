@@ -638,7 +638,7 @@ namespace ShepherdsStaffCentral
 
             // Which combo receives RepeatPeriod follows from which one the radio handlers left
             // enabled. The combos are tried in the same order SaveTaskTemplate uses.
-            if (cboNumberOfWeeks.Enabled)
+            if (cboNumberOfWeeks.Enabled && clsTaskTemplate.WhenToRepeat != (int)RepeatTaskWhen.OnDayNumberOfMonth)
             {
                 // Stored 2 shows "2 weeks" (index 1); any other value shows "week".
                 cboNumberOfWeeks.SelectedIndex = (clsTaskTemplate.RepeatPeriod == 2 ? 1 : 0);
@@ -874,7 +874,7 @@ namespace ShepherdsStaffCentral
                 // cboDaysToComplete's index equals the day count from 0 to 30, so "1 week" is
                 // index 7 and "4 weeks" index 28. The last four items, indexes 31 to 34, stand for
                 // 45, 60, 90 and 120 days.
-                if(cboDaysToComplete.SelectedIndex % 7 == 0)
+                if(cboDaysToComplete.SelectedIndex % 7 == 0 && cboDaysToComplete.SelectedIndex > 0)
                 {
                     switch(cboDaysToComplete.SelectedIndex)
                     {
@@ -1010,7 +1010,7 @@ namespace ShepherdsStaffCentral
                 // zero-based weekday occurrence (0 to 3, with 5 for "last"). The first enabled
                 // combo decides which encoding is written. The radio handlers keep each combo
                 // enabled only while its own radio is checked.
-                if (cboNumberOfWeeks.Enabled)
+                if (cboNumberOfWeeks.Enabled && clsTaskTemplate.WhenToRepeat != (int)RepeatTaskWhen.OnDayNumberOfMonth)
                 {
                     clsTaskTemplate.RepeatPeriod = (cboNumberOfWeeks.SelectedIndex == 1 ? (short)2 : (short)1);
                 }
@@ -1401,7 +1401,7 @@ namespace ShepherdsStaffCentral
 		}
 
         /// <summary>
-        /// Selects the first item whose text contains strPerson, the UserID. A blank value selects
+        /// Selects the first item whose text before the first space equals strPerson, the UserID. A blank value selects
         /// index 0, "(nobody)". If no item matches, the current selection stays.
         /// </summary>
         public void Combo_SelectResponsiblePerson(ref ComboBox cbo, string strPerson)
@@ -1413,7 +1413,7 @@ namespace ShepherdsStaffCentral
             }
             foreach (string item in cbo.Items)
             {
-                if (item.Contains(strPerson))
+                if (item.Split(' ')[0] == strPerson)
                 {
                     cbo.SelectedItem = item;
                     return;
@@ -2445,7 +2445,8 @@ namespace ShepherdsStaffCentral
                         }
                         else
                         {
-                            clsInstance.DB_Update(cnn, item.Key, trx);
+                            dr.Read();
+                            clsInstance.DB_Update(cnn, int.Parse(dr["InstanceID"].ToString()), trx);
                         }
                     }
                 }
