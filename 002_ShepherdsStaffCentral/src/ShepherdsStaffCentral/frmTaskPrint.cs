@@ -207,14 +207,14 @@ namespace ShepherdsStaffCentral
                 else
                 {
                     rdoPrintForYou.Checked = true;
-                    // Contains matches on part of the text, so an empty responsibility matches the
-                    // first item and selects this-person mode.
+                    // The item's text before the first space is the UserID, so only that
+                    // user's item matches.
                     foreach (var item in cboPrintForOnePerson.Items)
                     {
-                        if (item.ToString().Contains(strResponsibility))
+                        if (item.ToString().Split(' ')[0] == strResponsibility)
                         {
                             rdoPrintForOnePerson.Checked = true;
-                            cboPrintForOnePerson.SelectedItem = strResponsibility;
+                            cboPrintForOnePerson.SelectedItem = item;
                             break;
                         }
                     }
