@@ -167,7 +167,7 @@ namespace ShepherdsStaffCentral
                 lblTemp.Text = FindFileToOpen(strFilter);
                 if (lblTemp.Text.Length > 0)
                 {
-                    StartRestoreProcess(lblTemp, bytRestoreOption, strFilter, true, null, -1);
+                    StartRestoreProcess(lblTemp, bytRestoreOption, strFilter, bolShowStatusTab, strSingleImageToRestore, -1);
                 }
             }
         }
