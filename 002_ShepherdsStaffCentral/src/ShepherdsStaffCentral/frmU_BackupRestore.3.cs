@@ -122,7 +122,7 @@ namespace ShepherdsStaffCentral
                         string strUserPossibilities;
                         bolFlag = true;
 
-                        if (rdoRestoreAllImagesInZipFileEvenIfNotInDB.Checked)
+                        if (rdoRestoreAllImagesInZipFileEvenIfNotInDB.Checked && bytCode != 1 && bytCode != 7)
                         {
                             //NOTE:  this code needs to run only for photos
                             bytCode = 8;
@@ -835,6 +835,7 @@ namespace ShepherdsStaffCentral
             try
             {
                 //AFTER ZIPPING UP THE BACKUP - TEST THE ZIP FILE TO SEE WHETHER IT WORKS OR NOT
+                bool bolAnyHashFailure = false;
                 using (ZipFile zip = ZipFile.Read(clsEnvironmentVariableValues.DestinationLocation))
                 {
                     if (mbEncryptFlag && mbytViewingOption == 1)
@@ -878,12 +879,13 @@ namespace ShepherdsStaffCentral
                                 if (strTempHash == dctTempDictionaryToBackup[e.FileName.ToUpper()].strHashValue)
                                 {
                                     rtxtReadMeInfo.Text += "success in comparing hashvalues " + e.FileName + "\n";
-                                    bolSuccessfulBackUpFlag = true;
-                                    bolVerifiedFlag = true;
+                                    bolSuccessfulBackUpFlag = !bolAnyHashFailure;
+                                    bolVerifiedFlag = !bolAnyHashFailure;
                                 }
                                 else
                                 {
                                     rtxtReadMeInfo.Text += "failed in comparing hash " + e.FileName + "\n";
+                                    bolAnyHashFailure = true;
                                     bolSuccessfulBackUpFlag = false;
                                     bolVerifiedFlag = false;
                                 }
@@ -892,6 +894,7 @@ namespace ShepherdsStaffCentral
                             {
                                 rtxtReadMeInfo.Text += ex2.Message + "\n";
                                 rtxtReadMeInfo.Text += "\tfailed in comparing hash " + e.FileName + "\n";
+                                bolAnyHashFailure = true;
                                 bolSuccessfulBackUpFlag = false;
                                 bolVerifiedFlag = false;
                             }
