@@ -414,7 +414,7 @@ namespace ShepherdsStaffCentral {
                 if (mprgBarToDisplayAndRun.Value<76) {
                     int n = mprgBarToDisplayAndRun.Value;
                     n--;
-                    mprgBarToDisplayAndRun.Value=n;
+                    mprgBarToDisplayAndRun.Value=Math.Max(n, mprgBarToDisplayAndRun.Minimum);
                     n++;
                     mprgBarToDisplayAndRun.Value=n;
                     mprgBarToDisplayAndRun.Increment (1);
