@@ -417,6 +417,8 @@ namespace ShepherdsStaffCentral
 							cnn.Open();
 							OleDbCommand cmd = new OleDbCommand();
 							cmd.Connection = cnn;
+							OleDbTransaction tx = cnn.BeginTransaction();
+							cmd.Transaction = tx;
 							cmd.CommandType = CommandType.Text;
 							// Allow up to 180 seconds per statement, because the large finance
 							// tables are copied in one statement each.
@@ -458,8 +460,10 @@ namespace ShepherdsStaffCentral
 							dr.Close();
 
 							cmd.CommandText =
-								$"INSERT INTO [AuditLog] SELECT UserID,DateTime,Module,Description FROM [AuditLog] IN \"{strRestoredDBPathAndName}\" WHERE [Module] = 'F' AND [DateTime] > CDATE('{dtg.ToShortDateString()}');";
+								$"INSERT INTO [AuditLog] SELECT UserID,DateTime,Module,Description FROM [AuditLog] IN \"{strRestoredDBPathAndName}\" WHERE [Module] = 'F' AND [DateTime] > ?;";
+							cmd.Parameters.Add("@pCutoff", OleDbType.Date).Value = dtg;
 							cmd.ExecuteNonQuery();
+							cmd.Parameters.Clear();
 
 							// Finance ComboBox
 							cmd.CommandText = $"DELETE * FROM [ComboOption] WHERE HelpContextID BETWEEN 500000 AND 599999;";
@@ -479,6 +483,7 @@ namespace ShepherdsStaffCentral
 							cmd.CommandText =
 								$"UPDATE [General] SET FinanceYearBegin = CDATE('{dtBegin.ToShortDateString()}'), FinanceYearEnd = CDATE('{dtEnd.ToShortDateString()}');";
 							cmd.ExecuteNonQuery();
+							tx.Commit();
 						}
 						bRtn = true;
 					}
