@@ -361,7 +361,14 @@ namespace ShepherdsStaffCentral
                                     // "PHOTOS" is passed and recorded in its place. The photo zip
                                     // is never encrypted.
                                     strHashValue = "PHOTOS";
-                                    ZipUpFilesInDictionaryListingOfFiles(welvanixObj, strHashValue, false, mdctImageDictionary);
+                                    try
+                                    {
+                                        ZipUpFilesInDictionaryListingOfFiles(welvanixObj, strHashValue, false, mdctImageDictionary);
+                                    }
+                                    catch (System.Exception ex)
+                                    {
+                                        MessageBox.Show(ex.Message);
+                                    }
                                     if (File.Exists(clsEnvironmentVariableValues.DestinationLocation))
                                     {
                                         VerifyTheBackup(welvanixObj, ref bolBackupSuccess, ref bolDatabaseCorrupt, mdctImageDictionary);
@@ -395,8 +402,8 @@ namespace ShepherdsStaffCentral
                         }
 
                         // This rewrites the status for any backup that left a zip, when no upload
-                        // was requested, and records it in the history table.
-                        if (File.Exists(clsEnvironmentVariableValues.DestinationLocation) && (!chkFTPbackUp2Server.Checked))
+                        // was requested or the backup is of photos, and records it in the history table.
+                        if (File.Exists(clsEnvironmentVariableValues.DestinationLocation) && (!chkFTPbackUp2Server.Checked || mbytViewingOption == 2))
                         {
                             UpdateBackUpHistoryTable(strHashValue, bolBackupSuccess, bolEncrypt, bolDatabaseCorrupt);
                             mstrBackupStatus = "BACKUP " + ((mbytViewingOption == 1) ? "DATABASE\t" : "PHOTOS\t");
