@@ -490,7 +490,7 @@ namespace ShepherdsStaffCentral
                             }
                             else
                             {
-                                dctSMTP[cbxSMTP_Names.SelectedIndex].sUserID = strUserIDUpdateValue;
+                                dctSMTP[cbxSMTP_Names.SelectedIndex].sUserID = null;
                             }
 
                             if (this.chkSavePassword.Checked && this.text1box.Text.Trim().Length > 0)
@@ -501,7 +501,7 @@ namespace ShepherdsStaffCentral
                             }
                             else
                             {
-                                dctSMTP[cbxSMTP_Names.SelectedIndex].sPW = strTextUpdateValue;
+                                dctSMTP[cbxSMTP_Names.SelectedIndex].sPW = null;
                             }
 
                             if ((this.rtxtNotes.Text.Trim().Length > 0))
@@ -512,14 +512,14 @@ namespace ShepherdsStaffCentral
                             }
                             else
                             {
-                                dctSMTP[cbxSMTP_Names.SelectedIndex].sNotes = strNotesUpdateValue;
+                                dctSMTP[cbxSMTP_Names.SelectedIndex].sNotes = null;
                             }
 
-                            // DefaultSMTP is cleared on every row in the table before the update
-                            // below sets it on this record, so at most one row carries the flag.
+                            // DefaultSMTP is cleared on every row of the current user before the update
+                            // below sets it on this record, so at most one of the user's rows carries the flag.
                             if (this.chkDefaultSMTP.Checked)
                             {
-                                strSQL = "UPDATE SMTP_Settings SET DefaultSMTP = False WHERE 1 = 1";
+                                strSQL = "UPDATE SMTP_Settings SET DefaultSMTP = False WHERE SS_UserID = '" + EscapeSqlText(strSS_UserID) + "'";
                                 SS_Email.RunExecuteNonQuery(strSQL, null, null);
                             }
 
@@ -564,7 +564,7 @@ namespace ShepherdsStaffCentral
             strSMTP_ServerArray[ARRAY_POSITION_SMTP_SERVER] = this.txtSMTP_Server.Text;
             strSMTP_ServerArray[ARRAY_POSITION_SS_USERID] = strSS_UserID;
             strSMTP_ServerArray[ARRAY_POSITION_DEFAULT_SMTP] = this.chkDefaultSMTP.Checked.ToString();
-            if (this.text1box.Text.Trim().Length > 0)
+            if (this.chkSavePassword.Checked && this.text1box.Text.Trim().Length > 0)
             {
                 string strTemp = string.Empty;
                 strSMTP_ServerArray[ARRAY_POSITION_USERPW] = SS_Security.EncryptDecryptText(SS_Project.Cls_Project.DatabaseGuid, (byte)SS_Security.eCodeSwitch.ENCRYPT, this.text1box.Text.Trim(), ref strTemp);
@@ -616,9 +616,9 @@ namespace ShepherdsStaffCentral
                 iSMTP_Port = Convert.ToInt32(this.txtSMTP_Port.Text),
                 sSMTP_Name = this.txtSMTP_Name.Text,
                 sSMTP_Server = this.txtSMTP_Server.Text,
-                sUserID = strSMTP_ServerArray[ARRAY_POSITION_USERID],
-                sNotes = strSMTP_ServerArray[ARRAY_POSITION_PERTINENT_NOTES],
-                sPW = strSMTP_ServerArray[ARRAY_POSITION_USERPW]
+                sUserID = strSMTP_ServerArray[ARRAY_POSITION_USERID] == "null" ? null : strSMTP_ServerArray[ARRAY_POSITION_USERID],
+                sNotes = strSMTP_ServerArray[ARRAY_POSITION_PERTINENT_NOTES] == "null" ? null : strSMTP_ServerArray[ARRAY_POSITION_PERTINENT_NOTES],
+                sPW = strSMTP_ServerArray[ARRAY_POSITION_USERPW] == "null" ? null : strSMTP_ServerArray[ARRAY_POSITION_USERPW]
             };
         }
         private void GetSMPT_ID4Dictionary(SMTP_InfoClass smtpTempClass, int intComboBoxNumber)
@@ -781,6 +781,11 @@ namespace ShepherdsStaffCentral
             {
                 if (System.Windows.Forms.MessageBox.Show("Are you sure you wish to cancel the changes?", "Cancel changes?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {
+                    bolNewRecordIsBeingCreated = false;
+                    if (cbxSMTP_Names.SelectedIndex >= 0)
+                    {
+                        cbxSMTP_Names_SelectedIndexChanged(this, EventArgs.Empty);
+                    }
                     bool toEnable = false;
                     EnableDisableTextBoxesAsAppropriate(toEnable);
                 }
