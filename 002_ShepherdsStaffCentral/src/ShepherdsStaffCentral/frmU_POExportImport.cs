@@ -252,7 +252,6 @@ namespace ShepherdsStaffCentral
                                 {
                                     mbolError = false;
                                     mstrMessage = "No Address records were found! (810)";
-                                    bytErrorCode = 16;
                                     mintErrorCount++;
                                     mstrMessage = "";
                                     mbolError = true;
