@@ -30,7 +30,7 @@ namespace ShepherdsStaffCentral
         private const string FIELD_WITH_ID = "HelpContextID";
 
         // We do not want to create a backup file every time we use promote students. 
-        private static DateTime dtgStopDate4CreatingBackupFile = System.Convert.ToDateTime("08/20/2019");
+        private static DateTime dtgStopDate4CreatingBackupFile = new DateTime(2019, 8, 20);
 
         public frmU_PromoteStudents()
         {
@@ -119,6 +119,7 @@ namespace ShepherdsStaffCentral
                                 // counts come from the return values, and each count adds
                                 // graduates and promoted students together.
                                 intGraduated += RunUpdateQuery(cnn, SQL, ref intUpdated);
+                                if (intUpdated == -1) return;
 
 
                                 // Sunday school graduates always lose their section, whether or
@@ -130,6 +131,7 @@ namespace ShepherdsStaffCentral
                                 intCSGraduated += RunUpdateQuery(cnn, SQL, ref intUpdated);
 
 
+                                if (intUpdated == -1) return;
                                 // These next two change the grade number and make sure the old grade description is blanked out
                                 // the combo box description will then get the new one.
 
@@ -139,6 +141,7 @@ namespace ShepherdsStaffCentral
 
                                 intGraduated += RunUpdateQuery(cnn, SQL, ref intUpdated);
 
+                                if (intUpdated == -1) return;
                                 // This is appended only after the school statement has run, so the
                                 // checkbox affects just the Sunday school promotion. A graduate's
                                 // section is already cleared above.
@@ -150,6 +153,7 @@ namespace ShepherdsStaffCentral
 
                                 intCSGraduated += RunUpdateQuery(cnn, SQL, ref intUpdated);
 
+                                if (intUpdated == -1) return;
                                 bolOk = true;
                             }
                             catch (Exception xcp)
