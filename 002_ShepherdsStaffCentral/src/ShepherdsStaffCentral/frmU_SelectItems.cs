@@ -246,7 +246,8 @@ namespace ShepherdsStaffCentral
 
 
                 // All Accounts
-                tcThis = new TypeClass(sSQL, "", null, null, null);
+                sSQL = sSQLBefore + "ORDER BY Account.Name";
+                tcThis = new TypeClass(sSQL, "", null, null, sSQLAfter);
                 dctTypesWithInfo4Them.Add(SS_Data.geItemSelectionType.F_AllAccounts, tcThis);
 
                 //--------------------------------------------------------------------------
