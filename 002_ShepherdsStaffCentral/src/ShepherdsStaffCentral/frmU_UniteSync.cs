@@ -176,10 +176,9 @@ namespace ShepherdsStaffCentral
                 Dictionary<string, string> dctUniteFields2SS_Fields = new Dictionary <string, string>();
                 Dictionary<string, string> dctSS_Fields2UniteFields = new Dictionary<string, string>();
                 Dictionary<string, string> dctSS_FieldInfo = new Dictionary<string, string>();
-                // Receive and Send share this dictionary. Receive loads one entry per matched
-                // person, and Send then sends every entry it holds, so with both boxes ticked the
-                // people loaded by Receive are sent as well. A person already present when Send
-                // loads makes that load clear its found flag.
+                // Receive loads one entry per matched person into this dictionary. Send loads its
+                // own records into a separate dictionary, so the people loaded by Receive are not
+                // sent along with them.
                 Dictionary<int, Dictionary<string, string>> dctRecordsFromSS = new Dictionary<int, Dictionary<string, string>>();
                 // The maps are built fresh on every click because Dictionary.Add throws on
                 // repeated keys.
@@ -199,7 +198,7 @@ namespace ShepherdsStaffCentral
 
                     if (chkSend2Unite.Checked == true)
                     {
-                        SendDataToUnite(ssuCls, dctUniteFields2SS_Fields, dctSS_Fields2UniteFields, dctRecordsFromSS);
+                        SendDataToUnite(ssuCls, dctUniteFields2SS_Fields, dctSS_Fields2UniteFields, new Dictionary<int, Dictionary<string, string>>());
                     }
 
                     lblStatusOnReceivingDataFromUnite360.Text = "Finished!  " + lblStatusOnReceivingDataFromUnite360.Text;
@@ -1420,17 +1419,15 @@ namespace ShepherdsStaffCentral
                                         var intPerID = Convert.ToInt32(reader["PersonID"].ToString());
                                         if (dctRecordsFromSS.ContainsKey(intPerID) == false)
                                         {
-                                            // The person is added here, before the two alternate
-                                            // ids below are converted. If either id text is blank,
-                                            // Convert.ToInt32 throws after this add. The person
-                                            // then stays in dctRecordsFromSS with no entry in
-                                            // dctEachPersonAddressListing, and the receive pass
-                                            // fails on that person at the listing lookup, reported
-                                            // as error 600.
+                                            // A blank alternate id is read as 0, which marks that
+                                            // there is no local alternate address.
                                             dctRecordsFromSS.Add(intPerID, dctTempContent);
 
-                                            addressILinkingDictionary.Add("AP_AddressID", Convert.ToInt32(reader[strAP_AddressID].ToString()));
-                                            addressILinkingDictionary.Add("AH_AddressID", Convert.ToInt32(reader[strAH_AddressID].ToString()));
+                                            int intAltAddressID;
+                                            int.TryParse(reader[strAP_AddressID].ToString(), out intAltAddressID);
+                                            addressILinkingDictionary.Add("AP_AddressID", intAltAddressID);
+                                            int.TryParse(reader[strAH_AddressID].ToString(), out intAltAddressID);
+                                            addressILinkingDictionary.Add("AH_AddressID", intAltAddressID);
                                             dctEachPersonAddressListing.Add(intPersonID, addressILinkingDictionary);
                                         }
                                         else
