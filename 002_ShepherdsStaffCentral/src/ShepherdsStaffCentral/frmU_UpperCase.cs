@@ -72,10 +72,10 @@ namespace ShepherdsStaffCentral {
             // A value of -1 means no backup history was found. Neither warning shows then and the
             // conversion runs.
             if (intDaysSinceTheLastBackup > 10) {
-                // Over 10 days this is only a notice. dlgShallWeProceed stays Yes, so the
-                // conversion always runs.
-                MessageBox.Show("There has been " + intDaysSinceTheLastBackup.ToString() + " days since your last backup.  Are you prepared to reenter all the data if something " +
-                                "goes wrong and you need to go to this backup?");
+                // Over 10 days, answering No cancels the conversion.
+                dlgShallWeProceed = MessageBox.Show("There has been " + intDaysSinceTheLastBackup.ToString() + " days since your last backup.  Are you prepared to reenter all the data if something " +
+                                "goes wrong and you need to go to this backup?",
+                                "Backup", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
             }
             else if (intDaysSinceTheLastBackup > 1) {
                 // For 2 to 10 days, answering No cancels the conversion. At 0 or 1 day there is no
@@ -217,7 +217,7 @@ namespace ShepherdsStaffCentral {
                                                                         string strTestValue = charFieldValue[k + 1].ToString() +
                                                                                                charFieldValue[k + 2].ToString() +
                                                                                                charFieldValue[k + 3].ToString();
-                                                                        if (strTestValue.ToUpper() == "AND") {
+                                                                        if (strTestValue.ToUpper() == "AND" && charFieldValue[k + 4] == ' ') {
                                                                             bUpper = false;
                                                                         }
                                                                         else {
