@@ -166,6 +166,26 @@ namespace Tests
             }
         }
 
+        // Rooms > Edit: removing the room's inventory row frees its amount in the list, and the stored row stays until Save.
+        [Fact]
+        public void RoomInventory_RemovedRowStaysStoredUntilSave()
+        {
+            using (var db = CreateDatabase())
+            {
+                db.Run("INSERT INTO SchedulerInventory (InventoryID, InventoryName, InventoryQuantity) VALUES (1, 'Folding chairs', 100)");
+                db.Run("INSERT INTO SchedulerRoomInventoryXRef (XRefID, RoomID, InventoryID, QtyThisRoom) VALUES (1, 1, 1, 40)");
+                using (var frm = new frmS_RoomAddEdit((byte)SS_UI.AddEditMode.Edit, 1))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Field<CtlSSDataGrid>(frm, "grdInventory").DataGridViewControl.Rows[0].Selected = true;
+                    Field<CtlSSButton>(frm, "btnRemoveFromInventory").PerformClick();
+                    Assert.Equal("Folding chairs (100)", ((System.Collections.Generic.KeyValuePair<System.Collections.Generic.KeyValuePair<int, int>, string>)Field<ListBox>(frm, "lboInventory").Items[0]).Value);
+                    Assert.Equal(40, Convert.ToInt32(db.Run("SELECT QtyThisRoom FROM SchedulerRoomInventoryXRef WHERE RoomID = 1 AND InventoryID = 1")));
+                }
+            }
+        }
+
         // Rooms > Copy: the new room gets the source's contact and inventory, and the source keeps its own.
         [Fact]
         public void CopyRoom_BothRoomsKeepTheirLinks()
