@@ -209,6 +209,29 @@ namespace Tests
             }
         }
 
+        // Events > Repeat, same day each month: the new event keeps the template's begin and end times.
+        [Fact]
+        public void RepeatEventMonthly_KeepsTheEventsTimes()
+        {
+            using (var db = CreateDatabase())
+            {
+                db.Run("INSERT INTO SchedulerEvent (EventID, EventName, EventDate, EventBeginTime, EventEndTime, RoomID) VALUES (3, 'Mens breakfast', ?, ?, ?, 1)",
+                    DateTime.Today.AddDays(7), new DateTime(1899, 12, 30, 8, 0, 0), new DateTime(1899, 12, 30, 9, 30, 0));
+                db.Run("INSERT INTO SchedulerEventRoomXRef (XRefID, EventID, RoomID, DisplayOrder) VALUES (2, 3, 1, 1)");
+                using (var frm = new frmS_RepeatEvent(3))
+                using (Answer(frm, f => { f.DialogResult = DialogResult.OK; }))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Field<RadioButton>(frm, "rdoSameDayEachMonth").Checked = true;
+                    Field<CtlSSTextBox>(frm, "txtPatternNumberOfTimes").Text = "1";
+                    Field<CtlSSButton>(frm, "btnContinue").PerformClick();
+                    Field<CtlSSButton>(frm, "btnSave").PerformClick();
+                }
+                Assert.Equal("08:00-09:30", db.Run("SELECT strftime('%H:%M', EventBeginTime) || '-' || strftime('%H:%M', EventEndTime) FROM SchedulerEvent WHERE EventName = 'Mens breakfast' AND EventID <> 3"));
+            }
+        }
+
         // Routes > Add: the route dialog opens, takes a rider (pick-up and drop-off asked) and a worker (category
         // asked), and Save writes the route with both; Edit reads it back.
         [Fact]
