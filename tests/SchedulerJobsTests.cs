@@ -296,6 +296,25 @@ namespace Tests
             }
         }
 
+        // Contacts > Edit of a contact linked to a member, saved: the contact's own other fields are kept.
+        [Fact]
+        public void EditLinkedContact_SaveKeepsTheContactsOtherFields()
+        {
+            using (var db = CreateDatabase())
+            {
+                db.Run("INSERT INTO People (PersonID, HouseID, HouseholdPosition, LastName, FirstName) VALUES (1, 1, 1, 'Smith', 'John')");
+                db.Run("INSERT INTO SchedulerContact (ContactID, PersonID, ContactName, UserText1) VALUES (1, 1, 'John Smith', 'Usher team')");
+                using (var frm = new frmS_ContactAddEdit((byte)SS_UI.AddEditMode.Edit, 1))
+                using (Answer(frm, f => { f.DialogResult = DialogResult.OK; }))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Field<CtlSSButton>(frm, "btnSave").PerformClick();
+                }
+                Assert.Equal("Usher team", db.Run("SELECT UserText1 FROM SchedulerContact WHERE ContactID = 1"));
+            }
+        }
+
         // Tools / Settings > Customize field names lists the Scheduler's fields a fresh database holds.
         [Fact]
         public void CustomizeFieldNames_ListsTheSchedulerFields()
