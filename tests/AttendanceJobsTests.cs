@@ -83,6 +83,30 @@ namespace Tests
                 Assert.Equal(1, Convert.ToInt32(cmd.ExecuteScalar()));
             }
         }
+        // Editing a record's date through the same form moves its count from the old date's event summary to the new one's.
+        [Fact]
+        public void EditAttendanceRecordDate_MovesItsCountToTheNewDatesEventSummary()
+        {
+            using StaffDatabase db = CreateDatabase();
+            foreach (var (intRecord, bytMode, strDate) in new[] { (0, SS_UI.AddEditMode.Add, "3/1/2026"), (1, SS_UI.AddEditMode.Edit, "3/8/2026") })
+                using (var frm = new frmA_AttendanceDetailAddEditCopy(intRecord, (byte)bytMode))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    if (bytMode == SS_UI.AddEditMode.Add)
+                    {
+                        ComboBox cboPerson = Field<ComboBox>(frm, "cboPersonNames"), cboEvent = Field<ComboBox>(frm, "cboEventNames");
+                        SS_UI.FindKeyInKeyValuePairComboBox(ref cboPerson, 7);
+                        SS_UI.FindKeyInKeyValuePairComboBox(ref cboEvent, 3);
+                        Field<CheckBox>(frm, "chkType1").Checked = true;
+                    }
+                    Field<CtlSSDateBox>(frm, "ctlDatebox1").DateBoxText = strDate;
+                    Field<CtlSSButton>(frm, "btnSave").PerformClick();
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                }
+            Assert.Equal("2026-03-01 0|2026-03-08 1", db.Run("SELECT group_concat(substr([Date], 1, 10) || ' ' || Total, '|') FROM (SELECT * FROM EventSummary ORDER BY [Date])"));
+        }
+
             // Runs act while a timer hands each dialog it opens to answer; an error report fails the test.
         private static void WithDialogs(Action act, Action<Form> answer)
         {
