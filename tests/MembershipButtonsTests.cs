@@ -254,6 +254,49 @@ namespace Tests
             Assert.True(bOpened);
         }
 
+        // Combine: a second John Smith (with a note, a 2025 attendance year, a row of John's batch and a row outside any
+        // batch) combined into John, who has no note, a 2026 year, the batch row and a row outside any batch of his own.
+        [Fact]
+        public void CombinePeople_MovesTheSourcesNoteYearsAndAttendanceToTheKeptPerson()
+        {
+            string strDb = CreateDatabaseWithMembers();
+            // the web-tools deletion record is written through the program's own connection string, as the main window's start sets it
+            typeof(SS_Data).GetField("mstrSSDatabaseConnectionString", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, "Data Source=" + strDb);
+            Exec(strDb, "INSERT INTO Note (NoteID, [Note]) VALUES (9, 'Prefers the early service')");
+            Exec(strDb, "INSERT INTO People (PersonID, HouseID, HouseholdPosition, FirstName, LastName, Sex, IsMember, ChurchParticipation, NoteID) VALUES (3, 1, 3, 'John', 'Smith', 'M', -1, 'Active', 9)");
+            Exec(strDb, "INSERT INTO AttendanceSummary (PersonID, [Year], Total) VALUES (3, 2025, 4)");
+            Exec(strDb, "INSERT INTO AttendanceSummary (PersonID, [Year], Total) VALUES (1, 2026, 2)");
+            foreach (string strRow in new[] { "3, 5", "3, 0", "1, 5", "1, 0" })
+                Exec(strDb, "INSERT INTO AttendanceDetail (PersonID, BatchID, EventID, [Date]) VALUES (" + strRow + ", 1, '2026-03-01 00:00:00')");
+            bool bError = false;
+            using (var tmr = new Timer { Interval = 100 })
+            using (var frm = new frmU_CombineTwoPeople())
+            {
+                tmr.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" || f is frmU_ErrorReport).ToList())
+                    {
+                        bError |= f is frmU_ErrorReport;
+                        Button btnYes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                        if (btnYes != null) btnYes.PerformClick(); else f.Close();
+                    }
+                };
+                tmr.Start();
+                frm.Show();
+                foreach (var (strList, intKey) in new[] { ("lboSourceNameSelection", 3), ("lboKeptNameSelection", 1) })
+                {
+                    ListBox lbo = Ctl<CtlSSListBox>(frm, strList).ListBoxControl;
+                    lbo.SelectedItem = lbo.Items.Cast<SS_Data.SS_KeyValuePair>().Single(x => x.Key == intKey);
+                }
+                Ctl<CtlSSButton>(frm, "btnContinue").PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            Assert.False(bError);
+            Assert.Equal(9, Convert.ToInt32(Scalar(strDb, "SELECT NoteID FROM People WHERE PersonID = 1")));
+            Assert.Equal("2025 4|2026 2", Scalar(strDb, "SELECT group_concat([Year] || ' ' || Total, '|') FROM (SELECT * FROM AttendanceSummary ORDER BY [Year])"));
+            Assert.Equal("0 1|0 1|5 1", Scalar(strDb, "SELECT group_concat(BatchID || ' ' || PersonID, '|') FROM (SELECT * FROM AttendanceDetail ORDER BY BatchID)"));
+        }
+
         // The float button takes the screen out of the main window and puts it back; floating, it moves as a window of its own.
         [Fact]
         public void FloatButton_FloatsTheScreenAndDocksItAgain()
