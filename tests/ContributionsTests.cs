@@ -351,6 +351,25 @@ namespace Tests
             }
         }
 
+        // Summaries > By fund and year (across) counts this year's contributors in its first (current year) column.
+        [Fact]
+        public void ByFundYearAcrossSummary_CountsThisYearsContributorsInTheFirstColumn()
+        {
+            int intYear = DateTime.Today.Year;
+            Sql("INSERT INTO Contributions (ContributorID, PledgeID, FundID, ContributionDate, ContributionMonth, ContributionYear, ContributionAmount) VALUES " +
+                "(1, 0, 1, ?, 1, ?, 50), (2, 0, 1, ?, 1, ?, 10), (3, 0, 1, ?, 1, ?, 30)",
+                new DateTime(intYear, 1, 4), intYear, new DateTime(intYear, 1, 4), intYear, new DateTime(intYear - 1, 1, 5), intYear - 1);
+            using (var frm = new frmSS_Contributions(0))
+            {
+                frm.Show();
+                Find<TabControl>(frm, "tabSS_Contributions").SelectedIndex = 1;
+                Find<TabControl>(frm, "tabSummaries").SelectedIndex = 1;
+                Application.DoEvents();
+                DataGridViewRow row = Find<CtlSSDataGrid>(frm, "grdByFundYearAcross").DataGridViewControl.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells["FundName"].Value, "General Fund"));
+                Assert.Equal("2 1", row.Cells["EnvCount1"].Value + " " + row.Cells["EnvCount2"].Value);
+            }
+        }
+
         // A view saved from the Funds grid opens the Funds grid, from another tab, with its search.
         [Fact]
         public void MyViews_SavedFundsViewOpensTheFundsGridWithItsSearch()
