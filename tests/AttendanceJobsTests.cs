@@ -391,6 +391,22 @@ namespace Tests
             Assert.Equal("0|0|0", db.Run("SELECT TotalType1 || '|' || TotalType1V || '|' || Total FROM EventSummary"));
         }
 
+        // The batches grid's Other visitors is the largest of the batch's five visitor counts: 5, 1, 9, 0, 0 gives 9.
+        [Fact]
+        public void BatchesGrid_OtherVisitorsIsTheLargestVisitorCount()
+        {
+            using StaffDatabase db = CreateBatch();
+            db.Run("UPDATE AttendanceBatch SET VisitorCountType1 = 5, VisitorCountType2 = 1, VisitorCountType3 = 9, VisitorCountType4 = 0, VisitorCountType5 = 0");
+            using (var frm = new frmSS_Attendance(0))
+                WithDialogs(() =>
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Assert.Equal(9, Convert.ToInt32(Field<CtlSSDataGrid>(frm, "grdAttBatch").DataGridViewControl.Rows[0].Cells["OtherVisitors"].Value));
+                    frm.Close();
+                }, f => f.Close());
+        }
+
         // A fresh database holds the attendance type names, so a rename is read back at the next start, and the visitor definition (Visitor).
         [Fact]
         public void FreshDatabase_KeepsARenamedAttendanceTypeAndDefinesVisitors()
