@@ -407,6 +407,23 @@ namespace Tests
                 }, f => f.Close());
         }
 
+        // Copying an event summary and changing a count, but keeping its event and date, is refused: no second summary.
+        [Fact]
+        public void EventSummaryCopy_WithTheSameEventAndDateIsRefused()
+        {
+            using StaffDatabase db = CreateDatabase();
+            db.Run("INSERT INTO EventSummary (EventSummaryID, EventID, [Date], TotalType1, TotalType1NonV, TotalNonV, Total) VALUES (1, 3, '2026-03-01 00:00:00', 5, 5, 5, 5)");
+            using (var frm = new frmA_EventSummaryByDateAddEditCopy(1, (byte)SS_UI.AddEditMode.Copy))
+                WithDialogs(() =>
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Field<CtlSSTextBox>(frm, "txtOptionalNonV1").Text = "6";
+                    Field<CtlSSButton>(frm, "btnSave").PerformClick();
+                }, f => Click(f, "OK"));
+            Assert.Equal(1, Convert.ToInt32(db.Run("SELECT COUNT(*) FROM EventSummary")));
+        }
+
         // A fresh database holds the attendance type names, so a rename is read back at the next start, and the visitor definition (Visitor).
         [Fact]
         public void FreshDatabase_KeepsARenamedAttendanceTypeAndDefinesVisitors()
