@@ -467,9 +467,9 @@ namespace ShepherdsStaffCentral
                         // The subquery reads AttendanceDetail from the main database through the
                         // IN clause, because this command runs on the report connection. People
                         // with no attendance rows since the start date are never in the subquery,
-                        // so they are always deleted. Those with more than the set count are
+                        // so they are always deleted. Those at or below the set count are
                         // deleted too. For example, a count of 2 keeps only people who attended
-                        // once or twice.
+                        // three times or more.
                         sbSQL.Append("DELETE * FROM " + strWorkTableName + " WHERE PersonID NOT IN (SELECT a.PersonID FROM AttendanceDetail AS a IN " +
                             SS_DB.QuoteIt(SS_System.GetDatabasePathAndName(ref strDatabasePath)) + " WHERE (a.[Date] >= CDATE('" + dtmFrom.ToShortDateString() + "')) ");
                         
