@@ -281,11 +281,9 @@ namespace ShepherdsStaffCentral
 				list.Add(cls_DataGridViewColumnDefinition);
 				cls_DataGridViewColumnDefinition = new SS_UI_DataGrid.Cls_DataGridViewColumnDefinition();
 				cls_DataGridViewColumnDefinition.Name = "ConfirmedMemberCount";
-				// Substring(0, 4) throws when UDF_ChurchDefined1 is shorter than four characters;
-				// the catch then logs the error and the method returns false, leaving the grid
-				// only partly set up. The same prefix is reused for the "gained" and "lost"
-				// headers below.
-				cls_DataGridViewColumnDefinition.HeaderText = SS_Project.Cls_Project.UDF_ChurchDefined1.Substring(0, 4) + ".";
+				// The first four characters of UDF_ChurchDefined1 (a shorter label whole) plus a
+				// dot. The same prefix is reused for the "gained" and "lost" headers below.
+				cls_DataGridViewColumnDefinition.HeaderText = SS_Project.Cls_Project.UDF_ChurchDefined1.Substring(0, Math.Min(4, SS_Project.Cls_Project.UDF_ChurchDefined1.Length)) + ".";
 				cls_DataGridViewColumnDefinition.Width = 70;
 				cls_DataGridViewColumnDefinition.DatabaseFieldName = "ConfirmedMemberCount";
 				cls_DataGridViewColumnDefinition.DataType = typeof(int);
@@ -301,7 +299,7 @@ namespace ShepherdsStaffCentral
 				list.Add(cls_DataGridViewColumnDefinition);
 				cls_DataGridViewColumnDefinition = new SS_UI_DataGrid.Cls_DataGridViewColumnDefinition();
 				cls_DataGridViewColumnDefinition.Name = "ConfirmedReceivedCount";
-				cls_DataGridViewColumnDefinition.HeaderText = SS_Project.Cls_Project.UDF_ChurchDefined1.Substring(0, 4) + ". gained";
+				cls_DataGridViewColumnDefinition.HeaderText = SS_Project.Cls_Project.UDF_ChurchDefined1.Substring(0, Math.Min(4, SS_Project.Cls_Project.UDF_ChurchDefined1.Length)) + ". gained";
 				cls_DataGridViewColumnDefinition.Width = 110;
 				cls_DataGridViewColumnDefinition.DatabaseFieldName = "ConfirmedReceivedCount";
 				cls_DataGridViewColumnDefinition.DataType = typeof(int);
@@ -337,7 +335,7 @@ namespace ShepherdsStaffCentral
 				list.Add(cls_DataGridViewColumnDefinition);
 				cls_DataGridViewColumnDefinition = new SS_UI_DataGrid.Cls_DataGridViewColumnDefinition();
 				cls_DataGridViewColumnDefinition.Name = "ConfirmedRemovedCount";
-				cls_DataGridViewColumnDefinition.HeaderText = SS_Project.Cls_Project.UDF_ChurchDefined1.Substring(0, 4) + ". lost";
+				cls_DataGridViewColumnDefinition.HeaderText = SS_Project.Cls_Project.UDF_ChurchDefined1.Substring(0, Math.Min(4, SS_Project.Cls_Project.UDF_ChurchDefined1.Length)) + ". lost";
 				cls_DataGridViewColumnDefinition.Width = 110;
 				cls_DataGridViewColumnDefinition.DatabaseFieldName = "ConfirmedRemovedCount";
 				cls_DataGridViewColumnDefinition.DataType = typeof(int);
