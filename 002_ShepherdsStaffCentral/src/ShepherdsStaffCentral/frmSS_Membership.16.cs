@@ -536,7 +536,7 @@ namespace ShepherdsStaffCentral
                 grd.InitDataGrid(ref grdColumns, false);
 
                 //column to display in delete confirmation messages
-                grd.ColumnNameForDisplayText = "PersonName";
+                grd.ColumnNameForDisplayText = "ChildName";
 
                 grd.ShowCloseButton = false;
 
