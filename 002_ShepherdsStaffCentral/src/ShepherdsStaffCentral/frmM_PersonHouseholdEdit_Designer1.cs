@@ -256,7 +256,7 @@ namespace ShepherdsStaffCentral
             //
             this.picWarningHeaderPersonWorkSchool.BackColor = System.Drawing.Color.WhiteSmoke;
             this.picWarningHeaderPersonWorkSchool.Image = Resources.StatusWarning_exp_16x;
-            this.picWarningHeaderPersonWorkSchool.Location = new System.Drawing.Point(PANEL_HEADER_HIGHLIGHT_COLOR, 6);
+            this.picWarningHeaderPersonWorkSchool.Location = new System.Drawing.Point(200, 6);
             this.picWarningHeaderPersonWorkSchool.Name = "picWarningHeaderPersonWorkSchool";
             this.picWarningHeaderPersonWorkSchool.Size = new System.Drawing.Size(17, 17);
             this.picWarningHeaderPersonWorkSchool.TabIndex = 201;
@@ -794,7 +794,7 @@ namespace ShepherdsStaffCentral
             //
             this.picWarningHeaderPersonMinistry.BackColor = System.Drawing.Color.WhiteSmoke;
             this.picWarningHeaderPersonMinistry.Image = Resources.StatusWarning_exp_16x;
-            this.picWarningHeaderPersonMinistry.Location = new System.Drawing.Point(PANEL_HEADER_HIGHLIGHT_COLOR, 6);
+            this.picWarningHeaderPersonMinistry.Location = new System.Drawing.Point(200, 6);
             this.picWarningHeaderPersonMinistry.Name = "picWarningHeaderPersonMinistry";
             this.picWarningHeaderPersonMinistry.Size = new System.Drawing.Size(17, 17);
             this.picWarningHeaderPersonMinistry.TabIndex = PANEL_HEADER_HIGHLIGHT_COLOR;
