@@ -136,7 +136,7 @@ public partial class frmM_PersonHouseholdEdit : System.Windows.Forms.Form
 		this.chkPersonOtherYesNo1.UseVisualStyleBackColor = true;
 		this.picWarningHeaderPersonOther.BackColor = Color.WhiteSmoke;
 		this.picWarningHeaderPersonOther.Image = Properties.Resources.StatusWarning_exp_16x;
-		this.picWarningHeaderPersonOther.Location = new Point(PANEL_HEADER_HIGHLIGHT_COLOR, 6);
+		this.picWarningHeaderPersonOther.Location = new Point(200, 6);
 		this.picWarningHeaderPersonOther.Name = "picWarningHeaderPersonOther";
 		this.picWarningHeaderPersonOther.Size = new Size(17, 17);
 		this.picWarningHeaderPersonOther.TabIndex = 203;
@@ -685,7 +685,7 @@ public partial class frmM_PersonHouseholdEdit : System.Windows.Forms.Form
 		this.txtPersonContactHouseholdEmail.TextboxMode = CtlSSTextBox.eTextboxMode.Normal;
 		this.picWarningHeaderPersonContact.BackColor = Color.WhiteSmoke;
 		this.picWarningHeaderPersonContact.Image = Properties.Resources.StatusWarning_exp_16x;
-		this.picWarningHeaderPersonContact.Location = new Point(PANEL_HEADER_HIGHLIGHT_COLOR, 6);
+		this.picWarningHeaderPersonContact.Location = new Point(200, 6);
 		this.picWarningHeaderPersonContact.Name = "picWarningHeaderPersonContact";
 		this.picWarningHeaderPersonContact.Size = new Size(17, 17);
 		this.picWarningHeaderPersonContact.TabIndex = 202;
