@@ -741,7 +741,7 @@ namespace ShepherdsStaffCentral
             // 
             this.picWarningHeaderHHFamily.BackColor = System.Drawing.Color.WhiteSmoke;
             this.picWarningHeaderHHFamily.Image = global::ShepherdsStaffCentral.Properties.Resources.StatusWarning_exp_16x;
-            this.picWarningHeaderHHFamily.Location = new System.Drawing.Point(PANEL_HEADER_HIGHLIGHT_COLOR, 6);
+            this.picWarningHeaderHHFamily.Location = new System.Drawing.Point(200, 6);
             this.picWarningHeaderHHFamily.Name = "picWarningHeaderHHFamily";
             this.picWarningHeaderHHFamily.Size = new System.Drawing.Size(17, 17);
             this.picWarningHeaderHHFamily.TabIndex = 203;
