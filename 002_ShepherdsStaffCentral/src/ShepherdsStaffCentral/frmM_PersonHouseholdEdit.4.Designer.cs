@@ -894,7 +894,7 @@ namespace ShepherdsStaffCentral
             // 
             this.picWarningHeaderHHTouchpoint.BackColor = System.Drawing.Color.WhiteSmoke;
             this.picWarningHeaderHHTouchpoint.Image = global::ShepherdsStaffCentral.Properties.Resources.StatusWarning_exp_16x;
-            this.picWarningHeaderHHTouchpoint.Location = new System.Drawing.Point(PANEL_HEADER_HIGHLIGHT_COLOR, 6);
+            this.picWarningHeaderHHTouchpoint.Location = new System.Drawing.Point(200, 6);
             this.picWarningHeaderHHTouchpoint.Name = "picWarningHeaderHHTouchpoint";
             this.picWarningHeaderHHTouchpoint.Size = new System.Drawing.Size(17, 17);
             this.picWarningHeaderHHTouchpoint.TabIndex = 203;
