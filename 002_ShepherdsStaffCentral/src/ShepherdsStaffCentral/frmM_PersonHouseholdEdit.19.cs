@@ -192,7 +192,7 @@ namespace ShepherdsStaffCentral
             // 
             picWarningHeaderHHOther.BackColor = Color.WhiteSmoke;
             picWarningHeaderHHOther.Image = Properties.Resources.StatusWarning_exp_16x;
-            picWarningHeaderHHOther.Location = new Point(PANEL_HEADER_HIGHLIGHT_COLOR, 6);
+            picWarningHeaderHHOther.Location = new Point(200, 6);
             picWarningHeaderHHOther.Name = "picWarningHeaderHHOther";
             picWarningHeaderHHOther.Size = new Size(17, 17);
             picWarningHeaderHHOther.TabIndex = 206;
