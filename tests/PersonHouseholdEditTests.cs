@@ -226,6 +226,23 @@ namespace Tests
             }
         }
 
+        // Non-households in the tree, a non-household renamed and saved: its node stays, with the new name.
+        [Fact]
+        public void HouseholdTree_NonHouseholds_SavedNonHouseholdStays()
+        {
+            using (var db = Smiths())
+            using (var frm = new frmM_PersonHouseholdEdit(1, 1))
+            {
+                db.Run("UPDATE Households SET IDType = 1");
+                Run(frm.Show);
+                TreeView tr = Ctl<TreeView>(frm, "trFormHouseholds");
+                Run(() => Ctl<ComboBox>(frm, "cboFormTreeViewFilters").SelectedIndex = 5);
+                Ctl<CtlSSTextBox>(frm, "txtHouseholdHouseholdInfoName").Text = "Smiths";
+                Run(Ctl<CtlSSButton>(frm, "btnFormSave").PerformClick);
+                Assert.Equal("Smiths (2)", string.Join("|", tr.Nodes.Cast<TreeNode>().Select(n => n.Text)));
+            }
+        }
+
         // Household editor > Touchpoints: the household's touchpoint and its members' (not another household's), each
         // with its status and whom it is for; Edit opens a member's touchpoint on that member.
         [Fact]
