@@ -466,6 +466,22 @@ namespace Tests
             Assert.Equal("135|120|15|52", db.Run("SELECT TotalType1 || '|' || TotalType1NonV || '|' || TotalType1V || '|' || EventsType1 FROM AttendanceYearSummary WHERE [Year] = 2025"));
         }
 
+        // Batches > Add visitor: the caller is handed the new household's id (it selects that household's rows).
+        [Fact]
+        public void QuickAddVisitor_HandsBackTheNewHousehold()
+        {
+            using StaffDatabase db = new StaffDatabase();
+            using (var frm = new frmU_VisitorQuickAdd())
+            {
+                frm.Show();
+                Field<CtlSSTextBox>(frm, "txtLastName").Text = "Jones";
+                Field<CtlSSTextBox>(frm, "txtFirstName").Text = "Ann";
+                Field<CtlSSButton>(frm, "btnSave").PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                Assert.Equal(Convert.ToInt32(db.Run("SELECT HouseID FROM Households WHERE HouseholdName LIKE 'Jones%'")), frm.HouseIDAdded);
+            }
+        }
+
         // Batches > Add visitor with an address: the postal export, Who as it opens (everyone except removed), exports it.
         [Fact]
         public void QuickAddVisitor_AddressIsExportedByThePostalExport()
