@@ -83,10 +83,41 @@ namespace Tests
             Assert.Equal("12 Elm Street", Scalar(strWorkDb, "SELECT LabelLine2 FROM MailingLabelsReport"));
         }
 
+        // Person labels repeated twice and combined for the same address: John's two copies stay, each for John and Mary.
+        [Fact]
+        public void MailingLabels_RepeatedAndCombined_KeepEachCopyOfTheCombinedLabel()
+        {
+            CreateDatabaseWithMembers();
+            using (var frm = new frmR_Labels(0))
+            {
+                frm.Show();
+                Ctl<CheckBox>(frm, "chkRepeatLabels").Checked = true;
+                Ctl<NumericUpDown>(frm, "updnRepeatLabels").Value = 2;
+                Ctl<CheckBox>(frm, "chkCombineLabelsToSameHHAndAddress").Checked = true;
+                Assert.NotNull(SS_Labels.CreateWorkTableForMailingLabels("MailingLabelsReport"));
+                MethodInfo fill = typeof(frmR_Labels).GetMethod("FillWorkTableForMailingLabels", BindingFlags.NonPublic | BindingFlags.Instance);
+                Assert.True((bool)fill.Invoke(frm, new object[] { false, (int)SS_Labels.geLabelAddressee.PersonFirstLast, 0 }));
+            }
+            Assert.Equal("John, Mary Smith|John, Mary Smith", Scalar(SS_Project.Cls_Project.ReportDbLocation, "SELECT group_concat(LabelLine1, '|') FROM MailingLabelsReport WHERE PersonID > 0"));
+        }
+
         [Fact]
         public void Dashboard_CountsTheCurrentMembers()
         {
             CreateDatabaseWithMembers();
+            using (var frm = new frmR_Dashboard(0, false))
+            {
+                frm.Show();
+                Assert.Equal("Current members  (2)", Ctl<RadioButton>(frm, "rdoM_Count_CurrentMembers").Text);
+            }
+        }
+
+        // A current member whose participation was never set (null) is counted as current.
+        [Fact]
+        public void Dashboard_CountsACurrentMemberWithNoParticipation()
+        {
+            string strDb = CreateDatabaseWithMembers();
+            Exec(strDb, "UPDATE People SET ChurchParticipation = NULL WHERE PersonID = 2");
             using (var frm = new frmR_Dashboard(0, false))
             {
                 frm.Show();
