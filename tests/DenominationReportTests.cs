@@ -90,5 +90,23 @@ namespace Tests
                 Assert.Equal("1", Value(frm, "ctlQBaptismsChildren"));    // Sam, baptized at 5
             }
         }
+
+        // Two chosen events of the same week with the same total both count: 104 over 2025's 52 weeks.
+        [Fact]
+        public void Wels_SaveAndCalculate_AveragesBothEventsOfOneWeek()
+        {
+            Sql("INSERT INTO EventSummary (EventID, [Date], Total) VALUES (1, #3/2/2025#, 52), (2, #3/5/2025#, 52)");
+            using (var frm = new frmR_DenominationWELS())
+            {
+                frm.Show();
+                ((NumericUpDown)frm.Controls.Find("updnReportingYear", true).Single()).Value = 2025;
+                ListBox lbo = ((CtlSSDenomSelectionBoxBasic)frm.Controls.Find("ctlQAvgWeeklyAttList", true).Single()).ListBoxControl;
+                lbo.Items.Add(new SS_Data.SS_KeyValuePair(1, "Sunday Worship"));
+                lbo.Items.Add(new SS_Data.SS_KeyValuePair(2, "Wednesday Worship"));
+                ((Button)frm.Controls.Find("btnSaveAndCalculate", true).Single()).PerformClick();
+
+                Assert.Equal("2", Value(frm, "ctlQAvgWeeklyAtt"));
+            }
+        }
     }
 }
