@@ -36,6 +36,31 @@ namespace Tests
             }
         }
 
+        // Generating again over a date that already has the template's instance rewrites that instance,
+        // not the instance whose InstanceID equals the TemplateID.
+        [Fact]
+        public void GeneratingATaskAgain_RewritesItsOwnInstance_NotAnother()
+        {
+            using (var db = new StaffDatabase())
+            {
+                db.Run("INSERT INTO TaskTemplate (TemplateID, TaskName, DateStart, DaysToComplete, WhenToRepeat, IsInactive) VALUES (7, 'Visit new members', ?, 3, 0, 0)", DateTime.Today);
+                db.Run("INSERT INTO TaskInstance (InstanceID, TemplateID, TaskName, DateStart) VALUES (7, 2, 'Order palms', ?)", DateTime.Today);
+                DateTime dteNext = DateTime.Today.AddDays(14);
+                using (var frm = new frmTaskManager())
+                using (var cnn = new OleDbConnection(SS_Project.Cls_Project.DbConnString))
+                {
+                    cnn.Open();
+                    Cls_TaskTemplate ct = new Cls_TaskTemplate();
+                    ct.DB_Read(cnn, 7);
+                    var item = new KeyValuePair<int, KeyValuePair<Cls_TaskTemplate, DateTime>>(7, new KeyValuePair<Cls_TaskTemplate, DateTime>(ct, new DateTime(1, 1, 1)));
+                    frm.InsertUpdateTaskInstance(cnn, item, dteNext, new Cls_TaskInstance());
+                    frm.InsertUpdateTaskInstance(cnn, item, dteNext, new Cls_TaskInstance());
+                }
+                Assert.Equal("Order palms", db.Run("SELECT TaskName FROM TaskInstance WHERE InstanceID = 7"));
+                Assert.Equal(1, Convert.ToInt32(db.Run("SELECT COUNT(*) FROM TaskInstance WHERE TemplateID = 7")));
+            }
+        }
+
         // Tasks To Do: ticking Completed opens the completion dialog once; after its OK the task shows under Completed
         // Tasks and the other stays to do; unticking Re-open? there (Yes) brings it back to the to-do grid.
         [Fact]
