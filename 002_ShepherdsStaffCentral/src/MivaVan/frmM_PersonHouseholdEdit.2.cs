@@ -319,6 +319,8 @@ namespace ShepherdsStaffCentral
                     // The MapQuest link opens only when at least one part is present.
                     if (sb.Length > 0)
                     {
+                        // # and % are percent-encoded, as PrepForGoogleMapSearch does for Google.
+                        sb.Replace("%", "%25").Replace("#", "%23");
                         //this adds the default view (map) to the link...
                         sb.Append("&maptype=map");
 
