@@ -390,10 +390,8 @@ namespace ShepherdsStaffCentral
                                                 {
                                                     strCountry = string.Empty;
                                                 }
-                                                // Convert.ToDateTime throws on DBNull, so an active
-                                                // alternate address must have both begin and end
-                                                // dates.
-                                                strBeginEndDates = Convert.ToDateTime(dr["HouseAlt1BeginDate"]).ToShortDateString() + " to " + Convert.ToDateTime(dr["HouseAlt1EndDate"]).ToShortDateString();
+                                                // A missing begin or end date is left blank.
+                                                strBeginEndDates = (dr["HouseAlt1BeginDate"] is DBNull ? string.Empty : Convert.ToDateTime(dr["HouseAlt1BeginDate"]).ToShortDateString()) + " to " + (dr["HouseAlt1EndDate"] is DBNull ? string.Empty : Convert.ToDateTime(dr["HouseAlt1EndDate"]).ToShortDateString());
                                             }
                                             else if (TypeExtensions.ConvertNullToBool(dr, "HouseAlt2IsActiveOrFuture"))
                                             {
@@ -413,7 +411,7 @@ namespace ShepherdsStaffCentral
                                                 }
                                                 // The Alt2 date range uses " - " as its separator,
                                                 // while the Alt1 range uses " to ".
-                                                strBeginEndDates = Convert.ToDateTime(dr["HouseAlt2BeginDate"]).ToShortDateString() + " - " + Convert.ToDateTime(dr["HouseAlt2EndDate"]).ToShortDateString();
+                                                strBeginEndDates = (dr["HouseAlt2BeginDate"] is DBNull ? string.Empty : Convert.ToDateTime(dr["HouseAlt2BeginDate"]).ToShortDateString()) + " - " + (dr["HouseAlt2EndDate"] is DBNull ? string.Empty : Convert.ToDateTime(dr["HouseAlt2EndDate"]).ToShortDateString());
                                             }
                                         }
                                         cmd_Staging.Parameters.AddWithValue("@AlternateAddressLine", TypeExtensions.TrimSpacesOrDBNull(strAddress));
