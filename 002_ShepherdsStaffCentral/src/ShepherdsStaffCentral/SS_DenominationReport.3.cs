@@ -318,10 +318,8 @@ namespace ShepherdsStaffCentral
                         sql = sql + "AS SumAmt FROM AccountBudget ";
                         // The month and year bounds come from gdteBegin and gdteEnd.
                         // GetBeginAndEndDates must have run before this query is built.
-                        sql = sql + "WHERE ((AccountBudget.Month >= " + SS_DenominationReport.gdteBegin.Month.ToString() + " AND ";
-                        sql = sql + "AccountBudget.Year = " + SS_DenominationReport.gdteBegin.Year.ToString() + ") OR ";
-                        sql = sql + "(AccountBudget.Month <= " + SS_DenominationReport.gdteEnd.Month.ToString() + " AND ";
-                        sql = sql + "AccountBudget.Year = " + SS_DenominationReport.gdteEnd.Year.ToString() + ")) AND ";
+                        sql = sql + "WHERE ((AccountBudget.Year * 100 + AccountBudget.Month) >= " + (SS_DenominationReport.gdteBegin.Year * 100 + SS_DenominationReport.gdteBegin.Month).ToString() + " AND ";
+                        sql = sql + "(AccountBudget.Year * 100 + AccountBudget.Month) <= " + (SS_DenominationReport.gdteEnd.Year * 100 + SS_DenominationReport.gdteEnd.Month).ToString() + ") AND ";
                         sql = sql + "(AccountBudget.AccountID IN(" + sTempList + "));";
 
                         using (OleDbDataReader drBudget = SS_Email.GetData(sql, cnn, ref boolGood))
