@@ -30,7 +30,7 @@ SELECT p.PersonID,
   iif(a.NoteID > 0, 'Yes', '') AS NoteFlag,
   (SELECT MAX([Date]) FROM AttendanceDetail AS d WHERE d.PersonID = p.PersonID AND d.[Date] BETWEEN printf('%04d-%02d-%02d', a.[Year], 1, 1) AND printf('%04d-%02d-%02d', a.[Year], 12, 31)) AS LastEventDate,
   h.HouseholdName,
-  iif(p.PersonalEmailAddress IS NULL, h.EmailAddress, NULL) AS PrimaryEmailAddress,
+  iif(p.PersonalEmailAddress IS NULL, h.EmailAddress, p.PersonalEmailAddress) AS PrimaryEmailAddress,
   p.CellPhone,
   iif(p.DeathDate IS NULL, CAST(strftime('%Y', date('now', 'localtime')) AS INTEGER) - CAST(strftime('%Y', p.Birthdate) AS INTEGER) + iif(CAST(strftime('%m', p.Birthdate) AS INTEGER) * 100 + CAST(strftime('%d', Birthdate) AS INTEGER) > (CAST(strftime('%m', date('now', 'localtime')) AS INTEGER) * 100 + CAST(strftime('%d', date('now', 'localtime')) AS INTEGER)), - 1, 0), CAST(strftime('%Y', p.DeathDate) AS INTEGER) - CAST(strftime('%Y', p.Birthdate) AS INTEGER) + iif(CAST(strftime('%m', p.Birthdate) AS INTEGER) * 100 + CAST(strftime('%d', Birthdate) AS INTEGER) > (CAST(strftime('%m', p.DeathDate) AS INTEGER) * 100 + CAST(strftime('%d', p.DeathDate) AS INTEGER)), - 1, 0)) AS PersonAge
 FROM AttendanceSummary AS a INNER JOIN (People AS p INNER JOIN Households AS h ON p.HouseID = h.HouseID) ON a.PersonID = p.PersonID WHERE (p.HouseholdPosition > 0);
