@@ -155,6 +155,23 @@ namespace Tests
             Assert.Equal("Smith|12 Elm Street", Scalar(SS_Project.Cls_Project.ReportDbLocation, "SELECT HHName & '|' & MailingAddress FROM Rpt_PersonRecord"));
         }
 
+        // Person records of someone whose away address has no begin or end date: the print still fills.
+        [Fact]
+        public void IndividualsPersonRecord_AwayAddressWithoutDates_Fills()
+        {
+            string strDb = CreateDatabaseWithMembers();
+            Exec(strDb, "INSERT INTO Addresses (AddressID, SourcePersonID, Line1, City, State, PostalCode) VALUES (9, 1, '88 Cabin Lane', 'Lake Geneva', 'WI', '53147')");
+            Exec(strDb, "UPDATE People SET AlternateAddress1ID = 9 WHERE PersonID = 1");
+            using (var frm = OpenMembership())
+            {
+                CtlSSDataGrid grd = PeopleGridOnJohn(frm);
+                Assert.NotNull(SS_Reporting.CreateReportWorkTable_PersonHHRecord("Rpt_PersonRecord"));
+                Assert.True(SS_Reporting.FillReportWorkTable_PersonHHRecord("P", ref grd, "Rpt_PersonRecord", true, false, 1, false, false, false, false, false));
+                frm.Close();
+            }
+            Assert.Equal("88 Cabin Lane", Scalar(SS_Project.Cls_Project.ReportDbLocation, "SELECT PAlt1Address FROM Rpt_PersonRecord"));
+        }
+
         // Tools / Settings > View the person archive > Start: the archive window lists the archived person, and its
         // record print gives her; the household record print of the Smiths leaves her out.
         [Fact]
