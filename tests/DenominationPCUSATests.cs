@@ -48,6 +48,31 @@ namespace Tests
             }
         }
 
+        // Where the day comes before the month (en-GB), the year still runs from 1 January to 31 December.
+        [Fact]
+        public void SaveAndCalculate_DayFirstCulture_CountsTheActiveMembers()
+        {
+            var ciBefore = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            try
+            {
+                using (var tmr = new Timer { Interval = 100 })    // closes the error window a failed calculation shows
+                using (var frm = new frmR_DenominationPCUSA())
+                {
+                    tmr.Tick += delegate { foreach (Form f in Application.OpenForms.OfType<frmU_ErrorReport>().ToList()) f.Close(); };
+                    tmr.Start();
+                    frm.Show();
+                    ((NumericUpDown)frm.Controls.Find("updnReportingYear", true).Single()).Value = 2025;
+                    ((Button)frm.Controls.Find("btnSaveAndCalculate", true).Single()).PerformClick();
+                    Assert.Equal("3", frm.Controls.Find("txtTotalEndingActiveMembership", true).Single().Text);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = ciBefore;
+            }
+        }
+
         [Fact]
         public void Screen_LabelsEachQuestionRowAsThePrintedReportNamesIt()
         {
