@@ -1672,7 +1672,7 @@ namespace ShepherdsStaffCentral
                         // terms into something that a database server can properly compare
                         // against.  This is the one data type that has back-end processing.
                         // The don't try format strValue for an empty string because that
-                        // would turn the SQL into a crash (see Issue #128).
+                        // would turn the SQL into a crash.
                         if (TypeExtensions.IsDate(strValue))  // if in proper date format already
                         {
                             strSearchValue1 = strSearchValue1 = "CDATE('" + System.Convert.ToDateTime(strValue).ToShortDateString() + "')";
