@@ -4,7 +4,7 @@ using System.Reflection;
 using ShepherdsStaffCentral.Properties;
 using static ShepherdsStaffCentral.SS_Favorites;
 using static ShepherdsStaffCentral.SS_Project;
-using wtf = System.Windows.Forms;
+using WinForms = System.Windows.Forms;
 
 namespace ShepherdsStaffCentral
 {
@@ -17,11 +17,11 @@ namespace ShepherdsStaffCentral
     ///          these records are tied to.  Attendance is provided a hub that provides convenient
     ///          views and searches to the attendance data.
     /// </remarks>
-    public partial class frmSS_Attendance : wtf.Form
+    public partial class frmSS_Attendance : WinForms.Form
     {
         #region FORM CLOSED / CLOSING
 
-        private void frmSS_Attendance_FormClosed(object sender, wtf.FormClosedEventArgs e)
+        private void frmSS_Attendance_FormClosed(object sender, WinForms.FormClosedEventArgs e)
         {
             try
             {
@@ -35,7 +35,7 @@ namespace ShepherdsStaffCentral
                                               MethodBase.GetCurrentMethod().Name, 0, string.Empty);
             }
         }
-        private void frmSS_Attendance_FormClosing(object sender, wtf.FormClosingEventArgs e)
+        private void frmSS_Attendance_FormClosing(object sender, WinForms.FormClosingEventArgs e)
         {
             try
             {
@@ -55,7 +55,7 @@ namespace ShepherdsStaffCentral
         #endregion
 
         #region FORMS EVENTS
-        private void frmSS_Attendance_KeyDown(object sender, wtf.KeyEventArgs e)
+        private void frmSS_Attendance_KeyDown(object sender, WinForms.KeyEventArgs e)
         {
             // Show keyboard shortcuts on menu items
             if (e.Alt && pgAttendance.Text.StartsWith("&") == false)
@@ -68,18 +68,18 @@ namespace ShepherdsStaffCentral
             }
 
             // F4 returns early, so the F1 and F5 branches below never run for the same keystroke.
-            if (e.KeyCode == wtf.Keys.F4)
+            if (e.KeyCode == WinForms.Keys.F4)
             {
                 // Show or hide Favorites.
                 btnShowFavorites.PerformClick();
                 return;
             }
 
-            if (e.KeyCode == wtf.Keys.F1)
+            if (e.KeyCode == WinForms.Keys.F1)
             {
                 btnHelp.PerformClick();
             }
-            else if (e.KeyCode == wtf.Keys.F5)
+            else if (e.KeyCode == WinForms.Keys.F5)
             {
                 // F5 resets only the grid on the visible page. The attendance tabs are checked
                 // first. The event tabs are consulted only when tabAttendance cannot be selected.
@@ -163,7 +163,7 @@ namespace ShepherdsStaffCentral
             }
         }
 
-        private void frmSS_Attendance_KeyPress(object sender, wtf.KeyPressEventArgs e)
+        private void frmSS_Attendance_KeyPress(object sender, WinForms.KeyPressEventArgs e)
         {
             // Character 27 is Escape. While the cancel button is showing, Escape only flags the
             // running progress loop to stop and is marked handled. Otherwise it closes the form.
@@ -308,7 +308,7 @@ namespace ShepherdsStaffCentral
             }
         }
 
-        private void lboSettingVisitorDef_ItemCheck(object sender, wtf.ItemCheckEventArgs e)
+        private void lboSettingVisitorDef_ItemCheck(object sender, WinForms.ItemCheckEventArgs e)
         {
             switch (tabSS_Attendance.SelectedIndex)
             {
@@ -539,11 +539,11 @@ namespace ShepherdsStaffCentral
             txtSearchByPersonByEvent.SelectAll();
         }
 
-        private void txtSearchByPersonByEvent_KeyDown(object sender, wtf.KeyEventArgs e)
+        private void txtSearchByPersonByEvent_KeyDown(object sender, WinForms.KeyEventArgs e)
         {
             // The filter is applied only when Return is pressed, not on every keystroke. The clear
             // button appears only when the search text holds something other than whitespace.
-            if (e.KeyCode == wtf.Keys.Return)
+            if (e.KeyCode == WinForms.Keys.Return)
             {
                 ApplyFilter_AttExploreByPerson(ref grdAttByPersonByEvent, ref cboPatternByPersonByEvent,
                                                chkOldestFirstByPersonByEvent.Checked,
@@ -552,7 +552,7 @@ namespace ShepherdsStaffCentral
             }
         }
 
-        private void txtSearchByPersonByEvent_KeyPress(object sender, wtf.KeyPressEventArgs e)
+        private void txtSearchByPersonByEvent_KeyPress(object sender, WinForms.KeyPressEventArgs e)
         {
             // SS_UI.IgnoreKeystroke decides which keys are swallowed. This keeps keys such as
             // Return from also reaching the text box's default handling.
@@ -564,9 +564,9 @@ namespace ShepherdsStaffCentral
             txtSearchByPersonByType.SelectAll();
         }
 
-        private void txtSearchByPersonByType_KeyDown(object sender, wtf.KeyEventArgs e)
+        private void txtSearchByPersonByType_KeyDown(object sender, WinForms.KeyEventArgs e)
         {
-            if (e.KeyCode == wtf.Keys.Return)
+            if (e.KeyCode == WinForms.Keys.Return)
             {
                 // Same Return-to-filter behaviour as the By Person by Event search.
                 ApplyFilter_AttExploreByPerson(ref grdAttByPersonByType, ref cboPatternByPersonByType,
@@ -575,7 +575,7 @@ namespace ShepherdsStaffCentral
             }
         }
 
-        private void txtSearchByPersonByType_KeyPress(object sender, wtf.KeyPressEventArgs e)
+        private void txtSearchByPersonByType_KeyPress(object sender, WinForms.KeyPressEventArgs e)
         {
             e.Handled = SS_UI.IgnoreKeystroke(e);
         }
