@@ -1191,8 +1191,8 @@ namespace ShepherdsStaffCentral
                                         if (strbTemp.ToString().Trim().Length > 0)
                                         {
                                             strbTemp.Clear();
-                                            strbTemp.Append(cmdReader["HouseAlt" + i.ToString() + "BeginDate"] is DBNull ? string.Empty : Convert.ToDateTime(cmdReader["HouseAlt" + i.ToString() + "BeginDate"]).ToShortDateString());
-                                            strbTemp.Append(" - " + (cmdReader["HouseAlt" + i.ToString() + "EndDate"] is DBNull ? string.Empty : Convert.ToDateTime(cmdReader["HouseAlt" + i.ToString() + "EndDate"]).ToShortDateString()));
+                                            strbTemp.Append(cmdReader.ConvertToNullableDateTime("HouseAlt" + i.ToString() + "BeginDate")?.ToShortDateString());
+                                            strbTemp.Append(" - " + cmdReader.ConvertToNullableDateTime("HouseAlt" + i.ToString() + "EndDate")?.ToShortDateString());
                                             cmd2.Parameters.AddWithValue("@HHAlt" + i.ToString() + "BeginEndDates", strbTemp.ToString().TrimSpacesOrDBNull());
                                         }
                                         else { cmd2.Parameters.AddWithValue("@HHAlt" + i.ToString() + "BeginEndDates", DBNull.Value); }
@@ -1210,8 +1210,8 @@ namespace ShepherdsStaffCentral
                                         if (strbTemp.ToString().Trim().Length > 0)
                                         {
                                             strbTemp.Clear();
-                                            strbTemp.Append(cmdReader["PersonAlt" + i.ToString() + "BeginDate"] is DBNull ? string.Empty : Convert.ToDateTime(cmdReader["PersonAlt" + i.ToString() + "BeginDate"]).ToShortDateString());
-                                            strbTemp.Append(" - " + (cmdReader["PersonAlt" + i.ToString() + "EndDate"] is DBNull ? string.Empty : Convert.ToDateTime(cmdReader["PersonAlt" + i.ToString() + "EndDate"]).ToShortDateString()));
+                                            strbTemp.Append(cmdReader.ConvertToNullableDateTime("PersonAlt" + i.ToString() + "BeginDate")?.ToShortDateString());
+                                            strbTemp.Append(" - " + cmdReader.ConvertToNullableDateTime("PersonAlt" + i.ToString() + "EndDate")?.ToShortDateString());
                                             cmd2.Parameters.AddWithValue("@PAlt" + i.ToString() + "BeginEndDates", strbTemp.ToString().TrimSpacesOrDBNull());
                                         }
                                         else { cmd2.Parameters.AddWithValue("@PAlt" + i.ToString() + "BeginEndDates", DBNull.Value); }

@@ -391,7 +391,7 @@ namespace ShepherdsStaffCentral
                                                     strCountry = string.Empty;
                                                 }
                                                 // A missing begin or end date is left blank.
-                                                strBeginEndDates = (dr["HouseAlt1BeginDate"] is DBNull ? string.Empty : Convert.ToDateTime(dr["HouseAlt1BeginDate"]).ToShortDateString()) + " to " + (dr["HouseAlt1EndDate"] is DBNull ? string.Empty : Convert.ToDateTime(dr["HouseAlt1EndDate"]).ToShortDateString());
+                                                strBeginEndDates = dr.ConvertToNullableDateTime("HouseAlt1BeginDate")?.ToShortDateString() + " to " + dr.ConvertToNullableDateTime("HouseAlt1EndDate")?.ToShortDateString();
                                             }
                                             else if (TypeExtensions.ConvertNullToBool(dr, "HouseAlt2IsActiveOrFuture"))
                                             {
@@ -411,7 +411,7 @@ namespace ShepherdsStaffCentral
                                                 }
                                                 // The Alt2 date range uses " - " as its separator,
                                                 // while the Alt1 range uses " to ".
-                                                strBeginEndDates = (dr["HouseAlt2BeginDate"] is DBNull ? string.Empty : Convert.ToDateTime(dr["HouseAlt2BeginDate"]).ToShortDateString()) + " - " + (dr["HouseAlt2EndDate"] is DBNull ? string.Empty : Convert.ToDateTime(dr["HouseAlt2EndDate"]).ToShortDateString());
+                                                strBeginEndDates = dr.ConvertToNullableDateTime("HouseAlt2BeginDate")?.ToShortDateString() + " - " + dr.ConvertToNullableDateTime("HouseAlt2EndDate")?.ToShortDateString();
                                             }
                                         }
                                         cmd_Staging.Parameters.AddWithValue("@AlternateAddressLine", TypeExtensions.TrimSpacesOrDBNull(strAddress));

@@ -644,7 +644,7 @@ namespace ShepherdsStaffCentral
                                                 strPrimaryAddress = drWork.ConvertNullToString("HouseAlt" + n.ToString() + "Address");
                                                 strPrimaryCityStatePostCountry = drWork.ConvertNullToString("HouseAlt" + n.ToString() + "CityStatePostal") + "    " + SS_Reporting.SuppressNativeCountry(drWork.ConvertNullToString("HouseAlt" + n.ToString() + "Country"));
                                                 // A missing begin or end date is left blank.
-                                                sbAuxStringBuilder.Append((drWork["HouseAlt" + n.ToString() + "BeginDate"] is DBNull ? string.Empty : Convert.ToDateTime(drWork["HouseAlt" + n.ToString() + "BeginDate"]).ToShortDateString()) + " - " + (drWork["HouseAlt" + n.ToString() + "EndDate"] is DBNull ? string.Empty : Convert.ToDateTime(drWork["HouseAlt" + n.ToString() + "EndDate"]).ToShortDateString()));
+                                                sbAuxStringBuilder.Append(drWork.ConvertToNullableDateTime("HouseAlt" + n.ToString() + "BeginDate")?.ToShortDateString() + " - " + drWork.ConvertToNullableDateTime("HouseAlt" + n.ToString() + "EndDate")?.ToShortDateString());
                                             }
 
                                             // Fill in db fields.
@@ -669,7 +669,7 @@ namespace ShepherdsStaffCentral
                                             {
                                                 strPrimaryAddress = drWork.ConvertNullToString("PersonAlt" + n.ToString() + "Address");
                                                 strPrimaryCityStatePostCountry = drWork.ConvertNullToString("PersonAlt" + n.ToString() + "CityStatePostal") + "    " + SS_Reporting.SuppressNativeCountry(drWork.ConvertNullToString("PersonAlt" + n.ToString() + "Country"));
-                                                sbAuxStringBuilder.Append((drWork["PersonAlt" + n.ToString() + "BeginDate"] is DBNull ? string.Empty : Convert.ToDateTime(drWork["PersonAlt" + n.ToString() + "BeginDate"]).ToShortDateString()) + " - " + (drWork["PersonAlt" + n.ToString() + "EndDate"] is DBNull ? string.Empty : Convert.ToDateTime(drWork["PersonAlt" + n.ToString() + "EndDate"]).ToShortDateString()));
+                                                sbAuxStringBuilder.Append(drWork.ConvertToNullableDateTime("PersonAlt" + n.ToString() + "BeginDate")?.ToShortDateString() + " - " + drWork.ConvertToNullableDateTime("PersonAlt" + n.ToString() + "EndDate")?.ToShortDateString());
                                             }
 
                                             // Fill in db fields.
