@@ -331,7 +331,7 @@ namespace ShepherdsStaffCentral
         {
             // The save image doubles as the changed flag. At -1 the dialog closes at once; at 0
             // (changes made) or 1 (invalid) it closes only if the user agrees to discard them.
-            if (btnSave.ImageIndex < 0 || (btnSave.ImageIndex >= 0 && SS_Messaging.DoYouWantToDiscardChanges()))
+            if (btnSave.ImageIndex < 0 || SS_Messaging.DoYouWantToDiscardChanges())
             {
                 DialogResult = DialogResult.Cancel;
             }
