@@ -222,7 +222,6 @@ namespace ShepherdsStaffCentral
                 // All address and household writes succeed or commit together. The notice, audit
                 // entry and reload below run only after the commit.
                 cmdTransaction.Commit();
-                cmdTransaction.Dispose();
                 cmdTransaction = null;
 
                 if (TaskByEventAdded)
@@ -258,11 +257,8 @@ namespace ShepherdsStaffCentral
             }
             catch (Exception ex)
             {
-                if (cmdTransaction != null)
-                {
-                    try { cmdTransaction.Rollback(); } catch { }
-                    cmdTransaction.Dispose();
-                }
+                // A transaction that was not committed is rolled back.
+                cmdTransaction?.Rollback();
                 // Any failure is reported with the stage code, and false tells the caller the save
                 // did not complete.
                 SS_ErrorHandling.ProcessError(this, ex, "0", System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name, theCode, "");
