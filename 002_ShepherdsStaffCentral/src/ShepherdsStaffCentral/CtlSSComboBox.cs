@@ -300,7 +300,7 @@ namespace ShepherdsStaffCentral
                         " FROM " + SS_DB.T_ComboOption + " WHERE " + SS_DB.F_ComboOption_OptionID + $" = {mintComboID.ToString()}" +
                         " ORDER BY " + SS_DB.F_ComboOption_DisplayText + ";";
 
-                    OleDbDataReader myRd = myCmd.ExecuteReader();
+                    using OleDbDataReader myRd = myCmd.ExecuteReader();
 
                     while (myRd.Read())
                     {
