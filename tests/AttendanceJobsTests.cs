@@ -179,6 +179,23 @@ namespace Tests
                 }, f => f.Close());
         }
 
+        // Basic batch entry marks as visitor the non-member whose participation is a visitor value (Visitor), not the one with none.
+        [Fact]
+        public void BasicBatchEntry_BlankParticipationIsNoVisitor()
+        {
+            using StaffDatabase db = CreateBatch();
+            db.Run("UPDATE People SET ChurchParticipation = 'Visitor' WHERE PersonID = 8");
+            using (var frm = new frmA_BatchEntryBasic(1))
+                WithDialogs(() =>
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    DataGridViewRow row = Field<DataGridView>(frm, "grdBatchEntry").Rows[0];
+                    Assert.Equal(new object[] { "Mary", "False", "John", "True" }, new[] { "PersonFirstName01", "IsVisitor01", "PersonFirstName02", "IsVisitor02" }.Select(c => row.Cells[c].Value));
+                    frm.Close();
+                }, f => f.Close());
+        }
+
         // A batch exported to a folder is listed when a file of that folder is chosen for import, and imported back.
         [Fact]
         public void BatchExportThenImport_BringsTheBatchBack()

@@ -71,7 +71,7 @@ namespace ShepherdsStaffCentral
         #region CONSTRUCTORS AND LOAD FUNCTIONS
 
         public int BatchID { get; set; }
-        private string mstrVisitorParticipations = String.Empty;   // all current user-definable participation values; e.g., E||A||S||V||P
+        private string mstrVisitorParticipations = String.Empty;   // all current user-definable participation values; e.g., E||A||S||V||P||
         private string mstrEventName = String.Empty;
         private string mstrEventDate = String.Empty;
         private string mstrEnteredByUserID = String.Empty;
@@ -669,10 +669,11 @@ namespace ShepherdsStaffCentral
                                 // A current member is a member who is not removed and whose
                                 // participation is not INACTIVE, compared in upper case.
                                 bIsCurrentMember = (bIsMember && !bIsRemoved && rdr.ConvertNullToString("ChurchParticipation").ToUpper() != "INACTIVE");
-                                // A non-member is a visitor when their participation value
-                                // followed by the separator appears in the user-defined list. For
-                                // example, participation "V" looks for "V||" in "E||A||S||V||P".
-                                bIsVisitor = (!bIsMember && mstrVisitorParticipations.Contains(rdr.ConvertNullToString("ChurchParticipation") + "||"));
+                                // A non-member is a visitor when their participation value,
+                                // with the separator on both sides, appears in the user-defined
+                                // list. For example, participation "V" looks for "||V||" in
+                                // "||E||A||S||V||P||", so a blank one matches no entry.
+                                bIsVisitor = (!bIsMember && ("||" + mstrVisitorParticipations).Contains("||" + rdr.ConvertNullToString("ChurchParticipation") + "||"));
                                 // Any non-blank school grade puts the person in the school filter.
                                 bIsInSundaySchool = (rdr.ConvertNullToString("ChurchSchoolGrade").Length > 0 ? true : false);
                                 row[mucPrefix_PersonID + intPersonCounter.ToString(mucNumFormat)] = rdr.ConvertToInt32(mucPrefix_PersonID);
@@ -734,7 +735,7 @@ namespace ShepherdsStaffCentral
                                     bIsMember = (bool)rdr[mucPrefix_IsMember];
                                     bIsRemoved = Convert.ToBoolean((Int16)rdr["IsRemoved"]);
                                     bIsCurrentMember = (bIsMember && !bIsRemoved && rdr.ConvertNullToString("ChurchParticipation").ToUpper() != "INACTIVE");
-                                    bIsVisitor = (!bIsMember && mstrVisitorParticipations.Contains(rdr.ConvertNullToString("ChurchParticipation") + "||"));
+                                    bIsVisitor = (!bIsMember && ("||" + mstrVisitorParticipations).Contains("||" + rdr.ConvertNullToString("ChurchParticipation") + "||"));
                                     bIsInSundaySchool = (rdr.ConvertNullToString("ChurchSchoolGrade").Length > 0 ? true : false);
 
                                     row[mucPrefix_PersonID + intPersonCounter.ToString(mucNumFormat)] = rdr.ConvertToInt32(mucPrefix_PersonID);
