@@ -90,6 +90,21 @@ namespace Tests
             }
         }
 
+        // The lock beside the work phone marks the phone private; the work email's lock stays open.
+        [Fact]
+        public void WorkPhoneMarkedPrivate_IsSavedPrivate()
+        {
+            using (var db = Smiths())
+            using (var frm = new frmM_PersonHouseholdEdit(0, 2))
+            {
+                Run(frm.Show);
+                Ctl<CtlSSTextBox>(frm, "txtPersonContactWorkPhone").Text = "555-0123";
+                Ctl<CtlSSButton>(frm, "btnPersonContactIsWorkPhonePrivate").PerformClick();
+                Run(Ctl<CtlSSButton>(frm, "btnFormSave").PerformClick);
+                Assert.Equal("555-0123|1|0", db.Run("SELECT WorkPhone || '|' || (WorkPhoneIsPrivate <> 0) || '|' || (WorkEmailIsPrivate <> 0) FROM People WHERE PersonID = 2"));
+            }
+        }
+
         [Fact]
         public void ChangedHouseholdAddress_IsSavedToItsAddress()
         {

@@ -220,7 +220,7 @@ namespace ShepherdsStaffCentral
                 clsPerson.CellPhone = txtPersonContactCellPhone.Text.TrimSpacesOrNull();
                 clsPerson.CellPhoneIsPrivate = btnPersonContactIsCellPhonePrivate.ImageIndex == 8;
                 clsPerson.WorkPhone = txtPersonContactWorkPhone.Text.TrimSpacesOrNull();
-                clsPerson.WorkPhoneIsPrivate = btnPersonContactIsWorkEmailPrivate.ImageIndex == 8;
+                clsPerson.WorkPhoneIsPrivate = btnPersonContactIsWorkPhonePrivate.ImageIndex == 8;
                 // The carrier combo must have a selection, or ToString throws.
                 clsPerson.CellPhoneCarrier = cboPersonContactCellCarrier.SelectedItem.ToString().TrimSpacesOrNull();
                 clsPerson.ContactMethod = cboPersonContactPreferredContactMethod.ComboBoxText.TrimSpacesOrNull();
