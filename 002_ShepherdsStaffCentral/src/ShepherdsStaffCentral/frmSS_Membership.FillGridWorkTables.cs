@@ -784,7 +784,7 @@ namespace ShepherdsStaffCentral
                         // placeholder years are hidden. PlaceHolderID is a constant 1 on every
                         // row.
                         sbSQL.Append("SELECT 1 AS PlaceHolderID, IIF(p.PreferredName IS NULL, p.FirstName, p.PreferredName) AS FirstOrPreferredName, IIF(BirthDate IS NOT NULL, IIF(YEAR(BirthDate) > 1900, FORMAT(BirthDate, 'mmm d'), ''), '') AS BirthMonthDay, * FROM PeopleGrid_vw AS p  ");
-                        int intFilterType = ((Cls_DataFilterDefinition)cboParentsChildrenWho.SelectedItem).FilterType;
+                        int intFilterType = ((SS_KeyValuePair)cboReportWho.SelectedItem).Key;
                         this.RefreshReportWhoSource(intFilterType);
                         StringBuilder sbdelInClauseTemp = new StringBuilder();
                         // The person and household IDs are passed only here, so this filter can
