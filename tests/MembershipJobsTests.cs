@@ -88,6 +88,22 @@ namespace Tests
             Assert.Equal(new[] { "h: smiths@example.org", "h: smiths@example.org" }, dsPreviewed.Tables["Rpt_ChurchPhBookHeader"].Rows.Cast<DataRow>().Select(r => (string)r["ContactEmailAddresses"]));
         }
 
+        // Reports > Export membership information, then Church Phone Book: the phone book has its Print button again.
+        [Fact]
+        public void PhoneBook_AfterExport_ShowsPrint()
+        {
+            CreateDatabaseWithMembers();
+            using (var frm = OpenMembership())
+            {
+                Ctl<CtlSSTabControl>(frm, "tabSS_Membership").SelectedIndex = 3;
+                Application.DoEvents();
+                Ctl<ListBox>(frm, "lboReportsList").SelectedIndex = 3;
+                Ctl<ListBox>(frm, "lboReportsList").SelectedIndex = 1;
+                Assert.True(Ctl<CtlSSButton>(frm, "btnReportRun").Visible);
+                frm.Close();
+            }
+        }
+
         // Opens Reports, selects report intReport and runs its command; each dialog it opens is handed to
         // handle (which closes it), on a timer, as a user would answer it.
         private static void RunReport(int intReport, string strButton, System.Action<Form> handle, int intFormat = 0)

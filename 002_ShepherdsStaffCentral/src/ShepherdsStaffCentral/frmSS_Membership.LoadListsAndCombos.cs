@@ -276,6 +276,7 @@ namespace ShepherdsStaffCentral
                 lblReportName.Text = lboReportsList.Text.Replace("**", "").Trim();
                 chkReportNameAsTitle.Visible = true;
                 btnReportRun.Text = "&Print";
+                btnReportRun.Visible = true;
                 pnlReportCommands.Visible = true;
 
                 // Most cases build their panels by hand, showing and hiding each one. Panels a
