@@ -226,6 +226,57 @@ namespace Tests
             }
         }
 
+        // Lifetouch import of the file's image rows (Mary's person photo, then the household's) from the DProster
+        // folder beside the file; popup sees each message box before it is answered.
+        private static void ImportLifetouch(StaffDatabase db, string[] astrImages, System.Action<Form> popup)
+        {
+            using (var frm = new frmU_ExportImportLifetouch())
+            using (var tmr = new Timer { Interval = 200 })
+            {
+                string strFile = System.IO.Path.Combine(db.Dir, "LT-44721.LCD");
+                System.IO.Directory.CreateDirectory(System.IO.Path.Combine(db.Dir, "DProster"));
+                System.IO.Directory.CreateDirectory(System.IO.Path.Combine(db.Dir, "SS-Photos"));
+                foreach (string strImage in astrImages) System.IO.File.WriteAllText(System.IO.Path.Combine(db.Dir, "DProster", strImage), "photo");
+                System.IO.File.WriteAllText(strFile, "5\t2\t1\tP2.jpg\t\tSmith,Mary\r\n5\t1\t1\tH1.jpg\t\tSmith\r\n");
+                tmr.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != frm && f.Visible && f.Tag == null).ToList())
+                    {
+                        f.Tag = 1;
+                        var ctls = new System.Collections.Generic.List<Control>();
+                        void Walk(Control c) { foreach (Control x in c.Controls) { ctls.Add(x); Walk(x); } }
+                        Walk(f);
+                        if (f.GetType().Name == "DialogForm") ctls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = strFile;
+                        else popup(f);
+                        Button btn = ctls.OfType<Button>().FirstOrDefault(b => new[] { "Open", "Yes" }.Contains(b.Text.Replace("&", "")));
+                        f.BeginInvoke(new System.Action(() => { if (btn != null) btn.PerformClick(); else f.Close(); }));
+                    }
+                };
+                frm.Show();
+                tmr.Start();
+                Ctl<RadioButton>(frm, "rdoLifeTouchImport").PerformClick();
+                Ctl<RadioButton>(frm, "rdoLeaveDateAsIs").Checked = true;
+                frm.GetType().GetMethod("btnOutputData_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, System.EventArgs.Empty });
+            }
+        }
+
+        // Lifetouch import while another program holds the database locked: Mary's update fails (the lock is let go
+        // when its message shows), and the household's update after it still goes in.
+        [Fact]
+        public void LifetouchImport_AFailedUpdateDoesNotStopTheNextRecordsUpdate()
+        {
+            using (var db = new StaffDatabase())
+            using (var cnnLock = new ssc::System.Data.OleDb.OleDbConnection("Data Source=" + db.Dir + "/Staff.mdb"))
+            {
+                db.Run("INSERT INTO Households (HouseID, HouseholdName, PrimaryAddressID) VALUES (1, 'Smith', 1)");
+                db.Run("INSERT INTO People (PersonID, HouseID, HouseholdPosition, FirstName, LastName, IsMember, ChurchParticipation) VALUES (1, 1, 1, 'John', 'Smith', -1, 'Active'), (2, 1, 2, 'Mary', 'Smith', -1, 'Active')");
+                cnnLock.Open();
+                new ssc::System.Data.OleDb.OleDbCommand("BEGIN IMMEDIATE", cnnLock).ExecuteNonQuery();
+                ImportLifetouch(db, new[] { "P2.jpg", "H1.jpg" }, f => cnnLock.Close());
+                Assert.Equal("H-RENVATRA-1-" + db.Run("SELECT DatabaseID FROM Version") + ".jpg", db.Run("SELECT PhotoFilename FROM Households WHERE HouseID = 1"));
+            }
+        }
+
         // Tools > Postal export/import: the export's file, with the street as the post office corrects it, imported
         // again: the street stays on line 1 and the apartment on line 2.
         [Fact]

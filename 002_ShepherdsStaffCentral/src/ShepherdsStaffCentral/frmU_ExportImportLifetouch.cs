@@ -2328,6 +2328,8 @@ namespace ShepherdsStaffCentral
                             }
                             catch (Exception ex)
                             {
+                                // Closed here as well, else the next record's cnn.Open() throws.
+                                cnn.Close();
                                 string recordName = record.Value.sTable2Update.ToUpper() == HOUSEHOLD_TABLE_NAME.ToUpper() ? record.Value.LName : record.Value.FName + " " + record.Value.LName;
                                 if (MessageBox.Show("Not able to find the record for " + recordName + "ERROR: " + ex.Message + " (017) Do you wish to continue onto the next file?", "Error with file operation for " + record.Value.LName, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.No)
                                 {
