@@ -260,6 +260,20 @@ namespace Tests
             }
         }
 
+        // Lifetouch import where Mary's image is missing from DProster (the user goes on past the notice): her copy
+        // fails, and the household's photo, copied after it, is still put on the household.
+        [Fact]
+        public void LifetouchImport_AFailedCopyDoesNotStopTheNextRecordsUpdate()
+        {
+            using (var db = new StaffDatabase())
+            {
+                db.Run("INSERT INTO Households (HouseID, HouseholdName, PrimaryAddressID) VALUES (1, 'Smith', 1)");
+                db.Run("INSERT INTO People (PersonID, HouseID, HouseholdPosition, FirstName, LastName, IsMember, ChurchParticipation) VALUES (1, 1, 1, 'John', 'Smith', -1, 'Active'), (2, 1, 2, 'Mary', 'Smith', -1, 'Active')");
+                ImportLifetouch(db, new[] { "H1.jpg" }, f => { });
+                Assert.Equal("H-RENVATRA-1-" + db.Run("SELECT DatabaseID FROM Version") + ".jpg", db.Run("SELECT PhotoFilename FROM Households WHERE HouseID = 1"));
+            }
+        }
+
         // Lifetouch import while another program holds the database locked: Mary's update fails (the lock is let go
         // when its message shows), and the household's update after it still goes in.
         [Fact]

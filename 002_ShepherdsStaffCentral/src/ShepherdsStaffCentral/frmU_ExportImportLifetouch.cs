@@ -238,8 +238,8 @@ namespace ShepherdsStaffCentral
         #region Properties
 
         /// <summary>
-        /// The setter stores only false. Once set false, the flag stays false for the life of the
-        /// form and later true assignments are ignored.
+        /// The setter stores only false. CopyFiles sets the flag true as it starts, and once set
+        /// false within that call, later true assignments are ignored.
         /// </summary>
         private bool bolReturnFlag
         {
@@ -2521,6 +2521,7 @@ namespace ShepherdsStaffCentral
 
         private bool CopyFiles(string strSS_ImagePath, string strFile2CopyWithPath, string strSS_MainFileNameAndPath, string strOnlySS_ImageName, ref int intErrorCount)
         {
+            _bolFlag = true;
             try
             {
                 // File.Copy without overwrite throws if the target exists, so
