@@ -238,8 +238,8 @@ namespace ShepherdsStaffCentral
         #region Properties
 
         /// <summary>
-        /// The setter stores only false. Once set false, the flag stays false for the life of the
-        /// form and later true assignments are ignored.
+        /// The setter stores only false. CopyFiles sets the flag true as it starts, and once set
+        /// false within that call, later true assignments are ignored.
         /// </summary>
         private bool bolReturnFlag
         {
@@ -2328,6 +2328,8 @@ namespace ShepherdsStaffCentral
                             }
                             catch (Exception ex)
                             {
+                                // Closed here as well, else the next record's cnn.Open() throws.
+                                cnn.Close();
                                 string recordName = record.Value.sTable2Update.ToUpper() == HOUSEHOLD_TABLE_NAME.ToUpper() ? record.Value.LName : record.Value.FName + " " + record.Value.LName;
                                 if (MessageBox.Show("Not able to find the record for " + recordName + "ERROR: " + ex.Message + " (017) Do you wish to continue onto the next file?", "Error with file operation for " + record.Value.LName, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.No)
                                 {
@@ -2519,6 +2521,7 @@ namespace ShepherdsStaffCentral
 
         private bool CopyFiles(string strSS_ImagePath, string strFile2CopyWithPath, string strSS_MainFileNameAndPath, string strOnlySS_ImageName, ref int intErrorCount)
         {
+            _bolFlag = true;
             try
             {
                 // File.Copy without overwrite throws if the target exists, so
