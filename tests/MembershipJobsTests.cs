@@ -209,19 +209,7 @@ namespace Tests
                 db.Run("INSERT INTO Addresses (AddressID, SourceHouseID, Line1, City, State, PostalCode) VALUES (1, 1, '12 Elm Street', 'Springfield', 'IL', '62701')");
                 db.Run("INSERT INTO People (PersonID, HouseID, HouseholdPosition, FirstName, LastName, IsMember, ChurchParticipation) VALUES (1, 1, 1, 'John', 'Smith', -1, 'Active'), (2, 1, 2, 'Mary', 'Smith', -1, 'Active')");
                 string strFile = System.IO.Path.Combine(db.Dir, "LT-44721.LCD");
-                tmr.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != frm && f.Visible && f.Tag == null).ToList())
-                    {
-                        f.Tag = 1;
-                        var ctls = new System.Collections.Generic.List<Control>();
-                        void Walk(Control c) { foreach (Control x in c.Controls) { ctls.Add(x); Walk(x); } }
-                        Walk(f);
-                        if (f.GetType().Name == "DialogForm") ctls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = strFile;
-                        Button btn = ctls.OfType<Button>().FirstOrDefault(b => new[] { "Save", "Open", "Yes" }.Contains(b.Text.Replace("&", "")));
-                        f.BeginInvoke(new System.Action(() => { if (btn != null) btn.PerformClick(); else f.Close(); }));
-                    }
-                };
+                AnswerDialogs(frm, tmr, strFile, f => { });
                 frm.Show();
                 tmr.Start();
                 MethodInfo run = frm.GetType().GetMethod("btnOutputData_Click", BindingFlags.Instance | BindingFlags.NonPublic);
@@ -242,6 +230,26 @@ namespace Tests
             }
         }
 
+        // Answers each window frm opens, on tmr: a file dialog gets strFile, any other is first shown to popup; then
+        // Save, Open or Yes is pressed, else the window is closed.
+        private static void AnswerDialogs(Form frm, Timer tmr, string strFile, System.Action<Form> popup)
+        {
+            tmr.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != frm && f.Visible && f.Tag == null).ToList())
+                {
+                    f.Tag = 1;
+                    var ctls = new System.Collections.Generic.List<Control>();
+                    void Walk(Control c) { foreach (Control x in c.Controls) { ctls.Add(x); Walk(x); } }
+                    Walk(f);
+                    if (f.GetType().Name == "DialogForm") ctls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = strFile;
+                    else popup(f);
+                    Button btn = ctls.OfType<Button>().FirstOrDefault(b => new[] { "Save", "Open", "Yes" }.Contains(b.Text.Replace("&", "")));
+                    f.BeginInvoke(new System.Action(() => { if (btn != null) btn.PerformClick(); else f.Close(); }));
+                }
+            };
+        }
+
         // Lifetouch import of the file's image rows (Mary's person photo, then the household's) from the DProster
         // folder beside the file; popup sees each message box before it is answered.
         private static void ImportLifetouch(StaffDatabase db, string[] astrImages, System.Action<Form> popup)
@@ -254,20 +262,7 @@ namespace Tests
                 System.IO.Directory.CreateDirectory(System.IO.Path.Combine(db.Dir, "SS-Photos"));
                 foreach (string strImage in astrImages) System.IO.File.WriteAllText(System.IO.Path.Combine(db.Dir, "DProster", strImage), "photo");
                 System.IO.File.WriteAllText(strFile, "5\t2\t1\tP2.jpg\t\tSmith,Mary\r\n5\t1\t1\tH1.jpg\t\tSmith\r\n");
-                tmr.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != frm && f.Visible && f.Tag == null).ToList())
-                    {
-                        f.Tag = 1;
-                        var ctls = new System.Collections.Generic.List<Control>();
-                        void Walk(Control c) { foreach (Control x in c.Controls) { ctls.Add(x); Walk(x); } }
-                        Walk(f);
-                        if (f.GetType().Name == "DialogForm") ctls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = strFile;
-                        else popup(f);
-                        Button btn = ctls.OfType<Button>().FirstOrDefault(b => new[] { "Open", "Yes" }.Contains(b.Text.Replace("&", "")));
-                        f.BeginInvoke(new System.Action(() => { if (btn != null) btn.PerformClick(); else f.Close(); }));
-                    }
-                };
+                AnswerDialogs(frm, tmr, strFile, popup);
                 frm.Show();
                 tmr.Start();
                 Ctl<RadioButton>(frm, "rdoLifeTouchImport").PerformClick();
