@@ -264,6 +264,13 @@ namespace Tests
             Assert.Equal(63, SS_Data.CalculateMedianForList(ref lstAges));
         }
 
+        // An address on one line, for a church in Canada: its own seven-character postal code is kept whole.
+        [Fact]
+        public void OneLineAddress_CanadianChurchKeepsTheWholePostalCode()
+        {
+            Assert.Equal("1 Main St, Ottawa, ON  K1A 0B1", SS_Reporting.FormatAddressOnOneLine(false, true, "1 Main St", "", "", "Ottawa", "ON", "K1A 0B1", "Canada"));
+        }
+
         [Fact]
         public void SubgroupsExport_WritesTheSubgroupsRows()
         {

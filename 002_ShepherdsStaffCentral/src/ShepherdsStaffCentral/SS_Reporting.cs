@@ -1553,8 +1553,8 @@ namespace ShepherdsStaffCentral
 
         /// <summary>
         /// Builds a single address line, for example "12 Oak St, Apt 4, Springfield, IL  62701".
-        /// Canadian churches keep only the first five characters of a longer postal code, so "K1A
-        /// 0B1" becomes "K1A 0". The country is appended after two spaces when it is foreign to the
+        /// Canadian churches keep a seven-character postal code such as "K1A 0B1" whole, and only the
+        /// first five characters of a longer one, so "12345-6789" becomes "12345". The country is appended after two spaces when it is foreign to the
         /// church's country, or always when the church is in neither the USA nor Canada. Returns
         /// "ERROR" if formatting throws.
         /// </summary>
@@ -1568,7 +1568,7 @@ namespace ShepherdsStaffCentral
                 strbAddress.Append(", " + strCity + ", " + strState);
 
                 // Postal codes are separated from the state by two spaces.
-                if (bChurchIsInCanada && strPostalCode.Length > 5) { strbAddress.Append("  " + strPostalCode.Substring(0, 5)); }
+                if (bChurchIsInCanada && strPostalCode.Length > 7) { strbAddress.Append("  " + strPostalCode.Substring(0, 5)); }
                 else { strbAddress.Append("  " + strPostalCode); }
 
                 //The country is only shown when it differs from the church's own country.
@@ -1594,7 +1594,7 @@ namespace ShepherdsStaffCentral
             {
                 StringBuilder strbAddress = new StringBuilder(strAddressCityState);
 
-                if (bChurchIsInCanada && strPostalCode.Length > 5) { strbAddress.Append("  " + strPostalCode.Substring(0, 5)); }
+                if (bChurchIsInCanada && strPostalCode.Length > 7) { strbAddress.Append("  " + strPostalCode.Substring(0, 5)); }
                 else { strbAddress.Append("  " + strPostalCode); }
 
                 if (bChurchIsInUSA && !IsCountryUSA(ref strCountry)) { strbAddress.Append("  " + strCountry); }
