@@ -302,6 +302,30 @@ namespace Tests
             }
         }
 
+        // Lifetouch import, Compare Current Images with Lifetouch Images: the household's row (its ids are a HouseID
+        // that no person has) shows the household's current photo, and no mismatch, under its name.
+        [Fact]
+        public void LifetouchCompare_HouseholdRowShowsTheHouseholdsCurrentPhoto()
+        {
+            using (var db = new StaffDatabase())
+            using (var frm = new frmU_ExportImportLifetouch())
+            using (var tmr = new Timer { Interval = 200 })
+            {
+                db.Run("INSERT INTO Households (HouseID, HouseholdName, PrimaryAddressID, PhotoFilename) VALUES (5, 'Smith', 1, 'H-old.jpg')");
+                db.Run("INSERT INTO People (PersonID, HouseID, HouseholdPosition, FirstName, LastName, IsMember, ChurchParticipation) VALUES (1, 5, 1, 'John', 'Smith', -1, 'Active')");
+                string strFile = System.IO.Path.Combine(db.Dir, "LT-44721.LCD");
+                System.IO.Directory.CreateDirectory(System.IO.Path.Combine(db.Dir, "DProster"));
+                System.IO.File.WriteAllText(strFile, "5\t5\t5\tH5.jpg\t\tSmith\r\n");
+                AnswerDialogs(frm, tmr, strFile, f => { });
+                frm.Show();
+                tmr.Start();
+                Ctl<RadioButton>(frm, "rdoLifeTouchImport").PerformClick();
+                frm.GetType().GetMethod("btnExamineImages_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, System.EventArgs.Empty });
+                Assert.Equal(" Smith", Ctl<Label>(frm, "lblName4Image00").Text);
+                Assert.EndsWith("H-old.jpg", Ctl<PictureBox>(frm, "pbxOldImage00").ImageLocation);
+            }
+        }
+
         // Tools > Postal export/import: the export's file, with the street as the post office corrects it, imported
         // again: the street stays on line 1 and the apartment on line 2.
         [Fact]

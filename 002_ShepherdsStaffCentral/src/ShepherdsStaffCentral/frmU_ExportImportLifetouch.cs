@@ -2016,7 +2016,7 @@ namespace ShepherdsStaffCentral
                         else
                         {
                             oldImageName = mdctHH4Arrays[id1].ArrayListing[HH_IMAGE_FILENAME_LOCATION, 1];
-                            personLastName = mdctPerson4Arrays[id2].ArrayListing[LASTNAME_LOCATION, 1];
+                            personLastName = mdctHH4Arrays[id1].ArrayListing[HH_NAME_LOCATION, 1];
                         }
                     }
                     else
