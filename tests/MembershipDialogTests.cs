@@ -68,6 +68,22 @@ namespace Tests
             Assert.Equal("P|2|Ann Smith|2024-03-04", Scalar(strDb, "SELECT IDType || '|' || ID || '|' || NameOfDeceased || '|' || substr(DateOfDeath, 1, 10) FROM Death"));
             File.Delete(strDb);
         }
+        // Volunteers > Add: deleting the compensation's digits with Backspace counts as a change, as Delete does,
+        // so the Save image shows and closing asks before the edit is dropped.
+        [Fact]
+        public void VolunteerPositionAdd_BackspaceInCompensationIsAChange()
+        {
+            string strDb = CreateDatabaseWithHousehold();
+            using (var frm = new frmM_VolunteerManagerAddEdit((byte)SS_UI.AddEditMode.Add))
+            {
+                frm.Show();
+                var txtCompensation = Ctl<CtlSSMoneyTextbox>(frm, "txtCompensation");
+                typeof(CtlSSMoneyTextbox).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(txtCompensation, new object[] { new KeyEventArgs(Keys.Back) });
+                Assert.Equal(0, Ctl<CtlSSButton>(frm, "btnSave").ImageIndex);
+                frm.DialogResult = DialogResult.OK;
+            }
+            File.Delete(strDb);
+        }
         // Individuals > Add: the households offered leave out an archived one; a new household's head is stored.
         [Fact]
         public void PersonHouseholdAdd_AddsThePersonAsHeadOfANewHousehold()

@@ -22,14 +22,14 @@ namespace ShepherdsStaffCentral
 
 
         /// <summary>
-        /// Delete raises TextBox_TextChanged before the key is processed; Up and Down step the
-        /// amount by one instead of moving the caret.
+        /// Delete and Backspace raise TextBox_TextChanged before the key is processed; Up and Down
+        /// step the amount by one instead of moving the caret.
         /// </summary>
         protected override void OnKeyDown(KeyEventArgs e)
 
         {
   
-            if (e.KeyCode == Keys.Delete)
+            if (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back)
 
             {
                 TextBox_TextChanged?.Invoke(this, new EventArgs());
