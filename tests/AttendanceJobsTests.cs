@@ -354,6 +354,38 @@ namespace Tests
             }
         }
 
+        // Reports > Attendance Behavior with "Current address": a person with no alternate address has the household's
+        // mailing address.
+        [Fact]
+        public void AttendanceBehavior_CurrentAddressIsTheMailingAddress()
+        {
+            using StaffDatabase db = CreateDatabase();
+            db.Run("INSERT INTO Households (HouseID, HouseholdName, MailingAddressID) VALUES (1, 'Smith', 1)");
+            db.Run("INSERT INTO Addresses (AddressID, SourceHouseID, Line1, City, State, PostalCode) VALUES (1, 1, '12 Elm Street', 'Springfield', 'IL', '62701')");
+            string[] arrAddresses = null;
+            using (var frm = new frmSS_Attendance(0))
+                WithDialogs(() =>
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Field<CtlSSTabControl>(frm, "tabSS_Attendance").SelectedIndex = 2;
+                    Application.DoEvents();
+                    ListBox lbo = Field<ListBox>(frm, "lboReportsList");
+                    lbo.SelectedItem = lbo.Items.Cast<SS_Data.SS_KeyValuePair>().First(i => i.Key == 200);
+                    CheckedListBox lboInclude = Field<CheckedListBox>(frm, "lboReportInclude");
+                    lboInclude.SetItemChecked(lboInclude.Items.IndexOf(lboInclude.Items.Cast<SS_Data.SS_KeyValuePair>().First(i => i.Key == 100)), true);
+                    Field<CtlSSButton>(frm, "btnReportRun").PerformClick();
+                    frm.Close();
+                }, f =>
+                {
+                    if (f is frmReportPreview)
+                        arrAddresses = ((System.Data.DataSet)typeof(frmReportPreview).GetField("mdsReportData", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Tables
+                            .Cast<System.Data.DataTable>().Where(t => t.Columns.Contains("ContactInfo1")).SelectMany(t => t.Rows.Cast<System.Data.DataRow>()).Select(r => r["ContactInfo1"].ToString()).ToArray();
+                    f.Close();
+                });
+            Assert.Equal(new[] { "12 Elm Street, Springfield, IL  62701" }, arrAddresses);
+        }
+
         // Tools > Fix attendance posting mistakes: Remove on event 3's posting of 3/1/2026, answered Yes.
         private static void RemovePostingOfMarch1()
         {
