@@ -1553,10 +1553,10 @@ namespace ShepherdsStaffCentral
 
         /// <summary>
         /// Builds a single address line, for example "12 Oak St, Apt 4, Springfield, IL  62701".
-        /// Canadian churches keep a seven-character postal code such as "K1A 0B1" whole, and only the
-        /// first five characters of a longer one, so "12345-6789" becomes "12345". The country is appended after two spaces when it is foreign to the
-        /// church's country, or always when the church is in neither the USA nor Canada. Returns
-        /// "ERROR" if formatting throws.
+        /// Canadian churches keep a seven-character postal code such as "K1A 0B1" whole, and only
+        /// the first five characters of a longer one, so "12345-6789" becomes "12345". The country
+        /// is appended after two spaces when it is foreign to the church's country, or always when
+        /// the church is in neither the USA nor Canada. Returns "ERROR" if formatting throws.
         /// </summary>
         static public string FormatAddressOnOneLine(bool bChurchIsInUSA, bool bChurchIsInCanada, string strAddress1, string strAddress2, string strAddress3, string strCity, string strState, string strPostalCode, string strCountry)
         {
