@@ -318,6 +318,32 @@ namespace Tests
             Assert.Equal(0, Convert.ToInt32(db.Run("SELECT COUNT(*) FROM AttendanceDetail")));
         }
 
+        // Reports > intReport, with the options choose sets, > Print: the rows of each table the preview shows.
+        private static System.Data.DataRow[] PreviewReport(int intReport, Action<frmSS_Attendance> choose)
+        {
+            System.Data.DataRow[] arrRows = null;
+            using (var frm = new frmSS_Attendance(0))
+                WithDialogs(() =>
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Field<CtlSSTabControl>(frm, "tabSS_Attendance").SelectedIndex = 2;
+                    Application.DoEvents();
+                    ListBox lbo = Field<ListBox>(frm, "lboReportsList");
+                    lbo.SelectedItem = lbo.Items.Cast<SS_Data.SS_KeyValuePair>().First(i => i.Key == intReport);
+                    choose(frm);
+                    Field<CtlSSButton>(frm, "btnReportRun").PerformClick();
+                    frm.Close();
+                }, f =>
+                {
+                    if (f is frmReportPreview)
+                        arrRows = ((System.Data.DataSet)typeof(frmReportPreview).GetField("mdsReportData", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Tables
+                            .Cast<System.Data.DataTable>().SelectMany(t => t.Rows.Cast<System.Data.DataRow>()).ToArray();
+                    f.Close();
+                });
+            return arrRows;
+        }
+
         // Reports > Attendance Roster: Generic with Who = Enrollees previews the event's enrollees; Blank form previews the empty form.
         [Fact]
         public void AttendanceRoster_GenericListsTheEnrolleesAndBlankFormNoOne()
@@ -327,30 +353,14 @@ namespace Tests
             db.Run("INSERT INTO EventEnrollee (EnrolleeID, EventID) VALUES (7, 3)");
             foreach (int intType in new[] { 1, 2 })
             {
-                int[] arrPeople = null;
-                using (var frm = new frmSS_Attendance(0))
-                    WithDialogs(() =>
-                    {
-                        frm.Show();
-                        Application.DoEvents();
-                        Field<CtlSSTabControl>(frm, "tabSS_Attendance").SelectedIndex = 2;
-                        Application.DoEvents();
-                        ListBox lbo = Field<ListBox>(frm, "lboReportsList");
-                        lbo.SelectedItem = lbo.Items.Cast<SS_Data.SS_KeyValuePair>().First(i => i.Key == 203);
-                        ComboBox cboType = Field<ComboBox>(frm, "cboReportFilter1"), cboWho = Field<ComboBox>(frm, "cboReportWho"), cboEvent = Field<ComboBox>(frm, "cboReportRosterEvent");
-                        SS_UI.FindKeyInKeyValuePairComboBox(ref cboWho, 23);
-                        SS_UI.FindKeyInKeyValuePairComboBox(ref cboType, intType);
-                        SS_UI.FindKeyInKeyValuePairComboBox(ref cboEvent, 3);
-                        Field<CtlSSButton>(frm, "btnReportRun").PerformClick();
-                        frm.Close();
-                    }, f =>
-                    {
-                        if (f is frmReportPreview)
-                            arrPeople = ((System.Data.DataSet)typeof(frmReportPreview).GetField("mdsReportData", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Tables
-                                .Cast<System.Data.DataTable>().SelectMany(t => t.Rows.Cast<System.Data.DataRow>()).Select(r => Convert.ToInt32(r["PersonID"])).ToArray();
-                        f.Close();
-                    });
-                Assert.Equal(intType == 1 ? new[] { 7 } : new int[0], arrPeople);
+                System.Data.DataRow[] arrRows = PreviewReport(203, frm =>
+                {
+                    ComboBox cboType = Field<ComboBox>(frm, "cboReportFilter1"), cboWho = Field<ComboBox>(frm, "cboReportWho"), cboEvent = Field<ComboBox>(frm, "cboReportRosterEvent");
+                    SS_UI.FindKeyInKeyValuePairComboBox(ref cboWho, 23);
+                    SS_UI.FindKeyInKeyValuePairComboBox(ref cboType, intType);
+                    SS_UI.FindKeyInKeyValuePairComboBox(ref cboEvent, 3);
+                });
+                Assert.Equal(intType == 1 ? new[] { 7 } : new int[0], arrRows?.Select(r => Convert.ToInt32(r["PersonID"])).ToArray());
             }
         }
 
@@ -362,28 +372,12 @@ namespace Tests
             using StaffDatabase db = CreateDatabase();
             db.Run("INSERT INTO Households (HouseID, HouseholdName, MailingAddressID) VALUES (1, 'Smith', 1)");
             db.Run("INSERT INTO Addresses (AddressID, SourceHouseID, Line1, City, State, PostalCode) VALUES (1, 1, '12 Elm Street', 'Springfield', 'IL', '62701')");
-            string[] arrAddresses = null;
-            using (var frm = new frmSS_Attendance(0))
-                WithDialogs(() =>
-                {
-                    frm.Show();
-                    Application.DoEvents();
-                    Field<CtlSSTabControl>(frm, "tabSS_Attendance").SelectedIndex = 2;
-                    Application.DoEvents();
-                    ListBox lbo = Field<ListBox>(frm, "lboReportsList");
-                    lbo.SelectedItem = lbo.Items.Cast<SS_Data.SS_KeyValuePair>().First(i => i.Key == 200);
-                    CheckedListBox lboInclude = Field<CheckedListBox>(frm, "lboReportInclude");
-                    lboInclude.SetItemChecked(lboInclude.Items.IndexOf(lboInclude.Items.Cast<SS_Data.SS_KeyValuePair>().First(i => i.Key == 100)), true);
-                    Field<CtlSSButton>(frm, "btnReportRun").PerformClick();
-                    frm.Close();
-                }, f =>
-                {
-                    if (f is frmReportPreview)
-                        arrAddresses = ((System.Data.DataSet)typeof(frmReportPreview).GetField("mdsReportData", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Tables
-                            .Cast<System.Data.DataTable>().Where(t => t.Columns.Contains("ContactInfo1")).SelectMany(t => t.Rows.Cast<System.Data.DataRow>()).Select(r => r["ContactInfo1"].ToString()).ToArray();
-                    f.Close();
-                });
-            Assert.Equal(new[] { "12 Elm Street, Springfield, IL  62701" }, arrAddresses);
+            System.Data.DataRow[] arrRows = PreviewReport(200, frm =>
+            {
+                CheckedListBox lboInclude = Field<CheckedListBox>(frm, "lboReportInclude");
+                lboInclude.SetItemChecked(lboInclude.Items.IndexOf(lboInclude.Items.Cast<SS_Data.SS_KeyValuePair>().First(i => i.Key == 100)), true);
+            });
+            Assert.Equal(new[] { "12 Elm Street, Springfield, IL  62701" }, arrRows?.Where(r => r.Table.Columns.Contains("ContactInfo1")).Select(r => r["ContactInfo1"].ToString()).ToArray());
         }
 
         // Tools > Fix attendance posting mistakes: Remove on event 3's posting of 3/1/2026, answered Yes.
